@@ -1,0 +1,5 @@
+namespace DataBase{
+/// <summary>
+/// Lists the folder kinds the project document manager works with.
+/// </summary>
+public enum ManageDocsDirectoryEnum{Projects,Working,BackUp,Template,Unsaved,Recovery,DataBase,Settings,ImportTemporary}}

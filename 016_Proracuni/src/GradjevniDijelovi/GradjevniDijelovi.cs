@@ -1,0 +1,8 @@
+using Basics;
+using DataBase;
+
+using Proracuni;
+
+namespace Proracuni.GradjevniDijelovi
+{
+}

@@ -1,0 +1,1653 @@
+namespace Proracuni.PrijenosToplinePrekoTla
+{
+	using System;
+	using Proracuni.KlimatskiPodaci;
+	using Proracuni.ToplinskiMostovi;
+	using Proracuni.GradjevniDijelovi;
+	using Basics;
+	using DataBase;
+	using System.Collections.Generic;
+	using System.Windows.Forms;
+	using Proracuni.Zone;
+	using System.ComponentModel;
+
+	[TypeConverter(typeof(PropertySorter))]	
+	public abstract class GubitakTloGeneric : Logika, IDatabaseObject
+	{
+		#region Public Constants
+
+			/// <summary>
+			/// Search keyword - Category - Gubitak preko poda na tlu / Zajednicki podaci za sve tipove gubitaka preko tla
+			/// </summary>
+			public const string catOsnovniPodaci = "01. Osnovni podaci";
+
+			/// <summary>
+			/// Search keyword - Category - Gubitak preko poda na tlu / Toplinski most
+			/// </summary>
+			public const string catToplinskiMost = "02. Toplinski most";
+
+			/// <summary>
+			/// Search keyword - Category - Gubitak preko poda na tlu / Toplinski tok izmjene topline s tlom 
+			/// </summary>
+			public const string catRezultatiProracuna = "04. Rezultati proračuna";
+
+		#endregion
+
+
+
+		#region Protected Fields
+
+			/// <summary>
+			/// Id gubitka preko tla.
+			/// </summary>
+			protected int _id;
+
+			/// <summary>
+			/// Zona kojoj pripada gubitak preko tla.
+			/// </summary>
+			protected Zona _zona;
+
+			/// <summary>
+			/// Vrsta tla.
+			/// </summary>
+			protected VrstaTla _vrstaTla;
+
+			/// <summary>
+			/// Građevni dio - zid.
+			/// </summary>
+			protected GradjevniDio _zid;
+
+			/// <summary>
+			/// Građevni dio - pod.
+			/// </summary>
+			protected GradjevniDio _pod;	
+	
+			/// <summary>
+			/// Vrsta toplinskog mosta.
+			/// </summary>
+			protected ToplinskiMostSlika _toplinskiMostSlika;
+
+			/// <summary>
+			/// ID opcije toplinskog mosta.
+			/// </summary>
+			protected int _optionPsi;
+
+			/// <summary>
+			/// Ploština podova (podova) na tlu [m<sup>2</sup>].
+			/// </summary>
+			protected float _a;
+
+			/// <summary>
+			/// Izloženi opseg podova (poda) na tlu [m].
+			/// </summary>
+			protected float _p;
+
+			/// <summary>
+			/// Referentna karakteristična dimenzija za proračun gubitka topline preko poda na tlu [m].
+			/// </summary>
+			protected float _bCrta;
+
+			/// <summary>
+			/// Tip gubitka preko tla.
+			/// </summary>
+			protected int _tip;
+
+			/// <summary>
+			/// Koeficijent prolaska topline između unutarnjeg i vanjskog prostora [W/m<sup>2</sup>K].
+			/// </summary>
+			private float _u;
+
+			/// <summary>
+			/// Unutarnji periodički koeficijent transmisijske izmjene topline prema tlu [W/K].
+			/// </summary>
+			private float _hpi;
+
+			/// <summary>
+			/// Vanjski periodički koeficijent transmisijske izmjene topline [W/K].
+			/// </summary>
+			private float _hpe;
+
+			/// <summary>
+			/// Stacionarni koeficijent toplinskog povezivanja H<sub>g</sub> [W/K].
+			/// </summary>
+			private float _hg;
+
+			/// <summary>
+			/// Toplinski tokovi izmjene topline s tlom po mjesecima [W].
+			/// </summary>
+			private float[] _fim = new float[12];
+
+			/// <summary>
+			/// Stacionarni koeficijenti transmisijske izmjene topline prema tlu po mjesecima za proračun grijanja [W/K].
+			/// </summary>
+			private float[] _hgmH = new float[12];
+
+			/// <summary>
+			/// Stacionarni koeficijenti transmisijske izmjene topline prema tlu po mjesecima za proračun hlađenja [W/K].
+			/// </summary>
+			private float[] _hgmC = new float[12];
+
+			/// <summary>
+			/// Stacionarni koeficijenti transmisijske izmjene topline prema tlu po mjesecima za proračun grijanja [W/K].
+			/// </summary>
+			private MjesecniHgGrijanje _mjesecniHgGrijanje;
+
+			/// <summary>
+			/// Stacionarni koeficijenti transmisijske izmjene topline prema tlu po mjesecima za proračun hlađenja [W/K].
+			/// </summary>
+			private MjesecniHgHladjenje _mjesecniHgHladjenje;
+
+			/// <summary>
+			/// Toplinski tokovi izmjene topline s tlom po mjesecima [W].
+			/// </summary>
+			private MjesecniFim _mjesecnFim;
+
+		#endregion
+
+
+		#region Events
+
+			/// <summary>
+			/// odgovor za promjenu u karakteristicinoj dimenziji
+			/// </summary>
+			public event EventHandler BCrtaChange;
+			/// <summary>
+			/// Okida se kada se promjeni neki od parametara za proračun.
+			/// </summary>
+			public event EventHandler ProracunGubitkaChange;
+
+			/// <summary>
+			/// Okida se kada se promjeni opcija toplinskog mosta.
+			/// </summary>
+			public event EventHandler ToplinskiMostSlikaChanged;
+			
+			/// <summary>
+			/// Okida se kada se promjeni vrijednost koeficijenta H<sub>g</sub>.
+			/// </summary>
+			public event EventHandler HgChanged;
+
+		#endregion
+
+		#region Public Constructors
+
+			/// <summary>
+			/// Kreira novu instancu klase GubitakTloGeneric.
+			/// </summary>
+			public GubitakTloGeneric()
+			{
+				// Defaults are set before the INSERT, so CreateSQLInsert writes the zone, soil
+				// type and zero geometry of a new record.
+				SetupFields();
+
+				string command = ManageDB.CreateSQLInsert(this);
+				ManageDB.ExecuteNonQuery(command);
+				// The id generated by the database is read right after the insert and is stored
+				// straight in the field, which raises no change notification.
+				_id = ManageDB.GetLastInsertedId();
+
+				// Subscribing comes after the insert so the default values do not trigger
+				// recalculation or extra UPDATEs while the object is built.
+				SubscribeEvents();
+				// The error list is built only after the fields are set, because it reads strTip
+				// and Zona.NazivZone; a null zone would throw here.
+				InitializeErrorList();
+				// Only a newly created object is validated and added to the collection here; the
+				// loading constructors do neither.
+				CheckObjectValidity();
+
+				GubitakTloGenericCollection.Instance.Add(this);
+			}
+
+
+			/// <summary>
+			/// Kreira novu instancu klase GubitakTloGeneric sa zadanom vrijednoŠcu <see cref="DataBase.KeyField">KeyField</see>-a.
+			/// </summary>
+			/// <param name="Id">Id gubitka preko tla.</param>
+			public GubitakTloGeneric(int Id)
+			{
+				SetupFields();
+
+				// The Id is concatenated into the SQL text as a quoted literal. If no row matches,
+				// the object keeps the defaults from SetupFields.
+				System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GubiciTlo WHERE Id = '" + Id + "'");
+				if (dr.Read())
+				{
+					FillObject(dr);
+				}
+				dr.Close();
+
+				SubscribeEvents();
+				InitializeErrorList();
+			}
+
+
+			/// <summary>
+			/// Kreira novu instancu klase GubitakTloGeneric koristeći podatke iz predanog
+			/// <see cref="System.Data.Common.DbDataReader">DbDataReader</see>-a.
+			///  </summary>
+			/// <param name="dr"><see cref="System.Data.Common.DbDataReader">DbDataReader</see> objekt koji sadrži set potrebnih podataka.</param>
+			public GubitakTloGeneric(System.Data.Common.DbDataReader dr)
+			{
+				SetupFields();
+				// Filling runs through the property setters, which also write UPDATEs and may
+				// subscribe to wall/floor U changes, but no recalculation event fires yet because
+				// SubscribeEvents has not run.
+				FillObject(dr);
+
+				SubscribeEvents();
+				InitializeErrorList();
+			}
+
+			
+			private void FillObject(System.Data.Common.DbDataReader dr)
+			{
+				try
+				{
+					Logika.InitializeObject(this, dr);
+				}
+				catch (Exception)
+				{
+					// Any error while filling is rethrown unchanged to the caller.
+					throw;
+				}
+			}
+
+		#endregion
+		
+		#region Public Methods
+
+			public void Dispose(object objectToDispose)
+			{
+				// Handlers are detached before the DELETE so the removed object no longer reacts
+				// to collection or calculation events. Handlers on the wall/floor U events stay
+				// attached.
+				UnsubscribeEvents();
+
+				string command = ManageDB.CreateSQLDelete(objectToDispose);
+				ManageDB.ExecuteNonQuery(command);
+
+				// This only clears the parameter; the caller's reference is not affected.
+				objectToDispose = null;
+			}
+
+
+			protected virtual void SetupFields()
+			{
+				this.CorrespondingTable = "GubiciTlo";
+
+				// The new loss belongs to the zone that is active when it is created, and it
+				// starts with the default soil type.
+				_zona = SharedGlobals.Instance.ActiveZona as Zona;
+				_vrstaTla = VrstaTlaCollection.Instance.GetDefaultVrstaTla();
+				_pod = null; 
+				_zid = null; 
+				_a = 0;
+				_p = 0;
+				_bCrta = 0;
+				_tip = 0;
+				_toplinskiMostSlika = null;
+			}
+
+
+			protected virtual void SubscribeEvents()
+			{
+				this.BCrtaChange += new EventHandler(GubitakTlo_BCrtaChange);
+				this.ProracunGubitkaChange += new EventHandler(GubitakTlo_ProracunGubitkaChange);
+				GradjevniDioCollection.Instance.ObjectRemoved += new EventHandler(GradjevniDioCollection_ObjectRemoved);
+			}
+
+
+			public virtual void UnsubscribeEvents()
+			{
+				// Removing a new delegate instance works because delegates for the same method on
+				// the same target compare equal.
+				this.BCrtaChange -= new EventHandler(GubitakTlo_BCrtaChange);
+				this.ProracunGubitkaChange -= new EventHandler(GubitakTlo_ProracunGubitkaChange);
+				GradjevniDioCollection.Instance.ObjectRemoved -= new EventHandler(GradjevniDioCollection_ObjectRemoved);
+			}
+
+			
+		#endregion
+
+
+		#region Public Properties
+
+			[DataBaseAttribute(true)]
+			[AutoIncrementAttribute(true)]
+			[PrimaryKeyAttribute(true)]
+			[DisplayName("#")]
+			[PropertyOrder(1)]
+			[Description("Identifikacijski broj gubitka preko tla.")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[ReadOnly(true)]
+			public int Id
+			{
+				get	{ return _id; }
+				protected set { if (_id != value) {_id = value; OnPropertyValueChanged();} }
+			}
+
+
+			[DisplayName("Zona")]
+			[PropertyOrder(2)]
+			[Description("Zona kojoj pripada gubitak preko tla.")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbZona))]
+			public string strZona
+			{
+				get	
+				{ 
+					if (Zona != null) 
+						return Zona.NazivZone; 
+					else
+						return "";
+
+				}
+				set
+				{
+					// The value picked in the list has the form "N : ..." and N is a 1-based
+					// position, so 1 is subtracted to get the index in ZonaCollection. A value
+					// without ':' makes Substring throw.
+					int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1;
+					Zona = ZonaCollection.Instance[id];
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int IdZone
+			{
+				get	
+				{ 
+					if (Zona != null) 
+						return Zona.Id; 
+					else
+						return 0;
+				}
+				set { Zona = ZonaCollection.Instance.Find(value); }
+			}
+
+
+			[Browsable(false)]
+			public Zona Zona
+			{
+				get	{ return _zona; }
+
+				set	
+				{ 
+					if (_zona != value) 
+					{
+						_zona = value; 
+						OnPropertyValueChanged();
+						ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdZone"));
+					}
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int Tip
+			{
+				get	{ return _tip; }
+				set { if (_tip != value) {_tip = value; OnPropertyValueChanged(); ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Tip"));}}
+			}
+
+
+			[DisplayName("Tip gubitka")]
+			[PropertyOrder(3)]
+			[Description("Pokazuje o kojem tipu gubitka preko tla se radi.")]
+			[Tag("Tip gubitka")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("Podovi na tlu")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbTipGubitka))]
+			public string strTip
+			{
+				get	
+				{ 
+					string retVal = "";
+
+					switch(Tip)
+					{
+						case 0:
+						{
+							retVal = "Podovi na tlu";
+							break;
+						}
+						case 1:
+						{
+							retVal = "Uzdignuti podovi";
+							break;
+						}
+						case 2:
+						{
+							retVal = "Grijani i negrijani podrumi";
+							break;
+						}
+					}
+					return retVal;
+				}
+			}
+
+
+			[DisplayName("Vrsta tla")]
+			[PropertyOrder(4)]
+			[Description("Vrsta tla.")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("Pijesak, šljunak")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbVrstaTla))]
+			public string strVrstaTla
+			{
+				get	{ if (VrstaTla != null) return VrstaTla.Vrsta; else return ""; }
+				set
+				{
+					// Same "N : ..." format as the zone list: a 1-based position in
+					// VrstaTlaCollection.
+					int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1;
+					VrstaTla = VrstaTlaCollection.Instance[id];
+				}
+			}
+
+
+			[Browsable(false)]
+			public VrstaTla VrstaTla
+			{
+				get	{ return _vrstaTla; }
+
+				set	
+				{ 
+					if (_vrstaTla != value) 
+					{
+						_vrstaTla = value; 
+						OnProracunGubitkaChange();
+						OnPropertyValueChanged();
+						ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdVrsteTla"));
+					}
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int IdVrsteTla
+			{
+				get	{ if (VrstaTla != null) return VrstaTla.Id; else return 0; }
+				set { VrstaTla = VrstaTlaCollection.Instance.Find(value); }
+			}
+
+
+			[DisplayName("Zid")]
+			[PropertyOrder(5)]
+			[Description("Građevni dio - zid.")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbZid))]
+			public string strZid
+			{
+				get	
+				{ 
+					if (Zid != null)
+						return Zid.Naziv;
+					else
+						return "";
+				}
+				set
+				{
+					// Here the number before ':' is the database Id of the building element, not a
+					// position, so it is passed to Find without subtracting 1.
+					int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+					Zid = GradjevniDioCollection.Instance.Find(id);
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int IdZid
+			{
+				get	{ if (Zid != null) return Zid.Id; else return 0; }
+				set { Zid = GradjevniDioCollection.Instance.Find(value); }
+			}
+
+			[Browsable(false)]
+			public GradjevniDio Zid
+			{
+				get	{ return _zid; }
+				set	
+				{ 
+					if (_zid != value) 
+					{
+						if (_zid != null)
+						{
+							// The old element is unsubscribed first, so a wall that is no longer
+							// selected does not trigger recalculations.
+							_zid.LogProracunU.UChanged -= new EventHandler(LogProracunU_UChanged);
+						}
+
+						_zid = value; 
+
+						if (_zid != null)
+						{
+							// A change in the wall's U value recalculates the losses through
+							// LogProracunU_UChanged.
+							_zid.LogProracunU.UChanged += new EventHandler(LogProracunU_UChanged);
+						}
+
+						// Recalculation runs before the UI and error list are notified, so they
+						// already see the updated results.
+						OnProracunGubitkaChange();
+						OnPropertyValueChanged();
+						OnErrorsListChange();
+						ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdZid"));
+					}
+				}
+			}
+
+
+			[DisplayName("Pod")]
+			[PropertyOrder(6)]
+			[Description("Građevni dio - pod.")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbPod))]
+			public string strPod
+			{
+				get	
+				{ 
+					if (Pod != null)
+						return Pod.Naziv;
+					else
+						return "";
+				}
+				
+				set
+				{
+					int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+					Pod = GradjevniDioCollection.Instance.Find(id);
+				}
+			}
+
+			[Browsable(false)]
+			public GradjevniDio Pod
+			{
+				get	{ return _pod; }
+				set	
+				{ 
+					if (_pod != value) 
+					{
+						if (_pod != null)
+						{
+							_pod.LogProracunU.UChanged -= new EventHandler(LogProracunU_UChanged);
+						}
+
+						_pod = value; 
+						
+						if (_pod != null)
+						{
+							_pod.LogProracunU.UChanged += new EventHandler(LogProracunU_UChanged);
+						}
+
+						OnProracunGubitkaChange();
+						OnPropertyValueChanged();
+						OnErrorsListChange();
+						ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdPod"));
+					}
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int IdPod
+			{
+				get { if (Pod != null) return Pod.Id; else return 0; }
+				set { Pod = GradjevniDioCollection.Instance.Find(value); }
+			}
+
+
+			[DisplayName("A")]
+			[PropertyOrder(11)]
+			[Description("Površina poda (podova) na tlu [m<sup>2</sup>].")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("0,00")]
+			[ReadOnly(false)]
+			public string strA
+			{
+				get	{ return String.Format("{0:0.00}", _a); }
+				set	
+				{ 
+					float valueFloat = 0;
+					float.TryParse(value, out valueFloat);
+					A = valueFloat;
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public float A
+			{
+				get	{ return _a; }
+				// A change in area triggers the B' event first, then the loss calculation, and
+				// finally the UPDATE of column "A".
+				set	{ if (_a != value) {_a = value; OnBCrtaChange(); OnProracunGubitkaChange(); OnPropertyValueChanged(); OnErrorsListChange(); ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "A"));}}
+			}
+
+
+			[DisplayName("P")]
+			[PropertyOrder(12)]
+			[Description("Izloženi opseg poda [m].")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("0,00")]
+			[ReadOnly(false)]
+			public string strP
+			{
+				get	{ return String.Format("{0:0.00}", _p); }
+				set	
+				{ 
+					float valueFloat = 0;
+					float.TryParse(value, out valueFloat);
+					P = valueFloat;
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public float P
+			{
+				get	{ return _p; }
+				// A change in perimeter updates B', and the B' setter starts the recalculation, so
+				// none is raised here.
+				set	{ if (_p != value) {_p = value; OnBCrtaChange(); OnPropertyValueChanged(); OnErrorsListChange(); ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "P"));}}
+			}
+
+
+			[DisplayName("B'")]
+			[PropertyOrder(13)]
+			[Description("Karakteristična dimenzija poda [m].")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("0,00")]
+			[ReadOnly(true)]
+			public string strBCrta
+			{
+				get	{ return String.Format("{0:0.00}", _bCrta); }
+				set	
+				{ 
+					float valueFloat = 0;
+					float.TryParse(value, out valueFloat);
+					BCrta = valueFloat;
+				}
+			}
+
+			[Browsable(false)]
+			public float BCrta
+			{
+				get	{ return _bCrta; }
+				// B' is not a database column. It is only recalculated from A and P and starts a
+				// new loss calculation whenever it changes.
+				set	{ if (_bCrta != value) {_bCrta = value; OnProracunGubitkaChange(); OnPropertyValueChanged();}}
+			}
+
+			
+			[DisplayName("w")]
+			[PropertyOrder(14)]
+			[Description("Debljina vanjskog zida [cm].")]
+			[Category(GubitakTloGeneric.catOsnovniPodaci)]
+			[DefaultValueAttribute("0,00")]
+			[ReadOnly(true)]
+			public string strW
+			{
+				get	{ return String.Format("{0:0.00}", this.W); }
+			}
+
+			[Browsable(false)]
+			public float W
+			{
+				get	
+				{
+					if (Zid != null)
+						return Zid.Debljina; 
+					else 
+						return 0;
+				}
+			}
+
+			[DisplayName("Vrsta toplinskog mosta")]
+			[PropertyOrder(31)]
+			[Description("Vrsta toplinskog mosta.")]
+			[Tag("Vrsta toplinskog mosta")]
+			[Category(GubitakTloGeneric.catToplinskiMost)]
+			[DefaultValueAttribute("")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbToplinskiMost))]
+			public string strToplinskiMostSlika
+			{
+				get	
+				{ 
+					if (ToplinskiMostSlika != null)
+						return ToplinskiMostSlika.Naziv;
+					else
+						return "";
+				}
+				set
+				{
+					int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+					ToplinskiMostSlika = ToplinskiMostSlikaCollection.Instance.Find(id);
+				}
+			}
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int IdToplinskiMostoviSlike
+			{
+				get	{ if (ToplinskiMostSlika != null) return ToplinskiMostSlika.Id; else return 0; }
+				set { ToplinskiMostSlika = ToplinskiMostSlikaCollection.Instance.Find(value); }
+			}
+
+			[Browsable(false)]
+			public ToplinskiMostSlika ToplinskiMostSlika
+			{
+				get	
+				{
+					// When no thermal bridge has been chosen, the first one offered for the
+					// current Tip is taken lazily. The choice is kept only in the field and is not
+					// written to the database.
+					if (_toplinskiMostSlika == null)
+					{
+						string[] stringValues = cmbToplinskiMost.GetValues(Tip);
+						if (stringValues.Length > 0)
+						{
+							// Entries have the form "Id : Naziv"; the Id before ':' is the
+							// ToplinskiMostSlika key.
+							int id = Convert.ToInt32(stringValues[0].Substring(0, stringValues[0].IndexOf(":")));
+							_toplinskiMostSlika = ToplinskiMostSlikaCollection.Instance.Find(id);
+						}
+
+					}
+					return _toplinskiMostSlika;
+				}
+				
+				set	
+				{ 
+					if (_toplinskiMostSlika != value) 
+					{
+						_toplinskiMostSlika = value; 
+						OnProracunGubitkaChange();
+						OnToplinskiMostSlikaChanged();
+						OnPropertyValueChanged();
+						OnErrorsListChange();
+						ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdToplinskiMostoviSlike"));
+					}
+				}
+			}
+
+
+			[DataBaseAttribute(true)]
+			[Browsable(false)]
+			public int OptionPsi
+			{
+				get	
+				{ 
+					// 0 means no choice yet: the first Ψ option (1) for the current bridge is
+					// taken. It stays 0 when no bridge exists.
+					if (_optionPsi == 0)
+					{
+						string[] stringValues = cmbPs.GetValues(ToplinskiMostSlika);
+						if (stringValues.Length > 0)
+							_optionPsi = Convert.ToInt32(stringValues[0].Substring(0, stringValues[0].IndexOf(":")));
+					}
+					return _optionPsi;
+				}
+				set	
+				{ 
+					if (_optionPsi != value) 
+					{
+						_optionPsi = value; 
+						// Changing Ψ recalculates the loss and also raises
+						// ToplinskiMostSlikaChanged.
+						OnProracunGubitkaChange();
+						OnToplinskiMostSlikaChanged();
+						OnPropertyValueChanged();
+						OnErrorsListChange();
+						ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "OptionPsi"));
+					}
+				}
+			}
+	
+	
+			[DisplayName("Ѱ")]
+			[PropertyOrder(32)]
+			[Description("Duljinski koeficijent prolaska topline za spoj zid/pod [W/mK].")]
+			[Tag("Ѱ")]
+			[Category(GubitakTloGeneric.catToplinskiMost)]
+			[DefaultValueAttribute("")]
+			[ReadOnly(false)]
+			[TypeConverter(typeof(cmbPs))]
+			public string strOptionPsi
+			{
+				get	
+				{ 
+					switch (OptionPsi)
+					{						
+						case 1:
+						{
+							// ToplinskiMostSlika can be null only when no options exist, and then
+							// OptionPsi stays 0 and the default branch is used.
+							return "Ѱe  = " + ToplinskiMostSlika.Psie;
+						}
+						case 2:
+						{
+							return "Ѱoi = " + ToplinskiMostSlika.Psioi;
+						}
+						case 3:
+						{
+							return "Ѱi = " + ToplinskiMostSlika.Psii;
+						}
+						default:
+						{
+							return "";
+						}
+					}
+				}
+				set
+				{
+					OptionPsi = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+				}
+			}
+
+			
+			[Browsable(false)]
+			public float ValuePsi
+			{
+				get
+				{
+					if (ToplinskiMostSlika != null)
+					{
+						// This reads the field directly, not OptionPsi, so no default is chosen
+						// here. The result stays 0 until OptionPsi has been read at least once.
+						switch (_optionPsi)
+						{						
+							case 1:
+							{
+								return ToplinskiMostSlika.Psie;
+							}
+							case 2:
+							{
+								return ToplinskiMostSlika.Psioi;
+							}
+							case 3:
+							{
+								return ToplinskiMostSlika.Psii;
+							}
+						}
+					}
+
+					return 0;
+				}
+			}
+
+			[Browsable(false)]
+			public string strValuePsi
+			{
+				get	{ return String.Format("{0:0.00}", ValuePsi); }
+			}
+	
+
+			[Browsable(false)]
+			public float Lambda
+			{
+				get	
+				{ 
+					if (this.VrstaTla != null)
+						return this.VrstaTla.Lambda; 
+					else
+						return 0;
+				}
+			}
+
+			[DisplayName("λ")]
+			[Description("Toplinska provodljivost nesmrznutog tla  [W/mK].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(true)]
+			[PropertyOrder(401)]
+			[DefaultValueAttribute("0,00")]
+			public string strLambda
+			{
+				get	{ return String.Format("{0:0.00}", Lambda); }
+			}
+
+			[Browsable(false)]
+			public float U
+			{
+				get	
+				{ 
+					return _u;
+				}
+				set	
+				{ 
+					if (_u != value) 
+					{
+						_u = value; 
+						OnPropertyValueChanged();
+					}
+				}
+			}				
+
+			[DisplayName("U")]
+			[Description("Koeficijent prolaska topline između unutarnjeg i vanjskog prostora [W/m2K].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(true)]
+			[PropertyOrder(410)]
+			[DefaultValue("0,00")]
+			public string strU
+			{
+				get	{ return String.Format("{0:0.00}", U); }
+			}
+
+
+			[Browsable(false)]
+			public float Hpi
+			{
+				get	{ return _hpi; }
+				set	
+				{ 
+					if (_hpi != value)
+					{
+						_hpi = value; 
+						OnPropertyValueChanged();
+					}
+				}
+			}
+
+			[DisplayName("Hpi")]
+			[Description("Unutarnji periodički koeficijent transmisijske izmjene topline prema tlu [W/K].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(true)]
+			[PropertyOrder(411)]
+			[DefaultValue("0,00")]
+			public string strHpi
+			{
+				get	{ return String.Format("{0:0.00}", Hpi); }
+			}
+
+
+			[Browsable(false)]
+			public float Hpe
+			{
+				get	{ return _hpe; }
+				set	
+				{ 
+					if (_hpe != value)
+					{
+						_hpe = value; 
+						OnPropertyValueChanged();
+					}
+				}
+			}
+
+			[DisplayName("Hpe")]
+			[Description("Unutarnji periodički koeficijent transmisijske izmjene topline [W/K].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(true)]
+			[PropertyOrder(412)]
+			[DefaultValue("0,00")]
+			public string strHpe
+			{
+				get	{ return String.Format("{0:0.00}", Hpe); }
+			}
+
+
+			[Browsable(false)]
+			public float Hg
+			{
+				get	{ return _hg; }
+				// Only Hg raises HgChanged, so listeners know when the steady-state coefficient
+				// they depend on has changed.
+				set	{ if (_hg != value) {_hg = value; OnPropertyValueChanged(); OnHgChanged();}}
+			}
+
+			[DisplayName("Hg")]
+			[Description("Stacionarni koeficijent toplinskog povezivanja H<sub>g</sub> [W/K].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]					
+			[ReadOnly(true)]
+			[PropertyOrder(413)]
+			[DefaultValue("0,00")]
+			public string strHg
+			{
+				get	{ return String.Format("{0:0.00}", Hg); }
+			}
+
+
+			[Browsable(false)]
+			public float[] Fim
+			{
+				get	
+				{ 
+					return _fim;
+				}
+			}
+
+			[Browsable(false)]
+			public float[] HgmH
+			{
+				get	
+				{ 
+					return _hgmH;
+				}
+			}
+
+			[Browsable(false)]
+			public float[] HgmC
+			{
+				get	
+				{ 
+					return _hgmC;
+				}
+			}
+
+			[DisplayName("Φm")]
+			[Description("Toplinski tokovi izmjene topline s tlom po mjesecima [W].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(false)]
+			[Browsable(true)]
+			[TypeConverter(typeof(MjesecniFimConverter))]
+			[DefaultValue("")]
+			[PropertyOrder(414)]
+			public MjesecniFim MjesecniFim
+			{
+				get	
+				{ 
+					// The monthly wrapper objects are created on first access and keep a reference
+					// to this object, so they show the current arrays.
+					if (_mjesecnFim == null)
+						_mjesecnFim = new MjesecniFim(this);
+					return _mjesecnFim; 
+				}
+			}
+
+
+			[DisplayName("Hg,m,H")]
+			[Description("Stacionarni koeficijenti transmisijske izmjene topline prema tlu po mjesecima za proračun grijanja [W/K].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(false)]
+			[Browsable(true)]
+			[TypeConverter(typeof(MjesecniHgConverter))]
+			[DefaultValue("")]
+			[PropertyOrder(415)]
+			public MjesecniHgGrijanje MjesecniHgGrijanje
+			{
+				get	
+				{ 
+					if (_mjesecniHgGrijanje == null)
+						_mjesecniHgGrijanje = new MjesecniHgGrijanje(this);
+					return _mjesecniHgGrijanje; 
+				}
+			}
+		
+	
+			[DisplayName("Hg,m,C")]
+			[Description("Stacionarni koeficijenti transmisijske izmjene topline prema tlu po mjesecima za proračun hlađenja [W/K].")]
+			[Category(GubitakTloGeneric.catRezultatiProracuna)]
+			[ReadOnly(false)]
+			[Browsable(true)]
+			[TypeConverter(typeof(MjesecniHgConverter))]
+			[DefaultValue("")]
+			[PropertyOrder(416)]
+			public MjesecniHgHladjenje MjesecniHgHladjenje
+			{
+				get	
+				{ 
+					if (_mjesecniHgHladjenje == null)
+						_mjesecniHgHladjenje = new MjesecniHgHladjenje(this);
+					return _mjesecniHgHladjenje; 
+				}
+			}
+
+		#endregion
+
+
+		#region Protected Methods
+
+			/// <summary>
+			/// Izračunava karakterističnu dimenziju poda: B' = A / (P / 2).
+			/// </summary>
+			/// <returns>Izračunata vrijednost.</returns>
+			protected float IzracunBCrta()
+			{
+				float retVal = 0;
+
+				float a = A;
+				float p = P;
+
+				// B' = A / (P/2). A zero area or zero perimeter leaves B' at 0 instead of dividing
+				// by zero. Example: A=100 m², P=40 m gives 100/20 = 5 m.
+				if (a != 0 && p !=0)
+				{
+					retVal = a/(p/2);
+				}
+
+				
+				// Negative or extreme inputs may still give an unusable value, and any such result
+				// is stored as 0.
+				if (!SharedGlobals.NumberIsValid(retVal))
+					retVal = 0;
+
+				return retVal;
+			}
+
+
+			public void AzurirajBCrta()
+			{
+				BCrta = IzracunBCrta();
+			}
+
+
+			/// <summary>
+			/// Izračunava vanjski periodički koeficijent transmisijske izmjene topline [W/K].
+			/// </summary>
+			/// <returns>Izračunata vrijednost.</returns>		
+			protected virtual float IzracunajHpe()
+			{
+				return 0;
+			}
+			
+
+			/// <summary>
+			/// Izračunava unutarnji periodički koeficijent transmisijske izmjene topline [W/K].
+			/// </summary>
+			/// <returns>Izračunata vrijednost.</returns>		
+			protected virtual float IzracunajHpi()
+			{
+				return 0;
+			}
+
+
+			/// <summary>
+			/// Izračunava toplinske tokove izmjene topline s tlom za proračun grijanja/hlađenja prema formuli:
+			/// 
+			/// Φm = Hg x (θint - θe,y) - Hp,i x (θint - θi) + Hp,e x (θe,y - θe,m) [W]
+			/// </summary>
+			/// <param name="mjesec">Mjesec za koji se vrši proračun</param>
+			/// <returns>Izračunata vrijednost.</returns>
+			private float IzracunajFiM(Mjesec mjesec)
+			{
+				float fi;
+
+				float hgm = Hg;
+				Grad grad = SharedGlobals.Instance.ActiveGrad as Grad;
+				float tintm = Zona.IzracunajTheta_int();
+				float tetay =  grad.GodisnjaVanjskaTemperatura;
+				float hpi = Hpi;
+				float hpe = Hpe;
+				float tima = 0;
+				if (mjesec.ChkLjetni)
+					tima = (float)Zona.Ti_C;
+				else
+					tima = (float)Zona.Ti;
+				float tetam = grad.TemperatureSatni[mjesec.Id - 1].Theta_e_m;
+
+				// Heat flow for one month: Hg*(θint - θe,y) - Hpi*(θint - θi) + Hpe*(θe,y - θe,m).
+				// The internal temperature θi is the cooling setpoint Ti_C in summer months and Ti
+				// otherwise. Example: Hg=50, θint=20, θe,y=10, Hpi=5, θi=20, Hpe=3, θe,m=0 gives
+				// 500 - 0 + 30 = 530 W.
+				fi = hgm * (tintm - tetay) - hpi * (tintm - tima) + hpe * (tetay - tetam);
+
+				// A negative or invalid (NaN/infinite) flow is clamped to 0, so Fim is never
+				// negative and later divisions start from a finite value.
+				if (fi < 0 || !SharedGlobals.NumberIsValid(fi) )
+					fi = 0;
+
+				return fi;
+			}
+
+
+			/// <summary>
+			/// Izračunava stacionarne koeficijente transmisijske izmjene topline prema tlu po mjesecima za proračun grijanja/hlađenja prema formuli:
+			/// 
+			/// Hg,m = Φm /(θint,m - θe,m) [W/K]
+			/// </summary>
+			/// <param name="mjesec">Mjesec za koji se vrši proračun</param>
+			/// <param name="zaGrijanje">Da li se proračun vrši za grijanje?</param>
+			/// <returns>Izračunata vrijednost</returns>
+			protected float  IzracunajHgM(Mjesec mjesec, bool zaGrijanje=true)
+			{
+				float hgm = 0;
+				Grad grad = SharedGlobals.Instance.ActiveGrad as Grad;
+				// Reads Fim filled by AzurirajFim, so Fim has to be current before this is called;
+				// AzurirajProracun keeps that order.
+				float fim = Fim[mjesec.Id-1];
+				// The monthly outside temperature here comes from GetTempByMjesec, while
+				// IzracunajFiM reads TemperatureSatni[mjesec.Id - 1].Theta_e_m.
+				float tetam = grad.GetTempByMjesec(mjesec);
+				float tintm = 0;
+				if (zaGrijanje)
+					tintm = (float) Zona.Ti;
+				else
+					tintm = (float) Zona.Ti_C;
+
+				// Monthly coefficient Hg,m = Φm / (θint,m - θe,m). Example: Φm=530 W, Ti=20,
+				// θe,m=0 gives 26.5 W/K. When the setpoint equals the monthly outside temperature
+				// the division gives infinity or NaN, which the next check turns into 0.
+				hgm = fim / (tintm - tetam);
+
+				if (!SharedGlobals.NumberIsValid(hgm) )
+					hgm = 0;
+
+				return hgm;
+			}
+
+
+			private void AzurirajFim()
+			{
+				for (int i = 0; i < Fim.Length; i++)
+				{
+					// Month i is taken by position from MjesecCollection and expected to have Id
+					// i+1, because IzracunajHgM indexes Fim with mjesec.Id - 1.
+					Fim[i] = IzracunajFiM(MjesecCollection.Instance[i]);
+				}
+			}
+
+			/// <summary>
+			/// Ažurira stacionarne koeficijente transmisijske izmjene topline prema tlu po mjesecima.
+			/// </summary>
+			private void AzurirajHgm()
+			{
+				for (int i = 0; i < HgmH.Length; i++)
+				{
+					// Heating uses Zona.Ti and cooling uses Zona.Ti_C as θint,m, so the two arrays
+					// share Fim but have different denominators.
+					HgmH[i] = IzracunajHgM(MjesecCollection.Instance[i], true);
+					HgmC[i] = IzracunajHgM(MjesecCollection.Instance[i], false);
+				}
+		
+			}
+
+
+			/// <summary>
+			/// Ažurira proračun gubitaka preko tla.
+			/// </summary>
+			public virtual void AzurirajProracun()
+			{
+				// Order matters: Hpe and Hpi feed the monthly flows, and the monthly flows feed
+				// HgmH/HgmC. Hg itself is not recomputed here, so the flows use whatever value Hg
+				// already holds.
+				Hpe = IzracunajHpe();
+				Hpi = IzracunajHpi();
+				AzurirajFim();
+				AzurirajHgm();
+			}
+
+
+			public virtual void RefreshPropertiesReadOnlyAttribute()
+			{
+			}
+
+
+			/// <summary>
+			/// Inicijalizira <see cref="Basics.ErrorList">ErrorList</see> sa greškama.
+			/// </summary>
+			protected override void InitializeErrorList()
+			{
+				base.InitializeErrorList();
+				// Errors are added inactive (last argument false); CheckObjectValidity turns them
+				// on.
+				ErrorList.AddError("PTPT-01", "Ploština podova (A) na tlu nije unesena!", strTip, this, CustomErrorType.Error, Zona.NazivZone, false);
+				ErrorList.AddError("PTPT-02", "Izloženi opseg poda (P) nije unesen!", strTip, this, CustomErrorType.Error, Zona.NazivZone, false);
+				ErrorList.AddError("PTPT-03", "Građevni dio (Zid) nije definiran!", strTip, this, CustomErrorType.Error, Zona.NazivZone, false);
+				ErrorList.AddError("PTPT-04", "Građevni dio (Pod) nije definiran!", strTip, this, CustomErrorType.Error, Zona.NazivZone, false);
+			}
+
+
+			/// <summary>
+			/// Provjerava validnost objekta.
+			/// </summary>
+			public override void CheckObjectValidity()
+			{
+				base.CheckObjectValidity();
+
+				// A zero area or perimeter counts as not entered; a missing wall or floor element
+				// sets its own error.
+				ErrorList.GetError("PTPT-01").Active = (A == 0 ? true : false); 
+				ErrorList.GetError("PTPT-02").Active = (P == 0 ? true : false); 
+				ErrorList.GetError("PTPT-03").Active = (Zid != null ? false : true); 
+				ErrorList.GetError("PTPT-04").Active = (Pod != null ? false : true); 
+			}
+
+
+			/// <summary>
+			/// When a building element is deleted from the collection, the link to it is cleared.
+			/// The setters then unsubscribe from it, recalculate and write 0 into the database.
+			/// </summary>
+			protected virtual void HandleGradjevniDioRemoval(GradjevniDio gradjevniDio)
+			{
+				if (Zid == gradjevniDio)
+					Zid = null;
+
+				if (Pod == gradjevniDio)
+					Pod = null;
+			}
+
+		#endregion
+
+
+		#region Public Methods
+
+			public string[][] GetToplinskiTokPodaci()
+			{
+				string[][] retVal = new string[12][];
+
+				for (int i = 0; i < 12; i++)
+				{
+					// One row per month: zone θint,m, zone θe,m, Φm, Hg,m,H and Hg,m,C, each
+					// formatted with two decimals.
+					retVal[i] = new string[] 
+						{ 
+							String.Format("{0:0.00}", Zona.Theta_int_m[i]), 
+							String.Format("{0:0.00}", Zona.Theta_e_m[i]),
+							String.Format("{0:0.00}", Fim[i]),
+							String.Format("{0:0.00}", HgmH[i]),
+							String.Format("{0:0.00}", HgmC[i])
+						};
+				}
+
+				return retVal;
+			}
+		#endregion
+
+
+		#region Private Methods
+			
+			private void GubitakTlo_BCrtaChange(object sender, EventArgs e)
+			{
+				AzurirajBCrta();
+			}
+
+
+			private void GubitakTlo_ProracunGubitkaChange(object sender, EventArgs e)
+			{
+				AzurirajProracun();
+			}
+
+
+			private void GradjevniDioCollection_ObjectRemoved(object sender, EventArgs e)
+			{
+				// The event args are expected to be CollectionEventArgs; a removed object that is
+				// not a GradjevniDio becomes null, which matches neither Zid nor Pod because both
+				// are compared to it only when set.
+				HandleGradjevniDioRemoval((e as CollectionEventArgs).o as GradjevniDio);
+			}
+
+
+			protected void LogProracunU_UChanged(object sender, EventArgs e)
+			{
+				OnProracunGubitkaChange();
+			}
+		#endregion
+
+
+		#region Protected On Methods
+
+			protected void OnBCrtaChange()
+			{
+				// No event is raised while the application is in Dispose state, which avoids
+				// recalculations and database writes during shutdown.
+				if (BCrtaChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Dispose)
+				{
+					BCrtaChange(this, null);
+				}
+			}
+
+
+			protected void OnProracunGubitkaChange()
+			{
+				if (ProracunGubitkaChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Dispose)
+				{
+					ProracunGubitkaChange(this, null);
+				}
+			}
+
+
+			protected void OnToplinskiMostSlikaChanged()
+			{
+				if (ToplinskiMostSlikaChanged != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Dispose)
+				{
+					ToplinskiMostSlikaChanged(this, null);
+				}
+			}
+
+
+			protected void OnHgChanged()
+			{
+				if (HgChanged != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Dispose)
+				{
+					HgChanged(this, null);
+				}
+			}
+
+		#endregion
+
+		#region Type Converters
+
+			internal class cmbZona : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					string[] values = ZonaCollection.Instance.GetIndexedColumn("NazivZone");
+
+					return new StandardValuesCollection(values);	
+				}
+
+				
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) 
+				{ 
+					return true; 
+				} 
+		
+			}
+
+
+			internal class cmbVrstaTla : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					string[] values = VrstaTlaCollection.Instance.GetIndexedColumn("Vrsta");
+
+					return new StandardValuesCollection(values);	
+				}
+
+				
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) 
+				{ 
+					return true; 
+				} 
+		
+			}
+
+
+			internal class cmbPod : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					string[] values = GradjevniDioCollection.Instance.GetIdentifiedColumn(
+						"Naziv", 
+						GradjevniDioCollection.Instance.GetListPodoviByZone(SharedGlobals.Instance.ActiveZona as Zona),
+						"Id");
+
+					return new StandardValuesCollection(values);	
+				}
+
+				
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) 
+				{ 
+					return true; 
+				} 
+		
+			}
+
+
+			internal class cmbZid : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+				
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					string[] values = GradjevniDioCollection.Instance.GetIdentifiedColumn(
+						"Naziv",
+						GradjevniDioCollection.Instance.GetListZidoviByZone(SharedGlobals.Instance.ActiveZona as Zona),
+						"Id");
+
+					return new StandardValuesCollection(values);	
+				}
+
+				
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) 
+				{ 
+					return true; 
+				} 
+		
+			}
+
+
+			internal class cmbToplinskiMost : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					string[] values = GetValues((context.Instance as GubitakTloGeneric).Tip);
+
+					return new StandardValuesCollection(values);	
+				}
+
+				public static string[] GetValues(int Tip)
+				{
+					List<ToplinskiMostSlika> slike = null;
+					string[] values;
+
+					switch (Tip)
+					{						
+						case 0:
+						{
+							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSLikaSlab();
+							break;
+						}
+						case 1:
+						{
+							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSuspended();
+							break;
+						}
+						case 2:
+						{
+							// Type 2 (basements) uses the same slab-on-ground bridge list as type
+							// 0. Any other Tip leaves slike null.
+							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSLikaSlab();
+							break;
+						}
+					}
+					
+					values = GradjevniDioCollection.Instance.GetIdentifiedColumn("Naziv", slike, "Id");
+
+					return values;
+				}
+				
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) 
+				{ 
+					return true; 
+				} 
+		
+			}
+
+
+			internal class cmbPs : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					string[] values = GetValues((context.Instance as GubitakTloGeneric).ToplinskiMostSlika);
+
+					return new StandardValuesCollection(values);	
+				}
+
+				public static string[] GetValues(ToplinskiMostSlika ToplinskiMostSlika)
+				{
+					if (ToplinskiMostSlika != null)
+					{
+						float psie = ToplinskiMostSlika.Psie;
+						float psioi = ToplinskiMostSlika.Psioi;
+						float psii = ToplinskiMostSlika.Psii;
+			
+						// The leading number 1, 2 or 3 is the OptionPsi value that strOptionPsi
+						// and ValuePsi map to Ψe, Ψoi and Ψi.
+						string[] values = new string[] { 
+							1.ToString() + " : Ѱe  = " + psie, 
+							2.ToString() + " : Ѱoi = " + psioi, 
+							3.ToString() + " : Ѱi = " + psii
+						};  
+
+						return values;
+					}
+					else
+					{
+						string[] values = new string[] {};
+						return values;
+					}
+				}
+
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) 
+				{ 
+					return true; 
+				} 
+		
+			}
+
+
+			internal class cmbTipGubitka : StringConverter 
+			{ 
+				public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
+
+				public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) 
+				{
+					// This list is numbered from 1, while Tip uses 0-2. strTip has no setter, so a
+					// choice from this list is not written back.
+					string[] values = new string[] { 
+						"1 : Podovi na tlu", 
+						"2 : Uzdignuti podovi", 
+						"3 : Grijani i negrijani podrumi"
+					};  
+	
+					return new StandardValuesCollection(values);	
+				}
+
+				public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; } 
+			}
+				
+
+			internal class MjesecniHgConverter : ExpandableObjectConverter 
+			{	
+				public override System.Object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destType)
+				{
+					// An empty string is returned so the collapsed grid row shows no text and only
+					// the expanded monthly values are seen.
+					return "";
+				}
+			}
+
+			internal class MjesecniFimConverter : ExpandableObjectConverter 
+			{	
+				public override System.Object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destType)
+				{
+					return "";
+				}
+			}
+
+
+		#endregion
+	}
+}

@@ -1,0 +1,5 @@
+using System.Data.Common;
+    
+namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
+{
+}

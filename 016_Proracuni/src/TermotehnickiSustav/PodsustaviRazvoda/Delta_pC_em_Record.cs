@@ -1,0 +1,56 @@
+using SharedTct.CjevovodneStrukture;
+using Geometry;
+using Basics;
+using TopologyDatabase;
+
+namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
+{
+    /// <summary>
+    /// Lookup record holding one pressure drop for the emitter system. Only Id and Naziv have
+    /// setters.
+    /// </summary>
+    public class Delta_pC_em_Record : Logika
+    {
+        #region Atributi
+        private int _id;
+        private string _naziv;
+        private double _delta_pC_em;
+        private bool _default;
+        #endregion
+        #region Properties
+        /// <summary>
+        /// Returns the same label for every instance and does not use Naziv.
+        /// </summary>
+        public override string ObjectName
+        {
+			get
+			{
+                return "Pad tlaka u sustavu predaje";
+			}
+        }
+        public int Id { get { return _id; } set { _id = value; } } 
+        public string Naziv { get { return _naziv; } set { _naziv = value; } } 
+        public double Delta_pC_em { get { return _delta_pC_em; } } 
+        public bool Default { get { return _default; } } 
+		#endregion
+        #region Konstruktori
+        /// <summary>
+        /// Copies the value unchecked. Any double, including zero or negative, is accepted. The
+        /// parameter named _default shadows the field.
+        /// </summary>
+        public Delta_pC_em_Record(int id, string naziv, double delta_pC_em, bool _default=false)
+        {
+            _id = id;
+            _naziv = naziv;
+            _delta_pC_em = delta_pC_em;
+            this._default = _default;
+        }
+		#endregion
+        #region Dispose
+        public void Dispose(object objectToDispose)
+        {
+            objectToDispose = null;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,56 @@
+using SharedTct.CjevovodneStrukture;
+using Geometry;
+using Basics;
+using TopologyDatabase;
+
+namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
+{
+    /// <summary>
+    /// Lookup record holding one chiller pressure drop value. The value and Default are read-only
+    /// once constructed, while Id and Naziv stay settable.
+    /// </summary>
+    public class Delta_pC_gen_Record : Logika
+    {
+        #region Atributi
+        private int _id;
+        private string _naziv;
+        private double _delta_pC_gen;
+        private bool _default;
+        #endregion
+        #region Properties
+        /// <summary>
+        /// Constant label shared by all records of this type, independent of Naziv.
+        /// </summary>
+        public override string ObjectName
+        {
+			get
+			{
+                return "Pad tlaka generatora rashladnog učina";
+			}
+        }
+        public int Id { get { return _id; } set { _id = value; } } 
+        public string Naziv { get { return _naziv; } set { _naziv = value; } } 
+        public double Delta_pC_gen { get { return _delta_pC_gen; } } 
+        public bool Default { get { return _default; } } 
+		#endregion
+        #region Konstruktori
+        /// <summary>
+        /// Stores delta_pC_gen as given, with no range or sign check. Default is false unless
+        /// passed.
+        /// </summary>
+        public Delta_pC_gen_Record(int id, string naziv, double delta_pC_gen, bool _default=false)
+        {
+            _id = id;
+            _naziv = naziv;
+            _delta_pC_gen = delta_pC_gen;
+            this._default = _default;
+        }
+		#endregion
+        #region Dispose
+        public void Dispose(object objectToDispose)
+        {
+            objectToDispose = null;
+        }
+        #endregion
+    }
+}

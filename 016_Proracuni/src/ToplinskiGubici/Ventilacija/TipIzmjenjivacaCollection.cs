@@ -1,0 +1,105 @@
+namespace Proracuni.ToplinskiGubici.Ventilacija
+{
+    using Basics;
+    using System.Data.Common;
+
+    /// <summary>
+    /// A lazily loaded, process-wide list of every heat exchanger type.
+    /// </summary>
+    public class TipIzmjenjivacaCollection : Collection
+    {
+        private static TipIzmjenjivacaCollection instance;
+
+        private TipIzmjenjivacaCollection()
+        {
+            base.ChildObject = this;
+        }
+
+        /// <summary>
+        /// The entity constructor already adds itself to Instance, so this adds the same object a
+        /// second time.
+        /// </summary>
+        public override void Add()
+        {
+            base.Add(new TipIzmjenjivaca());
+        }
+
+        /// <summary>
+        /// This is a linear search that returns null for an unknown Id.
+        /// </summary>
+        public TipIzmjenjivaca Find(int Id)
+        {
+            foreach (TipIzmjenjivaca izmjenjivaca in this)
+            {
+                if (izmjenjivaca.Id == Id)
+                {
+                    return izmjenjivaca;
+                }
+            }
+            return null;
+        }
+
+        public TipIzmjenjivaca Find(object PrimaryKeyValue) =>
+            (base.Find(PrimaryKeyValue) as TipIzmjenjivaca);
+
+        public TipIzmjenjivaca Find(string ColumnName, object ColumnValue) =>
+            (base.Find(ColumnName, ColumnValue) as TipIzmjenjivaca);
+
+        public TipIzmjenjivaca Find(string[] ColumnNames, object[] ColumnValues) =>
+            (base.Find(ColumnNames, ColumnValues) as TipIzmjenjivaca);
+
+        /// <summary>
+        /// GetDefault returns the first type flagged as default, or null. It reads the static
+        /// instance.
+        /// </summary>
+        public TipIzmjenjivaca GetDefault()
+        {
+            TipIzmjenjivaca izmjenjivaca = null;
+            foreach (TipIzmjenjivaca izmjenjivaca2 in instance)
+            {
+                if (izmjenjivaca2.ChkDefault)
+                {
+                    izmjenjivaca = izmjenjivaca2;
+                    break;
+                }
+            }
+            return izmjenjivaca;
+        }
+
+        /// <summary>
+        /// The next access to Instance reloads from the database.
+        /// </summary>
+        public override void Dispose()
+        {
+            base.List.Clear();
+            Instance = null;
+        }
+
+        public static TipIzmjenjivacaCollection Instance
+        {
+            get
+            {
+                // The check is not locked, so concurrent first calls can each load the list.
+                if (instance == null)
+                {
+                    // The field is set before reading so that row constructors do not trigger a
+                    // second load.
+                    instance = new TipIzmjenjivacaCollection();
+                    DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM V2_TipoviIzmjenjivaca");
+                    while (reader.Read())
+                    {
+                        TipIzmjenjivaca izmjenjivaca = new TipIzmjenjivaca(reader);
+                        instance.Add(izmjenjivaca);
+                    }
+                    reader.Close();
+                }
+                return instance;
+            }
+            private set =>
+                instance = value;
+        }
+
+        public TipIzmjenjivaca this[int index] =>
+            (base[index] as TipIzmjenjivaca);
+    }
+}
