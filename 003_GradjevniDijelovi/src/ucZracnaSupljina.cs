@@ -5,7 +5,6 @@ using Basics;
 using SharedUI;
 using Proracuni.GradjevniDijelovi;
 using BasicLibrary;
-using Basics.SharedDelegates;
 
 namespace GradjevniDijelovi
 {

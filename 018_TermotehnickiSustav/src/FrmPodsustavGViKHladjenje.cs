@@ -1,21 +1,15 @@
 using Basics;
 using BasicLibrary;
 using SharedUI;
-using DijagramBinding;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda;
-using Proracuni.Tus;
 using Proracuni.TermotehnickiSustav;
-using Proracuni.TermotehnickiSustav.EvaluacijaRezultataProracuna;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
 using System.Windows.Forms;
 using System;
 using System.Collections.Generic;
-using Proracuni.TermotehnickiSustav.Z.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.GViK;
 using Proracuni.KlimatskiPodaci;
-using Proracuni.Exporter;
 using System.Drawing;
-using IzvjestajTST;
 
 namespace TermotehnickiSustav
 {

@@ -11,11 +11,8 @@ using Proracuni;
 
 using Proracuni.KlimatskiPodaci;
 using Proracuni.TermotehnickiSustav;
-using Proracuni.TehnickiSustav;
-using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Transports;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici;
 
-using uiGlobals = SharedUI.UIGlobals;
 
 namespace TermotehnickiSustav
 {

@@ -1,11 +1,9 @@
 using System;
 using Basics;
-using Basics.Extenders;
 using BasicLibrary;
 using Proracuni.KlimatskiPodaci;
 using SharedUI;
 using System.Windows.Forms;
-using PGMgr;
 using Proracuni;
 using Proracuni.TermotehnickiSustav;
 

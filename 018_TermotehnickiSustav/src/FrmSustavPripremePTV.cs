@@ -1,6 +1,5 @@
 using Basics;
 using BasicLibrary;
-using ExceptionHandling;
 using Proracuni.TermotehnickiSustav;
 using SharedUI;
 using System;

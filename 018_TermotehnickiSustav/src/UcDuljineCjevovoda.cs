@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvoda;
-using Ng = Proracuni.Tekstovi.NacinGrijanja_Collection;
-using Tg = Proracuni.Tekstovi.TekstoviGlavnogIzbornika_Collection;
 
 namespace TermotehnickiSustav
 {

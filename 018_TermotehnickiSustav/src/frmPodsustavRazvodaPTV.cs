@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Basics;
-using Basics.BasicDatabaseTables;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;
 using BasicLibrary;
 using SharedUI;
-using SharedBasics;
 
 namespace TermotehnickiSustav
 {

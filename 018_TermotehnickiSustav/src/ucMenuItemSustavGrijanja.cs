@@ -7,10 +7,8 @@ namespace TermotehnickiSustav
     using Proracuni.TermotehnickiSustav.GViK.PodsustaviProizvodnjeGViK;
     using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
     using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
-    using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.EnumsPodsProiz;
     using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
     using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.SolarniSustav;
-    using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.PPTopline;
     using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici;
     using Proracuni.TermotehnickiSustav.PodsustaviRazvoda;
     using Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BasicLibrary;
 using Basics;
 using Proracuni;
-using Proracuni.Strojarstvo;
 
 namespace TermotehnickiSustav
 {

@@ -1,9 +1,6 @@
 using Basics;
 using DataBase;
-using Proracuni.Database;
-using Proracuni.ToolsExcel;
 using Proracuni.Zone;
-using SharedDatabase.HelpClasses;
 using System;
 using System.ComponentModel;
 using System.Data.Common;
@@ -12,29 +9,6 @@ namespace Proracuni.GradjevniDijelovi
 {
 	public partial class GradjevniDio : Logika, IDatabaseObject, IUnsubscribe
 	{
-		/// <summary>
-		/// Supplies the dropdown for StrKoeficijentSolarneApsorpcije. Because the list is
-		/// exclusive, the grid only offers the Povrsina strings from the shared collection, and the
-		/// setter depends on their "Id:" prefix.
-		/// </summary>
-		public class cmbKoeficijentApsorpcije : StringConverter
-		{
-			public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-			{
-				return true;
-			}
-
-			public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-			{
-				return true;
-			}
-
-			public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-			{
-				return new StandardValuesCollection(KoeficijentSolarneApsorpcijeCollection.Instance.Povrsina);
-			}
-		}
-
         #region Implementation of IDifuzija
 
         [GlavniProjektVisible(true)]

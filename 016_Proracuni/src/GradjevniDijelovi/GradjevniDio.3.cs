@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using Basics;
 using System.Windows;
-using Slo = Slovenia;
-using Cro = Croatia;
 namespace Proracuni.GradjevniDijelovi
 {
     /// <summary>

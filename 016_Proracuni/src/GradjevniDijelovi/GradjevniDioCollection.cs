@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Proracuni.Zone;
 using Basics;
-using InitialData;
 using DataBase;
 using System.Data.Common;
 

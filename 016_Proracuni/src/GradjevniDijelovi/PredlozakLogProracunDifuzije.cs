@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Proracuni;
-using Proracuni.Difuzija;
 using DataBase;
 using DataBase.Catalogs;
 using Basics;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Proracuni.Koncepcijsko_rjesenje;
 using Proracuni.Zone;
 
 namespace Proracuni.GradjevniDijelovi

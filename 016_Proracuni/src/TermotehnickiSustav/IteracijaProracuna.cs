@@ -1,5 +1,4 @@
 using Basics;
-using Database;
 
 namespace Proracuni.TermotehnickiSustav
 {

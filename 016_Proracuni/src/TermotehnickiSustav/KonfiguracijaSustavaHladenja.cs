@@ -1,4 +1,3 @@
-using Proracuni.Enums;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje;
 
 namespace Proracuni.TermotehnickiSustav

@@ -22,9 +22,7 @@ using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogeneracij
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using Proracuni.RezultatProracuna;
-using Proracuni.UserConrols;
 using Proracuni.SustaviRasvjete;
-using Basics.UserControls;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustavi;
 
 namespace Proracuni.TermotehnickiSustav

@@ -2,7 +2,6 @@ using System;
 using Proracuni.RezultatProracuna;
 using Proracuni.SustaviRasvjete;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustavi;
-using Database;
 namespace Proracuni.TermotehnickiSustav
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Proracuni.RezultatProracuna;
-using Database;
 namespace Proracuni.TermotehnickiSustav
 {
     /// <summary>

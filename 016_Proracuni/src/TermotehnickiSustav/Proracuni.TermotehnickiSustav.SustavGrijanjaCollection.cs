@@ -13,7 +13,6 @@ using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.SolarniSustav;
-using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi.PodsustavPripremeTeTv;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogeneracija;

@@ -6,7 +6,6 @@ using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda;
 using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
-using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Dizalice;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvoda;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;

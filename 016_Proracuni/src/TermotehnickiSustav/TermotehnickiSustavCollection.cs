@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Basics;
-using Basics.DataTransfer;
 
 namespace Proracuni.TermotehnickiSustav
 {

@@ -1,6 +1,4 @@
 using Basics;
-using Proracuni.BE;
-using Proracuni.Data;
 namespace Proracuni.TermotehnickiSustav.GViK
 {
 	public class GViKSustav : VKSustav_Generic

@@ -1,6 +1,5 @@
 using Proracuni.TermotehnickiSustav.GViK.PomocneKolekcije;
 using Basics;
-using Proracuni.Data;
 namespace Proracuni.TermotehnickiSustav.GViK
 {
 	/// <summary>

@@ -1,4 +1,3 @@
-using Proracuni.Data;
 using Basics;
 namespace Proracuni.TermotehnickiSustav.GViK
 {

@@ -1,7 +1,4 @@
 using Basics;
-using Database;
-using Proracuni.Visual;
-using Proracuni.Visual.Texts;
 using Proracuni.TermotehnickiSustav.GViK.PomocneKolekcije;
 
 namespace Proracuni.TermotehnickiSustav.GViK

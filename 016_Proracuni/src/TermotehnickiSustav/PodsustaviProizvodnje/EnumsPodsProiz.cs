@@ -8,7 +8,6 @@ using System.Drawing.Design;
 using System.Linq;
 using DataBase;
 using Basics;
-using Basics.BitnaSvojstva.VrijednostiCijene;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
 using TSSustav = Proracuni.TermotehnickiSustav;

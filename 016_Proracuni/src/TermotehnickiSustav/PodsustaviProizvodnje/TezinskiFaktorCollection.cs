@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Basics;
 using DataBase;
 using Proracuni.KlimatskiPodaci;
-using Constants;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
     {

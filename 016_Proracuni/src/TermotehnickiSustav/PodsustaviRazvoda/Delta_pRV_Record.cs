@@ -1,7 +1,4 @@
-using SharedTct.CjevovodneStrukture;
-using Geometry;
 using Basics;
-using TopologyDatabase;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
 {

@@ -2,9 +2,7 @@ using System.Collections;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using Basics;
-using BasicsTerm;
 using DataBase;
-using Teme;
 using System.Data.Common;
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
 {

@@ -1,7 +1,5 @@
 using Basics;
-using Globals;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvoda;
-using DataStateObject = Proracuni.TermotehnickiSustav.PodsustaviRazvoda.SmjestajCirkulacijskeCrpke_DatabaseLogic.DataStateObject;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
 {

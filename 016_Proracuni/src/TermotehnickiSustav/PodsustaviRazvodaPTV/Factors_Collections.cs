@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Basics;
-using Database;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
 {

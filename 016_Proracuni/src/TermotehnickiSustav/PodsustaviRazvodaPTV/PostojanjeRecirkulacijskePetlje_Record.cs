@@ -1,6 +1,5 @@
 using Basics;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;
-using DataStateObject = Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.PostojanjeRecirkulacijskePetlje_DatabaseLogic.DataStateObject;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
 {

@@ -1,6 +1,5 @@
 using Basics;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;
-using DataStateObject = Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.SmjestajCjevovoda_DatabaseLogic.DataStateObject;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
 {

@@ -1,7 +1,5 @@
 using Basics;
-using Globals;
 using Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;
-using DataStateObject = Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.VrstaSustavaPTV_DatabaseLogic.DataStateObject;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
 {

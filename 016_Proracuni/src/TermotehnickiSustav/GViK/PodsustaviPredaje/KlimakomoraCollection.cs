@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Basics;
 using DataBase;
 using System.Data.Common;
-using TermotehnikaUtils;
 
 namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
 {

@@ -1,5 +1,4 @@
 using Basics;
-using Proracuni.Data;
 namespace Proracuni.TermotehnickiSustav.GViK.PomocneKolekcije
 {
 	/// <summary>

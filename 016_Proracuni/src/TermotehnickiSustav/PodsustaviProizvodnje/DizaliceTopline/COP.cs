@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Basics;
-using CommonOperations;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 {

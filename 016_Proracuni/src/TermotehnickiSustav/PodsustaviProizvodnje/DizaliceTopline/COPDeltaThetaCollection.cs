@@ -1,6 +1,5 @@
 using System;
 using Basics;
-using Tools;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using DataBase;
-using Proracuni.TermotehnickiSustav.PodsustaviRazvoda.SustaviOgrjevnihTijela;
 using System.Drawing.Design;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
 using Basics;
-using Basics.Converters;
-using Forms;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline {
     public partial class DizalicaTopline : Logika, IDatabaseObject {

@@ -2,29 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Basics;
-using Basics.Graph;
-using Basics.KonacniProizvod.GeneratorIzvjestaja;
-using Basics.KorisnickoSucelje.SekcijaObrasca.Parametri;
-using Basics.KorisnickoSucelje.Tab;
-using Basics.KorisnickoSucelje.Tab.Viewbox;
-using Basics.KorisnickoSucelje.Tablica;
-using Basics.SummerCalculator;
-using Basics.Zadatak;
-using Data.DAL;
-using Data.DAL.MeteoPodaci;
-using Data.DAL.PodatciOProracunima;
-using Data.DAL.ProizvodjaciIParticipacije;
-using DALREBEX.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using Proracuni;
-using Proracuni.MeteoPodaci;
 using Proracuni.TermotehnickiSustav;
-using Proracuni.TermotehnickiSustav.Basics;
-using Proracuni.TermotehnickiSustav.Basics.KorisnickoSucelje;
-using Proracuni.TermotehnickiSustav.Basics.KorisnickoSucelje.Tablica;
-using Proracuni.TermotehnickiSustav.Basics.Logic;
-using Proracuni.TermotehnickiSustav.Basics.HourlyCalculator;
-using DizalicaToplineKarakteristike = DALREBEX.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline.DizalicaToplineKarakteristike;
-using Zadatak = Proracuni.Zadatak;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 {

@@ -11,7 +11,6 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
     using Basics;
     using System.Drawing.Design;
     using KlimatskiPodaci;
-    using Proracuni.TermotehnickiSustav.Komponente;
 
     #endregion
 

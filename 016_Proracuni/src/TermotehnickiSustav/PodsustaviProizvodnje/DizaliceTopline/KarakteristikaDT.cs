@@ -8,7 +8,6 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
     using System.Windows.Forms.Design;
     using Basics;
     using DataBase;
-    using ToolboxItems;
 
     /// <summary>
     /// A heat pump characteristic for one standard-point temperature Theta_sc, persisted as a row

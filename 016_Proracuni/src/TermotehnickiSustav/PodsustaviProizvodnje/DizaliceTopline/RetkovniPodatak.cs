@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using Basics;
-using CommonOperations;
 using DataBase;
 using System.Drawing.Design;
-using Tools;
 using System.Data.Common;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline

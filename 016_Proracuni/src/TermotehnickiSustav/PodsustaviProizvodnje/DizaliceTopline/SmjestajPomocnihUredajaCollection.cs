@@ -4,12 +4,7 @@ using BaseBasics = Basics;
 
 using System.Windows.Forms;
 
-using Database;
 
-using static Database.SQLTable;
-using BaseStyles = Database.Styles;
-using Proracuni.TermotehnickiSustav.Sustav.Hidraulika.Cijevi.Arhiva;
-using BaseDatabase = Database;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 {

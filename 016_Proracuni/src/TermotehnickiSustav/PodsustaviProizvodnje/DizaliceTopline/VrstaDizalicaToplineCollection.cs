@@ -1,5 +1,4 @@
 using Basics;
-using Database;
 using System.Windows.Forms;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline

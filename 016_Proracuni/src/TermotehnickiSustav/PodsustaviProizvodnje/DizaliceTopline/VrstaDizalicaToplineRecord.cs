@@ -1,6 +1,5 @@
 using System.Data.Common;
 using Basics;
-using Basics.BitnaSvojstva.VrijednostiCijene;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using TermotehnickiSustav.PodsustaviProizvodnje;
 using TSSustav = Proracuni.TermotehnickiSustav;

@@ -8,7 +8,6 @@ using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.Pomoc
 using DataBase;
 using Proracuni.TermotehnickiSustav.GViK.PomocneKolekcije;
 using Proracuni.TermotehnickiSustav.GViK;
-using Proracuni.TermotehnickiSustav.GViK.VodomHladeniRashladniciPLV;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
 {

@@ -1,6 +1,3 @@
-using Proracuni.SharedIzlaz;
-using Proracuni.SharedUlaz;
-using Proracuni.PodsustaviProizvodnje.RashladniUredaji;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
 {

@@ -1,4 +1,3 @@
-using Data_Bridge.DB;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline.KataloskiPodaci
 {

@@ -1,5 +1,4 @@
 using System;
-using Proracuni.TermotehnickiSustav.GradevinskiElementi;
 using System.ComponentModel;
 using Basics;
 

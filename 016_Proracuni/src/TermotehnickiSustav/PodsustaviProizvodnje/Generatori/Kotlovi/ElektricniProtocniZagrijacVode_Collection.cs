@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using System.ComponentModel;
-using Proracuni.TermotehnickiSustav.GradevinskiElementi;
 
 using Basics;
 using DataBase;

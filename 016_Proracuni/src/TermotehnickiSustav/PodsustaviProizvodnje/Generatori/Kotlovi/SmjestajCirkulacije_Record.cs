@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using Basics;
 
-using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Kotlovnice;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
 {

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Proracuni.KlimatskiPodaci;
 using Basics;
-using Proracuni.Algoritmi;
-using Proracuni.TermotehnickiSustav.VentilSustav;
-using DatabaseManaged;
 using System.Data.Common;
-using Proracuni.TermotehnickiSustav.Tus;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.SolarniSustav
 {

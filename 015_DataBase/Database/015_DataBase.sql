@@ -1,0 +1,1 @@
+-- Tables that the foundation reads (Projekt, Zone, Environment, ...).
