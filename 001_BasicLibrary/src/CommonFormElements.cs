@@ -53,10 +53,10 @@ namespace BasicLibrary {
         }
 
         public void RefreshPropertyGridObject() {
-            Events.OnPropertyGrid_RefreshPropertyGridObject(null, null);
+            BasicLibrary.Events.OnPropertyGrid_RefreshPropertyGridObject(null, null);
         }
         public void ExpandPropertyGridObject(object PropertyGridObject) {
-            Events.OnPropertyGrid_ExpandObjectRequested(PropertyGridObject, null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandObjectRequested(PropertyGridObject, null);
         }
         /// <summary>
         /// An entry is added only when the previous form had a different item, and removed only
@@ -66,12 +66,12 @@ namespace BasicLibrary {
         protected override void CommonFormElements_CurrentFormChanged(object sender, EventArgs e) {
             if (CurrentForm == this) {
                 if (MenuItem != null && !SharedGlobals.Instance.FormClosingFlag && (LastForm as CommonFormElements).MenuItem != MenuItem) {
-                    Events.OnMenuItemAdding(MenuItem);
+                    BasicLibrary.Events.OnMenuItemAdding(MenuItem);
                     Globals.Instance.ActiveFormMenuItem = MenuItem;
                 }
             } else if (LastForm == this) {
                 if (MenuItem != null && (CurrentForm as CommonFormElements).MenuItem != MenuItem) {
-                    Events.OnMenuItemRemoving(MenuItem);
+                    BasicLibrary.Events.OnMenuItemRemoving(MenuItem);
                     Globals.Instance.ActiveFormMenuItem = null;
                 }
             }

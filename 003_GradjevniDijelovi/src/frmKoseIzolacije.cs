@@ -2,7 +2,6 @@ using System;
 using BasicLibrary;
 using Basics;
 using Proracuni.GradjevniDijelovi;
-using SharedBasics;
 using SharedUI;
 
 namespace GradjevniDijelovi

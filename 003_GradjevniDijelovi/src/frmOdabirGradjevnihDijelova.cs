@@ -37,7 +37,7 @@ namespace GradjevniDijelovi
         {
             InitializeComponent();
 
-            Set_BaseAndEvents(uiClass as Interface, this);
+            Set_BaseAndEvents(uiClass as Interface, this, null);
 
             // This starts with no row selected, so nothing counts as chosen until the user or a
             // reload sets it.

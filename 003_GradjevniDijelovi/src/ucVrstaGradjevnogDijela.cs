@@ -5,6 +5,7 @@ using Basics;
 using SharedUI;
 using Proracuni.GradjevniDijelovi;
 using BasicLibrary;
+using static Basics.SharedDelegates;
 
 namespace GradjevniDijelovi
 {

@@ -230,27 +230,27 @@ namespace GradjevniDijelovi
 
             switch (args.forma)
             {
-                case FormeZaPrikaz.Proracunu:
+                case FormeZaPrikaz.GradjevniDijelovi_FrmProracunU:
                     this.ShowFormDialog(FrmProracunU);
                     break;
-                case FormeZaPrikaz.ProracunDifuzije:
+                case FormeZaPrikaz.GradjevniDijelovi_FrmProracunDifuzije:
                     this.ShowFormDialog(FrmProracunDifuzije);
                     break;
-                case FormeZaPrikaz.ProracunDinamickihK:
+                case FormeZaPrikaz.GradjevniDijelovi_FrmDinamickeKarakteristike:
                     this.ShowFormDialog(FrmDinamickeKarakteristike);
                     break;
-                case FormeZaPrikaz.FrmMaterijali:
+                case FormeZaPrikaz.GradjevniDijelovi_FrmMaterijali:
                     // The materials form works on the layer currently selected in the list.
                     FrmMaterijali.SelectedSloj = FrmPopisGradjevnihDijelova.SelectedSloj;
                     this.ShowFormDialog(FrmMaterijali);
                     break;
                 // These two use OnNewFormShowed instead of a dialog. The layer comes from args.obj
                 // rather than from the list selection, and is null when obj is not a Sloj.
-                case FormeZaPrikaz.FrmKosaIzolacija:
+                case FormeZaPrikaz.GradjevniDijelovi_FrmKoseIzolacije:
                     FrmKoseIzolacije.SelectedSloj = args.obj as Proracuni.GradjevniDijelovi.Sloj;
                     this.OnNewFormShowed(FrmKoseIzolacije);
                     break;
-                case FormeZaPrikaz.FrmHeterogeniSlojevi:
+                case FormeZaPrikaz.GradjevniDijelovi_FrmHeterogeniSlojevi:
                     FrmHeterogeniSlojevi.SelectedSloj = args.obj as Proracuni.GradjevniDijelovi.Sloj;
                     this.OnNewFormShowed(FrmHeterogeniSlojevi);
                     break;

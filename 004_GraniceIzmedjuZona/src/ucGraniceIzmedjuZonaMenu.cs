@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BasicLibrary;
-using BasicComponents;
-using Basics.DataAccess;
 using Basics;
-using Basics.DataValidation;
-using Basics.UserControls;
 using Proracuni.GraniceIzmedjuZona;
 using Proracuni.Zone;
-using Proracuni.UI;
 
 namespace GraniceIzmedjuZona
 {

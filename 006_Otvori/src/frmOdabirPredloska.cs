@@ -8,19 +8,19 @@ namespace Otvori
 {
     public class frmOdabirPredloska : BasicLibrary.CommonFormElements
     {
-        public frmOdabirPredloska(SharedUI.uiDeklariraniOtvori uiDeklariraniOtvori)
+        public frmOdabirPredloska(uiDeklariraniOtvori uiDeklariraniOtvori)
         {
             formSetUp(uiDeklariraniOtvori);
         }
 
-        public frmOdabirPredloska(SharedUI.uiDeklariraniOtvori uiDeklariraniOtvori, int formIndex, int formCount)
+        public frmOdabirPredloska(uiDeklariraniOtvori uiDeklariraniOtvori, int formIndex, int formCount)
         {
             this.formIndex = formIndex;
             this.formCount = formCount;
             formSetUp(uiDeklariraniOtvori);
         }
 
-        private void formSetUp(SharedUI.uiDeklariraniOtvori uiDeklariraniOtvori)
+        private void formSetUp(uiDeklariraniOtvori uiDeklariraniOtvori)
         {
             this.InitializeComponent();
 

@@ -4,18 +4,9 @@ using System.Windows.Forms;
 
 using Basics;
 using BasicLibrary;
-using Proracuni.Floor;
-using Proracuni.IzracunToplina.StanjeCvora;
 using Proracuni.Otvori;
-using Proracuni.Pregrade;
-using Proracuni.Pretvorbe;
-using Proracuni.Proxy;
-using Proracuni.Temperature;
 using Proracuni.Zone;
-using SharedProracuni.PretvorbeLogic;
 using SharedUI;
-using SharedUI.Forms;
-using SharedBasics;
 
 namespace Otvori
 {

@@ -4,7 +4,6 @@ using Proracuni.Otvori;
 using BasicLibrary;
 using SharedUI;
 using Basics;
-using SharedBasics;
 
 namespace Otvori
 	{

@@ -63,7 +63,7 @@ namespace ProjectNew
 		/// </summary>
 		void frmNewProject_VisibleChanged(object sender, EventArgs e)
 		{
-			Events.OnPropertyGrid_ExpandObjectRequested(logNewProject.Instance, null);
+			BasicLibrary.Events.OnPropertyGrid_ExpandObjectRequested(logNewProject.Instance, null);
 		}
 		#endregion
 

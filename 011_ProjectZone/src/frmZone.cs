@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Proracuni.Zone;
 using Basics;
 using Proracuni;
-using Basics.SharedDelegates;
+using static Basics.SharedDelegates;
 
 
 namespace ProjectZone
@@ -32,6 +32,13 @@ namespace ProjectZone
             this.formIndex = formIndex;
             this.formCount = formCount;
             frmZoneSetUp(uiClass);
+        }
+
+        private void frmZoneSetUp(object uiClass)
+        {
+            InitializeComponent();
+            Set_BaseAndEvents(uiClass as BasicLibrary.Interface, this, null);
+            SubscribeEvents();
         }
 
         #endregion

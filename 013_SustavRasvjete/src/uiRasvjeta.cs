@@ -73,7 +73,7 @@ namespace SustavRasvjete
             int brojKoraka = 2;
             //Inicijalizacija gui objekta i childform objekta
             this.FrmSustavRasvjete = new FrmSustavRasvjete(this, 0, brojKoraka);
-            this.FrmFotonaponski = new FrmFotonaponski(this, 0, brojKoraka);
+            this.FrmFotonaponski = new FrmFotonaponski(this, 1, brojKoraka);
 
             //Postavljanje childform objekta na podlogu
             ChildForms.Add(FrmSustavRasvjete);

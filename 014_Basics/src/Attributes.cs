@@ -3,8 +3,7 @@ using System;
 namespace Basics
 {
     /// <summary>
-    /// Marks a member as stored in the database when the flag is true; the flag has no default and
-    /// must be passed.
+    /// Marks a member as stored in the database when the flag is true.
     /// </summary>
     public class DataBaseAttribute:Attribute
     {
@@ -12,6 +11,12 @@ namespace Basics
         public bool DataBase
         {
             get { return dataBase; }
+        }
+        /// <summary>
+        /// A bare [DataBase] means the member is stored.
+        /// </summary>
+        public DataBaseAttribute() : this(true)
+        {
         }
         public DataBaseAttribute(bool dataBase)
         {

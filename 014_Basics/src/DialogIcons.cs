@@ -11,6 +11,8 @@ namespace Basics
         Question,
         Save,
         Info,
+        OK,
+        Error,
         None
     }
 }

@@ -25,6 +25,11 @@ namespace Basics
         TranmisijskiGubici_FrmTransmisijskiHa,
         TranmisijskiGubici_FrmTransmisijskiHg,
         TranmisijskiGubici_FrmTransmisijskiHu,
-        TranmisijskiGubici_FrmTransmisijskiGubici
+        TranmisijskiGubici_FrmTransmisijskiGubici,
+        // Going back through the new project's forms (uiNewProject shows the form named first).
+        frmKlimatskiPodaci_NazadNovaZona,
+        frmKlimatskiPodaciSatni_NazadNaKlimatskiPodaci,
+        frmNewProject_NazadNaGEO3001,
+        frmNewProject_NazadNaTSOP
     }
 }

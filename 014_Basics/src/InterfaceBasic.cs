@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GAMA;
 using System.Windows.Forms;
 
 namespace Basics

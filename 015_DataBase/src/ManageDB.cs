@@ -536,7 +536,8 @@ namespace DataBase
         {
             System.Data.Common.DbDataReader dr = ManageDB.GetEnvironmentData();
             int korisnickaPromjena = 0;
-            // Reads the current row of the reader returned by GetEnvironmentData.
+            // Reads the first row of the reader returned by GetEnvironmentData.
+            dr.Read();
             int.TryParse(dr["KorisnickaPromjena"].ToString(), out korisnickaPromjena);
             dr.Close();
             // 0, or a value that cannot be parsed, means no user change.
@@ -1931,7 +1932,7 @@ namespace DataBase
             DirectoryInfo source = new DirectoryInfo(ManageDocsObj.ReturnDirectoryPath(ManageDocsDirectoryEnum.BackUp, true));
 
             // Backups are searched recursively through all subfolders.
-            System.IO.FileInfo[] subDirs = source.GetFiles("*" + BasicDictionaries.FileExtensionValues[FileExtensions.Project], SearchOption.AllDirectories);
+            System.IO.FileInfo[] subDirs = source.GetFiles("*" + BasicDictionaries.FileExtensionValues[FileExtensions.ECProjectFile], SearchOption.AllDirectories);
 
 
             // With no backups, the result is success and no progress steps are taken.
@@ -1976,7 +1977,7 @@ namespace DataBase
             ManageDocs ManageDocsObj = ManageDocs.Instance();
             DirectoryInfo source = new DirectoryInfo(ManageDocsObj.ReturnDirectoryPath(ManageDocsDirectoryEnum.BackUp, true));
 
-            System.IO.FileInfo[] subDirs = source.GetFiles("*" + BasicDictionaries.FileExtensionValues[FileExtensions.Project], SearchOption.AllDirectories);
+            System.IO.FileInfo[] subDirs = source.GetFiles("*" + BasicDictionaries.FileExtensionValues[FileExtensions.ECProjectFile], SearchOption.AllDirectories);
 
 
             if (subDirs.Length != 0)

@@ -2,4 +2,4 @@ namespace DataBase{
 /// <summary>
 /// Lists the folder kinds the project document manager works with.
 /// </summary>
-public enum ManageDocsDirectoryEnum{Projects,Working,BackUp,Template,Unsaved,Recovery,DataBase,Settings,ImportTemporary}}
+public enum ManageDocsDirectoryEnum{Projects,Working,BackUp,Template,Unsaved,Recovery,DataBase,Settings,ImportTemporary,InfoDirectory,Documents,EKO,GHEProjekti}}

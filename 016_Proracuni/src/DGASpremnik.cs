@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Basics;
-using BasicsModel;
-using Model;
 using System.Windows.Forms;
 
 namespace Proracuni

@@ -11,7 +11,6 @@ using Proracuni.PotrebnaEnergija;
 using Proracuni.PotrebnaEnergija.PTV;
 using Proracuni.PrijenosToplinePrekoTla;
 using Proracuni.ProjectNew;
-using Proracuni.RasvjetniSustav;
 using Proracuni.RezultatProracuna;
 using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.PodsustaviPredaje;

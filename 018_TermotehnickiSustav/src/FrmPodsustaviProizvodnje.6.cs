@@ -19,15 +19,13 @@ namespace TermotehnickiSustav
     /// <summary>
     /// Form for the heat production subsystems and their generators
     /// </summary>
-    [EnergetskiCertifikatVisible(false)]
-    [GlavniProjektVisible(true)]
     public partial class FrmPodsustaviProizvodnje : CommonFormElements
     {
         /// <summary>
         /// The event is static, so subscribers hear about changes from any instance of this form
         /// and stay referenced until they unsubscribe.
         /// </summary>
-        public static event EventHandler SelectedSolarniSustavChange;
+        public event EventHandler SelectedSolarniSustavChange;
         public void OnSelectedSolarniSustavChange()
         {
             // Listeners are not notified while the application is in the Izracun (calculation)
@@ -39,7 +37,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedDaljinskoGrijanjeChange;
+        public event EventHandler SelectedDaljinskoGrijanjeChange;
         public void OnSelectedDaljinskoGrijanjeChange()
         {
             if (SelectedDaljinskoGrijanjeChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -48,7 +46,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedKogeneracijaChange;
+        public event EventHandler SelectedKogeneracijaChange;
         public void OnSelectedKogeneracijaChange()
         {
             if (SelectedKogeneracijaChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -57,7 +55,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedDizalicaToplineChange;
+        public event EventHandler SelectedDizalicaToplineChange;
         public void OnSelectedDizalicaToplineChange()
         {
             if (SelectedDizalicaToplineChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -78,7 +76,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedKotaoChange;
+        public event EventHandler SelectedKotaoChange;
         public void OnSelectedKotaoChange()
         {
             if (SelectedKotaoChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -87,7 +85,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedElektricniZagrijacChange;
+        public event EventHandler SelectedElektricniZagrijacChange;
         public void OnSelectedElektricniZagrijacChange()
         {
             if (SelectedElektricniZagrijacChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -96,7 +94,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedDGASpremnikChange;
+        public event EventHandler SelectedDGASpremnikChange;
         public void OnSelectedDGASpremnikChange()
         {
             if (SelectedDGASpremnikChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -105,7 +103,7 @@ namespace TermotehnickiSustav
             }
         }
 
-        public static event EventHandler SelectedPodsustavProizvodnjeChange;
+        public event EventHandler SelectedPodsustavProizvodnjeChange;
         public void OnSelectedPodsustavProizvodnjeChange()
         {
             if (SelectedPodsustavProizvodnjeChange != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Izracun)
@@ -177,7 +175,7 @@ namespace TermotehnickiSustav
             // when drawing is allowed. Selection events from grids on hidden tabs are ignored.
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.IzracunNeMozeCrtati
                 && CurrentForm == this
-                && TabCtrlGeneratori.SelectedIndex == (int)TabValues.Kogeneratori
+                && TabCtrlGeneratori.SelectedIndex == TAB_KOGENERACIJE
                 && dgvKogeneracije.SelectedRows.Count > 0
             )
             {
@@ -204,7 +202,7 @@ namespace TermotehnickiSustav
         {
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.IzracunNeMozeCrtati
                 && CurrentForm == this
-                && TabCtrlGeneratori.SelectedIndex == (int)TabValues.ElektricniGrijaci
+                && TabCtrlGeneratori.SelectedIndex == TAB_ELEKTRICNI_ZAGRIJACI
                 && dgvElektricniZagrijaci.SelectedRows.Count > 0
             )
             {
@@ -225,7 +223,7 @@ namespace TermotehnickiSustav
         {
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.IzracunNeMozeCrtati
                 && CurrentForm == this
-                && TabCtrlGeneratori.SelectedIndex == (int)TabValues.DirektnoGrijaniSpremnici
+                && TabCtrlGeneratori.SelectedIndex == TAB_DGA_SPREMNICI
                 && dgvDGA.SelectedRows.Count > 0
                 && dgvDGA.SelectedRows[0].Tag is DirektnoGrijaniSpremnikGeneric
             )

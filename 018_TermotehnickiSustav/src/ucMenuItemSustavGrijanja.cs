@@ -437,7 +437,7 @@ namespace TermotehnickiSustav
 
                     // The production screen is shown on the boiler tab first, so the new boiler
                     // appears where the user is looking.
-                    SustavGrijanjaCollection.Instance.DodajKotao(this._selectedPodsustavProizvodnje, KategorijaKotlova.Default);
+                    SustavGrijanjaCollection.Instance.DodajKotao(this._selectedPodsustavProizvodnje, PodsustaviProizvodnje.EnumsPodsProiz.KategorijaKotlova.KorisnickiDefiniraniKotlovi);
 
                     // The grid is reloaded before selecting, because the new boiler is expected as
                     // its last row.

@@ -360,8 +360,8 @@ namespace TermotehnickiSustav
                 if (_selectedSustavPTV.ChkMogucnostDodavanjaNovogKotla() == true)
                 {
                     uiPTV.Instance.OnNewFormShowed(uiPTV.Instance.FrmPodsustaviProizvodnje);
-                    // New boilers start in the Geometrija category.
-                    const EnumsPodsProiz.KategorijaKotlova defaultKategorijaKotlova = EnumsPodsProiz.KategorijaKotlova.Geometrija;
+                    // New boilers start as user-defined boilers.
+                    const PodsustaviProizvodnje.EnumsPodsProiz.KategorijaKotlova defaultKategorijaKotlova = PodsustaviProizvodnje.EnumsPodsProiz.KategorijaKotlova.KorisnickiDefiniraniKotlovi;
                     setTabByName("tabKotlovi");
                     SustavPripremePTVCollection.Instance.DodajKotao(_selectedPodsustavProizvodnje, defaultKategorijaKotlova);
                     uiPTV.Instance.FrmPodsustaviProizvodnje.ReloadData();

@@ -24,7 +24,7 @@ namespace ToplinskiDobici {
 
         private void formSetUp(uiToplinskiDobici uiToplinskiDobici) {
             InitializeComponent();
-            Set_BaseAndEvents(uiToplinskiDobici, this);
+            Set_BaseAndEvents(uiToplinskiDobici, this, null);
             // This raises Load during construction, so FrmUnutarnjiDobici_Load (wired in
             // InitializeComponent) runs before the form is first shown.
             OnLoad(null);
@@ -217,7 +217,7 @@ namespace ToplinskiDobici {
         }
 
         private void FrmUnutarnjiDobici_Load(object sender, EventArgs e) =>
-            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("02. Unutarnji dobici");
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("02. Unutarnji dobici", null);
 
         private void FrmUnutarnjiDobici_FormSelected(object sender, EventArgs e) {
             // Visibility is updated before the object is assigned to Properties, so the property
@@ -225,7 +225,7 @@ namespace ToplinskiDobici {
             SelectedToplinskiDobitak.HandlePropertiesVisibility();
             this.Properties = SelectedToplinskiDobitak;
 
-            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("02. Unutarnji dobici");
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("02. Unutarnji dobici", null);
 
             PopuniDataGridView();
         }

@@ -89,7 +89,7 @@ namespace ToplinskiDobici
       // InitializeComponent must run before Set_BaseAndEvents, because subscribing and the base
       // setup reach the grids and binding sources it creates.
       InitializeComponent();
-      Set_BaseAndEvents(uiToplinskiDobici, this);
+      Set_BaseAndEvents(uiToplinskiDobici, this, null);
       // OnLoad is called directly with null args so the Load handler fills the grids during
       // construction. SetMaxWidth then runs after the columns exist.
       OnLoad(null);

@@ -4,7 +4,6 @@ using Basics;
 using Proracuni;
 using Proracuni.ToplinskiDobici;
 using Proracuni.Zone;
-using SharedBasics;
 using SharedUI;
 
 namespace ToplinskiDobici
@@ -108,7 +107,7 @@ namespace ToplinskiDobici
 
             SelectedToplinskiDobitak.HandlePropertiesVisibility();
             Properties = SelectedToplinskiDobitak;
-            Events.OnPropertyGrid_ExpandCategoryRequested("05. Ostali dobici", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("05. Ostali dobici", null);
 
             // background color
             foreach (System.Windows.Forms.DataGridViewColumn column in dgvMjeseci.Columns)
@@ -158,13 +157,13 @@ namespace ToplinskiDobici
 
             // saljemo dogadjan da su forme otvorene
             SharedEvents.OnToplinskiDobiciFormsVisibleChanged(this, null);
-            Events.OnPropertyGrid_ExpandCategoryRequested("05. Ostali dobici", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("05. Ostali dobici", null);
         }
 
         private void frmOstaliDobici_FormSelected(object sender, EventArgs e)
         {
             SelectedToplinskiDobitak.HandlePropertiesVisibility();
-            Events.OnPropertyGrid_ExpandCategoryRequested("05. Ostali dobici", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("05. Ostali dobici", null);
             SelectedToplinskiDobitak.RefreshPropertiesReadOnlyAttribute();
             mjeseciBindingSource.DataSource = SelectedToplinskiDobitak.Mjeseci;
             dgvMjeseci.Refresh();

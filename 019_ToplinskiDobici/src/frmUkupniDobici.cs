@@ -178,7 +178,7 @@ namespace ToplinskiDobici
 
         private void frmUkupniDobici_Load(object sender, EventArgs e)
         {
-            Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
 
             SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
             this.Properties = SelectedDobitak;
@@ -190,7 +190,7 @@ namespace ToplinskiDobici
             dgvUkupniDobici.ClearSelection();
             if (this.Visible == true)
             {
-                Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
+                BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
                 SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
                 this.Properties = SelectedDobitak;
                 this.FillDataGrid();
@@ -202,7 +202,7 @@ namespace ToplinskiDobici
 
         void FrmUkupniDobici_FormSelected(object sender, EventArgs e)
         {
-            Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
             SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
             this.Properties = SelectedDobitak;
             this.FillDataGrid();

@@ -1,9 +1,7 @@
 using BasicLibrary;
 using Basics;
-using Proracuni.GlobalniProjekt;
 using Proracuni.ToplinskiGubici;
 using Proracuni.Zone;
-using SharedBasics;
 using SharedUI;
 using System;
 using System.Drawing;

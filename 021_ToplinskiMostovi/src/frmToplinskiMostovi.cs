@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BasicLibrary;
 using Basics;
-using SharedBasics;
 using SharedUI;
 using Proracuni.ToplinskiMostovi;
 using Proracuni.Zone;

@@ -4,8 +4,6 @@ using Proracuni;
 using Proracuni.ProjectNew;
 using Proracuni.TransmisijskiGubici;
 using Proracuni.Zone;
-using SharedBasics;
-using SharedProracuni;
 using SharedUI;
 using System;
 using System.Windows.Forms;
@@ -140,7 +138,7 @@ namespace TransmisijskiGubici
             SelectedTransmisijskiGubitak.RefreshPropertiesVisibility();
             Properties = SelectedTransmisijskiGubitak;
             // The name must match the property-grid category text exactly.
-            Events.OnPropertyGrid_ExpandCategoryRequested("01. Osnovni podaci", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("01. Osnovni podaci", null);
             FillDgvMjesecniPodaci(cmbMjeseci.SelectedIndex);
         }
 
@@ -150,7 +148,7 @@ namespace TransmisijskiGubici
             {
                 SelectedTransmisijskiGubitak.RefreshPropertiesVisibility();
                 Properties = SelectedTransmisijskiGubitak;
-                Events.OnPropertyGrid_ExpandCategoryRequested("01. Osnovni podaci", null);
+                BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("01. Osnovni podaci", null);
                 FillDgvMjesecniPodaci(cmbMjeseci.SelectedIndex);
             }
             // Raised on both show and hide.

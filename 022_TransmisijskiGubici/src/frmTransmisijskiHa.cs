@@ -212,7 +212,7 @@ namespace TransmisijskiGubici
 			else
 				Properties = SelectedTransmisijskiGubitak;
 
-			Events.OnPropertyGrid_ExpandCategoryRequested ("05. Gubici - HA", null);
+			BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested ("05. Gubici - HA", null);
 		}
 
 		private void GubitakSusjedniCollection_ObjectAdded (object sender, EventArgs e)

@@ -159,7 +159,7 @@ namespace TransmisijskiGubici {
 
             // Runs on both show and hide, so the category request and the shared notification are
             // raised either way.
-            Events.OnPropertyGrid_ExpandCategoryRequested("03. Gubici - HG", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("03. Gubici - HG", null);
 
             SharedEvents.OnTransmisijskiGubiciFormsVisibleChanged(this, null);
         }
@@ -167,7 +167,7 @@ namespace TransmisijskiGubici {
         private void FrmTransmisijskiHg_FormSelected(object sender, EventArgs e)
         {
             Properties = SelectedTransmisijskiGubitak;
-            Events.OnPropertyGrid_ExpandCategoryRequested("03. Gubici - HG", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("03. Gubici - HG", null);
         }
 
         private void Events_ActiveZonaChanged(object sender, EventArgs e)

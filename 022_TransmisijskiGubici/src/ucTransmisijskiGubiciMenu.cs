@@ -110,31 +110,31 @@ namespace TransmisijskiGubici
         private void ukupniGubiciToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //poziv forme FrmTransmisijskiGubici
-            Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiGubici, null);
+            BasicLibrary.Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiGubici, null);
         }
 
         private void gubiciHdToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //poziv forme FrmTransmisijskiHd
-            Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHd, null);
+            BasicLibrary.Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHd, null);
         }
 
         private void gubiciHgToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //poziv forme FrmTransmisijskiHg
-            Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHg, null);
+            BasicLibrary.Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHg, null);
         }
 
         private void gubiciHuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //poziv forme FrmTransmisijskiHu
-            Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHu, null);
+            BasicLibrary.Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHu, null);
         }
 
         private void gubiciHaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //poziv forme FrmTransmisijskiHa
-            Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHa, null);
+            BasicLibrary.Events.OnFrmMain_FormChangeRequested(uiTransmisijskiGubici.Instance.FrmTransmisijskiHa, null);
         }
     }
 }

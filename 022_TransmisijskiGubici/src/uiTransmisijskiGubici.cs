@@ -186,19 +186,19 @@ namespace TransmisijskiGubici
             FormEditorEventArgs args = e as FormEditorEventArgs;
             switch (args.forma)
             {
-                case FormeZaPrikaz.TransmisijskiHd:
+                case FormeZaPrikaz.TranmisijskiGubici_FrmTransmisijskiHd:
                     OnNewFormShowed(FrmTransmisijskiHd);
                     break;
-                case FormeZaPrikaz.TransmisijskiHa:
+                case FormeZaPrikaz.TranmisijskiGubici_FrmTransmisijskiHa:
                     OnNewFormShowed(FrmTransmisijskiHa);
                     break;
-                case FormeZaPrikaz.TransmisijskiHg:
+                case FormeZaPrikaz.TranmisijskiGubici_FrmTransmisijskiHg:
                     OnNewFormShowed(FrmTransmisijskiHg);
                     break;
-                case FormeZaPrikaz.TransmisijskiHu:
+                case FormeZaPrikaz.TranmisijskiGubici_FrmTransmisijskiHu:
                     OnNewFormShowed(FrmTransmisijskiHu);
                     break;
-                case FormeZaPrikaz.TransmisijskiGubici:
+                case FormeZaPrikaz.TranmisijskiGubici_FrmTransmisijskiGubici:
                     OnNewFormShowed(FrmTransmisijskiGubici);
                     break;
             }

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using SharedUI;
 using PropertyGridManager.Svojstva;
 using BasicLibrary;
-using PropertyGridManager.Attributes;
 using System.ComponentModel;
-using PropertyGridManager.NaFormi;
 
 namespace PropertyGridManager.Kontrole
 {
@@ -225,7 +223,7 @@ namespace PropertyGridManager.Kontrole
             // The help event gets two entries: name first, then description.
             string[] arr = new[] { naziv, opis };
 
-            Events.OnHelp_ChangedString(arr, null);
+            BasicLibrary.Events.OnHelp_ChangedString(arr, null);
         }
         /// <summary>
         /// Enriches first, then drops the sup and sub tags and keeps their inner text, e.g.
@@ -258,7 +256,7 @@ namespace PropertyGridManager.Kontrole
         protected void Button_dodatno_Tag(object sender, EventArgs e)
         {
             var eventArgs = new PropertyGridUITypeEditorArgs(Svojstvo.ParentObject, Svojstvo.Atributi.TagAttribute);
-            Events.OnPropertyGrid_ItemSelected(eventArgs, null);
+            BasicLibrary.Events.OnPropertyGrid_ItemSelected(eventArgs, null);
         }
 
         protected void Atributi_Browsable_Changed(object sender, EventArgs e)

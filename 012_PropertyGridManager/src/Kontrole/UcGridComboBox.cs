@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using BasicLibrary;
-using BasicLibrary.SimpleSerialization.Inheritance;
-using PropertyGridManager.NaFormi;
 using PropertyGridManager.Svojstva;
 using SharedUI;
 
@@ -484,7 +482,7 @@ namespace PropertyGridManager.Kontrole
         private void Button_dodatno_Tag(object sender, EventArgs e)
         {
             var eventArgs = new PropertyGridUITypeEditorArgs(Svojstvo.ParentObject, Svojstvo.Atributi.TagAttribute);
-            Events.OnPropertyGrid_ItemSelected(eventArgs, null);
+            BasicLibrary.Events.OnPropertyGrid_ItemSelected(eventArgs, null);
         }
 
         private void Svojstvo_Vrijednost_Changed(object sender, EventArgs e)

@@ -392,7 +392,7 @@ namespace PropertyGridManager.Kontrole
                 String desc = Svojstvo.getDescription(false);
                 String[] strings = { name, desc };
                 // Help receives a two-item array: name first, then description.
-                Events.OnHelp_ChangedString(strings, null);
+                BasicLibrary.Events.OnHelp_ChangedString(strings, null);
             }
         }
 
@@ -865,7 +865,7 @@ namespace PropertyGridManager.Kontrole
             // is expanded.
             if (isSamo)
             {
-                Events.OnPropertyGrid_AdjustControls(this,null);
+                BasicLibrary.Events.OnPropertyGrid_AdjustControls(this,null);
                 PostaviParentDjecaSirina();
             }
             mainP.ResumeLayout();

@@ -240,6 +240,53 @@ namespace PropertyGridManager.Svojstva
         }
 
       
+        /// <summary>
+        /// Reads the property's attributes into Atributi, then its ReadOnly and Browsable state.
+        /// Returns false, so the row is left out, when the property carries the visibility
+        /// attribute of the current project type or building type (SharedGlobals) with Visible
+        /// false.
+        /// </summary>
+        public bool DodajAtributeSvojstvu(object objectToAnalyze)
+        {
+            bool prikazati = true;
+            foreach (object atribut in this.PropertyInfo.GetCustomAttributes(true))
+            {
+                if (atribut is DescriptionAttribute) this.Atributi.DescriptionAttribute = ((DescriptionAttribute)atribut).Description;
+                else if (atribut is CategoryAttribute) this.Atributi.CategoryAttribute = ((CategoryAttribute)atribut).Category;
+                else if (atribut is DisplayNameAttribute) this.Atributi.DispayName = ((DisplayNameAttribute)atribut).DisplayName;
+                else if (atribut is DefaultValueAttribute) this.Atributi.DefaultValue = ((DefaultValueAttribute)atribut).Value;
+                else if (atribut is TagAttribute) this.Atributi.TagAttribute = ((TagAttribute)atribut).TagValue;
+                else if (atribut is InfoAttribute) this.Atributi.InfoAttribute = ((InfoAttribute)atribut).Info;
+                else if (atribut is RequiredAttribute) this.Atributi.RequiredAttribute = ((RequiredAttribute)atribut).ErrorMessage;
+                else if (atribut is ForeignKeyAttribute) this.Atributi.ForeignKeyAttribute = (ForeignKeyAttribute)atribut;
+                else if (atribut is DataBaseAttribute) this.Atributi.DataBaseAttribute = ((DataBaseAttribute)atribut).DataBase;
+                else if (atribut is OrderingAttribute) this.Atributi.OrderingAttribute = ((OrderingAttribute)atribut).Ordering;
+                else if (atribut is ValidAttribute) this.Atributi.ValidAttribute = ((ValidAttribute)atribut).Valid;
+                else if (atribut is HidableAttribute) this.Atributi.Hidable = ((HidableAttribute)atribut).Hidable;
+                else if (atribut is ShortName) this.Atributi.ShortName = ((ShortName)atribut).Name;
+                else if (atribut is LongName) this.Atributi.LongName = ((LongName)atribut).Name;
+                else if (atribut is ShortDescription) this.Atributi.ShortDescription = ((ShortDescription)atribut).Description;
+                else if (atribut is LongDescription) this.Atributi.LongDescription = ((LongDescription)atribut).Description;
+                else if (atribut is VisibleAttribute)
+                {
+                    bool visible = ((VisibleAttribute)atribut).Visible;
+                    if (atribut is EnergetskiCertifikatVisibleAttribute) this.Atributi.EnergetskiCertifikatVisible = visible;
+                    else if (atribut is GlavniProjektVisibleAttribute) this.Atributi.GlavniProjektVisible = visible;
+                    else if (atribut is IdejniProjektVisibleAttribute) this.Atributi.IdejniProjektVisible = visible;
+                    else if (atribut is StambeneNestambeneVisibleAttribute) this.Atributi.StambeneNestambeneVisible = visible;
+                    else if (atribut is SlobodnostojeceVisibleAttribute) this.Atributi.SlobodnoStojeceVisible = visible;
+                    else this.Atributi.VisibleAttribute = visible;
+
+                    if (!visible && (atribut.GetType() == SharedGlobals.Instance.VrstaProjektaVisibleAttribute || atribut.GetType() == SharedGlobals.Instance.VrstaObjektaVisibleAttribute))
+                    {
+                        prikazati = false;
+                    }
+                }
+            }
+            ProvjeriReadOnlyBrowsable(objectToAnalyze);
+            return prikazati;
+        }
+
         private void provjeriSetMetodu() {
             MethodInfo infoSetMethod = this.PropertyInfo.GetSetMethod();
             if (infoSetMethod == null) {

@@ -1,7 +1,6 @@
 using System;
 using DataBase;
 using Basics;
-using Basics.NSExceptions;
 using System.Data.Common;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DataBase;
 using Basics;
-using Basics.NSExceptions;
 using System.Data.Common;
 
 namespace Proracuni.Certifikat

@@ -181,6 +181,11 @@ public class TermotehnickiCertifikat : Basics.Logika, Basics.IDatabaseObject
             objectToDispose = null;
         }
 
+		public override string ObjectName
+		{
+			get { return "Termotehnički certifikat"; }
+		}
+
 		/// <summary>
 		/// Sets the table name that every SQL builder call relies on. It runs first in every
 		/// constructor.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Basics.Enums;
 using DataBase;
 
 namespace Proracuni.Certifikat

@@ -302,18 +302,18 @@ namespace Proracuni.GradjevniDijelovi
         protected override void InitializeErrorList()
         {
             base.InitializeErrorList();
-            // Missing name, area or layers are Crucial. Calculation results and disallowed layer
-            // kinds are only Informative.
-            ErrorList.AddError("GD01", "Građevnom dijelu nije definiran naziv!", Naziv, this, CustomErrorType.Crucial, Zona.NazivZone);
-            ErrorList.AddError("GD02", "Građevnom dijelu nije definirana površina!", Naziv, this, CustomErrorType.Crucial, Zona.NazivZone);
-            ErrorList.AddError("GD03", "Građevnom dijelu nisu definirani slojevi!", Naziv, this, CustomErrorType.Crucial, Zona.NazivZone);
-            ErrorList.AddError("GD04", "U građevnom dijelu postoje slojevi koji nisu ispravno definirani!", Naziv, this, CustomErrorType.Crucial, Zona.NazivZone);
-            ErrorList.AddError("GD05", "Proračun prolaska topline U građevnog dijela ne zadovoljava!", Naziv, this, CustomErrorType.Informative, Zona.NazivZone);
-            ErrorList.AddError("GD06", "Proračun difuzije (površinska vlažnost) građevnog dijela ne zadovoljava", Naziv, this, CustomErrorType.Informative, Zona.NazivZone);
-            ErrorList.AddError("GD07", "Proračun difuzije (unutarnja kondenzacija) građevnog dijela ne zadovoljava!", Naziv, this, CustomErrorType.Informative, Zona.NazivZone);
-            ErrorList.AddError("GD08", "Proračun dinamičkih karakteristika građevnog dijela ne zadovoljava!", Naziv, this, CustomErrorType.Informative, Zona.NazivZone);
-            ErrorList.AddError("GD09", "Odabrana vrsta građevnog dijela ne predviđa korištenje heterogenog sloja!", Naziv, this, CustomErrorType.Informative, Zona.NazivZone);
-            ErrorList.AddError("GD10", "Odabrana vrsta građevnog dijela ne predviđa korištenje izolacije u nagibu!", Naziv, this, CustomErrorType.Informative, Zona.NazivZone);
+            // Missing name, area or layers are errors. Calculation results and disallowed layer
+            // kinds are only warnings.
+            ErrorList.AddError("GD01", "Građevnom dijelu nije definiran naziv!", Naziv, this, CustomErrorType.Error, Zona.NazivZone);
+            ErrorList.AddError("GD02", "Građevnom dijelu nije definirana površina!", Naziv, this, CustomErrorType.Error, Zona.NazivZone);
+            ErrorList.AddError("GD03", "Građevnom dijelu nisu definirani slojevi!", Naziv, this, CustomErrorType.Error, Zona.NazivZone);
+            ErrorList.AddError("GD04", "U građevnom dijelu postoje slojevi koji nisu ispravno definirani!", Naziv, this, CustomErrorType.Error, Zona.NazivZone);
+            ErrorList.AddError("GD05", "Proračun prolaska topline U građevnog dijela ne zadovoljava!", Naziv, this, CustomErrorType.Warning, Zona.NazivZone);
+            ErrorList.AddError("GD06", "Proračun difuzije (površinska vlažnost) građevnog dijela ne zadovoljava", Naziv, this, CustomErrorType.Warning, Zona.NazivZone);
+            ErrorList.AddError("GD07", "Proračun difuzije (unutarnja kondenzacija) građevnog dijela ne zadovoljava!", Naziv, this, CustomErrorType.Warning, Zona.NazivZone);
+            ErrorList.AddError("GD08", "Proračun dinamičkih karakteristika građevnog dijela ne zadovoljava!", Naziv, this, CustomErrorType.Warning, Zona.NazivZone);
+            ErrorList.AddError("GD09", "Odabrana vrsta građevnog dijela ne predviđa korištenje heterogenog sloja!", Naziv, this, CustomErrorType.Warning, Zona.NazivZone);
+            ErrorList.AddError("GD10", "Odabrana vrsta građevnog dijela ne predviđa korištenje izolacije u nagibu!", Naziv, this, CustomErrorType.Warning, Zona.NazivZone);
         }
         #endregion
 

@@ -456,7 +456,7 @@ namespace Proracuni.GradjevniDijelovi
             public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
             {
                 // Opens the total heat-transfer (U) form.
-                SharedEvents.OnFormEditorClick(FormeZaPrikaz.Ukupna_v, null);
+                SharedEvents.OnFormEditorClick(FormeZaPrikaz.GradjevniDijelovi_FrmProracunU, null);
                 return base.EditValue(context, provider, value);
             }
         }
@@ -471,7 +471,7 @@ namespace Proracuni.GradjevniDijelovi
             public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
             {
                 // Opens the diffusion calculation form.
-                SharedEvents.OnFormEditorClick(FormeZaPrikaz.Difuzija, null);
+                SharedEvents.OnFormEditorClick(FormeZaPrikaz.GradjevniDijelovi_FrmProracunDifuzije, null);
                 return base.EditValue(context, provider, value);
             }
         }
@@ -486,7 +486,7 @@ namespace Proracuni.GradjevniDijelovi
             public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
             {
                 // Opens the dynamic condensation calculation form.
-                SharedEvents.OnFormEditorClick(FormeZaPrikaz.DinamickaKondenzacija, null);
+                SharedEvents.OnFormEditorClick(FormeZaPrikaz.GradjevniDijelovi_FrmDinamickeKarakteristike, null);
                 return base.EditValue(context, provider, value);
             }
         }

@@ -757,7 +757,7 @@ namespace Proracuni.GradjevniDijelovi
                 if (this._korisnickiU != value)
                 {
                     this._korisnickiU = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     OnKorisnickiUChanged();
                     OnProracunChange();
                     OnErrorsListChange();
@@ -866,7 +866,7 @@ namespace Proracuni.GradjevniDijelovi
                 if (this._debljina != value)
                 {
                     this._debljina = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }

@@ -459,8 +459,8 @@ namespace Proracuni.GradjevniDijelovi
 
             foreach (GradjevniDio gd in Instance)
             {
-                // Keeps every element whose type has any zone interface other than Undefined.
-                if (zona == gd.Zona && gd.VrstaGradjevnogDijela.SuceljeZone != SuceljeZone.Undefined)
+                // Keeps every element whose type has a zone interface (SuceljeZone not 0).
+                if (zona == gd.Zona && gd.VrstaGradjevnogDijela.ChkSuceljeZone)
                 {
                     list.Add(gd);
                 }

@@ -683,8 +683,8 @@ namespace Proracuni.GradjevniDijelovi
         {
             base.InitializeErrorList();
 
-            ErrorList.AddError("HS-01", "Podsloj heterogenog sloja nema definiranu debljinu!", MaterijalHetero.NazivMaterijala, this, CustomErrorType.Critical, Sloj.GradjevniDio.Zona.NazivZone, false);
-            ErrorList.AddError("HS-02", "Podsloj heterogenog sloja nema definiran udio površine!", MaterijalHetero.NazivMaterijala, this, CustomErrorType.Critical, Sloj.GradjevniDio.Zona.NazivZone, false);
+            ErrorList.AddError("HS-01", "Podsloj heterogenog sloja nema definiranu debljinu!", MaterijalHetero.NazivMaterijala, this, CustomErrorType.Error, Sloj.GradjevniDio.Zona.NazivZone, false);
+            ErrorList.AddError("HS-02", "Podsloj heterogenog sloja nema definiran udio površine!", MaterijalHetero.NazivMaterijala, this, CustomErrorType.Error, Sloj.GradjevniDio.Zona.NazivZone, false);
         }
 
         public override void CheckObjectValidity()

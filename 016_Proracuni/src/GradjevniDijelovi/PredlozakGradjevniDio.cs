@@ -2111,7 +2111,7 @@ namespace Proracuni.GradjevniDijelovi
             {
                 // Opens the diffusion form through the shared event and then returns the value
                 // unchanged.
-                SharedEvents.OnFormEditorClick(FormeZaPrikaz.ProracunDifuzije, null);
+                SharedEvents.OnFormEditorClick(FormeZaPrikaz.GradjevniDijelovi_FrmProracunDifuzije, null);
                 return base.EditValue(context, provider, value);
             }
         }

@@ -72,7 +72,7 @@ namespace Proracuni.GradjevniDijelovi
         /// </summary>
         private void SetupFields()
         {
-            CorrespondingTable = "TipoviKosina";
+            CorrespondingTable = "TipoviKosine";
 
             _tip = "";
             _slika = "";

@@ -601,7 +601,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (minTemp != value)
                 {
                     minTemp = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "MinTemp");
                     ManageDB.ExecuteNonQuery(strQuery);
                     if (_updateTemplate)
@@ -642,7 +642,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (maxTemp != value)
                 {
                     maxTemp = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "MaxTemp");
                     ManageDB.ExecuteNonQuery(strQuery);
                     if (_updateTemplate)
@@ -672,7 +672,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (referentnaPostaja != value)
                 {
                     referentnaPostaja = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnObjectChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "IdGradovi");
                     ManageDB.ExecuteNonQuery(strQuery);
@@ -717,7 +717,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (klimatoloskaZona != value)
                 {
                     klimatoloskaZona = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnObjectChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "IdKlimatoloskeZone");
                     ManageDB.ExecuteNonQuery(strQuery);
@@ -761,7 +761,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (h != value)
                 {
                     h = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "H");
                     ManageDB.ExecuteNonQuery(strQuery);
                     if (_updateTemplate)
@@ -786,7 +786,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (fi != value)
                 {
                     fi = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "Fi");
                     ManageDB.ExecuteNonQuery(strQuery);
                     if (_updateTemplate)
@@ -811,7 +811,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (lambda != value)
                 {
                     lambda = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "Lambda");
                     ManageDB.ExecuteNonQuery(strQuery);
                     if (_updateTemplate)
@@ -836,7 +836,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (korisnickiGrad != value)
                 {
                     korisnickiGrad = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     string strQuery = ManageDB.CreateSQLUpdate(this, "KorisnickiGrad");
                     ManageDB.ExecuteNonQuery(strQuery);
                     if (_updateTemplate)
@@ -886,7 +886,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (obrisan != value)
                 {
                     obrisan = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }
@@ -934,7 +934,7 @@ namespace Proracuni.KlimatskiPodaci
                 if (obrisan_MGIPU != value)
                 {
                     obrisan_MGIPU = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }

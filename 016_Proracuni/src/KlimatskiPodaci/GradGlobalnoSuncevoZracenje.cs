@@ -148,7 +148,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -171,7 +171,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -194,7 +194,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -217,7 +217,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -264,7 +264,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -287,7 +287,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -310,7 +310,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -333,7 +333,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -356,7 +356,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -380,7 +380,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -403,7 +403,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -426,7 +426,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -449,7 +449,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -472,7 +472,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -496,7 +496,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -519,7 +519,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -542,7 +542,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -565,7 +565,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -588,7 +588,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -612,7 +612,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -635,7 +635,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -658,7 +658,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -681,7 +681,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -704,7 +704,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -728,7 +728,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -751,7 +751,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -774,7 +774,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -797,7 +797,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -820,7 +820,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -846,7 +846,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -869,7 +869,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -892,7 +892,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -915,7 +915,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }
@@ -938,7 +938,7 @@ namespace Proracuni.KlimatskiPodaci
                     if (_updateTemplate)
                     {
                         ManageDB.ExecuteNonQuery(s, ManageDB.TemplateDB);
-                        ManageDB.SetKorisnickaPromjena();
+                        ManageDB.SetKorisnickaPromjena(true);
                     }
                 }
             }

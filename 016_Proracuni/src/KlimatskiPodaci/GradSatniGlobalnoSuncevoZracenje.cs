@@ -1218,10 +1218,10 @@ namespace Proracuni.KlimatskiPodaci
                     break;
             }
 
-            // Only Jedinica.kwh triggers a conversion, and it goes through
+            // Only Jedinica.kWh triggers a conversion, and it goes through
             // SharedGlobals.ConvertFrom_Wh_To_MJ. Every other unit returns the stored value
             // unchanged.
-            if (mjernaJedinica == Jedinica.kwh)
+            if (mjernaJedinica == Jedinica.kWh)
             {
                 s_s_k = (float)SharedGlobals.ConvertFrom_Wh_To_MJ(s_s_k);
             }

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data.Common;
 using Basics;
 using DataBase;
-using Proracuni.Korisno;
 
 #endregion
 

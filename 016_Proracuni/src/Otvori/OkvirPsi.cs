@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Basics;
-using Proracuni.Zbrinjavanje;
 
 namespace Proracuni.Otvori
 {

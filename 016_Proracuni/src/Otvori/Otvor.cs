@@ -3028,7 +3028,7 @@ namespace Proracuni.Otvori
                 bool isReadOnly = false;
 
                 { // class visibility: all classes
-                    if (_tipOtvora.ChkProzor == (int)TipOtvori.DaNe.Da) //za prozor
+                    if (_tipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da) //za prozor
                         isReadOnly = true;
                 }
 
@@ -3051,7 +3051,7 @@ namespace Proracuni.Otvori
                 bool temp_isReadOnly = false;
 
                 { // class visibility: all classes
-                    if (_tipOtvora.ChkProzor != (int)TipOtvori.DaNe.Da || CheckedDioProceljaBool == false)
+                    if (_tipOtvora.ChkProzor != (int)ProracunOtvori.DaNe.Da || CheckedDioProceljaBool == false)
                     {
                         temp_isReadOnly = false;
                         CheckedOznacenBool = !temp_isReadOnly;
@@ -3145,7 +3145,7 @@ namespace Proracuni.Otvori
                 bool isReadOnly = false;
 
                 { // class visibility: all classes                
-                    if (_tipOtvora.ChkProzor == (int)TipOtvori.DaNe.Da) //za prozor
+                    if (_tipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da) //za prozor
                         isReadOnly = true;
                 }
 
@@ -3246,7 +3246,7 @@ namespace Proracuni.Otvori
 
         private void RefreshSolarniDobiciReadOnlyAttributes()
         {
-            EditAttribute<bool>("strChkOznacen", "isReadOnly", this.TipOtvora.ChkProzor != (int)ProjektOtvori.DaNe.Da || CheckedDioProceljaBool == false);
+            EditAttribute<bool>("strChkOznacen", "isReadOnly", this.TipOtvora.ChkProzor != (int)ProracunOtvori.DaNe.Da || CheckedDioProceljaBool == false);
         }
 
         /// <summary>
@@ -3260,10 +3260,10 @@ namespace Proracuni.Otvori
             MakePropertyBrowsable(this, "strTipPovrsinskeVlaznosti", GradjevniDio == null);
             MakePropertyBrowsable(this, "StrG", GradjevniDio == null);
             MakePropertyBrowsable(this, "StrN", GradjevniDio == null);
-            MakePropertyBrowsable(this, "strVrstaNaprave", this.TipOtvora.ChkProzor == (int)ProjektOtvori.DaNe.Da);
-            MakePropertyBrowsable(this, "strTipOstakljenja", this.TipOtvora.ChkProzor == (int)ProjektOtvori.DaNe.Da);
-            MakePropertyBrowsable(this, "strGOkomito", this.TipOtvora.ChkProzor == (int)ProjektOtvori.DaNe.Da);
-            MakePropertyBrowsable(this, "StrEpsilon", this.TipOtvora.ChkProzor == (int)ProjektOtvori.DaNe.Da);
+            MakePropertyBrowsable(this, "strVrstaNaprave", this.TipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da);
+            MakePropertyBrowsable(this, "strTipOstakljenja", this.TipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da);
+            MakePropertyBrowsable(this, "strGOkomito", this.TipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da);
+            MakePropertyBrowsable(this, "StrEpsilon", this.TipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da);
             MakePropertyBrowsable(this, "strPlostinaG", !ChkUdioOstakljenjaBool);
             MakePropertyBrowsable(this, "strPlostinaF", !ChkUdioOstakljenjaBool);
             MakePropertyBrowsable(this, "strPlostinaW", ChkUdioOstakljenjaBool);
@@ -3907,7 +3907,7 @@ namespace Proracuni.Otvori
                 List<string> TipovaOtvora = new List<string>();
                 for (int i = 0; i < count; i++)
                 {
-                    if (TipOtvoraCollection.Instance[i].ChkUnos == (int)TipoviOtvora.DaNe.Da)
+                    if (TipOtvoraCollection.Instance[i].ChkUnos == (int)ProracunOtvori.DaNe.Da)
                         TipovaOtvora.Add((i + 1).ToString() + " : " + TipOtvoraCollection.Instance[i].VrstaOtvora);
                 }
                 return new StandardValuesCollection(TipovaOtvora);

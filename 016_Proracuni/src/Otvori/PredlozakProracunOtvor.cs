@@ -998,7 +998,7 @@ namespace Proracuni.Otvori
                 }
                 else
                 {
-                    Id = Convert.ToInt32(DeltaR.Instance.GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1), "Id"));
+                    Id = Convert.ToInt32(DataBase.Catalogs.DeltaR.Instance.GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1), "Id"));
                 }
                 
 

@@ -11,6 +11,23 @@ namespace Proracuni.Otvori
     public class ProracunOtvori : IProracun
     {
         /// <summary>
+        /// Da/Ne values of the openings' flags (Proracun, ChkProzor, ChkUnos).
+        /// </summary>
+        public enum DaNe
+        {
+            Ne = 0,
+            Da = 1
+        }
+
+        /// <summary>
+        /// Always true, so this calculation is never skipped.
+        /// </summary>
+        public bool PotrebnoRacunatiProracun
+        {
+            get { return true; }
+        }
+
+        /// <summary>
         /// Javna metoda koja obnavlja proračun za otvore u svim zonama.
         /// </summary>
         public void RefreshProracun()

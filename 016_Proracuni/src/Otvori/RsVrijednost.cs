@@ -141,7 +141,7 @@ namespace Proracuni.Otvori
                 if (this._id != value)
                 {
                     this._id = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace Proracuni.Otvori
             get { return this._debljina; }
             // Each changed value is written to the database at once; an unchanged value causes no
             // update.
-            set { if (this._debljina != value) { this._debljina = value; this.OnPropertyValueChanged();
+            set { if (this._debljina != value) { this._debljina = value; OnPropertyValueChanged();
                 ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Debljina")); } }
         }
 

@@ -134,7 +134,7 @@ namespace Proracuni.Otvori
                 if (this._id != value)
                 {
                     this._id = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }

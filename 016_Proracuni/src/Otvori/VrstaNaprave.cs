@@ -15,6 +15,15 @@ namespace Proracuni.Otvori
     public class VrstaNaprave : Logika, IDatabaseObject
     {
 
+        /// <summary>
+        /// Values of DodatnaPodjela.
+        /// </summary>
+        public enum NeDa
+        {
+            Ne = 0,
+            Da = 1
+        }
+
         public const string category = "Osnovni podaci o vrsti naprave";
         public const string categoryDesc = "Omogućuje promjenu osnovnih podataka vrsta naprave";
         public const string catOsnovniPodaci = "Osnovni podaci";

@@ -1,8 +1,6 @@
 using System;
 using Basics;
-using Proracuni.Klimatizacija;
 using Proracuni.PotrebnaEnergija;
-using Proracuni.Toplina;
 
 namespace Proracuni.PotrebnaEnergija
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Windows.Forms;
-using Constants;
 using DataBase;
 using Basics;
 

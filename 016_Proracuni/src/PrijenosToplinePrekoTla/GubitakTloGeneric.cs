@@ -12,7 +12,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 	using System.ComponentModel;
 
 	[TypeConverter(typeof(PropertySorter))]	
-	public abstract class GubitakTloGeneric : Logika, IDatabaseObject
+	public abstract partial class GubitakTloGeneric : Logika, IDatabaseObject
 	{
 		#region Public Constants
 

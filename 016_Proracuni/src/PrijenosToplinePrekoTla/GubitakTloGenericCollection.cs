@@ -98,8 +98,9 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
             public override void Add()
             {
-                // The parameterless add always creates a floor on ground element, type 0.
-                Add(new PodNaTlu());
+                // The parameterless add always creates a floor on ground element, type 0; its
+                // constructor adds it to this collection.
+                new PodNaTlu();
             }
 
             /// <summary>

@@ -1,12 +1,8 @@
 using Basics;
 using DataBase;
-using Proracuni.Logs;
 using Proracuni.Zone;
 using System;
-using Proracuni.PrijenosTopline;
-using Proracuni.Klime;
 using Proracuni.GradjevniDijelovi;
-using Proracuni.Rezultati;
 using System.ComponentModel;
 
 namespace Proracuni.PrijenosToplinePrekoTla

@@ -397,7 +397,7 @@ namespace Proracuni.ProjectNew
                         // The result is reset before the dialog is raised, and then read back from
                         // SharedGlobals. The dialog handler is expected to set it synchronously.
                         SharedGlobals.CustomDialogResult = DialogResult.None;
-                        SharedEvents.OnCustomDialogShow(CustomDialogTypes.CustomDialogQuestion, "Upozorenje!", "Slobodnostojeće zgrade mogu imati samo jednu zonu! Ako nastavite, sve zone osim prve " + Environment.NewLine + "će biti IZBRISANE. Želite li nastaviti?", DialogIcons.Warning, true, 100, DialogQuestionButtons.YesNo);
+                        SharedEvents.OnCustomDialogShow(CustomDialogTypes.DialogQuestion, "Upozorenje!", "Slobodnostojeće zgrade mogu imati samo jednu zonu! Ako nastavite, sve zone osim prve " + Environment.NewLine + "će biti IZBRISANE. Želite li nastaviti?", DialogIcons.Warning, true, 100, DialogQuestionButtons.YesNo);
                         nastavak = (SharedGlobals.CustomDialogResult == DialogResult.OK || SharedGlobals.CustomDialogResult == DialogResult.Yes) ? true : false;
                     }
                     

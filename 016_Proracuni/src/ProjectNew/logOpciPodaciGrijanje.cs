@@ -2,7 +2,6 @@ using Basics;
 using System.ComponentModel;
 using DataBase;
 using System.Data.Common;
-using Proracuni.Core.EnergetskiCertifikat;
 
 
 

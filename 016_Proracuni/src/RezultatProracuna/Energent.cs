@@ -1,6 +1,5 @@
 using System;
 using Basics;
-using Mapping;
 using DataBase;
 using System.Data.Common;
 using System.Windows.Forms.Design;

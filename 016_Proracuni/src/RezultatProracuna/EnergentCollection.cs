@@ -1,6 +1,5 @@
 using Basics;
 using System.Data.Common;
-using Mapping;
 using DataBase;
 
 namespace Proracuni.RezultatProracuna

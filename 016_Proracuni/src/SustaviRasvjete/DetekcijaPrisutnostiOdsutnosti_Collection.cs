@@ -1,4 +1,3 @@
-using Basics.Enums;
 using DataBase;
 using System.Collections.Generic;
 

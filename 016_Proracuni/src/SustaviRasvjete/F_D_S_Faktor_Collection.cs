@@ -1,5 +1,4 @@
 using DataBase;
-using Basics.Enums;
 using System.Collections.Generic;
 
 namespace Proracuni.SustaviRasvjete

@@ -12,7 +12,7 @@ namespace Proracuni.SustaviRasvjete
         private double _F_A;
         private bool _default;
 
-        public TipProstorije(int id, int tipZgrade, string naziv, double f_A, bool __default = false)
+        public TipProstorije(int id, int tipZgrade, string naziv, double f_A = 0d, bool __default = false)
         {
             _id = id;
             _naziv = naziv;

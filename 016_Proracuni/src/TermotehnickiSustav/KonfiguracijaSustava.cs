@@ -85,7 +85,7 @@ namespace Proracuni.TermotehnickiSustav
         /// The key is assigned by the database on insert, so the setter stays private and the
         /// constructors set the field directly.
         /// </summary>
-        [DataBase, PrimaryKey, AutoIncrement]
+        [DataBase(true), PrimaryKey, AutoIncrement]
         [Description("Identifikacijski broj."), DisplayName("#"), Category("01. Osnovni podaci"), Browsable(true), ReadOnly(true)]
         public int Id
         {
@@ -100,7 +100,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Description("Naziv termotehničkog sustava."), DisplayName("Naziv"), Category("01. Osnovni podaci"), Browsable(true), ReadOnly(true)]
         [DefaultValue("")]
         public string Naziv
@@ -124,7 +124,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Description("Jedinstvena oznaka konfiguracije sustava."), DisplayName("Oznaka"), Category("01. Osnovni podaci"), Browsable(true), ReadOnly(true)]
         [DefaultValue("")]
         public string Oznaka
@@ -144,7 +144,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Description("Opis konfiguracije sustava"), DisplayName("Opis"), Category("01. Osnovni podaci"), Browsable(true), ReadOnly(true)]
         [DefaultValue("")]
         public string Opis
@@ -164,7 +164,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int SustavGrijanja
         {
@@ -242,7 +242,7 @@ namespace Proracuni.TermotehnickiSustav
         }
 
         [Browsable(false)]
-        [DataBase]
+        [DataBase(true)]
         public int SustavPTV
         {
             get { return _sustavPTV; }
@@ -317,7 +317,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int SustavHladenja
         {
@@ -392,7 +392,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(true), ReadOnly(true)]
         [Description("Slika konfiguracije sustava."), DefaultValue(""), Category("01. Osnovni podaci"), DisplayName("Slika")]
         public string Slika
@@ -412,7 +412,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaPredaje
         {
@@ -431,7 +431,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaRazvoda
         {
@@ -450,7 +450,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaGViKa
         {
@@ -469,7 +469,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaSpremnika
         {
@@ -488,7 +488,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaProizvodnje
         {
@@ -508,7 +508,7 @@ namespace Proracuni.TermotehnickiSustav
         }
 
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojKotlova
         {
@@ -527,7 +527,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojDizalicaTopline
         {
@@ -546,7 +546,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojSolarnihSustava
         {
@@ -583,7 +583,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaRazvodaPTV
         {
@@ -602,7 +602,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaSpremnikaPTV
         {
@@ -621,7 +621,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojPodsustavaProizvodnjePTV
         {
@@ -640,7 +640,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int UnosDirektnoGrijanihSpremnika
         {
@@ -664,7 +664,7 @@ namespace Proracuni.TermotehnickiSustav
         /// raised.
         /// </summary>
         [Category("01. Osnovni podaci")]
-        [DataBase]
+        [DataBase(true)]
         [DisplayName("Broj protočnih el. zagrijača"), Description("Pokazuje broj protočnih električnih zagrijača vode u konfiguraciji sustava pripreme PTV."), DefaultValue(0), ReadOnly(false), Browsable(false)]
         [Hidable]
         public int BrojProtocnihElektricnihZagrijaca
@@ -734,7 +734,7 @@ namespace Proracuni.TermotehnickiSustav
         }
 
         [Browsable(false)]
-        [DataBase]
+        [DataBase(true)]
         public int UnosKotlova
         {
             get { return _unosKotlova; }
@@ -779,7 +779,7 @@ namespace Proracuni.TermotehnickiSustav
         }
 
         [Browsable(false)]
-        [DataBase]
+        [DataBase(true)]
         public int BrojPodsustavaProizvodnjeHladenja
         {
             get { return _brojPodsustavaProizvodnjeHladenja; }
@@ -797,7 +797,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojDaljinskihGrijanja
         {
@@ -816,7 +816,7 @@ namespace Proracuni.TermotehnickiSustav
             }
         }
 
-        [DataBase]
+        [DataBase(true)]
         [Browsable(false)]
         public int BrojKogeneracija
         {

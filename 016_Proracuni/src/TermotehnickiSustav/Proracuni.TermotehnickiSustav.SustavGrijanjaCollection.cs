@@ -583,7 +583,7 @@ namespace Proracuni.TermotehnickiSustav
         }
         private void DodajProtocneElektricneZagrijaceKonfiguracije(PodsustavProizvodnje podsustavProizvodnje)
         {
-            ElektricniProtocniZagrijaciVode zagrijaci = podsustavProizvodnje.ElektricniProtocniZagrijaciVode;
+            ElektricniProtocniZagrijacVode_Collection zagrijaci = podsustavProizvodnje.ElektricniProtocniZagrijaciVode;
             ElektricniProtocniZagrijacVode zagrijac = new ElektricniProtocniZagrijacVode(podsustavProizvodnje);
             podsustavProizvodnje.AddElektricniProtocniZagrijacVode(zagrijac);
         }

@@ -129,6 +129,28 @@ namespace Proracuni.TermotehnickiSustav
     #region COLLECTION GENERIC METHODS
 
 
+    /// <summary>
+
+
+    /// The items as a list; a copy, so callers can change it without touching the collection.
+
+
+    /// </summary>
+
+
+    public List<SustavPripremePTV> GetList()
+
+
+    {
+
+
+        return GetList<SustavPripremePTV>();
+
+
+    }
+
+
+
     public override void Add()
     {
 
@@ -319,7 +341,7 @@ namespace Proracuni.TermotehnickiSustav
     /// </summary>
     public void DodajDizaliceToplineOdabraneKonfiguracije(PodsustavProizvodnje podsustavProizvodnje)
     {
-      DizaliceTopline_Collection dizaliceTopline_Collection = podsustavProizvodnje.DizaliceTopline;
+      DizaliceToplineCollection dizaliceTopline_Collection = podsustavProizvodnje.DizaliceTopline;
 
       DizalicaTopline dizalicaTopline = DizaliceToplineCollection.CreateDizalicaTopline(podsustavProizvodnje);
       podsustavProizvodnje.AddDizalicaTopline(dizalicaTopline);
@@ -366,7 +388,7 @@ namespace Proracuni.TermotehnickiSustav
 
     private void DodajProtocniElektricniZagrijacVode(PodsustavProizvodnje podsustavProizvodnje, KonfiguracijaSustava konfiguracijaSustava)
     {
-      ElektricniProtocniZagrijaciVode_Collection elektricniProtocniZagrijaciVode = podsustavProizvodnje.ElektricniProtocniZagrijaciVode;
+      ElektricniProtocniZagrijacVode_Collection elektricniProtocniZagrijaciVode = podsustavProizvodnje.ElektricniProtocniZagrijaciVode;
       ElektricniProtocniZagrijacVode elektricniProtocniZagrijacVode = new ElektricniProtocniZagrijacVode(podsustavProizvodnje);
       podsustavProizvodnje.AddElektricniProtocniZagrijacVode(elektricniProtocniZagrijacVode);
     }
@@ -544,7 +566,7 @@ namespace Proracuni.TermotehnickiSustav
     /// </summary>
     public DizalicaTopline DodajDizaliceTopline(PodsustavProizvodnje podsustavProizvodnje)
     {
-      DizaliceTopline_Collection dizaliceTopline_Collection = podsustavProizvodnje.DizaliceTopline;
+      DizaliceToplineCollection dizaliceTopline_Collection = podsustavProizvodnje.DizaliceTopline;
 
       DizalicaTopline dizalicaTopline = DizaliceToplineCollection.CreateDizalicaTopline(podsustavProizvodnje);
       podsustavProizvodnje.AddDizalicaTopline(dizalicaTopline);

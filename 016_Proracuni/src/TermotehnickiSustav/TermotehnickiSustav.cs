@@ -10,6 +10,7 @@ using Proracuni.PotrebnaEnergija;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.ToplinskiGubici.Ventilacija;
 using Proracuni.PotrebnaEnergija.PTV;
+using MjesecneVrijednosti = Basics.MjesecneVrijednosti;
 
 namespace Proracuni.TermotehnickiSustav
 {

@@ -459,7 +459,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._interniTipProracuna != value)
                 {
                     this._interniTipProracuna = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.RefreshPropertiesReadOnlyAttribute();
                     this.OnProracunChange();
                     this.OnInterniTipProracunaChanged();
@@ -1004,7 +1004,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._unutarnjiDobiciKategorija_m != value)
                 {
                     this._unutarnjiDobiciKategorija_m = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     
                     this.OnProracunChange();
                     this.RefreshPropertiesVisibility();
@@ -1046,7 +1046,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._unutarnjiDobiciKategorija_u != value)
                 {
                     this._unutarnjiDobiciKategorija_u = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
                     this.RefreshPropertiesVisibility();
 
@@ -1087,7 +1087,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._unutarnjiDobiciPovrsina != value)
                 {
                     this._unutarnjiDobiciPovrsina = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
 
                     // DB
@@ -1128,7 +1128,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._chkProracunMetabolicki != value)
                 {
                     this._chkProracunMetabolicki = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.RefreshPropertiesReadOnlyAttribute();
                     this.OnProracunChange();
 
@@ -1175,7 +1175,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._chkProracunUredjaji != value)
                 {
                     this._chkProracunUredjaji = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
                     this.RefreshPropertiesReadOnlyAttribute();
 
@@ -1222,7 +1222,7 @@ namespace Proracuni.ToplinskiDobici
                 {
                     this._interniKorisnost = value;
                     this._ostaliProstori = 100 - value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
 
                     // DB
@@ -1264,7 +1264,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._tipMetabolicki != value)
                 {
                     this._tipMetabolicki = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.PovrsinaUredjajiReadOnlyAttributeChanges();
                     this.RefreshPropertiesVisibility();
                     this.OnProracunChange();
@@ -1292,7 +1292,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._fi_int != value)
                 {
                     this._fi_int = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }
@@ -1311,7 +1311,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._korisnickaVrijednostQi != value)
                 {
                     this._korisnickaVrijednostQi = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
 
                     // DB
@@ -1333,7 +1333,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._tipAnnex != value)
                 {
                     this._tipAnnex = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
                     this.RefreshPropertiesReadOnlyAttribute();
 
@@ -1356,7 +1356,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._tipObjekta != value)
                 {
                     this._tipObjekta = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
 
                     // DB
@@ -1501,7 +1501,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._q_sol_Satni_Godisnji != value)
                 {
                     this._q_sol_Satni_Godisnji = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }
@@ -1787,7 +1787,7 @@ namespace Proracuni.ToplinskiDobici
                 if (_nacinIzracunaStaklenika != value)
                 {
                     this._nacinIzracunaStaklenika = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnNacinIzracunaStaklenikaChanged();
                     this.OnProracunChange();
                     // DB
@@ -1967,7 +1967,7 @@ namespace Proracuni.ToplinskiDobici
                 if (this._godisnjiDobitak != value)
                 {
                     this._godisnjiDobitak = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }
@@ -2088,7 +2088,7 @@ namespace Proracuni.ToplinskiDobici
                                     "Toplinski dobici preko staklenika nisu ispravno definirani!",
                                     "Toplinski dobici - " + this.Zona.NazivZone,
                                     this,
-                                    CustomErrorType.Kritičan,
+                                    CustomErrorType.Error,
                                     this.Zona.NazivZone, false);
         }
 
@@ -2862,7 +2862,7 @@ namespace Proracuni.ToplinskiDobici
 
 
 
-            this.OnPropertyValueChanged();
+            OnPropertyValueChanged();
         }
 
         #endregion
@@ -3008,7 +3008,7 @@ namespace Proracuni.ToplinskiDobici
                         if (gradjevniDio.GetPovrsinaByOrijentacija(orijentacija) > 0)
                         {
                             iterator = tGrad.SuncevoZracenjeSatni.Find(tGrad.Id, MjesecCollection.Instance[indexMjeseca].Id, Convert.ToInt32(gradjevniDio.KutNagiba), orijentacija.NazivEngShort);
-                            suncevoZracenje = iterator.Dohvati_S_s_k(indexSata, Jedinica.Wh);
+                            suncevoZracenje = iterator.Dohvati_S_s_k(indexSata, Jedinica.Wh_m2);
 
                             Asol = Izracunaj_A_sol_k_satni(gradjevniDio, orijentacija);
                             q_sol_k_satni += (gradjevniDio.F_sh_ob * suncevoZracenje * Asol);
@@ -3018,7 +3018,7 @@ namespace Proracuni.ToplinskiDobici
                 else if (gradjevniDio.VrstaGradjevnogDijela.ChkRavniKrov || gradjevniDio.VrstaGradjevnogDijela.ChkKosiKrov && !KosiKrovPoOrijentaciji(gradjevniDio))
                 {
                     iterator = tGrad.SuncevoZracenjeSatni.Find(tGrad.Id, MjesecCollection.Instance[indexMjeseca].Id, Convert.ToInt32(gradjevniDio.VrstaGradjevnogDijela.KutNagiba), "");
-                    suncevoZracenje = iterator.Dohvati_S_s_k(indexSata, Jedinica.Wh);
+                    suncevoZracenje = iterator.Dohvati_S_s_k(indexSata, Jedinica.Wh_m2);
 
                     Asol = Izracunaj_A_sol_k_satni(gradjevniDio);
                     q_sol_k_satni = (gradjevniDio.F_sh_ob * suncevoZracenje * Asol);
@@ -3066,7 +3066,7 @@ namespace Proracuni.ToplinskiDobici
                     if (otvor.GetBrojOtvoraByOrijentacija(orijentacija) > 0)
                     {
                         iterator = tGrad.SuncevoZracenjeSatni.Find(tGrad.Id, MjesecCollection.Instance[indexMjeseca].Id, Convert.ToInt32(otvor.KutNagiba), orijentacija.NazivEngShort);
-                        suncevoZracenje = iterator.Dohvati_S_s_k(indexSata, Jedinica.Wh);
+                        suncevoZracenje = iterator.Dohvati_S_s_k(indexSata, Jedinica.Wh_m2);
 
                         F_sh_ob = otvor.Izracunaj_F_sh_ob(orijentacija);
                         A_sol_k = Izracunaj_A_sol_k_satni(otvor, mjesec, suncevoZracenje);

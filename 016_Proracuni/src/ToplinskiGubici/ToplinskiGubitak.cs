@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data;
 using System.ComponentModel;
 using System.Globalization;
-using myCollections;
 using DataBase;
 using System.Windows.Forms;
 using Proracuni.Zone;
@@ -13,6 +12,7 @@ using Proracuni.ProjectNew;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.GradjevniDijelovi;
 using Proracuni.ToplinskiGubici.Ventilacija;
+using MjesecneVrijednosti = Basics.MjesecneVrijednosti;
 using Proracuni.TransmisijskiGubici;
 using Proracuni.GraniceIzmedjuZona;
 using Proracuni.ToplinskiDobici;
@@ -196,7 +196,7 @@ namespace Proracuni.ToplinskiGubici
                 if (_id != value)
                 {
                     _id = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace Proracuni.ToplinskiGubici
                 if (_zona != value)
                 {
                     _zona = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     // Only the IdZone column is updated, not the whole row.
                     ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdZone"));
                 }
@@ -290,7 +290,7 @@ namespace Proracuni.ToplinskiGubici
                     // listeners already see the new season.
                     OnProracunChange();
                     OnUkljucivanjeGrijanjaChanged();
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "UkljucivanjeGrijanja"));
                 }
             }
@@ -495,7 +495,7 @@ namespace Proracuni.ToplinskiGubici
                     // The read-only state of the interior temperature follows the new type before
                     // listeners are notified.
                     HandlePropertiesVisibility();
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     OnProracunChange();
                     ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "TipGrijanja"));
                 }
@@ -553,7 +553,7 @@ namespace Proracuni.ToplinskiGubici
                 if (_thetaInterna != value)
                 {
                     _thetaInterna = value;
-                    this.OnPropertyValueChanged();
+                    OnPropertyValueChanged();
                     this.OnProracunChange();
                     ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "ThetaInterna"));
                 }
@@ -798,7 +798,7 @@ namespace Proracuni.ToplinskiGubici
             }
 
             // One notification covers all the recalculated values.
-            this.OnPropertyValueChanged();
+            OnPropertyValueChanged();
         }
         public void HandlePropertiesVisibility()
         {

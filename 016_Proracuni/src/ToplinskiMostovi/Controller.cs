@@ -5,7 +5,6 @@ using System.Data.Common;
 #region Mine
 using DataBase;
 using Basics;
-using ClassesBase;
 #endregion
 
 namespace Proracuni.ToplinskiMostovi

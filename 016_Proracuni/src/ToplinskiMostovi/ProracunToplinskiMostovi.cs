@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Proracuni.Zone;
 using Basics;
-using ClassesBase;
 
 namespace Proracuni.ToplinskiMostovi
 {

@@ -9,5 +9,5 @@ namespace Proracuni.ToplinskiMostovi
     /// <summary>
     /// The explicit values 1 to 3 matter wherever these members are stored or compared as integers.
     /// </summary>
-    public enum enumPs { Psie = 1, Psioi = 2, Psii = 3 }
+    public enum enumPs { PsE = 1, PsOI = 2, PsI = 3 }
 }

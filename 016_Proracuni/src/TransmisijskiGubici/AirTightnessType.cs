@@ -1,7 +1,6 @@
 using System;
 using Basics;
 using DataBase;
-using Data;
 using System.ComponentModel;
 using System.Data.Common;
 

@@ -2,7 +2,6 @@ using System;
 using Basics;
 using Proracuni.Otvori;
 using DataBase;
-using Data;
 using System.ComponentModel;
 using System.Data.Common;
 

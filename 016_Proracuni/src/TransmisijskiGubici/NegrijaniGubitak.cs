@@ -6,7 +6,6 @@ using Basics;
 using DataBase;
 using Proracuni.Otvori;
 using Proracuni.GradjevniDijelovi;
-using Proracuni.ToplinskaTehnika;
 using Proracuni.PrijenosToplinePrekoTla;
 using Proracuni.Zone;
 

@@ -1,13 +1,6 @@
 using System.Windows.Forms;
-using TG_Gubici;
-using TG_Konstrukcije;
 using Proracuni.Zone;
 using System.Collections.Generic;
-using TG_NG_Rezultat;
-using TG_NG_Korekcija;
-using TG_NG_Faktori;
-using BrarerixBaseCollection;
-using TG_GubitakSusjedni;
 
 namespace Proracuni.TransmisijskiGubici
 {

@@ -4,7 +4,6 @@ namespace Proracuni.XMLExport3
 {
     public partial class Naselja_Collection : Basics.Collection
     {
-        private static Naselja_Collection instance;
         public static Naselja_Collection Instance
         {
             get

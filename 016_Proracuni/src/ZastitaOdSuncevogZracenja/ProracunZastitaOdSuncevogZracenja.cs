@@ -1,11 +1,6 @@
 using System.Collections.Generic;
-using Proracuni.Helpers;
-using Proracuni.ProracunFizikalno;
-using Solbevo;
 using System.Windows.Forms;
 using Proracuni.Zone;
-using Proracuni.HladnaVoda;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Proracuni.ZastitaOdSuncevogZracenja
 {

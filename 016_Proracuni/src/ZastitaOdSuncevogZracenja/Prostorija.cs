@@ -7,7 +7,6 @@ using Basics;
 using DataBase;
 using DataBase.Shared;
 using Proracuni.KlimatskiPodaci;
-using Proracuni.Core;
 using Proracuni.GradjevniDijelovi;
 using Proracuni.Zone;
 using Proracuni.Otvori;

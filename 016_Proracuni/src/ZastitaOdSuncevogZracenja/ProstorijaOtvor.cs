@@ -7,7 +7,6 @@ using Basics;
 using DataBase;
 
 using Proracuni.Otvori;
-using Proracuni.ProzracneKonstrukcije;
 
 namespace Proracuni.ZastitaOdSuncevogZracenja
 {

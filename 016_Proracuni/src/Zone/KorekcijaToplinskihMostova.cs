@@ -391,7 +391,7 @@ namespace Proracuni.Zone
             SetupFields();
             try
             {
-                this.InitializeObject(this, dr);
+                InitializeObject(this, dr);
             }
 
             catch (Exception)

@@ -1,7 +1,5 @@
 namespace Proracuni.Zone
 {
-    using StanjeObjekata;
-    using Proracuni.Stanje;
 using Basics;
 
     /// <summary>

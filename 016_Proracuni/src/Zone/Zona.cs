@@ -2982,6 +2982,15 @@ namespace Proracuni.Zone
 			set { this.IdNaciniHladjenja = Convert.ToInt32(NaciniHladjenja.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(':'))) - 1, "Id")); }
 		}
 
+		/// <summary>
+		/// Values of TipGrijanja, which is stored and compared as an int like ToplinskiGubitak's own
+		/// TipGrijanja: 0 is "Stalno grijanje" (the zone's Ti is the interior temperature).
+		/// </summary>
+		public static class TipGrijanjaEnum
+		{
+			public const int KontinuiranoGrijanjeNegrijaniProstori = 0;
+		}
+
 		private int _tipGrijanjaProstora = 0;
 		[Browsable(false)]
 		public int TipGrijanja

@@ -501,7 +501,7 @@ namespace SharedUI
                     {
                         if (att.GetType() == typeof(InfoAttribute))
                         {
-                            SharedEvents.OnChangeInfo(Logika.MakeString((att as InfoAttribute).Info, Properties), DialogIcons.Information);
+                            SharedEvents.OnChangeInfo(Logika.MakeString((att as InfoAttribute).Info, Properties), DialogIcons.Info);
                             _lastFocusedControl = Properties;
                             return;
                         }
@@ -512,12 +512,12 @@ namespace SharedUI
                 // it.
                 if (((Control)sender).Tag != null)
                 {
-                    SharedEvents.OnChangeInfo(((Control)sender).Tag.ToString(), DialogIcons.Information);
+                    SharedEvents.OnChangeInfo(((Control)sender).Tag.ToString(), DialogIcons.Info);
                     _lastFocusedControl = sender;
                     return;
                 }
 
-                SharedEvents.OnChangeInfo(String.Empty, DialogIcons.Erase);
+                SharedEvents.OnChangeInfo(String.Empty, DialogIcons.None);
                 _lastFocusedControl = sender;
             }
         }
@@ -527,11 +527,11 @@ namespace SharedUI
             // InfoMessage is shown only when the form's own Tag is set.
             if (this.Tag != null)
             {
-                SharedEvents.OnChangeInfo(InfoMessage, DialogIcons.Information);
+                SharedEvents.OnChangeInfo(InfoMessage, DialogIcons.Info);
             }
             else
             {
-                SharedEvents.OnChangeInfo(String.Empty, DialogIcons.Erase);
+                SharedEvents.OnChangeInfo(String.Empty, DialogIcons.None);
             }
             // Clicking the form's background takes focus away from its child controls.
             this.ActiveControl = null;

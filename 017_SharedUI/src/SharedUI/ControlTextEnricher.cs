@@ -408,7 +408,7 @@ namespace SharedUI
 		/// <param name="font"></param>
 		/// <param name="foreColor"></param>
 		/// <returns></returns>
-		private Image CreateImage(string text, Rectangle rectangle, Font font, Color foreColor)
+		internal Image CreateImage(string text, Rectangle rectangle, Font font, Color foreColor)
 		{
 			return CreateImage(text, rectangle, font, foreColor, 0);
 		}

@@ -54,22 +54,22 @@ namespace SharedUI
         {
             if (((System.Windows.Forms.Control)sender).Tag != null)
             {
-                Basics.SharedEvents.OnChangeInfo(((System.Windows.Forms.Control)sender).Tag.ToString(), Basics.DialogIcons.Information);
+                Basics.SharedEvents.OnChangeInfo(((System.Windows.Forms.Control)sender).Tag.ToString(), Basics.DialogIcons.Info);
             }
             else
             {
-                Basics.SharedEvents.OnChangeInfo(string.Empty, Basics.DialogIcons.Empty);
+                Basics.SharedEvents.OnChangeInfo(string.Empty, Basics.DialogIcons.None);
             }
         }
         private void comUserControl_Click(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(InfoMessage))
             {
-                Basics.SharedEvents.OnChangeInfo(InfoMessage, Basics.DialogIcons.Information);
+                Basics.SharedEvents.OnChangeInfo(InfoMessage, Basics.DialogIcons.Info);
             }
             else
             {
-                Basics.SharedEvents.OnChangeInfo(InfoMessage, Basics.DialogIcons.Empty);
+                Basics.SharedEvents.OnChangeInfo(InfoMessage, Basics.DialogIcons.None);
             }
         }
 

@@ -8,10 +8,7 @@ using Proracuni.ProjectNew;
 using Proracuni.ToplinskiGubici;
 using Proracuni.ToplinskiGubici.Ventilacija;
 using Proracuni.PotrebnaEnergija;
-using Proracuni.Energenti.EnergentiGlavniProizvodi;
-using Proracuni.Energenti;
 using SharedUI;
-using static Proracuni.StaklenickiProracunBase;
 
 namespace ToplinskiGubici.Ventilacija
 {

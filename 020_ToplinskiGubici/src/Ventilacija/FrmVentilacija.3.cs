@@ -1,6 +1,5 @@
 using Basics;
 using BasicLibrary;
-using SharedBasics;
 using SharedUI;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using Basics;
 using BasicLibrary;
-using SharedProracuni;
 using System.Windows.Forms;
 using Proracuni.ProjectNew;
 using Proracuni.ToplinskiGubici;

@@ -6,7 +6,6 @@ namespace ToplinskiGubici.Ventilacija
     using Proracuni.ToplinskiGubici.Ventilacija;
     using System.Windows.Forms;
 
-    [EnergetskiCertifikatVisible(false), GlavniProjektVisible(true)]
     public partial class FrmVentilacija : CommonFormElements
     {
         /// <summary>

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using BasicLibrary;
 using Basics;
 using Proracuni.ToplinskiGubici.Ventilacija;
-using SharedBasics;
-using SharedProracuni;
 using SharedUI;
 
 namespace ToplinskiGubici.Ventilacija

@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using BasicLibrary;
-using SharedBasics;
 using SharedUI;
-using SharedProracuni;
 
 namespace ToplinskiGubici.Ventilacija
 {

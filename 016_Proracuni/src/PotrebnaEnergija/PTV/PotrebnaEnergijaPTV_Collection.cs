@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Basics;
-using Constants;
 using DataBase;
 using Proracuni.Zone;
 using System.Data.Common;
@@ -27,7 +26,7 @@ namespace Proracuni.PotrebnaEnergija.PTV
             TableName = "V3_PotrebneEnergijePTV";
             // Checks that the table matches the PotrebnaEnergijaPTV type before any row is read,
             // so the constructor below sees the expected columns.
-            bool table_changed = DataBase.ManageDB.ConsistencyCheck(typeof(PotrebnaEnergijaPTV), true, false);
+            DataBase.ManageDB.ConsistencyCheck(typeof(PotrebnaEnergijaPTV), true, false);
             
             //ucitavanje objekata
             DbDataReader dbr = DataBase.ManageDB.GetDataReader("SELECT * FROM " + TableName);

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
-using Constants;
 using System.Windows.Forms;
 using Basics;
 

@@ -32,7 +32,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
 					// This query names the table itself and does not use the records'
 					// CorrespondingTable.
-					DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM " + "V3_NazivneSnageIndirektnimGrijanjem");
+					DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM " + "V3_NazivneSnagaIndirektnimGrijanjem");
 
 					while (dr.Read())
 					{

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.Common;
 using System.ComponentModel;
 
-using DataBase = Basics.DataBase;
 using Raz = Proracuni.TermotehnickiSustav.PodsustaviRazvoda;
 using RazPTV = Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV;
 using Gen = Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Data.Common;
 using Basics;
@@ -68,6 +69,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
         }
 
         // vise ne mogu raditi instancu
+        /// <summary>
+        /// The items as a list; a copy, so callers can change it without touching the collection.
+        /// </summary>
+        public List<PodsustavProizvodnje> GetList()
+        {
+            return GetList<PodsustavProizvodnje>();
+        }
+
         public override void Add()
         {
             // do nothing

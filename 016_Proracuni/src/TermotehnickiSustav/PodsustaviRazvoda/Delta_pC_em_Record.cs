@@ -35,12 +35,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// Copies the value unchecked. Any double, including zero or negative, is accepted. The
         /// parameter named _default shadows the field.
         /// </summary>
-        public Delta_pC_em_Record(int id, string naziv, double delta_pC_em, bool _default=false)
+        public Delta_pC_em_Record(int Id, string Naziv, double Iznos, bool Default=false)
         {
-            _id = id;
-            _naziv = naziv;
-            _delta_pC_em = delta_pC_em;
-            this._default = _default;
+            _id = Id;
+            _naziv = Naziv;
+            _delta_pC_em = Iznos;
+            this._default = Default;
         }
 		#endregion
         #region Dispose

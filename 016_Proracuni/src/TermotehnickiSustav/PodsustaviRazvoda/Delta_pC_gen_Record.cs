@@ -35,12 +35,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// Stores delta_pC_gen as given, with no range or sign check. Default is false unless
         /// passed.
         /// </summary>
-        public Delta_pC_gen_Record(int id, string naziv, double delta_pC_gen, bool _default=false)
+        public Delta_pC_gen_Record(int Id, string Naziv, double Iznos, bool Default=false)
         {
-            _id = id;
-            _naziv = naziv;
-            _delta_pC_gen = delta_pC_gen;
-            this._default = _default;
+            _id = Id;
+            _naziv = Naziv;
+            _delta_pC_gen = Iznos;
+            this._default = Default;
         }
 		#endregion
         #region Dispose

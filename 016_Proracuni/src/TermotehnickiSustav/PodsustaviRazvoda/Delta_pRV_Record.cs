@@ -35,12 +35,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// No validation is done on delta_pRV. Default stays false unless the caller passes true
         /// explicitly.
         /// </summary>
-        public Delta_pRV_Record(int id, string naziv, double delta_pRV, bool _default=false)
+        public Delta_pRV_Record(int Id, string Naziv, double Iznos, bool Default=false)
         {
-            _id = id;
-            _naziv = naziv;
-            _delta_pRV = delta_pRV;
-            this._default = _default;
+            _id = Id;
+            _naziv = Naziv;
+            _delta_pRV = Iznos;
+            this._default = Default;
         }
 		#endregion
         #region Dispose

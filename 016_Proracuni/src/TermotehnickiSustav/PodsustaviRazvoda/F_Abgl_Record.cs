@@ -39,14 +39,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// The two flags are stored independently. Nothing stops both, or neither, from being true.
         /// f_Abgl is kept unchecked, and Default is false unless passed.
         /// </summary>
-        public F_Abgl_Record(int id, string naziv, bool uravnotezeniSustavi, bool neuravnotezeniSustavi, double f_Abgl, bool _default=false)
+        public F_Abgl_Record(int Id, string Naziv, bool Tlo, bool Tq, double Iznos, bool Default=false)
         {
-            _id = id;
-            _naziv = naziv;
-            _uravnotezeniSustavi = uravnotezeniSustavi;
-            _neuravnotezeniSustavi = neuravnotezeniSustavi;
-            _f_Abgl = f_Abgl;
-            this._default = _default;
+            _id = Id;
+            _naziv = Naziv;
+            _uravnotezeniSustavi = Tlo;
+            _neuravnotezeniSustavi = Tq;
+            _f_Abgl = Iznos;
+            this._default = Default;
         }
 		#endregion
         #region Dispose

@@ -34,12 +34,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// Stores f_Adap as given, without range checks. this._default is needed because the
         /// parameter shadows the field.
         /// </summary>
-        public F_Adap_Record(int id, string naziv, double f_Adap, bool _default=false)
+        public F_Adap_Record(int Id, string Naziv, double Iznos, bool Default=false)
         {
-            _id = id;
-            _naziv = naziv;
-            _f_Adap = f_Adap;
-            this._default = _default;
+            _id = Id;
+            _naziv = Naziv;
+            _f_Adap = Iznos;
+            this._default = Default;
         }
 		#endregion
         #region Dispose

@@ -39,14 +39,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// The last parameter shadows the field, so this._default is needed to assign the field and
         /// not the parameter itself.
         /// </summary>
-        public PozicijaCjevovoda_Record(int id, string naziv, bool l_v, bool l_s, bool l_a, bool _default=false)
+        public PozicijaCjevovoda_Record(int Id, string Naziv, bool Lv, bool Ls, bool La, bool Default=false)
         {
-            _id = id;
-            _naziv = naziv;
-            _l_v = l_v;
-            _l_s = l_s;
-            _l_a = l_a;
-            this._default = _default;
+            _id = Id;
+            _naziv = Naziv;
+            _l_v = Lv;
+            _l_s = Ls;
+            _l_a = La;
+            this._default = Default;
         }
 		#endregion
         #region Dispose

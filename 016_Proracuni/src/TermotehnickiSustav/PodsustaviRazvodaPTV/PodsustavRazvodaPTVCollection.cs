@@ -60,6 +60,21 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
         {
         }
 
+        /// <summary>
+
+        /// The items as a list; a copy, so callers can change it without touching the collection.
+
+        /// </summary>
+
+        public List<PodsustavRazvodaPTV> GetList()
+
+        {
+
+            return GetList<PodsustavRazvodaPTV>();
+
+        }
+
+
         public override void Add() { }
         /// <summary>
         /// o must be a PodsustavRazvodaPTV. Otherwise the as-cast gives null and the subscription

@@ -7,12 +7,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.OleDb;
 using DataBase.Shared;
-using Basics.ErrorControl;
 using System.Windows.Forms;
 using System.Data;
 using Basics;
 using Proracuni.Otvori;
-using Proracuni.Pregradni.PregradniZidovi.Zidovi;
 using Proracuni.KlimatskiPodaci;
 
 namespace Proracuni.ToplinskiDobici.ProracunStaklenika

@@ -753,7 +753,7 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
             }
             set
             {
-                this.KoeficijentApsorpcije = Proracuni.ToplinskiDobici.ProracunStaklenika.KoeficijentApsorpcijeCollection.Instance.Find(value);
+                this.KoeficijentApsorpcije = Proracuni.ToplinskiDobici.KoeficijentApsorpcijeCollection.Instance.Find(value);
             }
         }
 
@@ -787,7 +787,7 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
                 else
                 {
                     int idZone = System.Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1;
-                    this.KoeficijentApsorpcije = ToplinskiDobici.ProracunStaklenika.KoeficijentApsorpcijeCollection.Instance[idZone];
+                    this.KoeficijentApsorpcije = ToplinskiDobici.KoeficijentApsorpcijeCollection.Instance[idZone];
                 }
             }
         }
@@ -1031,7 +1031,7 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
                 this._zona = Basics.SharedGlobals.Instance.ActiveZona as Zone.Zona;
             }
 
-            this._koeficijentApsorpcije = ToplinskiDobici.ProracunStaklenika.KoeficijentApsorpcijeCollection.Instance[0];
+            this._koeficijentApsorpcije = ToplinskiDobici.KoeficijentApsorpcijeCollection.Instance[0];
             this._orijentacija = DataBase.Shared.OrijentacijaCollection.Instance[0];
             _ap = 0;
             _hp = 0;

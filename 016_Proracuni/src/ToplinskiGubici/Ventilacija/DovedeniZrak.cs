@@ -32,8 +32,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float _v_mech_sup_C;
         private float _v_mech_dan_H;
         private float _v_mech_dan_C;
-        private MjesecneVrijednosti _mjesecneVrijednosti_v_mech_sup_tot_H;
-        private MjesecneVrijednosti _mjesecneVrijednosti_v_mech_sup_tot_C;
+        private Basics.MjesecneVrijednosti _mjesecneVrijednosti_v_mech_sup_tot_H;
+        private Basics.MjesecneVrijednosti _mjesecneVrijednosti_v_mech_sup_tot_C;
         private float[] _v_mech_sup_tot_H = new float[12];
         private float[] _v_mech_sup_tot_C = new float[12];
         private float[][] _v_mech_sup_tot_H_Satni = new float[12][];

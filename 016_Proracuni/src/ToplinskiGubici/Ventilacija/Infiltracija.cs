@@ -6,12 +6,10 @@ using Basics;
 using DataBase;
 using System.Data.Common;
 using System.Globalization;
-using XMLInterfaces;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Proracuni.KlimatskiPodaci;
 using Proracuni;
-using Proracuni.ToplinskiGubici.Transmisija;
 
 #endregion
 

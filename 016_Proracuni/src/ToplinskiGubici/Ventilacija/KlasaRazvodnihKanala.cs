@@ -85,9 +85,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         private void SetupFields()
         {
-            // This class is bound to the table V2_RegulacijeProtokaZraka for every insert, select
-            // and delete.
-            CorrespondingTable = "V2_RegulacijeProtokaZraka";
+            CorrespondingTable = "V2_KlaseRazvodnihKanala";
 
             _naziv = "";
             _c_ductleak = 0.0f;

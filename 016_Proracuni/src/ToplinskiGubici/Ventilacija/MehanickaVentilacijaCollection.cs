@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Proracuni.ToplinskiGubici.InterneDobitci;
 using Basics;
 using System.Drawing.Design;
 using System.ComponentModel.Design;

@@ -10,7 +10,6 @@ using Proracuni.KlimatskiPodaci;
 using Proracuni.Zone;
 using DataBase;
 using System.Xml.Serialization;
-using Proracuni.RadneTemperature;
 
 namespace Proracuni.ToplinskiGubici.Ventilacija
 {

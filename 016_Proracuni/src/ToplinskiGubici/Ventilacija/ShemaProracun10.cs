@@ -3,18 +3,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
     using System;
     using System.Linq;
     using System.ComponentModel;
-    using ProjectDatabase;
-    using Proracuni.UnutarnjiIzvori;
     using Proracuni.PotrebnaEnergija;
-    using Proracuni.ProracunGubitakaTopline;
-    using Proracuni.Sunce;
-    using Proracuni.Ostalo;
-    using Proracuni.Klima;
     using Basics;
-    using Teme;
-    using Geo;
-    using HRCODE30.Climate;
-    using HRCODE30.Location;
 
     /// <summary>
     /// Predstavlja shemu proracuna 10. 

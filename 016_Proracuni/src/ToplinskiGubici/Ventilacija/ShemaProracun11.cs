@@ -1,14 +1,9 @@
 using System;
 using System.Linq;
 
-using ADBase.EnumRoutines;
 
-using Npgsql;
 
-using ADBase.Database;
 using Basics;
-using Basics.Sheets;
-using TypeConstructor;
 
 using System.ComponentModel;
 using System.Drawing.Design;
@@ -17,25 +12,11 @@ using System.Windows.Forms.Design;
 
 using System.Data.Common;
 
-using TypeEditors;
 
-using Properties.Options;
-using Python;
-using Prezentacija;
 
-using Basics.Openings;
-using Basics.Building;
-using Basics.Database.BasicManager;
 
-using Basics.Constructions;
-using Basics.Interstorey;
-using Basics.Elements;
 
-using Properties.Building;
-using Properties.Location;
-using Properties.POMGeometry;
 
-using Basics.GridManager;
 
 using System.Windows.Forms;
 

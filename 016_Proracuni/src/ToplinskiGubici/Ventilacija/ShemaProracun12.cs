@@ -1,5 +1,4 @@
 using System;
-using Proracuni.ToplinskaZona;
 using System.ComponentModel;
 
 namespace Proracuni.ToplinskiGubici.Ventilacija

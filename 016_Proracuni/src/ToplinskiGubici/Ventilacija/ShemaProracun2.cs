@@ -283,7 +283,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         private void Azuriraj_Q_Ve_mech_Satni()
         {
-            int[][] vrijemeRadaVentilacije = this.MehanickaVentilacija.Ventilacija.Zona.VrijemeRada;
+            var vrijemeRadaVentilacije = this.MehanickaVentilacija.Ventilacija.Zona.VrijemeRada;
             bool radiMehanickaVentilacija;
             for (int i = 0; i < 12; i++)
             {

@@ -907,7 +907,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             #region Zimski režim rada
 
             // vrijemeRada is read but not used further.
-            ushort vrijemeRada = MehanickaVentilacija.Ventilacija.Zona.VrijemeRada;
+            var vrijemeRada = MehanickaVentilacija.Ventilacija.Zona.VrijemeRada;
 
             bool radiMehanickaVentilacija = false;
 

@@ -4,7 +4,6 @@ using Basics;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Proracuni.PotrebnaEnergija;
-using Proracuni.PotrebnaEnergija.Interfaces;
 using Proracuni.ToplinskiGubici;
 
 namespace Proracuni.ToplinskiGubici.Ventilacija

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Xml.XPath;
 using Proracuni;
-using Proracuni.Klima;
 using Proracuni.PotrebnaEnergija;
 using Basics;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Proracuni.PotrebnaEnergija;
-using Proracuni.Klima;
 using System.ComponentModel;
 using Proracuni;
 using Basics;

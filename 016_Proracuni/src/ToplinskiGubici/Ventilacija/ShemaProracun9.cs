@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Basics;
 using System.ComponentModel;
-using Basics.Geometry;
 
 
 namespace Proracuni.ToplinskiGubici.Ventilacija
@@ -404,7 +403,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 // H_pom_H does not depend on the hour. It is recomputed on each call and stored in
                 // a shared scalar, which the next call simply overwrites.
                 this.H_pom_H = Izracunaj_H_pom_H(this.Theta_int_H, this.X_mech_sup_H);
-                this.Delta_h_opt_H_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_H_Satni(q_H_nd, this.Ro_a, this.V_mech_sup_H, k_v_heating, Proracun.T_h);
+                this.Delta_h_opt_H_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_H_Satni(q_H_nd, this.Ro_a, this.V_mech_sup_H, k_v_heating, T_h);
                 this.H_heater2_out_Satni[mjesec][sat] = Izracunaj_H_heater2_out_Satni(this.H_pom_H, this.Delta_h_opt_H_Satni[mjesec][sat]);
                 // In heating, the supply enthalpy is the heater 2 outlet.
                 this.H_mech_sup_H_Satni[mjesec][sat] = this.H_heater2_out_Satni[mjesec][sat];
@@ -412,7 +411,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 this.Q_heater2_Satni[mjesec][sat] = Izracunaj_Q_heater2_Satni(Ro_a, V_mech_sup_H, H_heater2_out_Satni[mjesec][sat], H_heater2_in_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                 //Q_heater_Satni
                 this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Q_heater1_Satni[mjesec][sat], this.Q_heater2_Satni[mjesec][sat], radiMehanickaVentilacija);
-                this.Q_H_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_H_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater1_out_Satni[mjesec][sat], H_heater1_in_Satni[mjesec][sat], this.H_heater2_out_Satni[mjesec][sat], this.H_heater2_in_Satni[mjesec][sat], this.Delta_h_opt_H_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);                
+                this.Q_H_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_H_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater1_out_Satni[mjesec][sat], H_heater1_in_Satni[mjesec][sat], this.H_heater2_out_Satni[mjesec][sat], this.H_heater2_in_Satni[mjesec][sat], this.Delta_h_opt_H_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);                
                 this.Theta_mech_sup_H_Satni[mjesec][sat] = Izracunaj_Theta_mech_sup_H_Satni(this.H_heater2_out_Satni[mjesec][sat], this.X_mech_sup_H);
 
                 //shema9 za vlazi.
@@ -461,7 +460,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 // recomputed here only so this method works without a prior batch run.
                 this.P_s_Theta_rv = Izracunaj_P_s_theta_rv(this.Theta_rv);
                 this.X_s_min = Izracunaj_X_s_min(this.P_s_Theta_rv);
-                this.Delta_h_opt_C_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_C_Satni(q_C_nd, this.Ro_a, this.V_mech_sup_C, k_v_cooling, Proracun.T_h);
+                this.Delta_h_opt_C_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_C_Satni(q_C_nd, this.Ro_a, this.V_mech_sup_C, k_v_cooling, T_h);
                 this.H_s_min = Izracunaj_H_s_min(this.Theta_rv, this.X_s_min);
                 this.M_Satni[mjesec][sat] = Izracunaj_M_Satni(this.H_rek_out_C_Satni[mjesec][sat], this.H_s_min, X_e_Satni[mjesec][sat], X_s_min);
                 this.H_pom_C = Izracunaj_H_pom_C(this.Theta_int_C, this.X_mech_sup_C);
@@ -477,13 +476,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 {
                     this.H_out_Satni[mjesec][sat] = Izracunaj_H_out_Satni(this.H_need_Satni[mjesec][sat], this.N, this.X_mech_sup_C, X_e_Satni[mjesec][sat]);
                     this.H_mech_sup_C_Satni[mjesec][sat] = this.H_out_Satni[mjesec][sat];
-                    this.Q_h_c_Satni[mjesec][sat] = Izracunaj_Q_h_c_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], Proracun.T_h);
+                    this.Q_h_c_Satni[mjesec][sat] = Izracunaj_Q_h_c_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], T_h);
                     this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Q_h_c_Satni[mjesec][sat], radiMehanickaVentilacija);
                     // In this path, heating demand and Q_H_Ve_mech are the same value: the
                     // positive part of Q_h_c.
                     this.Q_H_Ve_mech_Satni[mjesec][sat] = this.Q_heater_Satni[mjesec][sat];
                     this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Q_h_c_Satni[mjesec][sat], radiMehanickaVentilacija);
-                    this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                    this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                 }
                 else
                 {
@@ -500,19 +499,19 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                         this.H_cool_out_Satni[mjesec][sat] = Izracunaj_H_cool_out_Satni(this.H_need_Satni[mjesec][sat], this.N, this.M_Satni[mjesec][sat], this.H_s_min, this.X_s_min, this.X_mech_sup_C);
                         this.H_mech_sup_C_Satni[mjesec][sat] = this.H_cool_out_Satni[mjesec][sat];
                         
-                        this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
-                        this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                        this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
+                        this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                         
                     }
                     else
                     {
                         this.H_cool_out_Satni[mjesec][sat] = this.H_contr_Satni[mjesec][sat];
                         this.H_mech_sup_C_Satni[mjesec][sat] = this.H_cool_out_Satni[mjesec][sat];
-                        this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
-                        this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                        this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
+                        this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                         // This overload of Izracunaj_Q_heater_Satni takes enthalpies, not Q_h_c.
                         // Its result is the reheat load, clamped at 0.
-                        this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Ro_a, this.V_mech_sup_C, this.H_need_Satni[mjesec][sat], this.H_contr_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                        this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Ro_a, this.V_mech_sup_C, this.H_need_Satni[mjesec][sat], this.H_contr_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                         this.Q_H_Ve_mech_Satni[mjesec][sat] = this.Q_heater_Satni[mjesec][sat];
                     }
 
@@ -657,11 +656,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     {
                         this.H_out_Satni[mjesec][sat] = Izracunaj_H_out_Satni(this.H_need_Satni[mjesec][sat], this.N, this.X_mech_sup_C, X_e_Satni[mjesec][sat]);
                         this.H_mech_sup_C_Satni[mjesec][sat] = this.H_out_Satni[mjesec][sat];
-                        this.Q_h_c_Satni[mjesec][sat] = Izracunaj_Q_h_c_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], Proracun.T_h);
+                        this.Q_h_c_Satni[mjesec][sat] = Izracunaj_Q_h_c_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], T_h);
                         this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Q_h_c_Satni[mjesec][sat], radiMehanickaVentilacija);
                         this.Q_H_Ve_mech_Satni[mjesec][sat] = this.Q_heater_Satni[mjesec][sat];
                         this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Q_h_c_Satni[mjesec][sat], radiMehanickaVentilacija);
-                        this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                        this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_out_Satni[mjesec][sat], this.H_rek_out_C_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                     }
                     else
                     {
@@ -671,17 +670,17 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                         {
                             this.H_cool_out_Satni[mjesec][sat] = Izracunaj_H_cool_out_Satni(this.H_need_Satni[mjesec][sat], this.N, this.M_Satni[mjesec][sat], this.H_s_min, this.X_s_min, this.X_mech_sup_C);
                             this.H_mech_sup_C_Satni[mjesec][sat] = this.H_cool_out_Satni[mjesec][sat];
-                            this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
-                            this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                            this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
+                            this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
 
                         }
                         else
                         {
                             this.H_cool_out_Satni[mjesec][sat] = this.H_contr_Satni[mjesec][sat];
                             this.H_mech_sup_C_Satni[mjesec][sat] = this.H_cool_out_Satni[mjesec][sat];
-                            this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
-                            this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
-                            this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Ro_a, this.V_mech_sup_C, this.H_need_Satni[mjesec][sat], this.H_contr_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                            this.Q_cool_Satni[mjesec][sat] = Izracunaj_Q_cool_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_in_Satni[mjesec][sat], this.H_cool_out_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
+                            this.Q_C_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_C_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_C, this.H_cool_out_Satni[mjesec][sat], this.H_cool_in_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
+                            this.Q_heater_Satni[mjesec][sat] = Izracunaj_Q_heater_Satni(this.Ro_a, this.V_mech_sup_C, this.H_need_Satni[mjesec][sat], this.H_contr_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
                             this.Q_H_Ve_mech_Satni[mjesec][sat] = this.Q_heater_Satni[mjesec][sat];
                         }
 
@@ -974,7 +973,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     q_H_nd = proracunPotrebneEnergije.SatniProracun.ProracunskiSati[mjesec][sat].Q_H_nd;
 
 
-                    this.Delta_h_opt_H_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_H_Satni(q_H_nd, this.Ro_a, this.V_mech_sup_H, k_v_heating, Proracun.T_h);
+                    this.Delta_h_opt_H_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_H_Satni(q_H_nd, this.Ro_a, this.V_mech_sup_H, k_v_heating, T_h);
 
 
                 }
@@ -1044,7 +1043,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 {
                     radiMehanickaVentilacija = this.Zona.KoristiSeMehanickaVentilacija(sat);
 
-                    this.Q_heater1_Satni[mjesec][sat] = Izracunaj_Q_heater1_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater1_out_Satni[mjesec][sat], this.H_heater1_in_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);                    
+                    this.Q_heater1_Satni[mjesec][sat] = Izracunaj_Q_heater1_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater1_out_Satni[mjesec][sat], this.H_heater1_in_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);                    
                 }
             }
         }
@@ -1081,7 +1080,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 {
                     radiMehanickaVentilacija = this.Zona.KoristiSeMehanickaVentilacija(sat);
 
-                    this.Q_heater2_Satni[mjesec][sat] = Izracunaj_Q_heater2_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater2_out_Satni[mjesec][sat], this.H_heater2_in_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);                    
+                    this.Q_heater2_Satni[mjesec][sat] = Izracunaj_Q_heater2_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater2_out_Satni[mjesec][sat], this.H_heater2_in_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);                    
 
                 }
             }
@@ -1161,7 +1160,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 {
                     radiMehanickaVentilacija = this.Zona.KoristiSeMehanickaVentilacija(sat);
 
-                    this.Q_H_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_H_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater1_out_Satni[mjesec][sat], this.H_heater1_in_Satni[mjesec][sat], this.H_heater2_out_Satni[mjesec][sat], this.H_heater2_in_Satni[mjesec][sat], this.Delta_h_opt_H_Satni[mjesec][sat], Proracun.T_h, radiMehanickaVentilacija);
+                    this.Q_H_Ve_mech_Satni[mjesec][sat] = Izracunaj_Q_H_Ve_mech_Satni(this.Ro_a, this.V_mech_sup_H, this.H_heater1_out_Satni[mjesec][sat], this.H_heater1_in_Satni[mjesec][sat], this.H_heater2_out_Satni[mjesec][sat], this.H_heater2_in_Satni[mjesec][sat], this.Delta_h_opt_H_Satni[mjesec][sat], T_h, radiMehanickaVentilacija);
 
                 }
             }
@@ -1313,7 +1312,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     q_C_nd = proracunPotrebneEnergije.SatniProracun.ProracunskiSati[mjesec][sat].Q_C_nd;
 
 
-                    this.Delta_h_opt_C_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_C_Satni(q_C_nd, this.Ro_a, this.V_mech_sup_C, k_v_cooling, Proracun.T_h);
+                    this.Delta_h_opt_C_Satni[mjesec][sat] = Izracunaj_Delta_h_opt_C_Satni(q_C_nd, this.Ro_a, this.V_mech_sup_C, k_v_cooling, T_h);
 
 
                 }

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
 using System.Data.Common;
+using cmbBool = Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.cmbBool;
 
 
 

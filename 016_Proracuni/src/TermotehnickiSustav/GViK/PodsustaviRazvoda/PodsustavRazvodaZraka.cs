@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
+using cmbBool = Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.cmbBool;
 using Basics;
 using DataBase;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;

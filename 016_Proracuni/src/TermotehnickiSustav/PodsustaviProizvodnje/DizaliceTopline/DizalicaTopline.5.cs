@@ -1,4 +1,3 @@
-using Basics = Proracuni.Basics;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 {

@@ -19,25 +19,25 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
         private bool _default;
 
         public VodomHladeniRashladnikGViKPLV(
-            int id ,
-            string oznakaKompresora,
-            int regulacijaTemperatureIVlage,
-            int povratTopline,
-            int nacinDovodaVode,
-            int vrstaDovodaVode,
-            double plv_AV,
-            double fr,
-            bool _default = false)
+            int Id ,
+            string OznakaKompresora,
+            int RegulacijaTemperatureIVlage,
+            int PovratTopline,
+            int NacinDovodaVode,
+            int VrstaDovodaVode,
+            double Efikasnost,
+            double PadTlaka,
+            bool Default = false)
         {
-            _id = id;
-            _oznakaKompresora = oznakaKompresora;
-            _regulacijaTemperatureIVlage = regulacijaTemperatureIVlage;
-            _povratTopline = povratTopline;
-            _nacinDovodaVode = nacinDovodaVode;
-            _vrstaDovodaVode = vrstaDovodaVode;
-            _PLV_AV = plv_AV;
-            _fr = fr;
-            this._default = _default;
+            _id = Id;
+            _oznakaKompresora = OznakaKompresora;
+            _regulacijaTemperatureIVlage = RegulacijaTemperatureIVlage;
+            _povratTopline = PovratTopline;
+            _nacinDovodaVode = NacinDovodaVode;
+            _vrstaDovodaVode = VrstaDovodaVode;
+            _PLV_AV = Efikasnost;
+            _fr = PadTlaka;
+            this._default = Default;
         }
 
         public int Id { get => _id; }
@@ -71,21 +71,21 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
         private bool _default;
 
         public VodomHladeniRashladnikSobniPLV(
-            int id,
-            string oznakaKompresora,
-            int nacinDovodaVode,
-            int vrstaDovodaVode,
-            double plv_AV,
-            double fr,
-            bool _default = false)
+            int Id,
+            string OznakaKompresora,
+            int NacinDovodaVode,
+            int VrstaDovodaVode,
+            double Efikasnost,
+            double PadTlaka,
+            bool Default = false)
         {
-            _id = id;
-            _oznakaKompresora = oznakaKompresora;
-            _nacinDovodaVode = nacinDovodaVode;
-            _vrstaDovodaVode = vrstaDovodaVode;
-            _PLV_AV = plv_AV;
-            _fr = fr;
-            this._default = _default;
+            _id = Id;
+            _oznakaKompresora = OznakaKompresora;
+            _nacinDovodaVode = NacinDovodaVode;
+            _vrstaDovodaVode = VrstaDovodaVode;
+            _PLV_AV = Efikasnost;
+            _fr = PadTlaka;
+            this._default = Default;
         }
 
 
@@ -114,26 +114,24 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
         private bool _default;
 
         /// <summary>
-        /// The parameter is spelled regulacijaTemperatureIVlade, but it fills
-        /// _regulacijaTemperatureIVlage, so callers that use named arguments must use this
-        /// spelling.
+        /// The parameters carry the names the catalogue rows pass them by (named arguments).
         /// </summary>
         public ZrakomHladeniRashladnikPLV(
-            int id, 
-            string oznakaKompresora,
-            int vrstaSustava,
-            int regulacijaTemperatureIVlade,
-            int povratTopline,
-            double plv_AV,
-            bool _default = false) 
+            int Id, 
+            string OznakaKompresora,
+            int VrstaSustava,
+            int RegulacijaTemperatureIVlage,
+            int PovratTopline,
+            double Efikasnost,
+            bool Default = false) 
         {
-            _id = id;
-            _oznakaKompresora = oznakaKompresora;
-            _vrstaSustava = vrstaSustava;
-            _regulacijaTemperatureIVlage = regulacijaTemperatureIVlade;
-            _povratTopline = povratTopline;
-            _PLV_AV = plv_AV;
-            this._default = _default;
+            _id = Id;
+            _oznakaKompresora = OznakaKompresora;
+            _vrstaSustava = VrstaSustava;
+            _regulacijaTemperatureIVlage = RegulacijaTemperatureIVlage;
+            _povratTopline = PovratTopline;
+            _PLV_AV = Efikasnost;
+            this._default = Default;
         }
 
         public int Id { get => _id; }

@@ -105,6 +105,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
         private void UnsubscribeEvents()
         {          
         }
+        /// <summary>
+        /// The items as a list; a copy, so callers can change it without touching the collection.
+        /// </summary>
+        public List<AkumulacijskiSpremnikToplineGeneric> GetList()
+        {
+            return GetList<AkumulacijskiSpremnikToplineGeneric>();
+        }
+
         public override void Add()
         {            
         }

@@ -25,19 +25,19 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogener
                 // Codes: 1 load, 2 heat, 3 efficiency, 4 electricity output.
                 if( dr["IdVrstaPostotaka"].ToString() == "1")
                 {
-                    obj = new Kogeneracija.PostociOpterecenja(dr);
+                    obj = new PostociOpterecenja(dr);
                 }
                 else if (dr["IdVrstaPostotaka"].ToString() == "2")
                 {
-                    obj = new Kogeneracija.PostociToplinskaEnergija(dr);
+                    obj = new PostociToplinskaEnergija(dr);
                 }
                 else if (dr["IdVrstaPostotaka"].ToString() == "3")
                 {
-                    obj = new Kogeneracija.PostociIskoristivosti(dr);
+                    obj = new PostociIskoristivosti(dr);
                 }
                 else if (dr["IdVrstaPostotaka"].ToString() == "4")
                 {
-                    obj = new Kogeneracija.ProizElEnergPoPostocima(dr);
+                    obj = new ProizElEnergPoPostocima(dr);
                 }
 
                 Add(obj);

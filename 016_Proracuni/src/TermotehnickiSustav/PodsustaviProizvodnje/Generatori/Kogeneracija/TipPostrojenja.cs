@@ -6,7 +6,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogener
     /// Describes a plant type with its thermal, electrical and total efficiencies; Default is false
     /// unless stated otherwise.
     /// </summary>
-    public class TipPostrojenja : Logika
+    public partial class TipPostrojenja : Logika
     {
         private int _id;
         private string _naziv;

@@ -21,13 +21,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.P
             Add(new TemperaturaRashladneVode(
                 id: 1,
                 naziv: "6",
-                vrijednost: 6,
-                isDefault: true));
+                temperatura: 6,
+                __default: true));
 
             Add(new TemperaturaRashladneVode(
                 id: 2,
                 naziv: "14",
-                vrijednost: 14));
+                temperatura: 14));
         }
 
         /// <summary>

@@ -1,0 +1,33 @@
+namespace Proracuni.SustaviRasvjete
+{
+    /// <summary>
+    /// Presence/absence detection option of the lighting system.
+    /// </summary>
+    public class DetekcijaPrisutnostiOdsutnosti
+    {
+        private int _id;
+        private string _naziv;
+        private bool _default;
+
+        public DetekcijaPrisutnostiOdsutnosti(int id, string naziv, bool __default = false)
+        {
+            _id = id;
+            _naziv = naziv;
+            _default = __default;
+        }
+
+        public int Id
+        {
+            get { return _id; }
+        }
+        public string Naziv
+        {
+            get { return _naziv; }
+        }
+        public bool Default
+        {
+            get { return _default; }
+            set { _default = value; }
+        }
+    }
+}

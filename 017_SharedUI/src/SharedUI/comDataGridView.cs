@@ -1,0 +1,61 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SharedUI
+{
+    /// <summary>
+    /// The program's common data grid. With AlternateColors every second row is shaded, as
+    /// DataGridViewCellPainter.PaintAlternateDataGridRows paints them (white, then light gray).
+    /// While the grid has no rows it shows EmptyMessage in its middle.
+    /// </summary>
+    public class comDataGridView : DataGridView
+    {
+        private bool _alternateColors;
+        private string _emptyMessage;
+
+        public bool AlternateColors
+        {
+            get { return _alternateColors; }
+            set
+            {
+                _alternateColors = value;
+                AlternatingRowsDefaultCellStyle.BackColor = value ? Color.FromArgb(240, 240, 240) : Color.Empty;
+                Invalidate();
+            }
+        }
+
+        public string EmptyMessage
+        {
+            get { return _emptyMessage; }
+            set
+            {
+                _emptyMessage = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Rows.Count == 0 && !string.IsNullOrEmpty(EmptyMessage))
+            {
+                int top = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+                Rectangle area = new Rectangle(0, top, ClientSize.Width, ClientSize.Height - top);
+                TextRenderer.DrawText(e.Graphics, EmptyMessage, Font, area, SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+            }
+        }
+
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            Invalidate();
+        }
+
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            base.OnRowsRemoved(e);
+            Invalidate();
+        }
+    }
+}

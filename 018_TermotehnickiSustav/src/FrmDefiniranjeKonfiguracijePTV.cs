@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+
+using Basics;
+using Proracuni.TermotehnickiSustav;
+
+namespace TermotehnickiSustav
+{
+    /// <summary>
+    /// Dialog that defines the hot water system of the active thermotechnical system from one of
+    /// the hot water configurations. A configuration that asks for the number of boilers or of
+    /// directly heated tanks is built only once that number is entered.
+    /// </summary>
+    public class FrmDefiniranjeKonfiguracijePTV : FrmDefiniranjeKonfiguracijeGrijanje
+    {
+        public FrmDefiniranjeKonfiguracijePTV(uiPTV ui)
+            : base(ui, "Definiranje konfiguracije sustava pripreme PTV")
+        {
+            PopuniKonfiguracije(KonfiguracijaSustavaCollection.Instance.GetKonfiguracijaSustavaPTV());
+        }
+
+        public override bool DefinirajSustav()
+        {
+            Proracuni.TermotehnickiSustav.TermotehnickiSustav termotehnickiSustav = SharedGlobals.Instance.ActiveTermotehnickiSustav as Proracuni.TermotehnickiSustav.TermotehnickiSustav;
+            KonfiguracijaSustava odabrana = SelectedKonfiguracijaSustava;
+            if (termotehnickiSustav == null || odabrana == null)
+                return false;
+            if (!odabrana.IspravnoDefinirana())
+            {
+                MessageBox.Show("Za odabranu konfiguraciju potrebno je unijeti broj kotlova, odnosno broj direktno grijanih spremnika.", "Definiranje konfiguracije", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            SustavPripremePTVCollection.Instance.AddSustavPripremePTV(KopirajKonfiguraciju(odabrana), termotehnickiSustav);
+            odabrana.UkloniUnos();
+            return true;
+        }
+    }
+}

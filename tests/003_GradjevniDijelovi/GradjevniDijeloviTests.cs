@@ -1,0 +1,242 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using DataBase;
+using GradjevniDijelovi;
+using Materijali;
+using Proracuni.GradjevniDijelovi;
+using Proracuni.KlimatskiPodaci;
+using Proracuni.Materijali;
+using Proracuni.Zone;
+using Xunit;
+
+namespace GradjevniDijeloviTests
+{
+    /// <summary>
+    /// One project made from the template database, with a city and one zone, shared by the
+    /// building part tests (the program's collections are singletons).
+    /// </summary>
+    public class ProjektFixture : IDisposable
+    {
+        public Zona Zona { get; private set; }
+        private readonly string _path;
+
+        public ProjektFixture()
+        {
+            _path = Path.Combine(Path.GetTempPath(), "gd-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine("Database", "Template", "project.ecp"), _path);
+            ManageDB.DataBasePath = _path;
+            ManageDB.CreateNewProject();
+            Proracuni.ProjectNew.logNewProject.Instance.Grad = GradCollection.Instance[0] as Grad;
+            ZonaCollection.Instance.Add();
+            Zona = ZonaCollection.Instance[0] as Zona;
+            SharedGlobals.Instance.ActiveZona = Zona;
+        }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            File.Delete(_path);
+        }
+    }
+
+    [CollectionDefinition("GradjevniDijelovi")]
+    public class GradjevniDijeloviCollection : ICollectionFixture<ProjektFixture> { }
+
+    [Collection("GradjevniDijelovi")]
+    public class GradjevniDijeloviTests
+    {
+        private readonly ProjektFixture _projekt;
+
+        public GradjevniDijeloviTests(ProjektFixture projekt)
+        {
+            _projekt = projekt;
+        }
+
+        private static object Call(object target, string method)
+        {
+            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return mi.Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static object Scalar(string sql)
+        {
+            return ManageDB.GetScalar(sql);
+        }
+
+        /// <summary>
+        /// Shows the form as the part's ui shows it (a modal dialog) and looks at it while shown.
+        /// </summary>
+        private static void WhileShown(Form form, Action show, Action inspect)
+        {
+            Exception error = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                try { inspect(); }
+                catch (Exception ex) { error = ex; }
+                finally { form.Close(); }
+            };
+            timer.Start();
+            show();
+            timer.Dispose();
+            if (error != null)
+            {
+                throw new Exception("While the form was shown: " + error.Message, error);
+            }
+        }
+
+        /// <summary>
+        /// The template chosen in "Dodaj građ. dio iz predloška" becomes a building part of the
+        /// active zone with the template's layers, as rows of the project database.
+        /// </summary>
+        private GradjevniDio DodajIzPredloska(int idPredloska)
+        {
+            frmOdabirGradjevnihDijelova odabir = uiGradjevniDijelovi.Instance.FrmOdabirGradjevnihDijelova;
+            PredlozakGradjevniDio predlozak = PredlozakGradjevniDioCollection.Instance.GetListPredefiniraniPredlosci().Single(p => p.Id == idPredloska);
+            odabir.PredlozakGradjevniDijeloviCollectionBindingSource.Position = odabir.PredlozakGradjevniDijeloviCollectionBindingSource.IndexOf(predlozak);
+            Call(odabir, "btnOdaberi_Click");
+            return GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona).Last();
+        }
+
+        private void Odaberi(GradjevniDio gd)
+        {
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            popis.GradjevniDijeloviCollectionBindingSource.DataSource = GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona);
+            popis.GradjevniDijeloviCollectionBindingSource.Position = popis.GradjevniDijeloviCollectionBindingSource.IndexOf(gd);
+            typeof(frmPopisGradjevnihDijelova).GetProperty("SelectedGradjevniDio").SetValue(popis, gd);
+        }
+
+        [Fact]
+        public void PopisGradjevnihDijelova_PredlozakSlojeviNazivBrisanje()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Assert.Equal("Zid od opeke s ETICS sustavom (EPS 10 cm)", gd.Naziv);
+            Assert.Equal(new[] { 2, 5, 7, 2 }, gd.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id));
+            Assert.Equal(4L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Slojevi WHERE IdGradjevniDijelovi = " + gd.Id)));
+
+            gd.Naziv = "Zid prizemlja";
+            Assert.Equal("Zid prizemlja", Scalar("SELECT Naziv FROM GradjevniDijelovi WHERE Id = " + gd.Id));
+
+            // "Dodaj sloj" appends a layer; giving it number 1 moves it to the inside.
+            Odaberi(gd);
+            var menu = new ucGradjevniDijeloviMenu();
+            Call(menu, "dodajItem_Click");
+            Assert.Equal(5, gd.Slojevi.Count);
+            Sloj novi = gd.Slojevi[4];
+            novi.strRedniBroj = "1";
+            Assert.Same(novi, gd.Slojevi[0]);
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, gd.Slojevi.Cast<Sloj>().Select(s => s.RedniBroj));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT RedniBroj FROM Slojevi WHERE Id = " + novi.Id)));
+
+            Call(menu, "obrišiDioItem_Click");
+            Assert.DoesNotContain(gd, GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GradjevniDijelovi WHERE Id = " + gd.Id)));
+        }
+
+        [Fact]
+        public void Materijali_OdabirMaterijalaIDebljine()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Sloj sloj = gd.Slojevi[2];
+            float u = gd.LogProracunU.U;
+
+            FrmMaterijali frm = uiGradjevniDijelovi.Instance.FrmMaterijali;
+            frm.SelectedSloj = sloj;
+            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            {
+                Assert.Equal("10,000", Find<TextBox>(frm, "txtDebljina").Text.Replace('.', ','));
+                ListBox grupe = Find<ListBox>(frm, "lstGrupe");
+                grupe.SelectedItem = GrupaMaterijalaCollection.Instance.Find(3);
+                DataGridView dgv = Find<DataGridView>(frm, "dgvMaterijali");
+                Assert.Equal(4, dgv.Rows.Count);
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => ((Materijal)r.DataBoundItem).Id == 6).Cells[0];
+
+                // An empty thickness is refused and the layer keeps what it had.
+                Find<TextBox>(frm, "txtDebljina").Text = "";
+                Call(frm, "btnOdaberi_Click");
+                Assert.NotEqual("", Find<Label>(frm, "lblPoruka").Text);
+                Assert.Equal(7, sloj.Materijal.Id);
+
+                Find<TextBox>(frm, "txtDebljina").Text = (12.5f).ToString();
+                Call(frm, "btnOdaberi_Click");
+            });
+
+            Assert.Equal(6, sloj.Materijal.Id);
+            Assert.Equal(12.5f, sloj.Debljina);
+            Assert.Equal(6L, Convert.ToInt64(Scalar("SELECT IdMaterijali FROM Slojevi WHERE Id = " + sloj.Id)));
+            Assert.True(gd.LogProracunU.U < u);
+        }
+
+        [Fact]
+        public void ProracunU_ZidIzPredloska()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            // RT = Rsi + Σ d/λ + Rse = 0,13 + 0,02/1,0 + 0,25/0,48 + 0,10/0,04 + 0,01/1,0 + 0,04
+            double rt = 0.13 + 0.02 / 1.0 + 0.25 / 0.48 + 0.10 / 0.04 + 0.01 / 1.0 + 0.04;
+            Assert.Equal(1 / rt, gd.LogProracunU.U, 3);
+
+            Odaberi(gd);
+            frmProracunU frm = uiGradjevniDijelovi.Instance.FrmProracunU;
+            frm.SelectedGradjevniDio = gd;
+            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            {
+                DataGridView dgv = Find<DataGridView>(frm, "dgvProracunU");
+                Assert.Equal("Šuplji opečni blok", dgv.Rows[1].Cells[0].Value);
+                Assert.Contains(gd.LogProracunU.strProracunU3, Find<Label>(frm, "lblUMax").Text);
+            });
+        }
+
+        [Fact]
+        public void DinamickeKarakteristike_PlosnaMasa()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Odaberi(gd);
+            frmDinamickeKarakteristike frm = uiGradjevniDijelovi.Instance.FrmDinamickeKarakteristike;
+            frm.SelectedGradjevniDio = gd;
+            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            {
+                // m' = Σ ρ·d = 1800·0,02 + 1200·0,25 + 20·0,10 + 1800·0,01 = 356 kg/m²
+                DataGridView dgv = Find<DataGridView>(frm, "dgvDinK");
+                Assert.Equal((356.0).ToString("0.00"), dgv.Rows[dgv.Rows.Count - 1].Cells[2].Value);
+                Assert.Contains(gd.LogProracunDinK.strU, Find<Label>(frm, "lblUMax").Text);
+            });
+        }
+
+        [Fact]
+        public void ProracunDifuzije_OtvaraSeSGrafom()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Odaberi(gd);
+            frmProracunDifuzije frm = uiGradjevniDijelovi.Instance.FrmProracunDifuzije;
+            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            {
+                Assert.NotNull(gd.LogProracunDifuzije);
+                Assert.True(frm.Visible);
+            });
+        }
+
+        [Fact]
+        public void KosaIzolacija_DodajeSeSloju()
+        {
+            GradjevniDio gd = DodajIzPredloska(2);
+            Sloj sloj = gd.Slojevi[3];
+            sloj.Materijal = MaterijalCollection.Instance.Find(9);
+            Assert.True(sloj.Materijal.KosiBool);
+            sloj.AddKosaIzolacija();
+            Assert.Equal(1, sloj.KoseIzolacije.Count);
+            KosaIzolacija kosa = sloj.KoseIzolacije[0];
+            Assert.Same(TipKosineCollection.Instance[0], kosa.TipKosine);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KoseIzolacije WHERE IdSlojevi = " + sloj.Id)));
+        }
+    }
+}

@@ -1,0 +1,215 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using DataBase;
+using DataBase.Shared;
+using Otvori;
+using Proracuni.KlimatskiPodaci;
+using Proracuni.Otvori;
+using Proracuni.ZastitaOdSuncevogZracenja;
+using Proracuni.Zone;
+using SharedUI;
+using Xunit;
+using ZastitaOdSuncevogZracenja;
+
+namespace OtvoriTests
+{
+    /// <summary>
+    /// One project made from the template database, with a city and one zone, shared by the
+    /// openings and sun protection tests (the program's collections are singletons).
+    /// </summary>
+    public class ProjektFixture : IDisposable
+    {
+        public Zona Zona { get; private set; }
+        private readonly string _path;
+
+        public ProjektFixture()
+        {
+            _path = Path.Combine(Path.GetTempPath(), "otv-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine("Database", "Template", "project.ecp"), _path);
+            ManageDB.DataBasePath = _path;
+            ManageDB.CreateNewProject();
+            Proracuni.ProjectNew.logNewProject.Instance.Grad = GradCollection.Instance[0] as Grad;
+            ZonaCollection.Instance.Add();
+            Zona = ZonaCollection.Instance[0] as Zona;
+            SharedGlobals.Instance.ActiveZona = Zona;
+        }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            File.Delete(_path);
+        }
+    }
+
+    [CollectionDefinition("Otvori")]
+    public class OtvoriCollection : ICollectionFixture<ProjektFixture> { }
+
+    [Collection("Otvori")]
+    public class OtvoriTests
+    {
+        private readonly ProjektFixture _projekt;
+
+        public OtvoriTests(ProjektFixture projekt)
+        {
+            _projekt = projekt;
+        }
+
+        /// <summary>
+        /// Opens the module's form the way the main window does: its events are subscribed and the
+        /// module's menu item is clicked.
+        /// </summary>
+        private static frmOtvoriMain Klikni(string stavka)
+        {
+            frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
+            frm.PrijaviDogadjaje();
+            uiDeklariraniOtvori.Instance.UserMenuItem.DropDownItems[stavka].PerformClick();
+            return frm;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// The quick entry box reports a value when it is left, as when the user tabs out of it.
+        /// </summary>
+        private static void Unesi(TextBox box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        private static string Broj(float value)
+        {
+            return value.ToString();
+        }
+
+        [Fact]
+        public void ProracunOtvor_OkvirStakloPovrsina_UwIzracunat()
+        {
+            frmOtvoriMain frm = Klikni("rbtnDodajProracun");
+            ProracunOtvor otvor = Assert.IsType<ProracunOtvor>(frm.SelectedOtvor);
+            Assert.Contains(otvor, OtvorCollection.Instance.GetListByZona(_projekt.Zona));
+
+            // Frame: wood, 68 mm + 68 mm (Uf interpolated in DrvoUF between 50 and 70 mm).
+            frm.UcOdabirVrsteOkvira.SelectedOtvor = otvor;
+            ListBox materijal = Find<ListBox>(frm.UcOdabirVrsteOkvira, "lbTipOkvira");
+            materijal.SelectedItem = TipOkviraCollection.Instance.Find(1);
+            Assert.Equal(1, otvor.TipOkvira.Id);
+            Assert.Equal(1, otvor.VrstaOkvira.IdTipoviOkvira);
+            otvor.d1 = 68;
+            otvor.d2 = 68;
+
+            // Glazing: double low-e 4-16-4 with argon.
+            PojedinacnaProzirnaPovrsina staklo = otvor.PojedinacneProzirnePovrsine[0];
+            staklo.Ostakljenje = 2;
+            staklo.GlazingDebljine = "4-16-4";
+            staklo.Epsilon = 0.1f;
+            staklo.VrstaPlina = VrstaPlinaCollection.Instance.Find(2);
+
+            // Size and count through the quick entry: 1.82 m², 80 % glazed, two facing south.
+            Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), Broj(1.82f));
+            Unesi(Find<TextBox>(frm.UcOtvorQI, "txtBrJ"), "2");
+            otvor.RefreshProracun();
+
+            Assert.Equal(1.82f, otvor.PlostinaW, 2);
+            Assert.Equal(0.364f, otvor.PlostinaF, 3);
+            Assert.Equal(2f, otvor.BrJ);
+            Assert.Equal(1.4f, otvor.Ug, 2);
+            Assert.Equal(1.78f, otvor.Uf, 2);
+            // 20 % frame area: between the Ug 1.5 and 1.3 rows of the Uf 1.8 column.
+            Assert.Equal(1.65f, otvor.Uw, 2);
+            Assert.Equal(String.Format("{0:0.00}", otvor.Uw), frm.OtvoriCollectionBindingSource.Cast<Otvor>().Single(o => o == otvor).strUw);
+        }
+
+        [Fact]
+        public void DeklariraniOtvor_IzPredloska_PreuzimaUw()
+        {
+            frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
+            frmOdabirPredloska odabir = uiDeklariraniOtvori.Instance.FrmOdabirPredloska;
+            PredlozakOtvor predlozak = PredlozakOtvorCollection.Instance.Find(2);
+            odabir.SelectedPredlozakOtvor = predlozak;
+            int prije = OtvorCollection.Instance.GetListByZona(_projekt.Zona).Count;
+
+            predlozak.OdaberiPredlozakOtvora();
+
+            Otvor otvor = OtvorCollection.Instance.GetListByZona(_projekt.Zona).Last();
+            Assert.Equal(prije + 1, OtvorCollection.Instance.GetListByZona(_projekt.Zona).Count);
+            Assert.IsType<DeklariraniOtvor>(otvor);
+            Assert.Equal("PVC prozor, niskoemisijsko staklo", otvor.NazivOtvora);
+            Assert.Equal(1.4f, otvor.Uw, 2);
+            Assert.Equal(1.1f, otvor.Ug, 2);
+        }
+
+        [Fact]
+        public void OtvorQI_NeispravanUnos_PovrsinaNula()
+        {
+            frmOtvoriMain frm = Klikni("rbtnDodajDeklarirani");
+            Otvor otvor = frm.SelectedOtvor;
+            Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), Broj(2.5f));
+            Assert.Equal(2.5f, otvor.PlostinaW, 2);
+
+            // Text that is not a number is reported as an area of 0.
+            Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), "");
+            Assert.Equal(0f, otvor.PlostinaW);
+            Assert.Equal("Unesite površinu otvora", Find<TextBox>(frm.UcOtvorQI, "txtPovrsina").Text);
+        }
+
+        [Fact]
+        public void Uf_PoMaterijaluOkvira_BetonSeNeMozeIzracunati()
+        {
+            ProracunOtvor otvor = new ProracunOtvor();
+            OtvorCollection.Instance.Add(otvor);
+            otvor.TipOkvira = TipOkviraCollection.Instance.Find(2);
+            otvor.VrstaOkvira = VrstaOkviraCollection.Instance.Find(4);
+            otvor.RefreshProracun();
+            // PVC takes Uf straight from the frame kind.
+            Assert.Equal(2.0f, otvor.Uf, 2);
+
+            // An opening in concrete has no frame, so its Uf cannot be computed.
+            otvor.TipOkvira = TipOkviraCollection.Instance.Find(4);
+            otvor.VrstaOkvira = VrstaOkviraCollection.Instance.Find(8);
+            otvor.RefreshProracun();
+            Assert.Equal("Ne može se izračunati", otvor.LogProracun.strUf);
+        }
+
+        [Fact]
+        public void ZastitaOdSunca_Prostorija_GtotFIZadovoljava()
+        {
+            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
+            frm.PrijaviDogadjaje();
+            uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems["rbtnDodajProstoriju"].PerformClick();
+            Prostorija prostorija = frm.SelectedProstorija;
+            Assert.NotNull(prostorija);
+            Assert.Contains(prostorija, ProstorijaCollection.Instance.GetListByZone(_projekt.Zona));
+
+            prostorija.NazivProstorije = "Dnevni boravak";
+            prostorija.Orijentacija = OrijentacijaCollection.Instance[3];
+            prostorija.PovrsinaGradjevniDio = 8f;
+            uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems["rbtnDodajOtvor"].PerformClick();
+            ProstorijaOtvor otvor = prostorija.ProstorijaOtvoriCol[0];
+            otvor.Aw = 2f;
+            otvor.Ag = 1.6f;
+            otvor.n = 1;
+            otvor.G_Okomito = 0.75f;
+            otvor.Fc = 1f;
+            new ProracunZastitaOdSuncevogZracenja().RefreshProracun(_projekt.Zona);
+
+            // gtot·f = 0.9 · g┴ · Fc · Ag / (A zida + Aw) · n
+            Assert.Equal(0.9f * 0.75f * 1.6f / 10f, prostorija.IzracunatiGtotF, 3);
+            Assert.Equal(prostorija.GetDopusteniGtotF(), prostorija.DopusteniGtotF);
+            Assert.Equal(Math.Round(prostorija.DopusteniGtotF, 2) > Math.Round(prostorija.IzracunatiGtotF, 2), prostorija.Zadovoljava);
+
+            // An external blind (Fc 0.3) lowers the result below the allowed value.
+            otvor.Fc = 0.3f;
+            new ProracunZastitaOdSuncevogZracenja().RefreshProracun(_projekt.Zona);
+            Assert.True(prostorija.Zadovoljava);
+            Assert.Equal(1, frm.ProstorijaOtvorCollectionBindingSource.Count);
+        }
+    }
+}

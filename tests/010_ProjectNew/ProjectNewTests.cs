@@ -1,0 +1,205 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using DataBase;
+using Gradovi;
+using KlimatskiPodaci;
+using ProjectNew;
+using ProjectZone;
+using Proracuni;
+using Proracuni.KlimatskiPodaci;
+using Proracuni.ProjectNew;
+using Proracuni.Zone;
+using Xunit;
+
+namespace ProjectNewTests
+{
+    /// <summary>
+    /// One project made from the template database with one zone, shared by the project, climate
+    /// data and zone tests (the program's collections are singletons).
+    /// </summary>
+    public class ProjektFixture : IDisposable
+    {
+        private readonly string _path;
+
+        public ProjektFixture()
+        {
+            _path = Path.Combine(Path.GetTempPath(), "pn-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine("Database", "Template", "project.ecp"), _path);
+            ManageDB.DataBasePath = _path;
+            ManageDB.CreateNewProject();
+            logNewProject.Instance.Grad = GradCollection.Instance.Find(1);
+            if (ZonaCollection.Instance.Count == 0)
+                ZonaCollection.Instance.Add();
+            SharedGlobals.Instance.ActiveZona = ZonaCollection.Instance[0];
+        }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            File.Delete(_path);
+        }
+    }
+
+    [CollectionDefinition("ProjectNew")]
+    public class ProjectNewCollection : ICollectionFixture<ProjektFixture> { }
+
+    [Collection("ProjectNew")]
+    public class ProjectNewTests
+    {
+        public ProjectNewTests(ProjektFixture projekt) { }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static void Leave(Control control)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static Grad GradPoNazivu(string naziv)
+        {
+            return GradCollection.Instance.Find("NazivGrada", naziv);
+        }
+
+        [Fact]
+        public void OsnovniPodaci_BrziUnos_NazivIGradUProjektu()
+        {
+            ucBrziUnosProjektaQI unos = uiNewProject.Instance.FrmNewProject.UcBrziUnosProjektaQI;
+            TextBox naziv = Find<TextBox>(unos, "txtNazivProjekta");
+
+            naziv.Text = "Obiteljska kuća Horvat";
+            Leave(naziv);
+            Assert.Equal("Obiteljska kuća Horvat", logNewProject.Instance.NazivProjekta);
+            Assert.Equal("Obiteljska kuća Horvat", ManageDB.GetScalar("SELECT NazivProjekta FROM Projekt").ToString());
+
+            ListView gradovi = Find<ListView>(unos, "lvGrad");
+            gradovi.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Split-Marjan").Selected = true;
+            Assert.Equal("Split-Marjan", logNewProject.Instance.Grad.NazivGrada);
+            Assert.Same(logNewProject.Instance.Grad, SharedGlobals.Instance.ActiveGrad);
+            Assert.Equal(logNewProject.Instance.Grad.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdGradovi FROM Projekt")));
+
+            // An empty name is not kept: the project takes the default name and the box shows it.
+            naziv.Text = "";
+            Leave(naziv);
+            Assert.Equal(Settings.Instance.Default_ProjectName, logNewProject.Instance.NazivProjekta);
+            Assert.Equal(Settings.Instance.Default_ProjectName, naziv.Text);
+        }
+
+        [Fact]
+        public void KlimatskiPodaci_OdabraniGrad_MjesecniPodaciIAktivniGrad()
+        {
+            frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;
+            frm.LoadGradovi();
+            Grad osijek = GradPoNazivu("Osijek");
+            frm.SelectedGrad = osijek;
+
+            DataGridView osnovni = Find<DataGridView>(frm, "dgvOsnovniPodaci");
+            Assert.Equal(13, osnovni.Rows.Count);
+            Assert.Equal(string.Format("{0:0.00}", 0.1f), osnovni.Rows[0].Cells[1].Value);
+            Assert.Equal(string.Format("{0:0.00}", 22.3f), osnovni.Rows[6].Cells[1].Value);
+            // South-facing vertical irradiation in July is less than on the horizontal plane.
+            DataGridView jug = Find<DataGridView>(frm, "dgvJug");
+            Assert.True(float.Parse((string)jug.Rows[6].Cells["S 90°"].Value) < float.Parse((string)jug.Rows[6].Cells["S 0°"].Value));
+
+            // The menu's "Postavi aktivni grad" calls the button with no sender.
+            frm.btnPostaviAktivanGrad_Click(null, null);
+            Assert.Same(osijek, logNewProject.Instance.Grad);
+            Assert.Equal(osijek.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdGradovi FROM Projekt")));
+
+            // Osijek's coldest month is below 3 °C, Split's above.
+            Assert.Equal(ReferentnaKlimatskaZona.Kontinentalna, GradCollection.Instance.OdrediReferentnuKlimatskuZonu(osijek));
+            Assert.Equal(ReferentnaKlimatskaZona.Primorska, GradCollection.Instance.OdrediReferentnuKlimatskuZonu(GradPoNazivu("Split-Marjan")));
+            Assert.Same(GradPoNazivu("Zagreb-Grič"), GradCollection.Instance.OdrediGradReferentneZone(osijek));
+        }
+
+        [Fact]
+        public void KlimatskiPodaciSatni_SatneTemperatureIZracenje()
+        {
+            frmKlimatskiPodaciSatni frm = uiNewProject.Instance.FrmKlimatskiPodaciSatni;
+            frm.LoadGradovi();
+            Grad zagreb = GradPoNazivu("Zagreb-Grič");
+            frm.SelectedGrad = zagreb;
+
+            DataGridView temperature = Find<DataGridView>(frm, "dgvTemperature");
+            Assert.Equal(12, temperature.Rows.Count);
+            Assert.Equal(string.Format("{0:0.00}", zagreb.TemperatureSatni[6].Temperature[14]), temperature.Rows[6].Cells[15].Value);
+            // The monthly outdoor temperature of the calculations is the mean of the hourly ones.
+            Assert.Equal(zagreb.TemperatureSatni[6].Temperature.Average(), zagreb.MjesecnaVanjskaTemperatura[6], 3);
+
+            // No irradiance at night, some at noon on the south façade.
+            DataGridView jug = Find<DataGridView>(frm, "dgvS");
+            Assert.Equal(string.Format("{0:0.00}", 0f), jug.Rows[0].Cells[1].Value);
+            Assert.True(float.Parse((string)jug.Rows[0].Cells[13].Value) > 0);
+
+            ToolStripMenuItem zracenje = (ToolStripMenuItem)uiKlimatoloskiPodaci.Instance.UcKlimatskiPodaciMenuItem.MenuItem.DropDownItems["suncevoZracenjeToolStripMenuItem"];
+            zracenje.DropDownItems["jugToolStripMenuItem"].PerformClick();
+            Assert.Equal("tabS", frm.tabKlimatskiPodaci.SelectedTab.Name);
+        }
+
+        [Fact]
+        public void NoviGrad_PodaciReferentnePostaje_PrazanNazivOdbijen()
+        {
+            frmNoviGrad frm = uiKlimatoloskiPodaci.Instance.FrmNoviGrad;
+            Grad zagreb = GradPoNazivu("Zagreb-Grič");
+            int brojGradova = GradCollection.Instance.Count;
+
+            Assert.Null(frm.DodajGrad("  ", zagreb));
+            Assert.Null(frm.DodajGrad("Osijek", zagreb));
+            Assert.Equal(brojGradova, GradCollection.Instance.Count);
+
+            Grad karlovac = frm.DodajGrad("Karlovac", zagreb);
+            Assert.NotNull(karlovac);
+            Assert.True(karlovac.KorisnickiGradBool);
+            Assert.True(karlovac.Id >= 1000);
+            Assert.Same(zagreb, karlovac.ReferentnaPostaja);
+            Assert.Contains(karlovac, GradCollection.Instance.GetListaGradova());
+            Assert.Equal(zagreb.Mj1, karlovac.Mj1);
+            Assert.Equal(zagreb.SuncevoZracenje[6].S_90, karlovac.SuncevoZracenje[6].S_90);
+            Assert.Equal("Karlovac", ManageDB.GetScalar("SELECT NazivGrada FROM Gradovi WHERE Id = " + karlovac.Id).ToString());
+        }
+
+        [Fact]
+        public void Zone_DodajIObrisiZonu_EtazeDajuAkIVisinu()
+        {
+            Assert.NotNull(uiNewProject.Instance.FrmZone);
+            int brojZona = ZonaCollection.Instance.Count;
+            ZonaCollection.Instance.Add();
+            Assert.Equal(brojZona + 1, ZonaCollection.Instance.Count);
+            Zona zona = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            Assert.True(zona.VrstaZone.ChkStambena);
+            Assert.Equal(brojZona + 1, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
+
+            // Floors: 2 x 100 m² at 3 m and 1 x 50 m² at 4 m give Ak 250 m² and a mean height of 3.2 m.
+            UcEtaze etaze = uiNewProject.Instance.UcEtaze;
+            etaze.PopulateData(zona);
+            foreach (Etaza e in EtazaCollection.Instance.GetListByZone(zona))
+                zona.ObrisiEtazu(e);
+            Find<Button>(etaze, "btnDodajEtazu").PerformClick();
+            Find<Button>(etaze, "btnDodajEtazu").PerformClick();
+            Etaza prva = EtazaCollection.Instance.GetListByZone(zona)[0];
+            Etaza druga = EtazaCollection.Instance.GetListByZone(zona)[1];
+            prva.StrVisina = "3"; prva.StrAk = "100"; prva.StrN = "2";
+            druga.StrVisina = "4"; druga.StrAk = "50"; druga.StrN = "1";
+            etaze.PopulateData(zona);
+            Assert.Equal(3, zona.BrojEtaza);
+            Assert.Equal(250f, zona.UkupniAk, 2);
+            Assert.Equal(3.2f, zona.VisinaEtaze, 3);
+            Assert.Equal("Ak: " + zona.strPlostinaKorisnePovrsine + " m²", Find<Label>(etaze, "lblAk").Text);
+
+            // A height that is not a number leaves the floor as it was.
+            prva.StrVisina = "visoko";
+            Assert.Equal(3f, prva.Visina);
+
+            ZonaCollection.Instance.Remove(zona);
+            Assert.Equal(brojZona, ZonaCollection.Instance.Count);
+            Assert.Empty(EtazaCollection.Instance.GetListByZone(zona));
+            Assert.Equal(brojZona, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Basics;
+using DataBase;
+using Proracuni;
+using Proracuni.SustaviRasvjete;
+using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustavi;
+using Proracuni.Zone;
+using SustavRasvjete;
+using Xunit;
+
+namespace Tests.SustavRasvjete013
+{
+    /// <summary>
+    /// A new project made from the template database and loaded the way frmMain loads one.
+    /// </summary>
+    internal static class NoviProjekt
+    {
+        public static Zona Otvori()
+        {
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp");
+            string file = Path.Combine(Path.GetTempPath(), "t013_" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(template, file);
+            ManageDB.AccessDB = ManageDB.CreateNewDB(new FileInfo(file));
+            ProjectResources.Destroy();
+            ProjectResources.InitializeData();
+            Zona zona = ZonaCollection.Instance[0];
+            SharedGlobals.Instance.ActiveZona = zona;
+            return zona;
+        }
+
+        /// <summary>Shows the form so that it loads its grid, as opening it from the menu does.</summary>
+        public static DataGridView PrikaziGrid(Form form, string name)
+        {
+            form.Show();
+            Application.DoEvents();
+            return (DataGridView)form.Controls.Find(name, true)[0];
+        }
+    }
+
+    [Collection("Projekt")]
+    public class SustavRasvjeteTests
+    {
+        [Fact]
+        public void SustavRasvjete_AddedLightingShowsItsEnergyInTheForm()
+        {
+            Zona zona = NoviProjekt.Otvori();
+            Rasvjeta r = RasvjetaCollection.Instance.AddRasvjeta(zona);
+            r.A = 100;
+            r.AzurirajProracun();
+
+            Assert.True(r.LENI.Vrijednost > 0);
+            double ocekivano = r.LENI.SlozenaMetodaBool ? r.LENI.Vrijednost : r.LENI.Vrijednost * 100;
+            Assert.Equal(ocekivano, r.E_L, 3);
+
+            var frm = uiRasvjeta.Instance.FrmSustavRasvjete;
+            DataGridView dgv = NoviProjekt.PrikaziGrid(frm, "dgvSustavRasvjete");
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.Equal(r.Naziv, dgv.Rows[0].Cells[1].Value);
+            Assert.Equal(r.strE_L, dgv.Rows[0].Cells[5].Value);
+            frm.Hide();
+
+            RasvjetaCollection.Instance.RemoveRasvjeta(r);
+            Assert.Empty(RasvjetaCollection.Instance.GetListBy(zona));
+        }
+
+        [Fact]
+        public void AutomaticControl_MakesMoreUseOfDaylightThanManual()
+        {
+            Zona zona = NoviProjekt.Otvori();
+            LENI leni = RasvjetaCollection.Instance.AddRasvjeta(zona).LENI;
+            leni.SlozenaMetodaBool = true;
+            leni.DetekcijaPrisutnostiOdsutnosti = DetekcijaPrisutnostiOdsutnosti_Collection.Instance.Find((int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.SaDetekcijom);
+            leni.Izracun_F_D_Bool = true;
+
+            leni.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
+            leni.AzurirajProracun();
+            double f_D_rucno = leni.F_D;
+
+            leni.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Auto);
+            leni.AzurirajProracun();
+
+            // F_D = 1 - F_D,S * F_D,C: the automatic control's F_D,C is the larger one.
+            Assert.True(leni.F_D < f_D_rucno);
+        }
+
+        [Fact]
+        public void WithoutPresenceDetection_OnlyManualControlIsOffered()
+        {
+            int bez = (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije;
+            int sa = (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.SaDetekcijom;
+
+            var bezDetekcije = KontrolaRadaRasvjete_Collection.Instance.GetList(bez);
+            Assert.Single(bezDetekcije);
+            Assert.Equal("Manual", bezDetekcije[0].Naziv);
+            Assert.Equal(2, KontrolaRadaRasvjete_Collection.Instance.GetList(sa).Count);
+
+            // Only the modes with an occupancy factor F_OC are offered for a detection and control.
+            var nacini = NacinRadaRegulacije_Collection.Instance.GetList(sa, 2);
+            Assert.Equal(new[] { 1, 3 }, nacini.ConvertAll(n => n.Id).ToArray());
+        }
+
+        [Fact]
+        public void Fotonaponski_YieldIsIrradiationTimesPeakPowerTimesPerformance()
+        {
+            Zona zona = NoviProjekt.Otvori();
+            FotonaponskiSustav fs = FotonaponskiSustav_Collection.Instance.AddFotonaponski(zona);
+            fs.A = 10;
+            fs.AzurirajProracun();
+
+            Assert.Equal(fs.K_pk * 10, fs.P_pk, 3);
+            Assert.True(fs.E_el_pv_out > 0);
+            Assert.Equal(fs.E_sol * fs.P_pk * fs.NacinUgradnjePVModula.f_perf / fs.I_ref, fs.E_el_pv_out, 1);
+
+            var frm = uiRasvjeta.Instance.FrmFotonaponski;
+            DataGridView dgv = NoviProjekt.PrikaziGrid(frm, "dgvFotonaponski");
+            Assert.Equal(fs.strE_el_pv_out, dgv.Rows[0].Cells[4].Value);
+            frm.Hide();
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using Basics;
+using DataBase;
+using DataBase.Shared;
+using Xunit;
+
+namespace DataBaseTests
+{
+    /// <summary>
+    /// ManageDB against a project database copied from the template (Database\Template\project.ecp
+    /// beside the program), as ProjectManager makes a new project.
+    /// </summary>
+    public class ManageDBTests : IDisposable
+    {
+        private readonly string _path;
+
+        public ManageDBTests()
+        {
+            _path = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(ManageDocs.Instance().getProjectTemplateFullName(), _path);
+            ManageDB.DataBasePath = _path;
+            ManageDB.CreateNewProject();
+        }
+
+        public void Dispose()
+        {
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.none;
+            ManageDB.CloseConn();
+            File.Delete(_path);
+        }
+
+        [Fact]
+        public void RowWrittenThroughCreateSQLInsertIsReadBack()
+        {
+            // The constructor writes the object's row (CreateSQLInsert, ExecuteNonQuery) and takes
+            // its generated Id; the catalogue already holds the template's eight orientations.
+            Orijentacija orijentacija = new Orijentacija();
+            Assert.Equal(9, orijentacija.Id);
+
+            orijentacija.Naziv = "Horizontalno";
+            Assert.Equal(1, ManageDB.ExecuteNonQuery(ManageDB.CreateSQLInsert(orijentacija)));
+            int id = ManageDB.GetLastInsertedId(ManageDB.AccessDB);
+
+            Assert.Equal(10, id);
+            Assert.Equal("Horizontalno", new Orijentacija(id).Naziv);
+        }
+
+        [Fact]
+        public void NewProjectHasOneProjektRowAndTheTemplateCatalogue()
+        {
+            ManageDB.CreateNewProject();
+
+            Assert.Equal(1, ManageDB.GetProjectID());
+            Assert.Equal("", ManageDB.GetProjectName());
+            Orijentacija jug = OrijentacijaCollection.Instance.Find(4);
+            Assert.Equal("Jug", jug.Naziv);
+            Assert.Equal("S", jug.NazivEngShort);
+            Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_path));
+        }
+
+        [Fact]
+        public void TemplateVersionAndUserChangeFlagAreRead()
+        {
+            // PotrebanUpdate rests on these two reads of the template's Environment row.
+            Assert.Equal("1.0.0.0", ManageDB.getTemplateVersion());
+            Assert.False(ManageDB.GetKorisnickaPromjena());
+        }
+
+        [Fact]
+        public void WritesAreSkippedWhileAProjectIsLoadingUnlessForced()
+        {
+            string insert = "INSERT INTO Projekt (NazivProjekta) VALUES ('Drugi')";
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.ProjectIsLoading;
+
+            Assert.Equal(0, ManageDB.ExecuteNonQuery(insert));
+            Assert.Equal(1L, ManageDB.GetScalar("SELECT COUNT(*) FROM Projekt"));
+
+            Assert.Equal(1, ManageDB.ExecuteNonQueryWhileLoading(insert));
+            Assert.Equal(2L, ManageDB.GetScalar("SELECT COUNT(*) FROM Projekt"));
+        }
+
+        [Fact]
+        public void FileWithoutEnvironmentHasVersionZero()
+        {
+            string empty = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N") + ".ecp");
+            try
+            {
+                Assert.Equal("0", ManageDB.getFileVersion(empty));
+                Assert.Equal(0, ManageDB.ExecuteNonQuery(string.Empty));
+            }
+            finally
+            {
+                File.Delete(empty);
+            }
+        }
+
+        [Fact]
+        public void PreviousApplicationStateIsRestored()
+        {
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Running;
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.LoadingTables;
+
+            SharedGlobals.Instance.SetPreviousApplicationState();
+
+            Assert.Equal(SharedGlobals.AppState.Running, SharedGlobals.Instance.ApplicationState);
+        }
+    }
+}

@@ -1,0 +1,217 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using DataBase;
+using Proracuni;
+using Proracuni.KlimatskiPodaci;
+using Proracuni.ToplinskiDobici;
+using Proracuni.ToplinskiDobici.ProracunStaklenika;
+using Proracuni.Zone;
+using Xunit;
+
+namespace Tests.ToplinskiDobici
+{
+    /// <summary>
+    /// One project made from the template database and loaded the way frmMain loads it, with a
+    /// residential zone of 100 m².
+    /// </summary>
+    public class ProjektFixture : IDisposable
+    {
+        public readonly string Datoteka;
+
+        public ProjektFixture()
+        {
+            Datoteka = Path.Combine(Path.GetTempPath(), "td8-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            ManageDB.DataBasePath = Datoteka;
+            ManageDB.CreateNewProject();
+            ProjectResources.Destroy();
+            ProjectResources.InitializeData();
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            SharedGlobals.Instance.ActiveZona = Zona;
+            Zona.UkupniAk = 100f;
+        }
+
+        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Projekt 019")]
+    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
+
+    [Collection("Projekt 019")]
+    public class ToplinskiDobiciTests
+    {
+        private readonly ProjektFixture _p;
+
+        public ToplinskiDobiciTests(ProjektFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        private ToplinskiDobitak Td { get { return ToplinskiDobitakCollection.Instance.GetObjectByZone(_p.Zona); } }
+
+        private void Izracunaj()
+        {
+            Td.LogProracunStaklenici.AzurirajProracun();
+            Td.AzurirajProracun();
+        }
+
+        private static T Polje<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Pozovi(object o, string method)
+        {
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        private static string[] Red(DataGridView dgv, string naziv)
+        {
+            DataGridViewRow red = dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == naziv);
+            return red.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+        }
+
+        [Fact]
+        public void EveryZoneHasItsGainRecord_AndANewZoneGetsOne()
+        {
+            Assert.Equal(Td.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT Id FROM ToplinskiDobici WHERE IdZone = " + _p.Zona.Id)));
+            Assert.Equal(12, Td.Mjeseci.Count);
+
+            ZonaCollection.Instance.Add();
+            Zona druga = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            ToplinskiDobitak drugi = ToplinskiDobitakCollection.Instance.GetObjectByZone(druga);
+            Assert.NotNull(drugi);
+            Assert.NotSame(Td, drugi);
+        }
+
+        [Fact]
+        public void UnutarnjiDobici_TechnicalRule_FormShowsFiIntAndMonthlyQint()
+        {
+            Td.StrInterniTipProracuna = "Proračun unutarnjih dobitaka prema tehničkom propisu";
+            Izracunaj();
+
+            Assert.Equal(Td.QSpec * 100f, Td.Fi_int, 3);
+            Assert.Equal(Td.Fi_int * MjesecCollection.Instance[0].BrojSati / 1000.0, Td.QIntMjesecni[0], 2);
+
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmUnutarnjiDobici;
+            Pozovi(forma, "FrmUnutarnjiDobici_FormSelected");
+            DataGridView dgv = Polje<DataGridView>(forma, "dgvUnutarnjiDobici");
+            Assert.Equal(Td.StrFi_int, Red(dgv, "φ int [W]")[1]);
+            Assert.Equal(Td.QIntMjesecni[0].ToString("N2"), Red(dgv, MjesecCollection.Instance[0].Naziv)[2]);
+            Assert.Same(Td, forma.Properties);
+        }
+
+        [Fact]
+        public void UnutarnjiDobici_AnnexG_TakesTheCataloguesCoefficients()
+        {
+            Td.InterniTipProracuna = 3;
+            Td.TipAnnex = 2;
+            Td.ChkProracunMetabolicki = 1;
+            Td.TipMetabolicki = 2;
+            Td.strUnutarnjiDobitakKategorija_m = "3 : Bolnice";
+            Td.ChkProracunUredjaji = 1;
+            Td.strUnutarnjiDobitakKategorija_u = "1 : Uredske zgrade";
+            Izracunaj();
+            Assert.Equal((Td.UnutarnjiDobitakKategorija_m.KoefM + Td.UnutarnjiDobitakKategorija_u.KoefU) * 100.0, Td.Fi_int, 2);
+            Assert.Equal("Bolnice", Td.strUnutarnjiDobitakKategorija_m);
+
+            // Metabolic gain by floor area per occupant: "2 : 2.5" is the second catalogue row.
+            Td.TipMetabolicki = 1;
+            Td.StrAk = "2 : 2.5";
+            Izracunaj();
+            Assert.Equal((Td.UnutarnjiDobitakPovrsina.Koeficijent + Td.UnutarnjiDobitakKategorija_u.KoefU) * 100.0, Td.Fi_int, 2);
+            Assert.Equal(Td.Fi_int * MjesecCollection.Instance[1].BrojSati / 1000.0, Td.QIntMjesecni[1], 2);
+            Td.InterniTipProracuna = 1;
+        }
+
+        [Fact]
+        public void UkupniDobici_FormListsTheMonthsAndTheYear()
+        {
+            Td.InterniTipProracuna = 2;
+            Td.StrKorisnickaVrijednostQi = "nije broj";
+            Assert.Equal(0f, Td.KorisnickaVrijednostQi);
+            Td.StrKorisnickaVrijednostQi = "1000";
+            Izracunaj();
+
+            Assert.Equal(1000.0, Td.Fi_int, 3);
+            Assert.Equal(Td.DobitakMjesecni.Sum(), Td.Q_H_gn_Godisnji, 3);
+            Assert.True(Td.DobitakMjesecni[0] >= Td.QIntMjesecni[0] - 0.01);
+            Assert.Equal(Td.StrGodisnjiDobitak, Td.UkupniDobici.StrGodisnjiDobitak);
+
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmUkupniDobici;
+            Pozovi(forma, "FillDataGrid");
+            DataGridView dgv = Polje<DataGridView>(forma, "dgvUkupniDobici");
+            Assert.Equal(13, dgv.Rows.Count);
+            Assert.Equal(Td.StrGodisnjiDobitak, Red(dgv, "Godišnji dobici")[1]);
+            Td.InterniTipProracuna = 1;
+        }
+
+        [Fact]
+        public void OstaliDobici_MonthlyEntriesCountInTheTotalGains()
+        {
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmOstaliDobici;
+            Td.Mjeseci[0].Qsz = 36f;
+            Izracunaj();
+            Pozovi(forma, "frmOstaliDobici_FormSelected");
+
+            DataGridView sume = Polje<DataGridView>(forma, "dgvSume");
+            Assert.Equal(36f.ToString("N2"), Convert.ToString(sume.Rows[0].Cells[1].Value));
+            double bez = Td.Q_sol_Satni_Mjesecni[0] + Td.QIntMjesecni[0];
+            Assert.Equal(bez + SharedGlobals.ConvertFrom_MJ_To_kWh(36f), Td.DobitakMjesecni[0], 2);
+            Td.Mjeseci[0].Qsz = 0f;
+        }
+
+        [Fact]
+        public void Staklenici_AddAndDeleteAPartitionWall_AndTheQssColumnLocksWhenCalculated()
+        {
+            var ui = global::ToplinskiDobici.uiToplinskiDobici.Instance;
+            var meni = new global::ToplinskiDobici.ucToplinskiDobiciMenu();
+            ui.FrmDirektniDobici.TabDirektniIndirektni.SelectedIndex = 0;
+            int prije = PregradniZidGradjevniDioCollection.Instance.Count;
+            Pozovi(meni, "rbtnDodajStaklenike_Click");
+            PregradniZidGradjevniDio zid = ui.Properties as PregradniZidGradjevniDio;
+            Assert.NotNull(zid);
+            Assert.Equal(prije + 1, PregradniZidGradjevniDioCollection.Instance.Count);
+            Assert.Equal(1, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM PregradniZidGradjevniDijelovi WHERE Id = " + zid.Id)));
+
+            ui.FrmDirektniDobici.PregradniZidCollectionBindingSource.Position = ui.FrmDirektniDobici.PregradniZidCollectionBindingSource.IndexOf(zid);
+            Pozovi(meni, "rbtnObrisiStaklenike_Click");
+            Assert.Equal(prije, PregradniZidGradjevniDioCollection.Instance.Count);
+            Assert.Equal(0, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM PregradniZidGradjevniDijelovi WHERE Id = " + zid.Id)));
+
+            // Manual entry (1) leaves Qss editable; calculated gains (2) lock it.
+            var ostali = ui.FrmOstaliDobici;
+            DataGridView mjeseci = Polje<DataGridView>(ostali, "dgvMjeseci");
+            Td.StrNacinIzracunaStaklenika = "2 : Računanje dobitaka preko staklenika";
+            Pozovi(ostali, "frmOstaliDobici_FormSelected");
+            Assert.True(mjeseci.Columns[2].ReadOnly);
+            Td.StrNacinIzracunaStaklenika = "1 : Ručni unos dobitaka preko staklenika";
+            Pozovi(ostali, "frmOstaliDobici_FormSelected");
+            Assert.False(mjeseci.Columns[2].ReadOnly);
+        }
+
+        [Fact]
+        public void SolarniDobici_TheZonesOpeningsAndPartsEnterTheSolarGains()
+        {
+            Assert.Equal(Proracuni.Otvori.OtvorCollection.Instance.GetListByZona(_p.Zona).Count, Td.SolarniOtvori.Otvori.Count);
+            Assert.Equal(Proracuni.GradjevniDijelovi.GradjevniDioCollection.Instance.GetListByZone(_p.Zona).Count, Td.SolarniGradjevniDijelovi.GradjevniDijelovi.Count);
+
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmSolarniDobici;
+            Pozovi(forma, "frmSolarniDobici_FormSelected");
+            Assert.Equal(Td.SolarniOtvori.Otvori.Count, Polje<DataGridView>(forma, "dgvOtvori").Rows.Count);
+            Izracunaj();
+            Assert.Equal(Td.Q_sol_k_Satni_Mjesecni.Sum().ToString("N2"), Td.StrUkupniSolarniDobici);
+        }
+    }
+}

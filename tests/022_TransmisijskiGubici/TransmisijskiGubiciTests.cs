@@ -1,0 +1,226 @@
+using System;
+using System.IO;
+using System.Linq;
+using Basics;
+using DataBase;
+using Proracuni;
+using Proracuni.GradjevniDijelovi;
+using Proracuni.GraniceIzmedjuZona;
+using Proracuni.PrijenosToplinePrekoTla;
+using Proracuni.ToplinskiMostovi;
+using Proracuni.TransmisijskiGubici;
+using Proracuni.Zone;
+using Xunit;
+
+namespace Tests.TransmisijskiGubici
+{
+    /// <summary>
+    /// One project made from the template database and loaded the way frmMain loads it.
+    /// </summary>
+    public class ProjektFixture : IDisposable
+    {
+        public readonly string Datoteka;
+
+        public ProjektFixture()
+        {
+            Datoteka = Path.Combine(Path.GetTempPath(), "tg6-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            ManageDB.DataBasePath = Datoteka;
+            ManageDB.CreateNewProject();
+            ProjectResources.Destroy();
+            ProjectResources.InitializeData();
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            SharedGlobals.Instance.ActiveZona = ZonaCollection.Instance[0];
+        }
+
+        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Projekt 022")]
+    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
+
+    [Collection("Projekt 022")]
+    public class TransmisijskiGubiciTests
+    {
+        private readonly ProjektFixture _p;
+
+        public TransmisijskiGubiciTests(ProjektFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        private TransmisijskiGubitak Tg { get { return TransmisijskiGubitakCollection.Instance.GetObjectByZone(_p.Zona); } }
+
+        private void Izracunaj()
+        {
+            ProracunManager.Instance.ProracunTransmisijskiGubici.RefreshProracun(_p.Zona);
+        }
+
+        private static GradjevniDio NoviGradjevniDio(float a, float u)
+        {
+            GradjevniDio gd = new GradjevniDio();
+            GradjevniDioCollection.Instance.Add(gd);
+            gd.Agd = a;
+            gd.KorisnickiU = u;
+            return gd;
+        }
+
+        [Fact]
+        public void EveryZoneHasItsTransmissionLossRecordStored()
+        {
+            Assert.NotNull(Tg);
+            Assert.Equal(Tg.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT Id FROM TransmisijskiGubici WHERE IdZone = " + _p.Zona.Id)));
+        }
+
+        [Fact]
+        public void HdForm_ListsThePartsToTheOutsideAndTheirSum()
+        {
+            GradjevniDio gd = NoviGradjevniDio(10f, 0.5f);
+            gd.ChkTransmisijskiSelected = true;
+            Izracunaj();
+
+            float ocekivano = Tg.GetGradjevniDijeloviHd().Sum(g => Tg.GetHdGradjevniDio(g))
+                + Tg.GetOtvoriHd().Sum(o => o.IzracunTransmisijskiGubitak()) + Tg.HdToplinskiMostovi;
+            Assert.Contains(gd, Tg.GetGradjevniDijeloviHd());
+            Assert.Equal(ocekivano, Tg.Hd, 3);
+            Assert.True(Tg.GetHdGradjevniDio(gd) >= 10f * 0.5f);
+
+            string[][] redovi = global::TransmisijskiGubici.uiTransmisijskiGubici.Instance.FrmTransmisijskiHd.GetHdPodaci();
+            Assert.Equal(new[] { "Hd", "", "", Tg.strHd }, redovi.Last());
+            Assert.Contains(redovi, r => r[0] == gd.Naziv);
+
+            // A part left out of the transmission losses no longer counts.
+            gd.ChkTransmisijskiSelected = false;
+            Izracunaj();
+            Assert.DoesNotContain(gd, Tg.GetGradjevniDijeloviHd());
+        }
+
+        [Fact]
+        public void Htr_IsHdPlusGroundPlusUnheatedPlusAdjacent_ByMonth()
+        {
+            NoviGradjevniDio(20f, 0.3f).ChkTransmisijskiSelected = true;
+            Izracunaj();
+
+            Assert.Equal(Tg.Hd + Tg.Hg_avg + Tg.Hu + Tg.Ha, Tg.Htr_avg, 3);
+            for (int m = 0; m < 12; m++)
+                Assert.Equal(Tg.Hd + Tg.HgmH[m] + Tg.Hu + Tg.Ha, Tg.HtrmH[m], 3);
+            Assert.Equal(Tg.H_tr_w + Tg.H_tr_op, Tg.H_tr, 3);
+            Assert.False(Tg.ErrorList.GetError("TG-01").Active);
+        }
+
+        [Fact]
+        public void UnheatedSpace_BorderPartsChosenInTheDialogGiveHu()
+        {
+            GradjevniDio zid = NoviGradjevniDio(12f, 0.4f);
+            NegrijaniGubitak ng = new NegrijaniGubitak(Tg);
+            ng.V = 50f;
+
+            var hu = new global::TransmisijskiGubici.ucGrijaniNegrijaniQI(ng);
+            hu.PostaviGradjevniDio(zid, true);
+            Assert.True(ng.GranicniGradjevniDijeloviCollection.IsGrijaniNegrijani(zid));
+            Assert.True(ng.Liu > 0f);
+            Izracunaj();
+            Assert.Equal(NegrijaniGubitakCollection.Instance.GetListByTransmisijskiGubitak(Tg).Sum(n => n.Hu), Tg.Hu, 3);
+
+            // Taking the part out of the border also deletes its stored row.
+            hu.PostaviGradjevniDio(zid, false);
+            Assert.False(ng.GranicniGradjevniDijeloviCollection.IsGrijaniNegrijani(zid));
+            Assert.Equal(0, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM GranicniGradjevniDijelovi WHERE IdNegrijaniGubici = " + ng.Id + " AND IdGradjevniDio = " + zid.Id)));
+        }
+
+        [Fact]
+        public void Ground_ChangingTheLossTypeReplacesTheLossAndKeepsItsData()
+        {
+            GubitakTloGenericCollection.Instance.Add();
+            GubitakTloGeneric pod = GubitakTloGenericCollection.Instance.GetListByZone(_p.Zona).Last();
+            pod.A = 80f;
+            pod.P = 36f;
+            var forma = global::PrijenosToplinePrekoTla.uiPrijenosToplinePrekoTla.Instance.FrmPrijenosToplinePrekoTla;
+            forma.UcTipGubitka.SelectedGubitakTlo = pod;
+
+            GubitakTloGeneric podrum = forma.UcTipGubitka.PromijeniTip(GubitakTloGeneric.TipGubitka.Crawl);
+
+            Assert.IsType<Podrum>(podrum);
+            Assert.Equal(80f, podrum.A);
+            Assert.Equal(36f, podrum.P);
+            Assert.Same(podrum, forma.SelectedGubitakTlo);
+            Assert.DoesNotContain(pod, GubitakTloGenericCollection.Instance.GetListByZone(_p.Zona));
+            Assert.Equal(0, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM GubiciTlo WHERE Id = " + pod.Id)));
+            Assert.Equal(2, Convert.ToInt32(ManageDB.GetScalar("SELECT Tip FROM GubiciTlo WHERE Id = " + podrum.Id)));
+        }
+
+        [Fact]
+        public void ThermalBridge_PsiTimesLengthCountsInHdWhenBridgesAreCalculated()
+        {
+            ToplinskiMost most = new ToplinskiMost();
+            most.l = 4f;
+            Izracunaj();
+
+            Assert.Equal(most.ToplinskiMostSlika.Psie * 4f, most.SumaToplinskiMost, 3);
+            Assert.Equal(ToplinskiMostCollection.Instance.GetSumaToplinskiMostovi(_p.Zona), Tg.HdToplinskiMostovi, 3);
+
+            ToplinskiMostCollection.Instance.Remove(most);
+            Assert.Equal(0, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM ToplinskiMostovi WHERE Id = " + most.Id)));
+        }
+
+        [Fact]
+        public void BordersBetweenZones_FormShowsTheBorderAndItsEntries()
+        {
+            if (ZonaCollection.Instance.Count < 2)
+                ZonaCollection.Instance.Add();
+            var forma = global::GraniceIzmedjuZona.uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona;
+            GranicaIzmedjuZona granica = new GranicaIzmedjuZona(TipSucelja_GradjevniDio());
+            granica.AddGranicaSucelja();
+
+            forma.SelectedGranicaIzmedjuZona = granica;
+
+            Assert.Equal(1, forma.GraniceGenericCollectionBindingSource.Count);
+            Assert.IsType<GranicaGradjevniDio>(forma.GraniceGenericCollectionBindingSource[0]);
+            Assert.Same(granica, forma.Properties);
+        }
+
+        private static TipSucelja TipSucelja_GradjevniDio()
+        {
+            return TipSuceljaCollection.Instance.Find((int)SharedEnumsList.TipSucelja.GradjevniDio);
+        }
+
+        [Fact]
+        public void EdgeInsulation_ANonNumberIsRefusedAndNothingIsWritten()
+        {
+            GubitakTloGenericCollection.Instance.Add();
+            PodNaTlu pod = GubitakTloGenericCollection.Instance.GetListByZone(_p.Zona).Last() as PodNaTlu;
+            var ui = global::PrijenosToplinePrekoTla.uiPrijenosToplinePrekoTla.Instance;
+            ui.FrmPrijenosToplinePrekoTla.SelectedGubitakTlo = pod;
+            var uc = ui.UcRubnaIzolacija;
+            uc.Visible = false;
+            uc.Visible = true;
+
+            SetText(uc, "chkRubnaIzolacija", null, true);
+            SetText(uc, "txtDn", "0,1x", false);
+            Assert.False(uc.Prihvati());
+            Assert.False(pod.RubnaIzolacijaBool);
+
+            SetText(uc, "txtDn", (0.1f).ToString(), false);
+            SetText(uc, "txtDd", (1.0f).ToString(), false);
+            Assert.True(uc.Prihvati());
+            Assert.True(pod.RubnaIzolacijaBool);
+            Assert.Equal(0.1f, pod.Dn, 3);
+        }
+
+        private static void SetText(System.Windows.Forms.Control parent, string name, string text, bool check)
+        {
+            System.Windows.Forms.Control c = parent.Controls[name];
+            if (c is System.Windows.Forms.CheckBox)
+                ((System.Windows.Forms.CheckBox)c).Checked = check;
+            else
+                c.Text = text;
+        }
+    }
+}
