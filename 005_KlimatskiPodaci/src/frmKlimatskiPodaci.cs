@@ -16,6 +16,7 @@ namespace KlimatskiPodaci
     public class frmKlimatskiPodaci : CommonFormElements
     {
         private Grad _selectedGrad;
+        private ucKlimatskiPodaciMenuItem _ucKlimatskiPodaciMenuItem;
 
         public TabControl tabKlimatskiPodaci;
         private SplitContainer splitContainer;
@@ -43,6 +44,9 @@ namespace KlimatskiPodaci
         private void frmSetUp(object uiClass)
         {
             InitializeComponent();
+            // The form's own menu, shown in the main menu while the form is the current one.
+            _ucKlimatskiPodaciMenuItem = new ucKlimatskiPodaciMenuItem();
+            MenuItem = _ucKlimatskiPodaciMenuItem.MenuItem;
             Set_BaseAndEvents(uiClass as Interface, this, null);
             SubscribeEvents();
         }

@@ -44,6 +44,8 @@ namespace KlimatskiPodaci
         private void frmSetUp(object uiClass)
         {
             InitializeComponent();
+            // The form's own menu, shown in the main menu while the form is the current one.
+            MenuItem = uiKlimatoloskiPodaci.Instance.UcKlimatskiPodaciMenuItem.MenuItem;
             Set_BaseAndEvents(uiClass as Interface, this, null);
             SubscribeEvents();
         }

@@ -99,10 +99,12 @@ namespace TermotehnickiSustav
         }
 
         /// <summary>
-        /// Builds the system from the chosen configuration; true when it was built.
+        /// Builds the system from the chosen configuration; true when it was built, else greska
+        /// tells why (null when nothing was chosen).
         /// </summary>
-        public virtual bool DefinirajSustav()
+        public virtual bool DefinirajSustav(out string greska)
         {
+            greska = null;
             Proracuni.TermotehnickiSustav.TermotehnickiSustav termotehnickiSustav = SharedGlobals.Instance.ActiveTermotehnickiSustav as Proracuni.TermotehnickiSustav.TermotehnickiSustav;
             KonfiguracijaSustava odabrana = SelectedKonfiguracijaSustava;
             if (termotehnickiSustav == null || odabrana == null)
@@ -113,8 +115,11 @@ namespace TermotehnickiSustav
 
         private void btnDefiniraj_Click(object sender, EventArgs e)
         {
-            if (DefinirajSustav())
+            string greska;
+            if (DefinirajSustav(out greska))
                 Close();
+            else if (greska != null)
+                MessageBox.Show(greska, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnZatvori_Click(object sender, EventArgs e)

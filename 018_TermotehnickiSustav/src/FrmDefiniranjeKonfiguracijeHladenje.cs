@@ -36,16 +36,18 @@ namespace TermotehnickiSustav
         }
 
         /// <summary>
-        /// Builds the cooling system; a system with no production sub-system is refused.
+        /// Builds the cooling system; a system with no production sub-system is refused, and greska
+        /// tells why.
         /// </summary>
-        public bool DefinirajSustav()
+        public bool DefinirajSustav(out string greska)
         {
+            greska = null;
             Proracuni.TermotehnickiSustav.TermotehnickiSustav termotehnickiSustav = SharedGlobals.Instance.ActiveTermotehnickiSustav as Proracuni.TermotehnickiSustav.TermotehnickiSustav;
             if (termotehnickiSustav == null)
                 return false;
             if (_konfiguracija.BrojPodsustavaProizvodnjeHladenja <= 0)
             {
-                MessageBox.Show("Sustav hlađenja mora imati podsustav proizvodnje.", "Definiranje konfiguracije", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                greska = "Sustav hlađenja mora imati podsustav proizvodnje.";
                 return false;
             }
             SustavHladenjaCollection.Instance.AddSustavHladenja(_konfiguracija, termotehnickiSustav);
@@ -54,8 +56,11 @@ namespace TermotehnickiSustav
 
         private void btnDefiniraj_Click(object sender, EventArgs e)
         {
-            if (DefinirajSustav())
+            string greska;
+            if (DefinirajSustav(out greska))
                 Close();
+            else if (greska != null)
+                MessageBox.Show(greska, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnZatvori_Click(object sender, EventArgs e)

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 using Basics;
 using Proracuni.TermotehnickiSustav;
 
@@ -18,15 +16,16 @@ namespace TermotehnickiSustav
             PopuniKonfiguracije(KonfiguracijaSustavaCollection.Instance.GetKonfiguracijaSustavaPTV());
         }
 
-        public override bool DefinirajSustav()
+        public override bool DefinirajSustav(out string greska)
         {
+            greska = null;
             Proracuni.TermotehnickiSustav.TermotehnickiSustav termotehnickiSustav = SharedGlobals.Instance.ActiveTermotehnickiSustav as Proracuni.TermotehnickiSustav.TermotehnickiSustav;
             KonfiguracijaSustava odabrana = SelectedKonfiguracijaSustava;
             if (termotehnickiSustav == null || odabrana == null)
                 return false;
             if (!odabrana.IspravnoDefinirana())
             {
-                MessageBox.Show("Za odabranu konfiguraciju potrebno je unijeti broj kotlova, odnosno broj direktno grijanih spremnika.", "Definiranje konfiguracije", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                greska = "Za odabranu konfiguraciju potrebno je unijeti broj kotlova, odnosno broj direktno grijanih spremnika.";
                 return false;
             }
             SustavPripremePTVCollection.Instance.AddSustavPripremePTV(KopirajKonfiguraciju(odabrana), termotehnickiSustav);

@@ -190,22 +190,24 @@ namespace OtvoriTests
 
             prostorija.NazivProstorije = "Dnevni boravak";
             prostorija.Orijentacija = OrijentacijaCollection.Instance[3];
-            prostorija.PovrsinaGradjevniDio = 8f;
+            prostorija.PovrsinaGradjevniDio = 6f;
             uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems["rbtnDodajOtvor"].PerformClick();
             ProstorijaOtvor otvor = prostorija.ProstorijaOtvoriCol[0];
-            otvor.Aw = 2f;
-            otvor.Ag = 1.6f;
+            otvor.Aw = 4f;
+            otvor.Ag = 3.6f;
             otvor.n = 1;
-            otvor.G_Okomito = 0.75f;
+            otvor.G_Okomito = 0.85f;
             otvor.Fc = 1f;
             new ProracunZastitaOdSuncevogZracenja().RefreshProracun(_projekt.Zona);
 
             // gtot·f = 0.9 · g┴ · Fc · Ag / (A zida + Aw) · n
-            Assert.Equal(0.9f * 0.75f * 1.6f / 10f, prostorija.IzracunatiGtotF, 3);
-            Assert.Equal(prostorija.GetDopusteniGtotF(), prostorija.DopusteniGtotF);
-            Assert.Equal(Math.Round(prostorija.DopusteniGtotF, 2) > Math.Round(prostorija.IzracunatiGtotF, 2), prostorija.Zadovoljava);
+            Assert.Equal(0.9f * 0.85f * 3.6f / 10f, prostorija.IzracunatiGtotF, 3);
+            Assert.Equal(0.36f, prostorija.UdioOstakljenja, 2);
+            // A south room may have 0.20 or 0.25 (by the city's July temperature).
+            Assert.True(prostorija.DopusteniGtotF == 0.20f || prostorija.DopusteniGtotF == 0.25f);
+            Assert.False(prostorija.Zadovoljava);
 
-            // An external blind (Fc 0.3) lowers the result below the allowed value.
+            // An external blind (Fc 0.3) brings it below the allowed value.
             otvor.Fc = 0.3f;
             new ProracunZastitaOdSuncevogZracenja().RefreshProracun(_projekt.Zona);
             Assert.True(prostorija.Zadovoljava);

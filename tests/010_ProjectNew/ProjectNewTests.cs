@@ -107,8 +107,11 @@ namespace ProjectNewTests
             DataGridView jug = Find<DataGridView>(frm, "dgvJug");
             Assert.True(float.Parse((string)jug.Rows[6].Cells["S 90°"].Value) < float.Parse((string)jug.Rows[6].Cells["S 0°"].Value));
 
-            // The menu's "Postavi aktivni grad" calls the button with no sender.
-            frm.btnPostaviAktivanGrad_Click(null, null);
+            // The form's menu: "Jugoistok" opens the south page, "Postavi aktivni grad" sets the city.
+            ToolStripMenuItem zracenje = (ToolStripMenuItem)frm.MenuItem.DropDownItems["suncevoZracenjeToolStripMenuItem"];
+            zracenje.DropDownItems["jugoistokToolStripMenuItem"].PerformClick();
+            Assert.Equal(1, frm.tabKlimatskiPodaci.SelectedIndex);
+            frm.MenuItem.DropDownItems["odaberiGradToolStripMenuItem"].PerformClick();
             Assert.Same(osijek, logNewProject.Instance.Grad);
             Assert.Equal(osijek.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdGradovi FROM Projekt")));
 
@@ -137,7 +140,7 @@ namespace ProjectNewTests
             Assert.Equal(string.Format("{0:0.00}", 0f), jug.Rows[0].Cells[1].Value);
             Assert.True(float.Parse((string)jug.Rows[0].Cells[13].Value) > 0);
 
-            ToolStripMenuItem zracenje = (ToolStripMenuItem)uiKlimatoloskiPodaci.Instance.UcKlimatskiPodaciMenuItem.MenuItem.DropDownItems["suncevoZracenjeToolStripMenuItem"];
+            ToolStripMenuItem zracenje = (ToolStripMenuItem)frm.MenuItem.DropDownItems["suncevoZracenjeToolStripMenuItem"];
             zracenje.DropDownItems["jugToolStripMenuItem"].PerformClick();
             Assert.Equal("tabS", frm.tabKlimatskiPodaci.SelectedTab.Name);
         }
@@ -169,11 +172,12 @@ namespace ProjectNewTests
         {
             Assert.NotNull(uiNewProject.Instance.FrmZone);
             int brojZona = ZonaCollection.Instance.Count;
+            int redaka = Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone"));
             ZonaCollection.Instance.Add();
             Assert.Equal(brojZona + 1, ZonaCollection.Instance.Count);
             Zona zona = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
             Assert.True(zona.VrstaZone.ChkStambena);
-            Assert.Equal(brojZona + 1, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
+            Assert.Equal(redaka + 1, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
 
             // Floors: 2 x 100 m² at 3 m and 1 x 50 m² at 4 m give Ak 250 m² and a mean height of 3.2 m.
             UcEtaze etaze = uiNewProject.Instance.UcEtaze;
@@ -199,7 +203,7 @@ namespace ProjectNewTests
             ZonaCollection.Instance.Remove(zona);
             Assert.Equal(brojZona, ZonaCollection.Instance.Count);
             Assert.Empty(EtazaCollection.Instance.GetListByZone(zona));
-            Assert.Equal(brojZona, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
+            Assert.Equal(redaka, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
         }
     }
 }

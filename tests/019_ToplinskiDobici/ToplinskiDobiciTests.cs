@@ -73,7 +73,8 @@ namespace Tests.ToplinskiDobici
 
         private static void Pozovi(object o, string method)
         {
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+            MethodInfo mi = o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic);
+            mi.Invoke(o, mi.GetParameters().Length == 0 ? new object[0] : new object[] { null, EventArgs.Empty });
         }
 
         private static string[] Red(DataGridView dgv, string naziv)

@@ -15,6 +15,15 @@ namespace Proracuni.NSCertifikat
             Add(new SlozenostZgrade(2, "zgrada sa složenim tehničkim sustavom", false));
         }
 
+        /// <summary>
+        /// These values mirror the Ids above.
+        /// </summary>
+        public enum enumSlozenostZgrade
+        {
+            jednostavni = 1,
+            slozeni = 2,
+        }
+
         public static SlozenostZgrade_Collection Instance
         {
             get

@@ -16,14 +16,14 @@ namespace Proracuni.NSCertifikat
         }
 
         /// <summary>
-        /// These values mirror the Ids above, so (int)Enums.Postojeca can be passed to Find(int).
-        /// Keep both in step when editing either.
+        /// These values mirror the Ids above, so (int)enumStanjeZgrade.postojeca can be passed to
+        /// Find(int). Keep both in step when editing either.
         /// </summary>
-        public enum Enums
+        public enum enumStanjeZgrade
         {
-            Nova = 1,
-            Postojeca = 2,
-            Rekonstrukcija = 3,
+            nova = 1,
+            postojeca = 2,
+            rekonstrukcija = 3,
         }
 
         public static StanjeZgrade_Collection Instance

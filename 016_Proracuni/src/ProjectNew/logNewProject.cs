@@ -627,13 +627,13 @@ namespace Proracuni.ProjectNew
             base.InitializeErrorList();
             if (SharedGlobals.Instance.UsingOnlyGradovi == false)
             {
-                this.ErrorList.AddError("PR01", "Projektu nije definiran naziv!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
-                this.ErrorList.AddError("PR02", "Granice između zona u projektu nisu ispravno definirane!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
-                this.ErrorList.AddError("PR03", "Jedna ili više zona projekta nije ispravno definirana!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
-                this.ErrorList.AddError("PR04", "Projekt sa vrstom STAMBENA ZGRADA treba imati samo STAMBENE zone!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
-                this.ErrorList.AddError("PR05", "Projekt sa vrstom NESTAMBENA ZGRADA treba imati samo NESTAMBENE zone!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
-                this.ErrorList.AddError("PR06", "Projekt sa vrstom MJEŠOVITA ZGRADA treba imati barem po jednu STAMBENU i NESTAMBENU zonu!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
-                this.ErrorList.AddError("PR07", "Projekt sa vrstom SLOBODNOSTOJEĆA ZGRADA može imati samo jednu zonu, i ta zona mora biti DIO MANJI OD 50 M2!", this.NazivProjekta, this, CustomErrorType.customerrortypeProject, "", false);
+                this.ErrorList.AddError("PR01", "Projektu nije definiran naziv!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
+                this.ErrorList.AddError("PR02", "Granice između zona u projektu nisu ispravno definirane!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
+                this.ErrorList.AddError("PR03", "Jedna ili više zona projekta nije ispravno definirana!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
+                this.ErrorList.AddError("PR04", "Projekt sa vrstom STAMBENA ZGRADA treba imati samo STAMBENE zone!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
+                this.ErrorList.AddError("PR05", "Projekt sa vrstom NESTAMBENA ZGRADA treba imati samo NESTAMBENE zone!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
+                this.ErrorList.AddError("PR06", "Projekt sa vrstom MJEŠOVITA ZGRADA treba imati barem po jednu STAMBENU i NESTAMBENU zonu!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
+                this.ErrorList.AddError("PR07", "Projekt sa vrstom SLOBODNOSTOJEĆA ZGRADA može imati samo jednu zonu, i ta zona mora biti DIO MANJI OD 50 M2!", this.NazivProjekta, this, CustomErrorType.Error, "", false);
             }
         }
         public override void CheckObjectValidity()

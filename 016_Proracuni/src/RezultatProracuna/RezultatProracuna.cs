@@ -79,6 +79,12 @@ namespace Proracuni.RezultatProracuna
         }
 
         [Browsable(false)]
+        public PrimarnaEnergija PrimarnaEnergija
+        {
+            get { return PrimarnaEnergijaCollection.Instance.GetObjectByRezultatProracuna(this); }
+        }
+
+        [Browsable(false)]
         public bool ProracunOmogucen
         {
             get { return Zona != null && ProracunManager.Instance.ProracunRezultatProracuna.PotrebnoRacunatiProracun; }

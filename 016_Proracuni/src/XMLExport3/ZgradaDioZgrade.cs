@@ -1,11 +1,6 @@
 using System.Xml;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using Proracuni.Helpers;
-using Solbevo;
-using Proracuni.BrojSatiRada;
-using Proracuni.BrojSatiTekucegHlađenja;
-using Proracuni.ProsjecnaGodisnjaTemperaturaLokacije;
 using Proracuni.Zone;
 
 namespace Proracuni.XMLExport3

@@ -663,34 +663,34 @@ namespace Proracuni.Zone
 		{
 			base.InitializeErrorList();
 
-			this.ErrorList.AddError("ZONA-01", "Zoni nije definiran naziv!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-02", "Zoni nije definirano oplošje grijanog prostora A!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-03", "Zoni nije definiran obujam grijanog dijela zgrade Ve!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-23", "Zoni nije definirana ploština korisne površine Ak!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-24", "Zoni nije definirana visina etaže!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-25", "Bruto podna površina zone je manja od ploštine korisne površine!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-04", "Proračun građevnih dijelova zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-05", "Proračun građevnih dijelova zone sadrži greške!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-06", "Proračun otvora zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-07", "Proračun otvora zone sadrži greške!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-08", "Proračun prijenosa topline preko tla zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-09", "Proračun prijenosa topline preko tla zone sadrži greške!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-10", "Proračun toplinskih mostova zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-11", "Proračun toplinskih mostova zone sadrži greške!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-12", "Proračun zaštite od sunčeva zračenja zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-13", "Proračun zaštite od sunčeva zračenja zone sadrži greške!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-14", "Proračun transmisijskih gubitaka zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-15", "Proračun transmisijskih gubitaka zone sadrži greške!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-16", "Proračun toplinskih gubitaka zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-17", "Proračun toplinskih gubitaka zone nije validan!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-18", "Proračun toplinskih dobitaka zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-19", "Proračun toplinskih dobitaka zone nije validan!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-20", "Proračun potrebne energije zone nije definiran!", this.NazivZone, this, CustomErrorType.Upozorenje, "");
-			this.ErrorList.AddError("ZONA-21", "Proračun potrebne energije zone nije validan!", this.NazivZone, this, CustomErrorType.Greska, "");
+			this.ErrorList.AddError("ZONA-01", "Zoni nije definiran naziv!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-02", "Zoni nije definirano oplošje grijanog prostora A!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-03", "Zoni nije definiran obujam grijanog dijela zgrade Ve!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-23", "Zoni nije definirana ploština korisne površine Ak!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-24", "Zoni nije definirana visina etaže!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-25", "Bruto podna površina zone je manja od ploštine korisne površine!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-04", "Proračun građevnih dijelova zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-05", "Proračun građevnih dijelova zone sadrži greške!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-06", "Proračun otvora zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-07", "Proračun otvora zone sadrži greške!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-08", "Proračun prijenosa topline preko tla zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-09", "Proračun prijenosa topline preko tla zone sadrži greške!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-10", "Proračun toplinskih mostova zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-11", "Proračun toplinskih mostova zone sadrži greške!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-12", "Proračun zaštite od sunčeva zračenja zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-13", "Proračun zaštite od sunčeva zračenja zone sadrži greške!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-14", "Proračun transmisijskih gubitaka zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-15", "Proračun transmisijskih gubitaka zone sadrži greške!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-16", "Proračun toplinskih gubitaka zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-17", "Proračun toplinskih gubitaka zone nije validan!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-18", "Proračun toplinskih dobitaka zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-19", "Proračun toplinskih dobitaka zone nije validan!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-20", "Proračun potrebne energije zone nije definiran!", this.NazivZone, this, CustomErrorType.Warning, "");
+			this.ErrorList.AddError("ZONA-21", "Proračun potrebne energije zone nije validan!", this.NazivZone, this, CustomErrorType.Error, "");
 		
-			this.ErrorList.AddError("ZONA-22", "Proračun toplinskih dobitaka preko staklenika nije validan!", "Toplinski dobici - " + this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-26", "Proračun ventilacije nije definiran!", this.NazivZone, this, CustomErrorType.Greska, "");
-			this.ErrorList.AddError("ZONA-27", "Proračun ventilacije nije valjan!", "Ventilacijski gubici - " + this.NazivZone, this, CustomErrorType.Greska, "");
+			this.ErrorList.AddError("ZONA-22", "Proračun toplinskih dobitaka preko staklenika nije validan!", "Toplinski dobici - " + this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-26", "Proračun ventilacije nije definiran!", this.NazivZone, this, CustomErrorType.Error, "");
+			this.ErrorList.AddError("ZONA-27", "Proračun ventilacije nije valjan!", "Ventilacijski gubici - " + this.NazivZone, this, CustomErrorType.Error, "");
 		}
 
 		public override void CheckObjectValidity()

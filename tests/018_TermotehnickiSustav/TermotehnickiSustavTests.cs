@@ -1,0 +1,189 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using DataBase;
+using Proracuni;
+using Proracuni.TermotehnickiSustav;
+using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
+using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
+using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
+using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogeneracija;
+using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
+using Proracuni.Zone;
+using Xunit;
+using Ts = Proracuni.TermotehnickiSustav.TermotehnickiSustav;
+
+namespace Tests.TermotehnickiSustav
+{
+    /// <summary>
+    /// A project from the template database with a zone of 100 m² and one thermotechnical system,
+    /// added the way the project menu's "Dodaj termoteh. sustav" adds it.
+    /// </summary>
+    public class TsFixture : IDisposable
+    {
+        public readonly string Datoteka;
+        public readonly Ts Sustav;
+
+        public TsFixture()
+        {
+            Datoteka = Path.Combine(Path.GetTempPath(), "ts18-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            ManageDB.DataBasePath = Datoteka;
+            ManageDB.CreateNewProject();
+            ProjectResources.Destroy();
+            ProjectResources.InitializeData();
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            SharedGlobals.Instance.ActiveZona = Zona;
+            Zona.UkupniAk = 100f;
+            Sustav = new Ts(Zona);
+            TermotehnickiSustavCollection.Instance.Add(Sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = Sustav;
+        }
+
+        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Projekt 018")]
+    public class TsCollection : ICollectionFixture<TsFixture> { }
+
+    [Collection("Projekt 018")]
+    public class TermotehnickiSustavTests
+    {
+        private readonly TsFixture _p;
+
+        public TermotehnickiSustavTests(TsFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = p.Sustav;
+        }
+
+        private static void Odaberi(global::TermotehnickiSustav.FrmDefiniranjeKonfiguracijeGrijanje forma, string oznaka)
+        {
+            DataGridView dgv = (DataGridView)typeof(global::TermotehnickiSustav.FrmDefiniranjeKonfiguracijeGrijanje)
+                .GetField("dgvKonfiguracije", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(forma);
+            DataGridViewRow red = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == oznaka);
+            dgv.CurrentCell = red.Cells[0];
+        }
+
+        [Fact]
+        public void DefiniraniSustavi_AddedSystemIsListedForTheZone()
+        {
+            var forma = global::TermotehnickiSustav.uiTermotehnickiSustav.Instance.FrmTermotehnickiSustav;
+            typeof(global::TermotehnickiSustav.FrmTermotehnickiSustav).GetMethod("RefreshData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(forma, null);
+            Assert.Contains(_p.Sustav, TermotehnickiSustavCollection.Instance.GetObjectListByZone(_p.Zona));
+            Assert.Equal(_p.Zona.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdZone FROM V3_TermotehnickiSustavi WHERE Id = " + _p.Sustav.Id)));
+        }
+
+        [Fact]
+        public void SustavGrijanja_ConfigurationBuildsTheSystemAndItsBoilerEnergyIsComputed()
+        {
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            Odaberi(forma, "SG-1");
+            string greska;
+            Assert.True(forma.DefinirajSustav(out greska));
+
+            SustavGrijanja sustav = SustavGrijanjaCollection.Instance.GetListBy(_p.Sustav).Last();
+            PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustav);
+            Assert.NotNull(PodsustavPredajeCollection.Instance.GetList<PodsustavPredaje>().Find(p => p.SustavGrijanja == sustav));
+            Kotao kotao = proizvodnja.Kotlovi[0];
+            Assert.Equal(4, kotao.IdOdabraniKotlovi);
+
+            sustav.AzurirajProracun();
+            for (int i = 0; i < 12; i++)
+            {
+                proizvodnja.Q_H_gnr_out_m[i] = i < 4 || i > 9 ? 2000 : 0;
+                proizvodnja.Q_W_gnr_out_m[i] = 0;
+            }
+            kotao.Fi_Pn = 20;
+            kotao.Azuriraj_T_ci();
+            for (int i = 0; i < 12; i++) kotao.Q_H_gnr_out_m[i] = proizvodnja.Q_H_gnr_out_m[i];
+            kotao.AzurirajProracun();
+            Assert.Equal(744, kotao.T_ci_m[0]);
+            Assert.Equal(0, kotao.T_ci_m[6]);
+            Assert.Equal(2000 / (20.0 * 744), kotao.Beta_gnr_m[0], 6);
+            double izlaz = kotao.Q_HW_gnr_out_m.Sum();
+            double gubici = kotao.Q_gnr_ls_m.Sum();
+            Assert.True(izlaz > 0);
+            // A condensing boiler loses a few per cent of what it delivers.
+            Assert.InRange(gubici / izlaz, 0.001, 0.15);
+            Assert.True(kotao.W_gnr_aux_m.Sum() > 0);
+
+            var predaja = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmPodsustaviPredaje;
+            predaja.RefreshData();
+            Assert.Equal(13 * predaja.DohvatiPodsustave().Count, predaja.DGVPodsustaviPredaje.Rows.Count);
+        }
+
+        [Fact]
+        public void SustavPTV_ConfigurationNeedingBoilerCountIsRefusedUntilEntered()
+        {
+            var forma = global::TermotehnickiSustav.uiPTV.Instance.FrmDefiniranjeKonfiguracijePTV;
+            Odaberi(forma, "PTV-2");
+            KonfiguracijaSustava konfiguracija = forma.SelectedKonfiguracijaSustava;
+            int prije = SustavPripremePTVCollection.Instance.GetList().Count;
+            string greska;
+
+            Assert.False(forma.DefinirajSustav(out greska));
+            Assert.NotNull(greska);
+            Assert.Equal(prije, SustavPripremePTVCollection.Instance.GetList().Count);
+
+            konfiguracija.BrojKotlovaUnos = 2;
+            Assert.True(forma.DefinirajSustav(out greska));
+            SustavPripremePTV ptv = SustavPripremePTVCollection.Instance.GetList().Last();
+            PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavPripremePTV == ptv);
+            Assert.Equal(2, proizvodnja.Kotlovi.Count);
+            Assert.Equal(0, konfiguracija.BrojKotlovaUnos);
+        }
+
+        [Fact]
+        public void Kogeneracija_LoadProfileCoversHeatUpToItsFullLoadHours()
+        {
+            PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().First();
+            for (int i = 0; i < 12; i++) { proizvodnja.Q_H_gnr_out_m[i] = 1000; proizvodnja.Q_W_gnr_out_m[i] = 0; }
+            Kogeneracija kog = new Kogeneracija(proizvodnja);
+            kog.Fi_chp = 10;
+            kog.Opterecenje.str50 = "20";   // 20 days at 50 % load: 20 * 24 * 0.5 = 240 full-load hours
+            Assert.Equal(345, kog.NeiskoristeniDani, 3);
+            kog.Opterecenje.str100 = "400";  // more days than remain: refused
+            Assert.Equal(0f, kog.Opterecenje.Posto100);
+
+            kog.AzurirajProracun();
+            Assert.Equal(2400, kog.Q_chp_gen_out, 3);
+            Assert.Equal(12000 - 2400, kog.Q_H_bu, 3);
+            Assert.Equal(kog.Q_chp_gen_out / (kog.Eta_T_chp_an / 100), kog.E_chp_gen_in, 3);
+        }
+
+        [Fact]
+        public void Klimakomora_CasingLossFollowsClassAreaAndTemperatureDifference()
+        {
+            var razvod = new Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda.PodsustavRazvodaZraka(SustavGrijanjaCollection.Instance.GetListBy(_p.Sustav).FirstOrDefault() ?? SustavGrijanjaCollection.Instance.AddSustavGrijanja(_p.Sustav));
+            var klima = new Klimakomora(razvod.SustavGrijanja, razvod);
+            for (int m = 0; m < 12; m++) razvod.Q_H_dis_out[m] = m < 3 ? 500 : 0;
+            klima.A_kucista = 10;
+            klima.Theta_okoline = 0;
+            klima.AzurirajProracun();
+            // T1 casing (U = 0.5 W/m²K), 10 m², 20 K, all of January's 744 hours.
+            Assert.Equal(0.5 * 10 * 20 * 744 / 1000.0, klima.Q_H_AHU_tr_ls[0], 3);
+            Assert.Equal(0, klima.Q_H_AHU_tr_ls[5]);
+            Assert.Equal(0, klima.Q_H_AHU_rbl[0]);
+        }
+
+        [Fact]
+        public void KalkulatorCijevi_InsulationLowersTheLinearLossCoefficient()
+        {
+            double gola = global::TermotehnickiSustav.UcKalkulatorKoefToplGubiciCijevi.IzracunajPsi(28, 0, 0.035);
+            double izolirana = global::TermotehnickiSustav.UcKalkulatorKoefToplGubiciCijevi.IzracunajPsi(28, 20, 0.035);
+            Assert.Equal(Math.PI * 8 * 0.028, gola, 6);
+            Assert.True(izolirana < gola / 2);
+        }
+    }
+}
