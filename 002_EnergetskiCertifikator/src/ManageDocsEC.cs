@@ -164,7 +164,7 @@ namespace EnergetskiCertifikator
             if (returnValue)
             {
                 SharedEvents.OnChangeInfo("Projekt je uspješno spremljen.", DialogIcons.Info);
-                new BasicLibrary.DialogOk().ShowDialog("Spremanje projekta", "Projekt je uspješno spremljen!", DialogIcons.Ok);
+                new BasicLibrary.DialogOk().ShowDialog("Spremanje projekta", "Projekt je uspješno spremljen!", DialogIcons.OK);
             }
             else
             {

@@ -141,7 +141,7 @@ namespace EnergetskiCertifikator
         private string GetOpenProjectFileName()
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            String openExtension = BasicDictionaries.FileExtensionValues[FileExtensions.ProjectDataBaseExport];
+            String openExtension = BasicDictionaries.FileExtensionValues[FileExtensions.ECProjectFile];
 
             openFileDialog.Filter = "EC Projekt dokument|*" + openExtension;
             openFileDialog.Multiselect = false;
@@ -169,7 +169,7 @@ namespace EnergetskiCertifikator
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             string fileName = "";
-            String exportExtension = BasicDictionaries.FileExtensionValues[FileExtensions.ProjectDataBaseExport];
+            String exportExtension = BasicDictionaries.FileExtensionValues[FileExtensions.ECProjectFile];
             saveFileDialog.Filter = "EC Projekt dokument|*" + exportExtension;
             if(saveFileDialog.ShowDialog()==DialogResult.OK)
             {
@@ -410,7 +410,7 @@ namespace EnergetskiCertifikator
 
                 if (greska)
                 {
-                    new BasicLibrary.DialogOk().ShowDialog("Spremi kao...", "Projekt je uspješno spremljen!", DialogIcons.Ok);
+                    new BasicLibrary.DialogOk().ShowDialog("Spremi kao...", "Projekt je uspješno spremljen!", DialogIcons.OK);
                 }
                 else
                 {

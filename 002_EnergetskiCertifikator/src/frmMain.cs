@@ -212,11 +212,14 @@ namespace EnergetskiCertifikator
             SharedEvents.ProjectInitializing += SharedEvents_ProjectInitializing;
 
             SharedEvents.InterfaceOpening += Events_OpenDefaultUi;
-            Events.FrmMain_FormChangeRequested += Events_FrmMain_FormChangeRequested;
-            Events.Help_ChangedString += Events_Help_ChangedString;
+            BasicLibrary.Events.FrmMain_FormChangeRequested += Events_FrmMain_FormChangeRequested;
+            BasicLibrary.Events.Help_ChangedString += Events_Help_ChangedString;
             tabControl.Selecting += tabControl_SelectedIndexChanged;
             tabControl.ControlAdded += tabControl_ControlAdded;
             SharedEvents.UpdateApplicationTitle += Events_UpdateApplicationTitle;
+            SharedEvents.CustomDialogShow += Events_CustomDialogShow;
+            Logika.ZoneCollectionChanged += AddNewZoneToMenu;
+            Application.AddMessageFilter(new MessageFilter());
 
             splitContainer.Panel2.Controls.Add(PropertyGridEC);
             PropertyGridEC.Dock = DockStyle.Fill;
@@ -573,6 +576,63 @@ namespace EnergetskiCertifikator
         }
 
         /// <summary>
+        /// Postavljanje korisničkog sučelja: njegove forme dolaze u TabControl, a njegov objekt u
+        /// PropertyGrid.
+        /// </summary>
+        /// <param name="userInterface">Sučelje koje postaje aktivno</param>
+        public void SetUserInterface(Interface userInterface)
+        {
+            // The interface is made active before its forms are bound, because the tab handlers
+            // read IUserInterface.UserMenuItem.
+            Interface = userInterface;
+            IUserInterface = userInterface;
+
+            userInterface.PropertyObjectChanged += PropertiesObjectChanged;
+            userInterface.HelpChanged += HelpChanged;
+            userInterface.ActiveFormChanged += FormChanged;
+            userInterface.NewFormShowed += ShowNewForm;
+            userInterface.NewFormClosed += CloseNewForm;
+            userInterface.SubscribeUiEvents();
+
+            foreach (Form childForm in userInterface.ChildForms)
+            {
+                (childForm as CommonFormElementsAbstract).PrijaviDogadjaje();
+                BindFormToTab(childForm);
+            }
+
+            PropertyGridEC.PropertyGridObject = userInterface.Properties;
+            if (!string.IsNullOrEmpty(userInterface.Help))
+            {
+                UputeTekst = userInterface.Help;
+            }
+        }
+
+        /// <summary>
+        /// Zatvaranje korisničkog sučelja: odjava njegovih događaja i uklanjanje njegovih formi
+        /// iz TabControl-a.
+        /// </summary>
+        /// <param name="userInterface">Sučelje koje se zatvara</param>
+        public void CloseUserInterface(IUserInterfaceBasic userInterface)
+        {
+            userInterface.PropertyObjectChanged -= PropertiesObjectChanged;
+            userInterface.HelpChanged -= HelpChanged;
+            userInterface.ActiveFormChanged -= FormChanged;
+            userInterface.NewFormShowed -= ShowNewForm;
+            userInterface.NewFormClosed -= CloseNewForm;
+            (userInterface as IUserInterface).UnSubscribeUiEvents();
+
+            foreach (Form childForm in userInterface.ChildForms)
+            {
+                (childForm as CommonFormElementsAbstract).OdjaviDogadjaje();
+            }
+
+            CloseAdditionalForms();
+            tabControl.TabPages.Clear();
+            ClearExtraMenuItems();
+            (userInterface as InterfaceBasic).OnClosing();
+        }
+
+        /// <summary>
         /// Dodavanje forme u TabControl
         /// </summary>
         /// <param name="childForm">Forma koja se dodaje</param>
@@ -685,10 +745,10 @@ namespace EnergetskiCertifikator
         {
             InitializeBasicComponents();
             SetSplitterPosition();
-            // Only the first .pis file found in the project directory is opened. When there is
-            // none, the directory's files and subfolders are deleted, and errors there are
-            // ignored.
-            FileInfo[] pis = ManageDocsEC.Instance().ShowProjects(ManageDocsEC.Instance().ReturnDirectoryPath(ManageDocsDirectoryEnum.Project, true), "", BasicDictionaries.FileExtensionValues[FileExtensions.pis], false);
+            // Only the first project file (.ecp) found in the working directory is opened: a working
+            // copy left by a run that did not close its project. When there is none, the
+            // directory's files and subfolders are deleted, and errors there are ignored.
+            FileInfo[] pis = ManageDocsEC.Instance().ShowProjects(ManageDocsEC.Instance().ReturnDirectoryPath(ManageDocsDirectoryEnum.Working, true), "", BasicDictionaries.FileExtensionValues[FileExtensions.ECProjectFile], false);
             if (pis.Length > 0)
             {
                 string path = pis[0].FullName;
@@ -706,7 +766,7 @@ namespace EnergetskiCertifikator
             {
                 try
                 {
-                    DirectoryInfo _currentPath = new DirectoryInfo(ManageDocsEC.Instance().ReturnDirectoryPath(ManageDocsDirectoryEnum.Project, true));
+                    DirectoryInfo _currentPath = new DirectoryInfo(ManageDocsEC.Instance().ReturnDirectoryPath(ManageDocsDirectoryEnum.Working, true));
                     foreach (FileInfo file in _currentPath.GetFiles())
                     {
                         file.Delete();
@@ -863,6 +923,23 @@ namespace EnergetskiCertifikator
             }
         }
 
+        /// <summary>
+        /// Prikaz dijaloga koji traži proračunski dio (npr. logNewProject); odgovor se vraća kroz
+        /// SharedGlobals.CustomDialogResult.
+        /// </summary>
+        private void Events_CustomDialogShow(CustomDialogShowHandlerEventArgs e)
+        {
+            switch (e.dialogType)
+            {
+                case CustomDialogTypes.DialogOk:
+                    SharedGlobals.CustomDialogResult = new DialogOk().ShowDialog(e.title, e.message, e.icon, e.preserveNecessaryHeight, e.necessaryHeight);
+                    break;
+                case CustomDialogTypes.DialogQuestion:
+                    SharedGlobals.CustomDialogResult = new DialogQuestion().ShowDialog(e.title, e.message, e.icon, e.preserveNecessaryHeight, e.necessaryHeight, e.questionButtons);
+                    break;
+            }
+        }
+
         private void HelpChanged(object sender, EventArgs e)
         {
             UputeTekst = IUserInterface.Help;
@@ -883,6 +960,7 @@ namespace EnergetskiCertifikator
             _progressDialog.ShowDialog(InitializeProjectData, 100, ProgressBarStyle.Continuous, 200);
             Application.DoEvents();
             SharedEvents.OnProjectLoaded();
+            AddNewZoneToMenu();
             if (!SharedGlobals.Instance.ProjektUspjesnoUcitan)
             {
                 DialogOk d = new DialogOk();
@@ -909,7 +987,12 @@ namespace EnergetskiCertifikator
             logNewProject.VrstaProjektaChanged -= logNewProject_VrstaProjektaChanged;
             ZonaCollection.TemperatureTiTeChanged -= ZonaCollection_TemperatureTiTeChanged;
 
+            // Destroy closes the database and empties its path, but the path already names the
+            // project being opened (ProjectManager sets it before OnProjectInitializing), so it is
+            // given back before the data is loaded from it.
+            string dataBasePath = ManageDB.DataBasePath;
             ProjectResources.Destroy();
+            ManageDB.DataBasePath = dataBasePath;
 
             ProjectResources.InitializeData();
 

@@ -62,7 +62,7 @@ namespace EnergetskiCertifikator
         private void noviProjektToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //kreiraj novi projekt - u tom trenutku nema project listu...
-            ProjectManager.Instance.CreateNewProject(Basics.VrsetProjekta.Privatne);
+            ProjectManager.Instance.CreateNewProject(Basics.VrsetProjekta.EnergetskiCertifikat);
         }
 
         private void izadiIzProgramaToolStripMenuItem_Click(object sender, EventArgs e)
@@ -74,17 +74,17 @@ namespace EnergetskiCertifikator
         {
             // The category is looked up by its text, numeric prefix included, so renaming that
             // category means changing this string.
-            Events.OnPropertyGrid_ExpandCategoryRequested("1. Računalni program", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("1. Računalni program", null);
         }
 
         private void sistemskiZahtjeviToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Events.OnPropertyGrid_ExpandCategoryRequested("3. Sistemski zahtjevi", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("3. Sistemski zahtjevi", null);
         }
 
         private void izradaProgramaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Events.OnPropertyGrid_ExpandCategoryRequested("2. Razvojni tim", null);
+            BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("2. Razvojni tim", null);
         }
 
         /// <summary>

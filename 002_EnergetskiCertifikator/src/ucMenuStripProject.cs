@@ -300,7 +300,7 @@ namespace EnergetskiCertifikator
 
         private void noviProjektToolStripMenuItem_Click(object sender, EventArgs e)
             {
-            ProjectManager.Instance.CreateNewProject(VrsetProjekta.New);
+            ProjectManager.Instance.CreateNewProject(VrsetProjekta.EnergetskiCertifikat);
             }
 
         private void otvoriProjektToolStripMenuItem_Click(object sender, EventArgs e)

@@ -261,11 +261,11 @@ namespace ProjectNew
             FormEditorEventArgs arg = e as FormEditorEventArgs;
             switch (arg.forma)
             {
-                case FormeZaPrikaz.frmKlimatskiPodaci: OnNewFormShowed(FrmKlimatskiPodaci);
+                case FormeZaPrikaz.Project_FrmKlimatskiPodaci: OnNewFormShowed(FrmKlimatskiPodaci);
                     break;
-                case FormeZaPrikaz.frmKlimatskiPodaciSatni: OnNewFormShowed(FrmKlimatskiPodaciSatni);
+                case FormeZaPrikaz.Project_FrmKlimatskiPodaciSatni: OnNewFormShowed(FrmKlimatskiPodaciSatni);
                     break;
-                case FormeZaPrikaz.frmZona: OnNewFormShowed(FrmZone);
+                case FormeZaPrikaz.Project_FrmZone: OnNewFormShowed(FrmZone);
                     break;
                 // The "Nazad" (back) cases show the same forms as their forward counterparts.
                 case FormeZaPrikaz.frmKlimatskiPodaci_NazadNovaZona:
@@ -274,6 +274,7 @@ namespace ProjectNew
                 case FormeZaPrikaz.frmKlimatskiPodaciSatni_NazadNaKlimatskiPodaci:
                     OnNewFormShowed(FrmKlimatskiPodaciSatni);
                     break;
+                case FormeZaPrikaz.Project_FrmNewProject:
                 case FormeZaPrikaz.frmNewProject_NazadNaGEO3001:
                     OnNewFormShowed(FrmNewProject);
                     break;

@@ -749,3 +749,37 @@ INSERT OR IGNORE INTO V3_NazivneSnagaDirektnimGrijanjem (Id, Opis, P_H_aux, Q_h_
 INSERT OR IGNORE INTO V3_NazivneSnagaIndirektnimGrijanjem (Id, Opis, P_em_aux, Q_h_b, "Default") VALUES
     (1, 'Bez pomoćne energije', 0, 0, 1),
     (2, 'Zračni grijač s ventilatorom, topla voda (po kW toplinske snage)', 8, 1, 0);
+
+-- Valorised meteorological data of the heat pump bin method (HRN EN 15316-4-2): set 1 from the
+-- continental, set 2 from the coastal reference station (005's Gradovi). Each row is a 1 K band of
+-- outdoor temperature [Donja, Gornja): N_j the hours of the year in it, N_k the hours up to its upper
+-- bound, DH_H_j / DH_H_k the heating degree-hours (20 °C - θe) in it / up to its upper bound. The hours
+-- come from the stations' hourly temperatures of the representative day of each month
+-- (GradoviSatni_Temperature) times the month's days.
+INSERT OR IGNORE INTO V3_GradoviValoriziranihMeteoPodataka (Id, IdGradovi, Naziv)
+    SELECT 1, Id, NazivGrada FROM Gradovi WHERE ReferentanKontinentalna = 1 ORDER BY Id LIMIT 1;
+INSERT OR IGNORE INTO V3_GradoviValoriziranihMeteoPodataka (Id, IdGradovi, Naziv)
+    SELECT 2, Id, NazivGrada FROM Gradovi WHERE ReferentanPrimorska = 1 ORDER BY Id LIMIT 1;
+INSERT INTO V3_ValoriziraniMeteoPodaci (IdGradoviValorMeteo, DonjaGranicaTempOkoline, GornjaGranicaTempOkoline, N_j, N_k, DH_H_j, DH_H_k)
+WITH RECURSIVE sat(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM sat WHERE n < 23),
+sati AS (
+    SELECT g.Id AS IdSkupa, m.BrojDana AS Dani,
+        CASE sat.n WHEN 0 THEN t.Theta_0 WHEN 1 THEN t.Theta_1 WHEN 2 THEN t.Theta_2 WHEN 3 THEN t.Theta_3
+            WHEN 4 THEN t.Theta_4 WHEN 5 THEN t.Theta_5 WHEN 6 THEN t.Theta_6 WHEN 7 THEN t.Theta_7
+            WHEN 8 THEN t.Theta_8 WHEN 9 THEN t.Theta_9 WHEN 10 THEN t.Theta_10 WHEN 11 THEN t.Theta_11
+            WHEN 12 THEN t.Theta_12 WHEN 13 THEN t.Theta_13 WHEN 14 THEN t.Theta_14 WHEN 15 THEN t.Theta_15
+            WHEN 16 THEN t.Theta_16 WHEN 17 THEN t.Theta_17 WHEN 18 THEN t.Theta_18 WHEN 19 THEN t.Theta_19
+            WHEN 20 THEN t.Theta_20 WHEN 21 THEN t.Theta_21 WHEN 22 THEN t.Theta_22 ELSE t.Theta_23 END AS Theta
+    FROM V3_GradoviValoriziranihMeteoPodataka g
+    JOIN GradoviSatni_Temperature t ON t.IdGradovi = g.IdGradovi AND t.IdMjeseci BETWEEN 1 AND 12
+    JOIN Mjeseci m ON m.Id = t.IdMjeseci
+    CROSS JOIN sat),
+pojasi AS (
+    SELECT IdSkupa, CAST(CASE WHEN Theta < 0 AND Theta <> CAST(Theta AS INTEGER) THEN CAST(Theta AS INTEGER) - 1 ELSE CAST(Theta AS INTEGER) END AS INTEGER) AS Donja,
+        SUM(Dani) AS N_j, SUM(Dani * MAX(0, 20 - Theta)) AS DH_j
+    FROM sati GROUP BY IdSkupa, Donja)
+SELECT IdSkupa, Donja, Donja + 1, N_j,
+    SUM(N_j) OVER (PARTITION BY IdSkupa ORDER BY Donja),
+    CAST(ROUND(DH_j) AS INTEGER),
+    CAST(ROUND(SUM(DH_j) OVER (PARTITION BY IdSkupa ORDER BY Donja)) AS INTEGER)
+FROM pojasi ORDER BY IdSkupa, Donja;

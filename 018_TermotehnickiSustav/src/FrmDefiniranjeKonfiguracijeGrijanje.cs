@@ -9,9 +9,9 @@ namespace TermotehnickiSustav
 {
     /// <summary>
     /// Dialog that defines the heating system of the active thermotechnical system from one of the
-    /// heating configurations: the chosen configuration is copied into a user-defined one (which
-    /// never writes to the catalogue) and the system is built from that copy with all its
-    /// sub-systems and generators.
+    /// heating configurations, with all its sub-systems and generators. A configuration whose
+    /// number of boilers is entered is first copied into a user-defined one (which never writes to
+    /// the catalogue) that carries the entered number.
     /// </summary>
     public class FrmDefiniranjeKonfiguracijeGrijanje : Form
     {
@@ -109,7 +109,7 @@ namespace TermotehnickiSustav
             KonfiguracijaSustava odabrana = SelectedKonfiguracijaSustava;
             if (termotehnickiSustav == null || odabrana == null)
                 return false;
-            SustavGrijanjaCollection.Instance.AddSustavGrijanja(KopirajKonfiguraciju(odabrana), termotehnickiSustav);
+            SustavGrijanjaCollection.Instance.AddSustavGrijanja(odabrana.UnosKotlova == 1 ? KopirajKonfiguraciju(odabrana) : odabrana, termotehnickiSustav);
             return true;
         }
 

@@ -28,7 +28,7 @@ namespace TermotehnickiSustav
                 greska = "Za odabranu konfiguraciju potrebno je unijeti broj kotlova, odnosno broj direktno grijanih spremnika.";
                 return false;
             }
-            SustavPripremePTVCollection.Instance.AddSustavPripremePTV(KopirajKonfiguraciju(odabrana), termotehnickiSustav);
+            SustavPripremePTVCollection.Instance.AddSustavPripremePTV(odabrana.UnosKotlova == 1 ? KopirajKonfiguraciju(odabrana) : odabrana, termotehnickiSustav);
             odabrana.UkloniUnos();
             return true;
         }

@@ -103,8 +103,13 @@ namespace GradjevniDijeloviTests
         {
             frmOdabirGradjevnihDijelova odabir = uiGradjevniDijelovi.Instance.FrmOdabirGradjevnihDijelova;
             PredlozakGradjevniDio predlozak = PredlozakGradjevniDioCollection.Instance.GetListPredefiniraniPredlosci().Single(p => p.Id == idPredloska);
-            odabir.PredlozakGradjevniDijeloviCollectionBindingSource.Position = odabir.PredlozakGradjevniDijeloviCollectionBindingSource.IndexOf(predlozak);
-            Call(odabir, "btnOdaberi_Click");
+            WhileShown(odabir, () => uiGradjevniDijelovi.Instance.ShowFormDialog(odabir), () =>
+            {
+                BindingSource predlosci = odabir.PredlozakGradjevniDijeloviCollectionBindingSource;
+                predlosci.Position = predlosci.IndexOf(predlozak);
+                Assert.True(Find<Button>(odabir, "btnOdaberi").Enabled);
+                Call(odabir, "btnOdaberi_Click");
+            });
             return GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona).Last();
         }
 

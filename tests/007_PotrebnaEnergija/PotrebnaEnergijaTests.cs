@@ -26,9 +26,12 @@ namespace Tests.PotrebnaEnergija
         {
             Datoteka = Path.Combine(Path.GetTempPath(), "pe9-" + Guid.NewGuid().ToString("N") + ".ecp");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
+                ProjectResources.Destroy();
             ManageDB.DataBasePath = Datoteka;
             ManageDB.CreateNewProject();
-            ProjectResources.Destroy();
+            // An energy certificate project for a residential building in the first city.
+            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             SharedGlobals.Instance.ActiveZona = Zona;

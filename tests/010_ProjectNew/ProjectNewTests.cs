@@ -79,6 +79,7 @@ namespace ProjectNewTests
             Assert.Equal("Obiteljska kuća Horvat", ManageDB.GetScalar("SELECT NazivProjekta FROM Projekt").ToString());
 
             ListView gradovi = Find<ListView>(unos, "lvGrad");
+            Assert.NotEqual(IntPtr.Zero, gradovi.Handle);
             gradovi.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Split-Marjan").Selected = true;
             Assert.Equal("Split-Marjan", logNewProject.Instance.Grad.NazivGrada);
             Assert.Same(logNewProject.Instance.Grad, SharedGlobals.Instance.ActiveGrad);
@@ -156,7 +157,9 @@ namespace ProjectNewTests
             Assert.Null(frm.DodajGrad("Osijek", zagreb));
             Assert.Equal(brojGradova, GradCollection.Instance.Count);
 
-            Grad karlovac = frm.DodajGrad("Karlovac", zagreb);
+            // A user's city is also written to the template database, so the name is new each run.
+            string naziv = "Karlovac " + DateTime.Now.Ticks;
+            Grad karlovac = frm.DodajGrad(naziv, zagreb);
             Assert.NotNull(karlovac);
             Assert.True(karlovac.KorisnickiGradBool);
             Assert.True(karlovac.Id >= 1000);
@@ -164,7 +167,10 @@ namespace ProjectNewTests
             Assert.Contains(karlovac, GradCollection.Instance.GetListaGradova());
             Assert.Equal(zagreb.Mj1, karlovac.Mj1);
             Assert.Equal(zagreb.SuncevoZracenje[6].S_90, karlovac.SuncevoZracenje[6].S_90);
-            Assert.Equal("Karlovac", ManageDB.GetScalar("SELECT NazivGrada FROM Gradovi WHERE Id = " + karlovac.Id).ToString());
+            Assert.Equal(naziv, ManageDB.GetScalar("SELECT NazivGrada FROM Gradovi WHERE Id = " + karlovac.Id).ToString());
+
+            karlovac.Dispose(karlovac);
+            GradCollection.Instance.Remove(karlovac);
         }
 
         [Fact]

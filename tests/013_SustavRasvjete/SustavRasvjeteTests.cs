@@ -13,23 +13,44 @@ using Xunit;
 namespace Tests.SustavRasvjete013
 {
     /// <summary>
-    /// A new project made from the template database and loaded the way frmMain loads one.
+    /// One project made from the template database and loaded the way frmMain loads it.
     /// </summary>
-    internal static class NoviProjekt
+    public class ProjektFixture : IDisposable
     {
-        public static Zona Otvori()
+        public readonly string Datoteka;
+
+        public ProjektFixture()
         {
-            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp");
-            string file = Path.Combine(Path.GetTempPath(), "t013_" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(template, file);
-            ManageDB.AccessDB = ManageDB.CreateNewDB(new FileInfo(file));
+            Datoteka = Path.Combine(Path.GetTempPath(), "t013-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            ManageDB.DataBasePath = Datoteka;
+            ManageDB.CreateNewProject();
+            // Destroy keeps the connection and its path only while data is being checked.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
             ProjectResources.Destroy();
             ProjectResources.InitializeData();
-            Zona zona = ZonaCollection.Instance[0];
-            SharedGlobals.Instance.ActiveZona = zona;
-            return zona;
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            Proracuni.ProjectNew.logNewProject.Instance.Grad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
+            if (ZonaCollection.Instance.Count == 0)
+                ZonaCollection.Instance.Add();
+            SharedGlobals.Instance.ActiveZona = Zona;
+            Zona.UkupniAk = 100f;
         }
 
+        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Projekt 013")]
+    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
+
+    internal static class Forme
+    {
         /// <summary>Shows the form so that it loads its grid, as opening it from the menu does.</summary>
         public static DataGridView PrikaziGrid(Form form, string name)
         {
@@ -39,13 +60,21 @@ namespace Tests.SustavRasvjete013
         }
     }
 
-    [Collection("Projekt")]
+    [Collection("Projekt 013")]
     public class SustavRasvjeteTests
     {
+        private readonly ProjektFixture _p;
+
+        public SustavRasvjeteTests(ProjektFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
         [Fact]
         public void SustavRasvjete_AddedLightingShowsItsEnergyInTheForm()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             Rasvjeta r = RasvjetaCollection.Instance.AddRasvjeta(zona);
             r.A = 100;
             r.AzurirajProracun();
@@ -55,7 +84,7 @@ namespace Tests.SustavRasvjete013
             Assert.Equal(ocekivano, r.E_L, 3);
 
             var frm = uiRasvjeta.Instance.FrmSustavRasvjete;
-            DataGridView dgv = NoviProjekt.PrikaziGrid(frm, "dgvSustavRasvjete");
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvSustavRasvjete");
             Assert.Equal(1, dgv.Rows.Count);
             Assert.Equal(r.Naziv, dgv.Rows[0].Cells[1].Value);
             Assert.Equal(r.strE_L, dgv.Rows[0].Cells[5].Value);
@@ -68,7 +97,7 @@ namespace Tests.SustavRasvjete013
         [Fact]
         public void AutomaticControl_MakesMoreUseOfDaylightThanManual()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             LENI leni = RasvjetaCollection.Instance.AddRasvjeta(zona).LENI;
             leni.SlozenaMetodaBool = true;
             leni.DetekcijaPrisutnostiOdsutnosti = DetekcijaPrisutnostiOdsutnosti_Collection.Instance.Find((int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.SaDetekcijom);
@@ -104,7 +133,7 @@ namespace Tests.SustavRasvjete013
         [Fact]
         public void Fotonaponski_YieldIsIrradiationTimesPeakPowerTimesPerformance()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             FotonaponskiSustav fs = FotonaponskiSustav_Collection.Instance.AddFotonaponski(zona);
             fs.A = 10;
             fs.AzurirajProracun();
@@ -114,7 +143,7 @@ namespace Tests.SustavRasvjete013
             Assert.Equal(fs.E_sol * fs.P_pk * fs.NacinUgradnjePVModula.f_perf / fs.I_ref, fs.E_el_pv_out, 1);
 
             var frm = uiRasvjeta.Instance.FrmFotonaponski;
-            DataGridView dgv = NoviProjekt.PrikaziGrid(frm, "dgvFotonaponski");
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvFotonaponski");
             Assert.Equal(fs.strE_el_pv_out, dgv.Rows[0].Cells[4].Value);
             frm.Hide();
         }

@@ -33,9 +33,14 @@ namespace Tests.TermotehnickiSustav
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
             ManageDB.DataBasePath = Datoteka;
             ManageDB.CreateNewProject();
+            // Destroy keeps the connection and its path only while data is being checked.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
             ProjectResources.Destroy();
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            Proracuni.ProjectNew.logNewProject.Instance.Grad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
+            if (ZonaCollection.Instance.Count == 0)
+                ZonaCollection.Instance.Add();
             SharedGlobals.Instance.ActiveZona = Zona;
             Zona.UkupniAk = 100f;
             Sustav = new Ts(Zona);

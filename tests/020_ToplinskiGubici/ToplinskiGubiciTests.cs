@@ -15,41 +15,69 @@ using uiToplinskiGubici = ToplinskiGubici.uiToplinskiGubici;
 namespace Tests.ToplinskiGubici020
 {
     /// <summary>
-    /// A new project made from the template database and loaded the way frmMain loads one.
+    /// One project made from the template database and loaded the way frmMain loads it.
     /// </summary>
-    internal static class NoviProjekt
+    public class ProjektFixture : IDisposable
     {
-        public static Zona Otvori()
+        public readonly string Datoteka;
+
+        public ProjektFixture()
         {
-            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp");
-            string file = Path.Combine(Path.GetTempPath(), "t020_" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(template, file);
-            ManageDB.AccessDB = ManageDB.CreateNewDB(new FileInfo(file));
+            Datoteka = Path.Combine(Path.GetTempPath(), "t020-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            ManageDB.DataBasePath = Datoteka;
+            ManageDB.CreateNewProject();
+            // Destroy keeps the connection and its path only while data is being checked.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
             ProjectResources.Destroy();
             ProjectResources.InitializeData();
-            Zona zona = ZonaCollection.Instance[0];
-            SharedGlobals.Instance.ActiveZona = zona;
-            ProjectResources.IzracunajProracune(zona);
-            return zona;
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            Proracuni.ProjectNew.logNewProject.Instance.Grad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
+            if (ZonaCollection.Instance.Count == 0)
+                ZonaCollection.Instance.Add();
+            SharedGlobals.Instance.ActiveZona = Zona;
+            Zona.UkupniAk = 100f;
         }
 
+        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
+
+        public void Dispose()
+        {
+            ManageDB.CloseConn();
+            try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Projekt 020")]
+    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
+
+    internal static class Forme
+    {
         public static DataGridView Grid(Form form, string name)
         {
             return (DataGridView)form.Controls.Find(name, true)[0];
         }
     }
 
-    [Collection("Projekt")]
+    [Collection("Projekt 020")]
     public class ToplinskiGubiciTests
     {
+        private readonly ProjektFixture _p;
+
+        public ToplinskiGubiciTests(ProjektFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
         [Fact]
         public void UkupniGubici_FormShowsTheZonesMonthlyLossesAndTheirYearlySum()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             ToplinskiGubitak tg = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
 
             var frm = uiToplinskiGubici.Instance.FrmUkupniToplinskiGubici;
-            DataGridView dgv = NoviProjekt.Grid(frm, "dgvMjesecniGubici");
+            DataGridView dgv = Forme.Grid(frm, "dgvMjesecniGubici");
 
             // Twelve months and the row of yearly totals.
             Assert.Equal(13, dgv.Rows.Count);
@@ -68,7 +96,7 @@ namespace Tests.ToplinskiGubici020
         [Fact]
         public void GodisnjiGubitak_IsTheSumOfTheMonthsAndNeverNegative()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             ToplinskiGubitak tg = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
 
             float suma = 0;
@@ -81,11 +109,11 @@ namespace Tests.ToplinskiGubici020
         [Fact]
         public void TransmisijskiGubici_FormShowsTheMonthlyTransmissionCoefficients()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             ToplinskiGubitak tg = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
 
             var frm = uiToplinskiGubici.Instance.FrmToplinskiTransmisijskiGubici;
-            DataGridView dgv = NoviProjekt.Grid(frm, "dgvTransmisijskiGubici");
+            DataGridView dgv = Forme.Grid(frm, "dgvTransmisijskiGubici");
 
             Assert.Equal(12, dgv.Rows.Count);
             Assert.Equal(string.Format("{0:0.00}", tg.TransmisijskiGubitak.HtrmH[0]), dgv.Rows[0].Cells[1].Value);
@@ -95,10 +123,9 @@ namespace Tests.ToplinskiGubici020
         [Fact]
         public void OstaliGubici_FormPairsTheMonthsOfBothHalfYears()
         {
-            NoviProjekt.Otvori();
 
             var frm = uiToplinskiGubici.Instance.FrmOstaliToplinskiGubici;
-            DataGridView dgv = NoviProjekt.Grid(frm, "dgvGubiciKrozGranice");
+            DataGridView dgv = Forme.Grid(frm, "dgvGubiciKrozGranice");
 
             Assert.Equal(6, dgv.Rows.Count);
             Assert.Equal(MjesecCollection.Instance[0].Naziv, dgv.Rows[0].Cells[0].Value);
@@ -110,7 +137,7 @@ namespace Tests.ToplinskiGubici020
         [Fact]
         public void Ventilacija_LeakierEnvelopeRaisesTheVentilationCoefficient()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             Assert.NotNull(uiToplinskiGubici.Instance.FrmVentilacija);
             Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(zona);
 
@@ -126,7 +153,7 @@ namespace Tests.ToplinskiGubici020
         [Fact]
         public void MehanickaVentilacija_HeatRecoveryLowersTheHeatingNeedOfTheSupplyAir()
         {
-            Zona zona = NoviProjekt.Otvori();
+            Zona zona = _p.Zona;
             MehanickaVentilacija mv = VentilacijaCollection.Instance.GetObjectByZone(zona).MehanickaVentilacija;
             mv.ChkPrisutnaBool = true;
             mv.IdShemeVentilacije = 2;
@@ -151,7 +178,6 @@ namespace Tests.ToplinskiGubici020
         [Fact]
         public void KlasaRazvodnihKanala_IsReadFromItsOwnCatalogue()
         {
-            NoviProjekt.Otvori();
 
             var klasa = new KlasaRazvodnihKanala(4);
 

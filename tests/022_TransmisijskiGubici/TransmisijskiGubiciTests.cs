@@ -25,9 +25,13 @@ namespace Tests.TransmisijskiGubici
         {
             Datoteka = Path.Combine(Path.GetTempPath(), "tg6-" + Guid.NewGuid().ToString("N") + ".ecp");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
+            // A project left open by an earlier test class is closed first.
+            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
+                ProjectResources.Destroy();
             ManageDB.DataBasePath = Datoteka;
             ManageDB.CreateNewProject();
-            ProjectResources.Destroy();
+            // An energy certificate project (U as entered by the user) in the first city.
+            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             SharedGlobals.Instance.ActiveZona = ZonaCollection.Instance[0];

@@ -368,9 +368,9 @@ namespace Proracuni.GraniceIzmedjuZona
         protected override void InitializeErrorList()
         {
             base.InitializeErrorList();
-            ErrorList.AddError("GIZS-01", "Ploština građevnog dijela (A) nije definirana!", "", this, CustomErrorType.Critical, "", false);
-            ErrorList.AddError("GIZS-02", "Koeficijent prolaska topline građevnog dijela (U) nije definiran!", "", this, CustomErrorType.Critical, "", false);
-            ErrorList.AddError("GIZS-03", "Građevni dio između zona nije definiran!", "", this, CustomErrorType.Critical, "", false);
+            ErrorList.AddError("GIZS-01", "Ploština građevnog dijela (A) nije definirana!", "", this, CustomErrorType.Error, "", false);
+            ErrorList.AddError("GIZS-02", "Koeficijent prolaska topline građevnog dijela (U) nije definiran!", "", this, CustomErrorType.Error, "", false);
+            ErrorList.AddError("GIZS-03", "Građevni dio između zona nije definiran!", "", this, CustomErrorType.Error, "", false);
         }
         public override void CheckObjectValidity()
         {

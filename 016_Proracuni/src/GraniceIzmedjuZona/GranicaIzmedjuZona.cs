@@ -552,49 +552,49 @@ namespace Proracuni.GraniceIzmedjuZona
         "Prva zona granice između zona nije definirana!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
       ErrorList.AddError(
         "GIZ-02",
         "Druga zona granice između zona nije definirana!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
       ErrorList.AddError(
         "GIZ-03",
         "Volumen granice između zona (V) nije definiran!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
       ErrorList.AddError(
         "GIZ-04",
         "Nije definiran ni jedan građevni dio u granici između zona!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
       ErrorList.AddError(
         "GIZ-05",
         "Jedan ili više građevih dijelova u granici između zona nije ispravno definiran!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
       ErrorList.AddError(
         "GIZ-06",
         "Nije definiran ni jedan otvor u granici između zona!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
       ErrorList.AddError(
         "GIZ-07",
         "Jedan ili više otvora u granici između zona nije ispravno definiran!",
         string.Concat(strTipSucelja, " #", Id),
         this,
-        CustomErrorType.Critical);
+        CustomErrorType.Error);
 
     }
 

@@ -366,9 +366,9 @@ namespace Proracuni.GraniceIzmedjuZona
         protected override void InitializeErrorList()
         {
             base.InitializeErrorList();
-            ErrorList.AddError("GIZS-04", "Ploština otvora (A) nije definirana!", "", this, CustomErrorType.error, "", false);
-            ErrorList.AddError("GIZS-05", "Koeficijent prolaska topline otvora (U) nije definiran!", "", this, CustomErrorType.error, "", false);
-            ErrorList.AddError("GIZS-06", "Otvor između zona nije definiran!", "", this, CustomErrorType.error, "", false);
+            ErrorList.AddError("GIZS-04", "Ploština otvora (A) nije definirana!", "", this, CustomErrorType.Error, "", false);
+            ErrorList.AddError("GIZS-05", "Koeficijent prolaska topline otvora (U) nije definiran!", "", this, CustomErrorType.Error, "", false);
+            ErrorList.AddError("GIZS-06", "Otvor između zona nije definiran!", "", this, CustomErrorType.Error, "", false);
         }
 
         public override void CheckObjectValidity()

@@ -635,8 +635,8 @@ namespace Proracuni.PrijenosToplinePrekoTla
 		protected override void InitializeErrorList()
 		{
 			base.InitializeErrorList();
-			ErrorList.AddError("PTPT-05", "Dubina podruma ispod razine tla (z) nije definirana!", strTip, this, CustomErrorType.Required, Zona.NazivZone, false);
-			ErrorList.AddError("PTPT-06", "Građevni dio (Strop) nije definiran!", strTip, this, CustomErrorType.Required, Zona.NazivZone, false);
+			ErrorList.AddError("PTPT-05", "Dubina podruma ispod razine tla (z) nije definirana!", strTip, this, CustomErrorType.Error, Zona.NazivZone, false);
+			ErrorList.AddError("PTPT-06", "Građevni dio (Strop) nije definiran!", strTip, this, CustomErrorType.Error, Zona.NazivZone, false);
 		}
 
 		public override void CheckObjectValidity()

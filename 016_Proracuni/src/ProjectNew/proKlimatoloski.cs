@@ -157,7 +157,7 @@ namespace Proracuni.ProjectNew
                 {
                     // The form is opened through a shared event, not by the editor; the editor
                     // itself never changes the value.
-                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.PregledGradova, null);
+                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmKlimatskiPodaci, null);
                 }
                 // The base editor returns the value unchanged, so the grid sees no edit and the
                 // opened form must save its own changes.

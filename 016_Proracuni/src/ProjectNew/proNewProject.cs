@@ -286,21 +286,21 @@ namespace Proracuni.ProjectNew
                 {
                     // Each branch reads the shared Instance of its object, which builds it if it
                     // does not exist yet.
-                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Zone, null);
+                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmZone, null);
                 }
                 if (((Logika)value).CategoryAttributes.ToString() == logGradovi.Instance.CategoryAttributes.ToString())
                 {
-                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Gradovi, null);
+                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmKlimatskiPodaci, null);
                 }
                 if (((Logika)value).CategoryAttributes.ToString() == logNewProject.Instance.CategoryAttributes.ToString())
                 {
                     // Pali logički objekt novi projekt
-                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.PromjenaNovogProjekta, null);
+                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmNewProject, null);
                 }
                 if (((Logika)value).CategoryAttributes.ToString() == logOpciPodaci.Instance.CategoryAttributes.ToString())
                 {
                     // Pali logički objekt opci podaci
-                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.PromjenaOpcihPodataka, null);
+                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmOpciPodaci, null);
                 }
                 // Returns the value unchanged; changes made in the opened forms are not passed
                 // back through the grid.

@@ -619,7 +619,7 @@ namespace Proracuni.ToplinskiMostovi
             base.InitializeErrorList();
 
             // Zona must be set here, since its name is read without a null check.
-            ErrorList.AddError("TM-01", "Toplinski most nema definiranu duljinu!", strTipVeze + " - " + strToplinskiMostSlika, this, CustomErrorType.Critical, Zona.NazivZone, false);
+            ErrorList.AddError("TM-01", "Toplinski most nema definiranu duljinu!", strTipVeze + " - " + strToplinskiMostSlika, this, CustomErrorType.Error, Zona.NazivZone, false);
         }
 
         public override void CheckObjectValidity()

@@ -710,13 +710,13 @@ namespace Proracuni.TransmisijskiGubici
             ErrorList.AddError("GS-01", "Temperatura susjedne zgrade (Θa) nije definirana!", 
                 "Gubitak kroz susjednu zgradu #" + Id,
                 this,
-                CustomErrorType.Info,
+                CustomErrorType.Warning,
                 TransmisijskiGubitak.Zona.NazivZone);
 
             ErrorList.AddError("GS-02", "Građevni dio u spoju sa susjednom zgradom nije definiran!",
                 "Gubitak kroz susjednu zgradu #" + Id,
                 this,
-                CustomErrorType.Info,
+                CustomErrorType.Warning,
                 TransmisijskiGubitak.Zona.NazivZone);
         }
 

@@ -540,21 +540,21 @@ namespace Proracuni.TransmisijskiGubici
         protected override void InitializeErrorList()
         {
             base.InitializeErrorList();
-            ErrorList.AddError(code: "NP-01",
-                           description: "Građevni dijelovi koji odvajaju grijani prostor od negrijanog prostora nisu definirani!",
-                           caption: "Gubitak preko negrijane prostorije #" + Id,
-                           ao: this,
-                           errorType: CustomErrorType.Red, groupCaption: TransmisijskiGubitak.Zona.NazivZone);
-            ErrorList.AddError(code: "NP-02",
-                            description: "Građevni dijelovi koji odvajaju negrijani prostor od vanjskog prostora nisu definirani!",
-                            caption: "Gubitak preko negrijane prostorije #" + Id,
-                            ao: this,
-                            errorType: CustomErrorType.Red, groupCaption: TransmisijskiGubitak.Zona.NazivZone);
-            ErrorList.AddError(code: "NP-03",
-                            description: "Obujam zraka u negrijanom prostoru (V) nije definiran!",
-                            caption: "Gubitak preko negrijane prostorije #" + Id,
-                            ao: this,
-                            errorType: CustomErrorType.Red, groupCaption: TransmisijskiGubitak.Zona.NazivZone);
+            ErrorList.AddError(errorCode: "NP-01",
+                           errorText: "Građevni dijelovi koji odvajaju grijani prostor od negrijanog prostora nisu definirani!",
+                           errorSource: "Gubitak preko negrijane prostorije #" + Id,
+                           sourceObject: this,
+                           errorType: CustomErrorType.Error, zona: TransmisijskiGubitak.Zona.NazivZone);
+            ErrorList.AddError(errorCode: "NP-02",
+                            errorText: "Građevni dijelovi koji odvajaju negrijani prostor od vanjskog prostora nisu definirani!",
+                            errorSource: "Gubitak preko negrijane prostorije #" + Id,
+                            sourceObject: this,
+                            errorType: CustomErrorType.Error, zona: TransmisijskiGubitak.Zona.NazivZone);
+            ErrorList.AddError(errorCode: "NP-03",
+                            errorText: "Obujam zraka u negrijanom prostoru (V) nije definiran!",
+                            errorSource: "Gubitak preko negrijane prostorije #" + Id,
+                            sourceObject: this,
+                            errorType: CustomErrorType.Error, zona: TransmisijskiGubitak.Zona.NazivZone);
         }
 
         /// <summary>

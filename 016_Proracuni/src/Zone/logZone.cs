@@ -52,7 +52,7 @@ namespace Proracuni.Zone
 			}
 			public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
 			{
-				SharedEvents.OnFormEditorClick(FormeZaPrikaz.PopisTopZona, null);
+				SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmZone, null);
 				return base.EditValue(context, provider, value);
 			}
 		}

@@ -36,7 +36,7 @@ namespace Proracuni.Zone
                 // those of the logZone singleton; any other object opens no form.
                 if (((Logika)value).CategoryAttributes.ToString() == logZone.Instance.CategoryAttributes.ToString())
                 {
-                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.ZonePromjenaOsnovnihPodataka, null);
+                    SharedEvents.OnFormEditorClick(FormeZaPrikaz.Project_FrmZone, null);
                 }
 
                 // The base editor returns the value unchanged, so all the editing happens in the

@@ -139,7 +139,7 @@ namespace ToplinskiGubici.Ventilacija
         /// </summary>
         private float OdrediKorigiraniPrikaz_Q_heater(float q_heater, int mjesec, int sat)
         {
-            PotrebnaEnergija potrebnaEnergija = PotrebnaEnergijaCollection.Instance.GetObjectByZone(SelectedVentilacija.Zona);
+            Proracuni.PotrebnaEnergija.PotrebnaEnergija potrebnaEnergija = PotrebnaEnergijaCollection.Instance.GetObjectByZone(SelectedVentilacija.Zona);
             var Q_H_nd = potrebnaEnergija.SatniProracun.ProracunskiSati[mjesec][sat].Q_H_nd;
 
             return q_heater;
@@ -154,7 +154,7 @@ namespace ToplinskiGubici.Ventilacija
         /// </summary>
         private float OdrediKorigiraniPrikaz_Q_cool(float q_cool, int mjesec, int sat)
         {
-            PotrebnaEnergija potrebnaEnergija = PotrebnaEnergijaCollection.Instance.GetObjectByZone(SelectedVentilacija.Zona);
+            Proracuni.PotrebnaEnergija.PotrebnaEnergija potrebnaEnergija = PotrebnaEnergijaCollection.Instance.GetObjectByZone(SelectedVentilacija.Zona);
             // mjesec and sat index the zone's hourly calculation, so they must be valid for that
             // table as well as for the ShemaP arrays. The need record is looked up again on every
             // call, which means 24 lookups per table.
@@ -179,7 +179,7 @@ namespace ToplinskiGubici.Ventilacija
         {
             // Looked up once here and read per hour for Q_H_nd_ref and Q_C_nd_ref. The cooling
             // cell still passes through OdrediKorigiraniPrikaz_Q_cool, which does its own lookup.
-            PotrebnaEnergija potrebnaEnergija = PotrebnaEnergijaCollection.Instance.GetObjectByZone(SelectedVentilacija.Zona);
+            Proracuni.PotrebnaEnergija.PotrebnaEnergija potrebnaEnergija = PotrebnaEnergijaCollection.Instance.GetObjectByZone(SelectedVentilacija.Zona);
 
             float Q_H_nd_ref, Q_C_nd_ref;
             float Theta_m;
