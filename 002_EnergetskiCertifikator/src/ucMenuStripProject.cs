@@ -312,16 +312,21 @@ namespace EnergetskiCertifikator
             if (ProjectManager.Instance.ManageDocs.CurrentProjectPath != "")
                 { tempPath = ProjectManager.Instance.ManageDocs.GetWorkingFilePath(); }
 
-            ProjectManager.Instance.OpenExistingProject();
+            // When nothing was opened (the close or the file dialog cancelled), the menus and the
+            // interface stay as they are and no working file is deleted.
+            if (ProjectManager.Instance.OpenExistingProject())
+                {
+                // After opening, this project menu replaces the main menu. The active interface is
+                // closed before the new-project interface is set.
+                frmMain.Instance.ucMenuStripMain.Hide();
+                frmMain.Instance.ucMenuStripProject.Show();
+                frmMain.Instance.CloseUserInterface((Interface)SharedGlobals.Instance.ActiveInterface);
+                frmMain.Instance.SetUserInterface(uiNewProject.Instance);
 
-            // After opening, this project menu replaces the main menu. The active interface is
-            // closed before the new-project interface is set.
-            frmMain.Instance.ucMenuStripMain.Hide();
-            frmMain.Instance.ucMenuStripProject.Show();
-            frmMain.Instance.CloseUserInterface((Interface)SharedGlobals.Instance.ActiveInterface);
-            frmMain.Instance.SetUserInterface(uiNewProject.Instance);
-
-            ProjectManager.Instance.ManageDocs.DeleteFile(tempPath);
+                // The same project opened again has the same working file, which is now in use.
+                if (tempPath != DataBase.ManageDB.DataBasePath)
+                    ProjectManager.Instance.ManageDocs.DeleteFile(tempPath);
+                }
             }
 
         #endregion

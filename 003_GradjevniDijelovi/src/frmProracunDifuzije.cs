@@ -274,7 +274,7 @@ namespace GradjevniDijelovi
     /// </summary>
     private void SetMaxWidth()
     {
-      int brojKolona = dgvDifuzija.Columns.GetColumnCount(DataGridViewElementStates.Visible);
+      int brojKolona = dgvDifuzija.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
 
       for (int i = 0; i < brojKolona; i++)
       {
@@ -290,7 +290,7 @@ namespace GradjevniDijelovi
 
       // Per-column Tag widths for dgvIC are set only when exactly seven columns are visible, which
       // matches the layout built in FillDgvIC. Any other count keeps the existing tags.
-      if (dgvIC.Columns.GetColumnCount(DataGridViewElementStates.Visible) == 7)
+      if (dgvIC.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible) == 7)
       {
         dgvIC.Columns[0].Tag = 400;
         dgvIC.Columns[1].Tag = 100;
@@ -301,7 +301,7 @@ namespace GradjevniDijelovi
         dgvIC.Columns[6].Tag = 90;
       }
 
-      brojKolona = dgvVlaga.Columns.GetColumnCount(DataGridViewElementStates.Visible);
+      brojKolona = dgvVlaga.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
 
       for (int i = 0; i < brojKolona; i++)
       {

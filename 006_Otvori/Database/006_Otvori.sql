@@ -503,8 +503,10 @@ INSERT OR IGNORE INTO PartialShadingCorrFf (Id, Kut, S, EW, N) VALUES
     (3, 45, 0.84, 0.84, 1.0),
     (4, 60, 0.72, 0.75, 1.0);
 -- Templates of frames and glazing by construction period, and the Uw of each pair.
+-- No frame template is flagged "Default": loading a flagged row writes the column back, and
+-- PredlozakOkvira has no primary key attribute for that UPDATE's WHERE clause.
 INSERT OR IGNORE INTO PredlozakOkvira (Id, Naziv, idTipOkvira, Uf, "Default") VALUES
-    (1, 'Drveni okvir', 1, 2.0, 1),
+    (1, 'Drveni okvir', 1, 2.0, 0),
     (2, 'PVC okvir', 2, 1.6, 0),
     (3, 'Aluminijski okvir bez prekinutog toplinskog mosta', 3, 5.9, 0),
     (4, 'Aluminijski okvir s prekinutim toplinskim mostom', 3, 3.0, 0);

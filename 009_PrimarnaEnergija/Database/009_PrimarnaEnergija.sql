@@ -158,3 +158,16 @@ INSERT OR IGNORE INTO V3_EnergetskiRazrediGranice (Id, IdEnergetskiRazred, IdVrs
     (8, 1, 2, -1, 60, -1, 40), (9, 2, 2, 60, 85, 40, 55), (10, 3, 2, 85, 115, 55, 70),
     (11, 4, 2, 115, 190, 70, 125), (12, 5, 2, 190, 260, 125, 175), (13, 6, 2, 260, 330, 175, 225),
     (14, 7, 2, 330, 400, 225, 275);
+
+-- Catalogue: settlements a zone's address and the certificate's XML export name (Naselja_Collection).
+CREATE TABLE IF NOT EXISTS Naselja (
+    Id INTEGER PRIMARY KEY,
+    Naziv TEXT DEFAULT '',
+    "Default" INTEGER DEFAULT 0
+);
+INSERT OR IGNORE INTO Naselja (Id, Naziv, "Default") VALUES
+    (1, 'Zagreb', 1),
+    (2, 'Split', 0),
+    (3, 'Osijek', 0),
+    (4, 'Rijeka', 0),
+    (5, 'Zadar', 0);

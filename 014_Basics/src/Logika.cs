@@ -349,7 +349,8 @@ namespace Basics
                 attribute = (BrowsableAttribute)Attributes[typeof(BrowsableAttribute)];
                 attributesType = attribute.GetType();
                 //We make browsable atribute matter.
-                info = attributesType.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+                info = attributesType.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance)
+                    ?? attributesType.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                 info.SetValue(attribute, browsableFlag);
             }
         }
@@ -493,7 +494,9 @@ namespace Basics
         {
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(this.GetType())[attributeName];
             ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
-            FieldInfo fieldInfo = attribute.GetType().GetField(attributeField, BindingFlags.NonPublic | BindingFlags.Instance);
+            // Mono keeps the value in the auto-property's backing field (isReadOnly: <IsReadOnly>k__BackingField).
+            FieldInfo fieldInfo = attribute.GetType().GetField(attributeField, BindingFlags.NonPublic | BindingFlags.Instance)
+                ?? attribute.GetType().GetField("<" + char.ToUpper(attributeField[0]) + attributeField.Substring(1) + ">k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fieldInfo.SetValue(attribute, value);
         }
 

@@ -311,7 +311,9 @@ namespace Basics
             }
             foreach (Attribute attribute in descriptor.Attributes)
             {
-                FieldInfo field = attribute.GetType().GetField(attributeFieldName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                // Mono keeps the value in the auto-property's backing field (<IsReadOnly>k__BackingField).
+                FieldInfo field = attribute.GetType().GetField(attributeFieldName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                    ?? attribute.GetType().GetField("<" + char.ToUpper(attributeFieldName[0]) + attributeFieldName.Substring(1) + ">k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (field != null && field.FieldType == typeof(T))
                 {
                     field.SetValue(attribute, value);

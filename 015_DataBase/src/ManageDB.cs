@@ -1208,7 +1208,7 @@ namespace DataBase
                             if (attr.DataBase == true && autoIncrement == false)
                             {
 
-                                Properties += memInfo.Name + ", ";
+                                Properties += "[" + memInfo.Name + "], ";
                                 // For clarity's sake i did it on two lines 
                                 PropertyInfo propInfo = DataBaseObject.GetType().GetProperty(memInfo.Name);
                                 object value = propInfo.GetValue(DataBaseObject, null);
@@ -1334,7 +1334,7 @@ namespace DataBase
                                     // Every PrimaryKey member adds an "Name = 'value' AND " term,
                                     // and the trailing "AND " is cut off below. A single key
                                     // yields, for example, "Id = '5'".
-                                    Conditions += memInfo.Name + " = ";
+                                    Conditions += "[" + memInfo.Name + "] = ";
                                     PropertyInfo propInfoPem = DataBaseObject.GetType().GetProperty(memInfo.Name);
                                     object valuePem = propInfoPem.GetValue(DataBaseObject, null);
                                     if (valuePem != null)
@@ -1349,7 +1349,7 @@ namespace DataBase
                             if (PropertyList.Contains(memInfo.Name) && attr.DataBase == true && autoIncrement == false)
                             {
                                 //// 3.5.16 a/2: Dohvaćanje property-ja iz objekta.
-                                Properties += memInfo.Name + " = ";
+                                Properties += "[" + memInfo.Name + "] = ";
                                 // For clarity's sake i did it on two lines 
                                 PropertyInfo propInfo = DataBaseObject.GetType().GetProperty(memInfo.Name);
                                 object value = propInfo.GetValue(DataBaseObject, null);
@@ -1437,7 +1437,7 @@ namespace DataBase
                                 var primaryKeyinfo = attribute as PrimaryKeyAttribute;
                                 if (primaryKeyinfo != null)
                                 {
-                                    Conditions += memInfo.Name + " = ";
+                                    Conditions += "[" + memInfo.Name + "] = ";
                                     PropertyInfo propInfoPem = DataBaseObject.GetType().GetProperty(memInfo.Name);
                                     object valuePem = propInfoPem.GetValue(DataBaseObject, null);
                                     // Key terms are joined with ", ", and the trailing separator
@@ -1452,7 +1452,7 @@ namespace DataBase
                             if (attr.DataBase == true && autoIncrement == false)
                             {
                                 //// 3.5.16 a/2: Dohvaćanje property-ja iz objekta.
-                                Properties += memInfo.Name + " = ";
+                                Properties += "[" + memInfo.Name + "] = ";
                                 // For clarity's sake i did it on two lines 
                                 PropertyInfo propInfo = DataBaseObject.GetType().GetProperty(memInfo.Name);
                                 object value = propInfo.GetValue(DataBaseObject, null);
@@ -1521,7 +1521,7 @@ namespace DataBase
                     var attr = memAttribute as PrimaryKeyAttribute;
                     if (attr != null)
                     {
-                        Conditions += memInfo.Name + " = ";
+                        Conditions += "[" + memInfo.Name + "] = ";
                         PropertyInfo propInfo = DataBaseObject.GetType().GetProperty(memInfo.Name);
                         object value = propInfo.GetValue(DataBaseObject, null);
                         // Key terms are joined with ", ", and the trailing separator is trimmed

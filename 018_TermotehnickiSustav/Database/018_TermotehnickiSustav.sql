@@ -661,6 +661,18 @@ CREATE TABLE IF NOT EXISTS V3_VrsteOdaberivihKotlova (
     "Default" INTEGER DEFAULT 0
 );
 
+CREATE TABLE IF NOT EXISTS V3_UcinciDizaliceTopline (
+    Id INTEGER PRIMARY KEY,
+    IdKarakteristikeDT INTEGER DEFAULT 0,
+    DefinirajucaVrijednost REAL DEFAULT 0,
+    Iznos REAL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS V3_COP (
+    Id INTEGER PRIMARY KEY,
+    IdKarakteristikeDT INTEGER DEFAULT 0,
+    DefinirajucaVrijednost REAL DEFAULT 0,
+    Iznos REAL DEFAULT 0
+);
 -- Catalogue: kinds of energy carrier of the generators, numbered as EnumsPodsProiz.Energent;
 -- F_p_id is the carrier of PrimarnaEnergijaEnergenti (009/016 RezultatProracuna) with the same number.
 INSERT OR IGNORE INTO V3_VrsteEnergenata (Id, Naziv, F_p_id) VALUES

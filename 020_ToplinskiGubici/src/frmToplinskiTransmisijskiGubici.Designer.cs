@@ -33,6 +33,7 @@ namespace ToplinskiGubici
             this.dgvTransmisijskiGubici = new SharedUI.comDataGridView();
             this.Mjesec = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.H_tr_H = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.H_tr_C = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTransmisijskiGubici)).BeginInit();
             this.SuspendLayout();
             // 

@@ -73,25 +73,21 @@ namespace GradjevniDijeloviTests
         }
 
         /// <summary>
-        /// Shows the form as the part's ui shows it (a modal dialog) and looks at it while shown.
+        /// Shows the part's form (as the main window shows it, without waiting in a modal loop),
+        /// looks at it, and closes it again.
         /// </summary>
-        private static void WhileShown(Form form, Action show, Action inspect)
+        private static void WhileShown(Form form, Action inspect)
         {
-            Exception error = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            form.Show();
+            Application.DoEvents();
+            try
             {
-                timer.Stop();
-                try { inspect(); }
-                catch (Exception ex) { error = ex; }
-                finally { form.Close(); }
-            };
-            timer.Start();
-            show();
-            timer.Dispose();
-            if (error != null)
+                inspect();
+            }
+            finally
             {
-                throw new Exception("While the form was shown: " + error.Message, error);
+                form.Close();
+                Application.DoEvents();
             }
         }
 
@@ -103,7 +99,7 @@ namespace GradjevniDijeloviTests
         {
             frmOdabirGradjevnihDijelova odabir = uiGradjevniDijelovi.Instance.FrmOdabirGradjevnihDijelova;
             PredlozakGradjevniDio predlozak = PredlozakGradjevniDioCollection.Instance.GetListPredefiniraniPredlosci().Single(p => p.Id == idPredloska);
-            WhileShown(odabir, () => uiGradjevniDijelovi.Instance.ShowFormDialog(odabir), () =>
+            WhileShown(odabir, () =>
             {
                 BindingSource predlosci = odabir.PredlozakGradjevniDijeloviCollectionBindingSource;
                 predlosci.Position = predlosci.IndexOf(predlozak);
@@ -116,6 +112,11 @@ namespace GradjevniDijeloviTests
         private void Odaberi(GradjevniDio gd)
         {
             frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            if (!popis.Visible)
+            {
+                popis.Show();
+                Application.DoEvents();
+            }
             popis.GradjevniDijeloviCollectionBindingSource.DataSource = GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona);
             popis.GradjevniDijeloviCollectionBindingSource.Position = popis.GradjevniDijeloviCollectionBindingSource.IndexOf(gd);
             typeof(frmPopisGradjevnihDijelova).GetProperty("SelectedGradjevniDio").SetValue(popis, gd);
@@ -138,10 +139,15 @@ namespace GradjevniDijeloviTests
             Call(menu, "dodajItem_Click");
             Assert.Equal(5, gd.Slojevi.Count);
             Sloj novi = gd.Slojevi[4];
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = novi;
             novi.strRedniBroj = "1";
             Assert.Same(novi, gd.Slojevi[0]);
             Assert.Equal(new[] { 1, 2, 3, 4, 5 }, gd.Slojevi.Cast<Sloj>().Select(s => s.RedniBroj));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT RedniBroj FROM Slojevi WHERE Id = " + novi.Id)));
+            // A number past the last layer puts the layer last.
+            novi.strRedniBroj = "9";
+            Assert.Same(novi, gd.Slojevi[4]);
+            Assert.Equal(5, novi.RedniBroj);
 
             Call(menu, "obrišiDioItem_Click");
             Assert.DoesNotContain(gd, GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona));
@@ -157,7 +163,7 @@ namespace GradjevniDijeloviTests
 
             FrmMaterijali frm = uiGradjevniDijelovi.Instance.FrmMaterijali;
             frm.SelectedSloj = sloj;
-            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            WhileShown(frm, () =>
             {
                 Assert.Equal("10,000", Find<TextBox>(frm, "txtDebljina").Text.Replace('.', ','));
                 ListBox grupe = Find<ListBox>(frm, "lstGrupe");
@@ -192,13 +198,18 @@ namespace GradjevniDijeloviTests
 
             Odaberi(gd);
             frmProracunU frm = uiGradjevniDijelovi.Instance.FrmProracunU;
-            frm.SelectedGradjevniDio = gd;
-            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            WhileShown(frm, () =>
             {
                 DataGridView dgv = Find<DataGridView>(frm, "dgvProracunU");
                 Assert.Equal("Šuplji opečni blok", dgv.Rows[1].Cells[0].Value);
                 Assert.Contains(gd.LogProracunU.strProracunU3, Find<Label>(frm, "lblUMax").Text);
             });
+
+            // Air cavities through the insulation (level 2) add their correction to U.
+            float u = gd.LogProracunU.U;
+            gd.ZracnaSupljinaSlika = ZracnaSupljinaSlikaCollection.Instance.Find(3);
+            Assert.True(gd.LogProracunU.U > u);
+            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT IdZracneSupljineSlike FROM GradjevniDijelovi WHERE Id = " + gd.Id)));
         }
 
         [Fact]
@@ -208,7 +219,7 @@ namespace GradjevniDijeloviTests
             Odaberi(gd);
             frmDinamickeKarakteristike frm = uiGradjevniDijelovi.Instance.FrmDinamickeKarakteristike;
             frm.SelectedGradjevniDio = gd;
-            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            WhileShown(frm, () =>
             {
                 // m' = Σ ρ·d = 1800·0,02 + 1200·0,25 + 20·0,10 + 1800·0,01 = 356 kg/m²
                 DataGridView dgv = Find<DataGridView>(frm, "dgvDinK");
@@ -218,30 +229,39 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
-        public void ProracunDifuzije_OtvaraSeSGrafom()
+        public void ProracunDifuzije_RezultatIGrafTemperature()
         {
             GradjevniDio gd = DodajIzPredloska(1);
             Odaberi(gd);
             frmProracunDifuzije frm = uiGradjevniDijelovi.Instance.FrmProracunDifuzije;
-            WhileShown(frm, () => uiGradjevniDijelovi.Instance.ShowFormDialog(frm), () =>
+            WhileShown(frm, () =>
             {
-                Assert.NotNull(gd.LogProracunDifuzije);
-                Assert.True(frm.Visible);
+                Assert.Equal(gd.LogProracunDifuzije.Zadovoljava, Find<Label>(frm, "lblZadovoljava").Text);
+                Assert.Equal(gd.LogProracunDifuzije.StrIzracunatiFRsi, Find<Label>(frm, "lblIzracunatiFRsi").Text);
+                Assert.True(Find<DataGridView>(frm, "dgvDifuzija").Rows.Count >= 12);
+                Assert.NotNull(Find<PictureBox>(frm, "pboxTemperature").Image);
             });
         }
 
         [Fact]
-        public void KosaIzolacija_DodajeSeSloju()
+        public void KosaIzolacijaIHeterogeniSloj_DodajuSeSloju()
         {
             GradjevniDio gd = DodajIzPredloska(2);
+            Odaberi(gd);
             Sloj sloj = gd.Slojevi[3];
             sloj.Materijal = MaterijalCollection.Instance.Find(9);
-            Assert.True(sloj.Materijal.KosiBool);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+
             sloj.AddKosaIzolacija();
-            Assert.Equal(1, sloj.KoseIzolacije.Count);
-            KosaIzolacija kosa = sloj.KoseIzolacije[0];
-            Assert.Same(TipKosineCollection.Instance[0], kosa.TipKosine);
+            Assert.Same(TipKosineCollection.Instance[0], sloj.KoseIzolacije[0].TipKosine);
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KoseIzolacije WHERE IdSlojevi = " + sloj.Id)));
+
+            Sloj hetero = gd.Slojevi[1];
+            hetero.Materijal = MaterijalCollection.Instance.Find(14);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = hetero;
+            Assert.True(hetero.AddHeterogeniSloj());
+            Assert.Equal(1, hetero.HeterogeniSlojevi.Count);
+            Assert.Equal((long)hetero.HeterogeniSlojevi.Count, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM HeterogeniSlojevi WHERE IdSlojevi = " + hetero.Id)));
         }
     }
 }

@@ -7,11 +7,11 @@ using Basics;
 using DataBase;
 using DataBase.Shared;
 using Otvori;
+using Proracuni;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.Otvori;
 using Proracuni.ZastitaOdSuncevogZracenja;
 using Proracuni.Zone;
-using SharedUI;
 using Xunit;
 using ZastitaOdSuncevogZracenja;
 
@@ -23,25 +23,33 @@ namespace OtvoriTests
     /// </summary>
     public class ProjektFixture : IDisposable
     {
-        public Zona Zona { get; private set; }
+        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
         private readonly string _path;
 
+        /// <summary>
+        /// A project left open by an earlier test class is closed first; the new one gets the
+        /// first city and a zone.
+        /// </summary>
         public ProjektFixture()
         {
             _path = Path.Combine(Path.GetTempPath(), "otv-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine("Database", "Template", "project.ecp"), _path);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), _path);
+            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
+                ProjectResources.Destroy();
             ManageDB.DataBasePath = _path;
             ManageDB.CreateNewProject();
             Proracuni.ProjectNew.logNewProject.Instance.Grad = GradCollection.Instance[0] as Grad;
-            ZonaCollection.Instance.Add();
-            Zona = ZonaCollection.Instance[0] as Zona;
+            if (ZonaCollection.Instance.Count == 0)
+                ZonaCollection.Instance.Add();
+            // As the main window leaves it once a project is open.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             SharedGlobals.Instance.ActiveZona = Zona;
         }
 
         public void Dispose()
         {
             ManageDB.CloseConn();
-            File.Delete(_path);
+            try { File.Delete(_path); } catch (IOException) { }
         }
     }
 
@@ -59,13 +67,20 @@ namespace OtvoriTests
         }
 
         /// <summary>
-        /// Opens the module's form the way the main window does: its events are subscribed and the
-        /// module's menu item is clicked.
+        /// Opens the module's form the way the main window does (its events subscribed, shown in
+        /// a page of a window) and clicks an item of the module's menu.
         /// </summary>
         private static frmOtvoriMain Klikni(string stavka)
         {
             frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
-            frm.PrijaviDogadjaje();
+            if (!frm.Visible)
+            {
+                frm.PrijaviDogadjaje();
+                Form prozor = new Form();
+                prozor.Controls.Add(frm);
+                frm.Show();
+                prozor.Show();
+            }
             uiDeklariraniOtvori.Instance.UserMenuItem.DropDownItems[stavka].PerformClick();
             return frm;
         }
@@ -115,35 +130,37 @@ namespace OtvoriTests
             // Size and count through the quick entry: 1.82 m², 80 % glazed, two facing south.
             Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), Broj(1.82f));
             Unesi(Find<TextBox>(frm.UcOtvorQI, "txtBrJ"), "2");
-            otvor.RefreshProracun();
 
             Assert.Equal(1.82f, otvor.PlostinaW, 2);
             Assert.Equal(0.364f, otvor.PlostinaF, 3);
             Assert.Equal(2f, otvor.BrJ);
+            Assert.Equal(3.64f, otvor.UkupnaPlostinaW, 2);
             Assert.Equal(1.4f, otvor.Ug, 2);
-            Assert.Equal(1.78f, otvor.Uf, 2);
+            Assert.Equal(1.775f, otvor.Uf, 3);
             // 20 % frame area: between the Ug 1.5 and 1.3 rows of the Uf 1.8 column.
             Assert.Equal(1.65f, otvor.Uw, 2);
             Assert.Equal(String.Format("{0:0.00}", otvor.Uw), frm.OtvoriCollectionBindingSource.Cast<Otvor>().Single(o => o == otvor).strUw);
         }
 
         [Fact]
-        public void DeklariraniOtvor_IzPredloska_PreuzimaUw()
+        public void ProracunOtvor_IzPredloska_PreuzimaStakloIRacunaUw()
         {
-            frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
             frmOdabirPredloska odabir = uiDeklariraniOtvori.Instance.FrmOdabirPredloska;
-            PredlozakOtvor predlozak = PredlozakOtvorCollection.Instance.Find(2);
+            PredlozakOtvor predlozak = PredlozakOtvorCollection.Instance.Find(4);
             odabir.SelectedPredlozakOtvor = predlozak;
             int prije = OtvorCollection.Instance.GetListByZona(_projekt.Zona).Count;
 
-            predlozak.OdaberiPredlozakOtvora();
+            odabir.SelectedPredlozakOtvor.OdaberiPredlozakOtvora();
 
-            Otvor otvor = OtvorCollection.Instance.GetListByZona(_projekt.Zona).Last();
             Assert.Equal(prije + 1, OtvorCollection.Instance.GetListByZona(_projekt.Zona).Count);
-            Assert.IsType<DeklariraniOtvor>(otvor);
-            Assert.Equal("PVC prozor, niskoemisijsko staklo", otvor.NazivOtvora);
-            Assert.Equal(1.4f, otvor.Uw, 2);
-            Assert.Equal(1.1f, otvor.Ug, 2);
+            ProracunOtvor otvor = Assert.IsType<ProracunOtvor>(OtvorCollection.Instance.GetListByZona(_projekt.Zona).Last());
+            Assert.Equal("Drveni prozor s proračunom, 4-16-4 argon", otvor.NazivOtvora);
+            // The template's glazing comes with it: double low-e 4-16-4 with argon.
+            Assert.Equal("4-16-4", otvor.PojedinacneProzirnePovrsine[0].GlazingDebljine);
+            Assert.Equal(1.4f, otvor.Ug, 2);
+            // 30 % frame area: between the Ug 1.5 and 1.3 rows of the Uf 1.8 column.
+            Assert.Equal(1.82f, otvor.PlostinaW, 2);
+            Assert.Equal(1.65f, otvor.Uw, 2);
         }
 
         [Fact]
@@ -154,10 +171,10 @@ namespace OtvoriTests
             Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), Broj(2.5f));
             Assert.Equal(2.5f, otvor.PlostinaW, 2);
 
-            // Text that is not a number is reported as an area of 0.
+            // An empty or non-numeric area is reported as 0, and the box shows the stored 0.
             Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), "");
             Assert.Equal(0f, otvor.PlostinaW);
-            Assert.Equal("Unesite površinu otvora", Find<TextBox>(frm.UcOtvorQI, "txtPovrsina").Text);
+            Assert.Equal(String.Format("{0:0.00}", 0f), Find<TextBox>(frm.UcOtvorQI, "txtPovrsina").Text);
         }
 
         [Fact]
@@ -198,7 +215,6 @@ namespace OtvoriTests
             otvor.n = 1;
             otvor.G_Okomito = 0.85f;
             otvor.Fc = 1f;
-            new ProracunZastitaOdSuncevogZracenja().RefreshProracun(_projekt.Zona);
 
             // gtot·f = 0.9 · g┴ · Fc · Ag / (A zida + Aw) · n
             Assert.Equal(0.9f * 0.85f * 3.6f / 10f, prostorija.IzracunatiGtotF, 3);
@@ -209,7 +225,6 @@ namespace OtvoriTests
 
             // An external blind (Fc 0.3) brings it below the allowed value.
             otvor.Fc = 0.3f;
-            new ProracunZastitaOdSuncevogZracenja().RefreshProracun(_projekt.Zona);
             Assert.True(prostorija.Zadovoljava);
             Assert.Equal(1, frm.ProstorijaOtvorCollectionBindingSource.Count);
         }

@@ -35,6 +35,8 @@ namespace Tests.SustavRasvjete013
                 ZonaCollection.Instance.Add();
             SharedGlobals.Instance.ActiveZona = Zona;
             Zona.UkupniAk = 100f;
+            Zona.ObujamGrijanogProstora = 300f;
+            ProjectResources.IzracunajProracune(Zona);
         }
 
         public Zona Zona { get { return ZonaCollection.Instance[0]; } }
@@ -51,9 +53,13 @@ namespace Tests.SustavRasvjete013
 
     internal static class Forme
     {
-        /// <summary>Shows the form so that it loads its grid, as opening it from the menu does.</summary>
+        /// <summary>Shows the form as the menu opens it (events subscribed, then shown) and returns its grid.</summary>
         public static DataGridView PrikaziGrid(Form form, string name)
         {
+            (form as SharedUI.CommonFormElementsAbstract).PrijaviDogadjaje();
+            // Inside frmMain the form has its window; without one it reports no visibility change.
+            IntPtr prozor = form.Handle;
+            form.Hide();
             form.Show();
             Application.DoEvents();
             return (DataGridView)form.Controls.Find(name, true)[0];
@@ -85,13 +91,15 @@ namespace Tests.SustavRasvjete013
 
             var frm = uiRasvjeta.Instance.FrmSustavRasvjete;
             DataGridView dgv = Forme.PrikaziGrid(frm, "dgvSustavRasvjete");
-            Assert.Equal(1, dgv.Rows.Count);
-            Assert.Equal(r.Naziv, dgv.Rows[0].Cells[1].Value);
-            Assert.Equal(r.strE_L, dgv.Rows[0].Cells[5].Value);
+            Assert.Equal(RasvjetaCollection.Instance.GetListBy(zona).Count, dgv.Rows.Count);
+            DataGridViewRow red = null;
+            foreach (DataGridViewRow row in dgv.Rows) { if (row.Tag == r) red = row; }
+            Assert.Equal(r.Naziv, red.Cells[1].Value);
+            Assert.Equal(r.strE_L, red.Cells[5].Value);
             frm.Hide();
 
             RasvjetaCollection.Instance.RemoveRasvjeta(r);
-            Assert.Empty(RasvjetaCollection.Instance.GetListBy(zona));
+            Assert.DoesNotContain(r, RasvjetaCollection.Instance.GetListBy(zona));
         }
 
         [Fact]

@@ -62,8 +62,12 @@ namespace DataBaseTests
         [Fact]
         public void TemplateVersionAndUserChangeFlagAreRead()
         {
-            // PotrebanUpdate rests on these two reads of the template's Environment row.
+            // PotrebanUpdate rests on these two reads of the template's Environment row; a user's
+            // change of the template (a new city) sets the flag.
             Assert.Equal("1.0.0.0", ManageDB.getTemplateVersion());
+            ManageDB.SetKorisnickaPromjena(true);
+            Assert.True(ManageDB.GetKorisnickaPromjena());
+            ManageDB.SetKorisnickaPromjena(false);
             Assert.False(ManageDB.GetKorisnickaPromjena());
         }
 

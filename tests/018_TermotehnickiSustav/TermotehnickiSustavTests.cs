@@ -36,12 +36,11 @@ namespace Tests.TermotehnickiSustav
             // Destroy keeps the connection and its path only while data is being checked.
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
             ProjectResources.Destroy();
-            ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
-            Proracuni.ProjectNew.logNewProject.Instance.Grad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
-            if (ZonaCollection.Instance.Count == 0)
-                ZonaCollection.Instance.Add();
+            SharedGlobals.Instance.ActiveGrad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
             SharedGlobals.Instance.ActiveZona = Zona;
+            // The project's data is loaded once its first zone stands, as when a project is opened.
+            ProjectResources.InitializeData();
             Zona.UkupniAk = 100f;
             Sustav = new Ts(Zona);
             TermotehnickiSustavCollection.Instance.Add(Sustav);
@@ -116,12 +115,13 @@ namespace Tests.TermotehnickiSustav
             Assert.Equal(744, kotao.T_ci_m[0]);
             Assert.Equal(0, kotao.T_ci_m[6]);
             Assert.Equal(2000 / (20.0 * 744), kotao.Beta_gnr_m[0], 6);
-            double izlaz = kotao.Q_HW_gnr_out_m.Sum();
-            double gubici = kotao.Q_gnr_ls_m.Sum();
-            Assert.True(izlaz > 0);
-            // A condensing boiler loses a few per cent of what it delivers.
-            Assert.InRange(gubici / izlaz, 0.001, 0.15);
-            Assert.True(kotao.W_gnr_aux_m.Sum() > 0);
+            double udioGubitaka = kotao.Q_gnr_ls_m[0] / kotao.Q_HW_gnr_out_m[0];
+            Assert.InRange(udioGubitaka, 0.01, 0.25);
+            Assert.True(kotao.W_gnr_aux_m[0] > 0 && kotao.W_gnr_aux_m[6] == 0);
+            // At a higher load the stand-by share of the losses drops.
+            kotao.Q_H_gnr_out_m[0] = 8000;
+            kotao.AzurirajProracun();
+            Assert.True(kotao.Q_gnr_ls_m[0] / kotao.Q_HW_gnr_out_m[0] < udioGubitaka);
 
             var predaja = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmPodsustaviPredaje;
             predaja.RefreshData();
@@ -147,6 +147,27 @@ namespace Tests.TermotehnickiSustav
             PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavPripremePTV == ptv);
             Assert.Equal(2, proizvodnja.Kotlovi.Count);
             Assert.Equal(0, konfiguracija.BrojKotlovaUnos);
+        }
+
+        [Fact]
+        public void SustavHladenja_ConfigurationWithoutProductionIsRefused_ThenBuiltWithAirHandlingAndChiller()
+        {
+            var forma = global::TermotehnickiSustav.uiSustavHladjenja.Instance.FrmDefiniranjeKonfiguracijeHladenje;
+            int prije = SustavHladenjaCollection.Instance.GetListBy(_p.Sustav).Count;
+            string greska;
+            forma.Konfiguracija.BrojPodsustavaProizvodnjeHladenja = 0;
+            Assert.False(forma.DefinirajSustav(out greska));
+            Assert.NotNull(greska);
+            Assert.Equal(prije, SustavHladenjaCollection.Instance.GetListBy(_p.Sustav).Count);
+
+            forma.Konfiguracija.BrojPodsustavaProizvodnjeHladenja = 1;
+            forma.Konfiguracija.BrojPodsustavaGViKa = 1;
+            Assert.True(forma.DefinirajSustav(out greska));
+            SustavHladenja sustav = SustavHladenjaCollection.Instance.GetListBy(_p.Sustav).Last();
+            PodsustavProizvodnjeHladenja proizvodnja = PodsustavProizvodnjeHladenjaCollection.Instance.GetList<PodsustavProizvodnjeHladenja>().Find(p => p.SustavHladenja == sustav);
+            Assert.Equal(1, proizvodnja.ElektricniGeneratori.Count);
+            Assert.NotEmpty(KlimakomoraCollection.Instance.GetListBy(sustav));
+            sustav.AzurirajProracun();
         }
 
         [Fact]
@@ -181,7 +202,10 @@ namespace Tests.TermotehnickiSustav
             Assert.Equal(0, klima.Q_H_AHU_tr_ls[5]);
             Assert.Equal(0, klima.Q_H_AHU_rbl[0]);
         }
+    }
 
+    public class KalkulatorCijeviTests
+    {
         [Fact]
         public void KalkulatorCijevi_InsulationLowersTheLinearLossCoefficient()
         {

@@ -207,9 +207,20 @@ namespace Proracuni
             try { var x = VrsteProzora.Instance; } catch (Exception e) { Console.WriteLine("DBG8 VrsteProzora: " + e.ToString().Substring(0, Math.Min(1500, e.ToString().Length))); }
             try { var x = VrsteStakla.Instance; } catch (Exception e) { Console.WriteLine("DBG8 VrsteStakla: " + e.ToString().Substring(0, Math.Min(1500, e.ToString().Length))); }
             try { var x = VrsteOkvira.Instance; } catch (Exception e) { Console.WriteLine("DBG8 VrsteOkvira: " + e.ToString().Substring(0, Math.Min(1500, e.ToString().Length))); }
+            Console.WriteLine("DBG8 grad " + (Proracuni.ProjectNew.logNewProject.Instance.Grad == null) + " id " + Proracuni.ProjectNew.logNewProject.Instance.IdGradovi + " gradovi " + Proracuni.KlimatskiPodaci.GradCollection.Instance.Count + " db " + DataBase.ManageDB.GetScalar("SELECT IdGradovi FROM Projekt") + " ids " + DataBase.ManageDB.GetScalar("SELECT group_concat(Id) FROM Gradovi"));
             Basics.SharedGlobals.Instance.ApplicationState = Basics.SharedGlobals.AppState.Empty;
             Basics.SharedGlobals.Instance.ActiveZona = Proracuni.Zone.ZonaCollection.Instance[0];
-            new Tests.ToplinskiDobici.ToplinskiDobiciTests(null).GetType();
+            Proracuni.Zone.ZonaCollection.Instance[0].UkupniAk = 100f;
+            foreach (var t in new[] { typeof(Tests.ToplinskiDobici.ToplinskiDobiciTests), typeof(Tests.PotrebnaEnergija.PotrebnaEnergijaTests) })
+            {
+                var fx = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t.GetConstructors()[0].GetParameters()[0].ParameterType);
+                foreach (var m in t.GetMethods())
+                {
+                    if (m.GetCustomAttributes(typeof(FactAttribute), false).Length == 0) continue;
+                    try { var o = Activator.CreateInstance(t, fx); m.Invoke(o, null); Console.WriteLine("DBG8 PASS " + m.Name); }
+                    catch (Exception e) { var x = e.InnerException ?? e; Console.WriteLine("DBG8 FAIL " + m.Name + ": " + x.ToString().Substring(0, Math.Min(1800, x.ToString().Length))); }
+                }
+            }
             Console.WriteLine("DBG8 done, zones " + Proracuni.Zone.ZonaCollection.Instance.Count);
         }
     }

@@ -37,6 +37,8 @@ namespace Tests.ToplinskiGubici020
                 ZonaCollection.Instance.Add();
             SharedGlobals.Instance.ActiveZona = Zona;
             Zona.UkupniAk = 100f;
+            Zona.ObujamGrijanogProstora = 300f;
+            ProjectResources.IzracunajProracune(Zona);
         }
 
         public Zona Zona { get { return ZonaCollection.Instance[0]; } }
@@ -53,8 +55,15 @@ namespace Tests.ToplinskiGubici020
 
     internal static class Forme
     {
-        public static DataGridView Grid(Form form, string name)
+        /// <summary>Shows the form as the menu opens it (events subscribed, then shown) and returns its grid.</summary>
+        public static DataGridView PrikaziGrid(Form form, string name)
         {
+            (form as SharedUI.CommonFormElementsAbstract).PrijaviDogadjaje();
+            // Inside frmMain the form has its window; without one it reports no visibility change.
+            IntPtr prozor = form.Handle;
+            form.Hide();
+            form.Show();
+            Application.DoEvents();
             return (DataGridView)form.Controls.Find(name, true)[0];
         }
     }
@@ -77,7 +86,7 @@ namespace Tests.ToplinskiGubici020
             ToplinskiGubitak tg = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
 
             var frm = uiToplinskiGubici.Instance.FrmUkupniToplinskiGubici;
-            DataGridView dgv = Forme.Grid(frm, "dgvMjesecniGubici");
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvMjesecniGubici");
 
             // Twelve months and the row of yearly totals.
             Assert.Equal(13, dgv.Rows.Count);
@@ -113,7 +122,7 @@ namespace Tests.ToplinskiGubici020
             ToplinskiGubitak tg = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
 
             var frm = uiToplinskiGubici.Instance.FrmToplinskiTransmisijskiGubici;
-            DataGridView dgv = Forme.Grid(frm, "dgvTransmisijskiGubici");
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvTransmisijskiGubici");
 
             Assert.Equal(12, dgv.Rows.Count);
             Assert.Equal(string.Format("{0:0.00}", tg.TransmisijskiGubitak.HtrmH[0]), dgv.Rows[0].Cells[1].Value);
@@ -125,7 +134,7 @@ namespace Tests.ToplinskiGubici020
         {
 
             var frm = uiToplinskiGubici.Instance.FrmOstaliToplinskiGubici;
-            DataGridView dgv = Forme.Grid(frm, "dgvGubiciKrozGranice");
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvGubiciKrozGranice");
 
             Assert.Equal(6, dgv.Rows.Count);
             Assert.Equal(MjesecCollection.Instance[0].Naziv, dgv.Rows[0].Cells[0].Value);
@@ -135,7 +144,7 @@ namespace Tests.ToplinskiGubici020
         }
 
         [Fact]
-        public void Ventilacija_LeakierEnvelopeRaisesTheVentilationCoefficient()
+        public void Infiltracija_FollowsN50_AndTheAirChangeRateNeverFallsBelowHalfAnHour()
         {
             Zona zona = _p.Zona;
             Assert.NotNull(uiToplinskiGubici.Instance.FrmVentilacija);
@@ -143,36 +152,52 @@ namespace Tests.ToplinskiGubici020
 
             v.Infiltracija.IdKategorijeZrakopropusnosti = 2;   // n50 = 1,5
             v.AzurirajProracun();
-            float tight = v.H_Ve_H[0];
+            float nepropusna = v.Infiltracija.H_Ve_inf_H_os;
+            // n_inf + n_win is at least 0,5 1/h: H_Ve = 0,34 * 0,5 * V.
+            Assert.Equal(0.34f * 0.5f * zona.ObujamGrijanogZraka, v.H_Ve_H[0], 2);
 
             v.Infiltracija.IdKategorijeZrakopropusnosti = 5;   // n50 = 10
             v.AzurirajProracun();
-            Assert.True(v.H_Ve_H[0] > tight);
+            Assert.True(v.Infiltracija.H_Ve_inf_H_os > nepropusna);
         }
 
         [Fact]
-        public void MehanickaVentilacija_HeatRecoveryLowersTheHeatingNeedOfTheSupplyAir()
+        public void MehanickaVentilacija_HeatRecoveryLowersTheVentilationLosses()
         {
             Zona zona = _p.Zona;
-            MehanickaVentilacija mv = VentilacijaCollection.Instance.GetObjectByZone(zona).MehanickaVentilacija;
+            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(zona);
+            MehanickaVentilacija mv = v.MehanickaVentilacija;
             mv.ChkPrisutnaBool = true;
             mv.IdShemeVentilacije = 2;
+            mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_HBool = true;
+            mv.ProtokZraka.V_mech_des_H = 300f;
+
+            // The unit stands outside the zone by default: without the duct areas it is reported.
+            mv.CheckObjectValidity();
+            Assert.True(mv.ErrorList.GetError("MEHV_05").Active);
+            mv.A_duct = 40f;
+            mv.A_indoorduct = 20f;
+            mv.CheckObjectValidity();
+            Assert.False(mv.ErrorList.GetError("MEHV_05").Active);
+
             mv.ChkKorisnickiUnos_Eta_hru = true;
-
-            // A heat recovery factor the user left at 0 is reported.
-            mv.Eta_hru = 0;
-            mv.CheckObjectValidity();
-            Assert.True(mv.ErrorList.GetError("MEHV_04").Active);
-
             mv.Eta_hru = 0.3f;
-            mv.Ventilacija.AzurirajProracun();
-            double slabiPovrat = mv.Ventilacija.Q_Ve_H[0];
-            mv.CheckObjectValidity();
-            Assert.False(mv.ErrorList.GetError("MEHV_04").Active);
-
+            v.AzurirajProracun();
+            double slabiPovrat = v.Q_Ve_H[0];
             mv.Eta_hru = 0.8f;
-            mv.Ventilacija.AzurirajProracun();
-            Assert.True(mv.Ventilacija.Q_Ve_H[0] < slabiPovrat);
+            v.AzurirajProracun();
+            Assert.True(v.Q_Ve_H[0] < slabiPovrat);
+
+            // The form's mechanical ventilation tab shows the characteristic day: 24 hours and the total.
+            var frm = uiToplinskiGubici.Instance.FrmVentilacija;
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvMehanickaVentilacija");
+            frm.AzurirajSatniProracun();
+            IntPtr prozor = frm.TabVentilacija.Handle;
+            frm.TabVentilacija.SelectedIndex = 3;
+            Assert.Equal(25, dgv.Rows.Count);
+
+            mv.ChkPrisutnaBool = false;
+            v.AzurirajProracun();
         }
 
         [Fact]

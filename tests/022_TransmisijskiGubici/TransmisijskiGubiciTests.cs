@@ -41,7 +41,8 @@ namespace Tests.TransmisijskiGubici
 
         public void Dispose()
         {
-            ManageDB.CloseConn();
+            // Destroy also drops every singleton, so the next test class loads its own project.
+            ProjectResources.Destroy();
             try { File.Delete(Datoteka); } catch (IOException) { }
         }
     }
@@ -71,7 +72,9 @@ namespace Tests.TransmisijskiGubici
         {
             GradjevniDio gd = new GradjevniDio();
             GradjevniDioCollection.Instance.Add(gd);
+            // A part with orientations sums its directional areas into Agd.
             gd.Agd = a;
+            gd.AgdS = a;
             gd.KorisnickiU = u;
             return gd;
         }
@@ -116,6 +119,8 @@ namespace Tests.TransmisijskiGubici
             for (int m = 0; m < 12; m++)
                 Assert.Equal(Tg.Hd + Tg.HgmH[m] + Tg.Hu + Tg.Ha, Tg.HtrmH[m], 3);
             Assert.Equal(Tg.H_tr_w + Tg.H_tr_op, Tg.H_tr, 3);
+            string[][] hg = global::TransmisijskiGubici.uiTransmisijskiGubici.Instance.FrmTransmisijskiHg.GetMjesecniPodaci();
+            Assert.Equal(string.Format("{0:0.00}", Tg.HgmH[0]), hg[0][1]);
             Assert.False(Tg.ErrorList.GetError("TG-01").Active);
         }
 
@@ -163,9 +168,15 @@ namespace Tests.TransmisijskiGubici
         [Fact]
         public void ThermalBridge_PsiTimesLengthCountsInHdWhenBridgesAreCalculated()
         {
+            _p.Zona.KorekcijaToplinskihMostova = KorekcijaToplinskihMostovaCollection.Instance
+                .GetList<KorekcijaToplinskihMostova>().First(k => k.ChkProracun);
             ToplinskiMost most = new ToplinskiMost();
             most.l = 4f;
             Izracunaj();
+
+            // The form lists the active zone's bridges when it is first made.
+            var forma = global::ToplinskiMostovi.uiToplinskiMostovi.Instance.frmToplinskiMostovi;
+            Assert.Contains(most, forma.ToplinskiMostCollectionBindingSource.List.Cast<ToplinskiMost>());
 
             Assert.Equal(most.ToplinskiMostSlika.Psie * 4f, most.SumaToplinskiMost, 3);
             Assert.Equal(ToplinskiMostCollection.Instance.GetSumaToplinskiMostovi(_p.Zona), Tg.HdToplinskiMostovi, 3);

@@ -58,15 +58,12 @@ namespace Proracuni.Materijali
         }
 
 
-        /// <summary>
-        /// Does not call SetupFields, so CorrespondingTable is never assigned on this path before
-        /// the setters below build their update SQL.
-        /// </summary>
         public MaterijalHetero(DbDataReader dr)
         {
             // Values go through the public setters. Each changed value raises a property change
             // and issues an UPDATE, so loading a row writes back every field that differs from its
             // default.
+            SetupFields();
             LoadData(dr);
         }
 
@@ -374,9 +371,7 @@ namespace Proracuni.Materijali
                 {
                     _grupaMaterijalaHetero = value;
                     OnPropertyValueChanged();
-                    // The update names a column that has no DataBase attribute, since the stored
-                    // column is IdGrupeMaterijalaHetero.
-                    ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "GrupaMaterijalaHetero"));
+                    ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdGrupeMaterijalaHetero"));
                 }
             }
         }

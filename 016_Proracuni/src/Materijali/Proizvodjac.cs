@@ -47,10 +47,10 @@ namespace Proracuni.Materijali
         public Proizvodjac(DbDataReader dr)
         {
             // While the application is Loading, values are copied column by column; otherwise the
-            // generic reflection-based initializer is used. The LoadData path never calls
-            // SetupFields, so CorrespondingTable stays unset.
+            // generic reflection-based initializer is used.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Loading)
             {
+                SetupFields();
                 LoadData(dr);
             }
             else

@@ -2551,6 +2551,8 @@ namespace Proracuni.Otvori
                 // to already have a surface at index 0.
                 p.PojedinacneProzirnePovrsine[0].Debljina = pPrOtvor.Povrsine[0].Debljina;
                 p.PojedinacneProzirnePovrsine[0].Epsilon = pPrOtvor.Povrsine[0].Epsilon;
+                // Ostakljenje resets GlazingDebljine to its default, so it is set first.
+                p.PojedinacneProzirnePovrsine[0].Ostakljenje = pPrOtvor.Povrsine[0].Ostakljenje;
                 p.PojedinacneProzirnePovrsine[0].GlazingDebljine = pPrOtvor.Povrsine[0].GlazingDebljine;
                 // p.Id here is whatever the new opening holds at this point, since Id was excluded
                 // from the copy.
@@ -2558,7 +2560,6 @@ namespace Proracuni.Otvori
                 p.PojedinacneProzirnePovrsine[0].IdVrstePlinova = pPrOtvor.Povrsine[0].IdVrstePlinova;
                 p.PojedinacneProzirnePovrsine[0].IdVrsteStakala = pPrOtvor.Povrsine[0].IdVrsteStakala;
                 p.PojedinacneProzirnePovrsine[0].Lg = pPrOtvor.Povrsine[0].Lg;
-                p.PojedinacneProzirnePovrsine[0].Ostakljenje = pPrOtvor.Povrsine[0].Ostakljenje;
                 p.PojedinacneProzirnePovrsine[0].VrstaPlina = pPrOtvor.Povrsine[0].VrstaPlina;
                 p.PojedinacneProzirnePovrsine[0].VrstaStakla = pPrOtvor.Povrsine[0].VrstaStakla;                
 

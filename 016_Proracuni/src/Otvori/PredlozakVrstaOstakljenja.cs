@@ -285,7 +285,8 @@ namespace Proracuni.Otvori
                 {
                     this._default = value;
                     OnPropertyValueChanged();
-                    ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Default"));
+                    // Default is a reserved word in SQLite, so the column is named in quotes.
+                    ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Default").Replace(" SET Default =", " SET \"Default\" ="));
                 }
             }
         }

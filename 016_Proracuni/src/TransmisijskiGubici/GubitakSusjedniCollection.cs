@@ -75,12 +75,14 @@ namespace Proracuni.TransmisijskiGubici
         {
             CollectionChanged += GubitakSusjedniCollection_CollectionChanged;
             ObjectRemoved += GubitakSusjedniCollection_ObjectRemoved;
+            TransmisijskiGubitakCollection.Instance.ObjectRemoved += TransmisijskiGubitakCollection_ObjectRemoved;
         }
 
         private void UnsubscribeEvents()
         {
             CollectionChanged -= GubitakSusjedniCollection_CollectionChanged;
             ObjectRemoved -= GubitakSusjedniCollection_ObjectRemoved;
+            TransmisijskiGubitakCollection.Instance.ObjectRemoved -= TransmisijskiGubitakCollection_ObjectRemoved;
 
             foreach (GubitakSusjedni gubitak in instance)
             {

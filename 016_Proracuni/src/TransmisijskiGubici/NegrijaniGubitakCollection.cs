@@ -80,12 +80,14 @@ namespace Proracuni.TransmisijskiGubici
 		{
             this.CollectionChanged += new EventHandler(this.NegrijaniGubitakCollection_CollectionChanged);
             this.ObjectRemoved += new EventHandler(NegrijaniGubitakCollection_ObjectRemoved);
+            TransmisijskiGubitakCollection.Instance.ObjectRemoved += new EventHandler(TransmisijskiGubitakCollection_ObjectRemoved);
 		}
 
 		private void UnsubscribeEvents()
 		{
             this.CollectionChanged -= new EventHandler(this.NegrijaniGubitakCollection_CollectionChanged);
             this.ObjectRemoved -= new EventHandler(NegrijaniGubitakCollection_ObjectRemoved);
+            TransmisijskiGubitakCollection.Instance.ObjectRemoved -= new EventHandler(TransmisijskiGubitakCollection_ObjectRemoved);
             if (NegrijaniGubitakCollection.instance != null)
             {
                 foreach (NegrijaniGubitak ng in NegrijaniGubitakCollection.instance)

@@ -1627,7 +1627,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         protected new void OnPropertyValueChanged()
         {
             if (!TermotehnickiSustav.PokrenutIterativniProracun)
-                OnPropertyValueChanged();
+                Logika.OnPropertyValueChanged();
         }
 
         /// <summary>

@@ -637,7 +637,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             // Property-grid refreshes are suppressed while the iterative calculation runs.
             if (!TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                OnPropertyValueChanged();
+                Logika.OnPropertyValueChanged();
             }
         }
 

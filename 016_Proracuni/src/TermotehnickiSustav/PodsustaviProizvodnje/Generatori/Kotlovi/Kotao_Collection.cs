@@ -27,15 +27,16 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
 
         /// <summary>
         /// A new boiler for a subsystem made from a chosen configuration; its purpose follows the
-        /// distributions of the heating system (heating and hot water, heating only, else hot water).
+        /// distributions the configuration has (heating and hot water, heating only, else hot water).
         /// </summary>
         public static Kotao CreateKotao(PodsustavProizvodnje podsustavProizvodnje, KonfiguracijaSustava konfiguracijaSustava)
         {
-            SustavGrijanja sustavGrijanja = podsustavProizvodnje.SustavGrijanja;
+            bool grijanje = podsustavProizvodnje.SustavGrijanja != null && konfiguracijaSustava.BrojPodsustavaRazvoda > 0;
+            bool ptv = konfiguracijaSustava.BrojPodsustavaRazvodaPTV > 0;
             SvrhaKotla_Record svrha;
-            if (sustavGrijanja != null && sustavGrijanja.ChkSadrziPodsustavRazvoda && sustavGrijanja.ChkSadrziPodsustavRazvodaPTV)
+            if (grijanje && ptv)
                 svrha = SvrhaKotla_Collection.Instance.Find(4);
-            else if (sustavGrijanja != null && sustavGrijanja.ChkSadrziPodsustavRazvoda)
+            else if (grijanje)
                 svrha = SvrhaKotla_Collection.Instance.Find(2);
             else
                 svrha = SvrhaKotla_Collection.Instance.Find(3);

@@ -583,7 +583,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
             // running.
             if (!TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                OnPropertyValueChanged();
+                Logika.OnPropertyValueChanged();
             }
         }
 

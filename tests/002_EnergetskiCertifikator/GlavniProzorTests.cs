@@ -1,0 +1,261 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using BasicLibrary;
+using DataBase;
+using EnergetskiCertifikator;
+using PropertyGridManager.Kontrole;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+namespace GlavniProzorTests
+{
+    /// <summary>
+    /// The main window as the program starts it (frmMain.Instance, its Load), shown once for all
+    /// tests. Dialogs the window opens are answered by a timer: a question "Ne", a message "U redu"
+    /// (their texts are kept in Dijalozi), a file dialog with Datoteka.
+    /// </summary>
+    public class GlavniProzorFixture : IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Dijalozi = new System.Collections.Generic.List<string>();
+        public string Datoteka;
+        private readonly Timer _odgovor = new Timer { Interval = 200 };
+        private readonly string _mapa = Directory.GetCurrentDirectory();
+
+        public GlavniProzorFixture()
+        {
+            _odgovor.Tick += (s, e) =>
+            {
+                foreach (DialogOk dialog in Application.OpenForms.OfType<DialogOk>().ToList())
+                {
+                    Dijalozi.Add(dialog.Text + ": " + Polje<Label>(dialog, "lblPoruka").Text);
+                    Button[] gumbi = Polje<FlowLayoutPanel>(dialog, "panelGumbi").Controls.Cast<Button>().ToArray();
+                    (gumbi.FirstOrDefault(b => b.DialogResult == DialogResult.No) ?? gumbi.First(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes)).PerformClick();
+                }
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                {
+                    FileDialog dialog = Polje<FileDialog>(form, "owner");
+                    if (Datoteka == null)
+                    {
+                        Polje<Button>(dialog, "cancelButton").PerformClick();
+                        continue;
+                    }
+                    Polje<ComboBox>(dialog, "fileNameComboBox").Text = Datoteka;
+                    Polje<Button>(dialog, "openSaveButton").PerformClick();
+                }
+            };
+            _odgovor.Start();
+            frmMain.Instance.Show();
+            Application.DoEvents();
+        }
+
+        public static T Polje<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>
+        /// The window's handlers on the program's static events are taken off again, so the other
+        /// parts' tests run without a main window reacting to them.
+        /// </summary>
+        public void Dispose()
+        {
+            _odgovor.Stop();
+            // A file dialog may have moved the working folder that the program's paths start from.
+            Directory.SetCurrentDirectory(_mapa);
+            foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika), typeof(Proracuni.ProjectNew.logNewProject), typeof(Proracuni.Zone.ZonaCollection) })
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                {
+                    Delegate d = (Delegate)f.GetValue(null);
+                    if (d == null) continue;
+                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target is frmMain || h.Target is ucMenuStripProject))
+                        d = Delegate.Remove(d, h);
+                    f.SetValue(null, d);
+                }
+            }
+        }
+    }
+
+    [CollectionDefinition("GlavniProzor")]
+    public class GlavniProzorCollection : ICollectionFixture<GlavniProzorFixture> { }
+
+    /// <summary>
+    /// The tests share one main window, so they run in the order of their names: the new project
+    /// last.
+    /// </summary>
+    public class PoNazivu : ITestCaseOrderer
+    {
+        public System.Collections.Generic.IEnumerable<T> OrderTestCases<T>(System.Collections.Generic.IEnumerable<T> testCases) where T : ITestCase
+        {
+            return testCases.OrderBy(t => t.TestMethod.Method.Name);
+        }
+    }
+
+    [Collection("GlavniProzor")]
+    [TestCaseOrderer("GlavniProzorTests.PoNazivu", "EnergetskiCertifikator.Tests")]
+    public class GlavniProzorTests
+    {
+        private readonly GlavniProzorFixture _prozor;
+        private static frmMain Glavni { get { return frmMain.Instance; } }
+
+        public GlavniProzorTests(GlavniProzorFixture prozor)
+        {
+            _prozor = prozor;
+        }
+
+        private static void Klikni(object izbornik, string stavka)
+        {
+            GlavniProzorFixture.Polje<ToolStripMenuItem>(izbornik, stavka).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static TabControl Kartice { get { return GlavniProzorFixture.Polje<TabControl>(Glavni, "tabControl"); } }
+
+        private static UcGridKolekcija Kategorija(string naziv)
+        {
+            return PropertyGridManager.UcPropertyGrid.Instance.UcKolekcijaPrikaz.Panel.Controls.OfType<UcGridKolekcija>().Single(k => k.Naziv == naziv);
+        }
+
+        [Fact]
+        public void Posao1_Pokretanje_DobrodosliciIPodaciOProgramu()
+        {
+            Assert.Same(uiWelcome.Instance, SharedGlobals.Instance.ActiveInterface);
+            frmWelcome welcome = Assert.IsType<frmWelcome>(Kartice.SelectedTab.Tag);
+            Assert.Contains("Dobrodošli", GlavniProzorFixture.Polje<RichTextBox>(welcome, "rtbWelcome").Text);
+            Assert.Same(OAplikacijiTimu.Instance, Glavni.PropertyGridEC.PropertyGridObject);
+            Assert.True(Glavni.ucMenuStripMain.Visible);
+            Assert.False(Glavni.ucMenuStripProject.Visible);
+            Assert.Equal("Svi sustavi su učitani. Aplikacija je spremna za rad.", Glavni.UputeTekst);
+        }
+
+        [Fact]
+        public void Posao2_OProgramu_OtvaraSvojuKategoriju()
+        {
+            Klikni(Glavni.ucMenuStripMain, "sistemskiZahtjeviToolStripMenuItem");
+            Assert.True(Kategorija("3. Sistemski zahtjevi").Panel.Visible);
+            Assert.False(Kategorija("1. Računalni program").Panel.Visible);
+
+            Klikni(Glavni.ucMenuStripMain, "izradaProgramaToolStripMenuItem");
+            Assert.True(Kategorija("2. Razvojni tim").Panel.Visible);
+            Assert.False(Kategorija("3. Sistemski zahtjevi").Panel.Visible);
+        }
+
+        [Fact]
+        public void Posao3_IzlazBezProjekta_NistaNeZatvaraINePita()
+        {
+            _prozor.Dijalozi.Clear();
+            // What the window's closing (Izađi iz programa, Zatvori projekt) asks of the project
+            // manager: with no project open there is nothing to close or to save.
+            Assert.Equal(0, ProjectManager.Instance.CloseProject());
+            Assert.Empty(_prozor.Dijalozi);
+        }
+
+        [Fact]
+        public void Posao4_OtvaranjeProjekta_DatotekaKojeNema_NeOtvaraNista()
+        {
+            string nema = Path.Combine(Path.GetTempPath(), "nema-" + Guid.NewGuid().ToString("N") + ".ecp");
+            // A project with no file where its location points counts as not saved.
+            Assert.False(ProjectManager.Instance.ManageDocs.IsProjectSaved());
+
+            // Opening a file that isn't there fails before any project is switched to.
+            string baza = ManageDB.DataBasePath;
+            Assert.ThrowsAny<Exception>(() => ProjectManager.Instance.OpenExistingProject(new FileInfo(nema)));
+            Assert.False(File.Exists(nema));
+            Assert.Equal(baza, ManageDB.DataBasePath);
+            Assert.Equal("", ProjectManager.Instance.ManageDocs.CurrentProjectPath);
+            Assert.Same(uiWelcome.Instance, SharedGlobals.Instance.ActiveInterface);
+            Assert.True(Glavni.ucMenuStripMain.Visible);
+        }
+
+        [Fact]
+        public void Posao5_NoviProjekt_SpremiIOtvori()
+        {
+            Klikni(Glavni.ucMenuStripMain, "noviProjektToolStripMenuItem");
+
+            // The project menu takes the main menu's place, the project's basic data open in the
+            // tabs, and the project is a new energy certificate with its first zone in the menu.
+            Assert.False(Glavni.ucMenuStripMain.Visible);
+            Assert.True(Glavni.ucMenuStripProject.Visible);
+            Assert.Same(ProjectNew.uiNewProject.Instance, SharedGlobals.Instance.ActiveInterface);
+            Assert.Contains(Kartice.TabPages.Cast<TabPage>(), p => p.Tag == ProjectNew.uiNewProject.Instance.FrmNewProject);
+            Assert.Equal("temp.ecp", Path.GetFileName(ManageDB.DataBasePath));
+            Assert.Equal((long)VrsetProjekta.EnergetskiCertifikat, Convert.ToInt64(ManageDB.GetScalar("SELECT IdVrsteProjekta FROM Projekt")));
+            ToolStripMenuItem zone = Glavni.ucMenuStripProject.zoneToolStripMenuItem;
+            Assert.Equal(Proracuni.Zone.ZonaCollection.Instance.Count, zone.DropDownItems.Count - 4);
+            Assert.True(((ToolStripMenuItem)zone.DropDownItems[4]).Checked);
+
+            // Spremi, and the file dialog cancelled: nothing is written, the project stays unsaved.
+            _prozor.Datoteka = null;
+            _prozor.Dijalozi.Clear();
+            Klikni(Glavni.ucMenuStripProject, "spremiProjektToolStripMenuItem");
+            Assert.Empty(_prozor.Dijalozi);
+            Assert.False(ProjectManager.Instance.IsNewProjectSaved);
+
+            // Spremi: a new project asks where to go, and is saved there with its basic data.
+            string datoteka = Path.Combine(Path.GetTempPath(), "ec-" + Guid.NewGuid().ToString("N") + ".ecp");
+            _prozor.Datoteka = datoteka;
+            _prozor.Dijalozi.Clear();
+            Proracuni.ProjectNew.logNewProject.Instance.NazivProjekta = "Kuća Horvat";
+            Klikni(Glavni.ucMenuStripProject, "spremiProjektToolStripMenuItem");
+            Assert.Contains("Spremanje projekta: Projekt je uspješno spremljen!", _prozor.Dijalozi);
+            Assert.True(File.Exists(datoteka));
+            Assert.True(ProjectManager.Instance.ManageDocs.IsProjectSaved());
+
+            // Otvori, as the menu does it after its file dialog (which, under a test runner, would
+            // move the working folder to the runner's): the project is closed (saved, so nothing is
+            // asked) and the file opens again with its data.
+            _prozor.Dijalozi.Clear();
+            Assert.Equal(0, ProjectManager.Instance.CloseProject());
+            Assert.True(ProjectManager.Instance.OpenExistingProject(new FileInfo(datoteka)));
+            Assert.Empty(_prozor.Dijalozi);
+            Assert.Equal("Kuća Horvat", Proracuni.ProjectNew.logNewProject.Instance.NazivProjekta);
+            Assert.Equal(datoteka, ProjectManager.Instance.ManageDocs.CurrentProjectPath);
+            Assert.True(File.Exists(ManageDB.DataBasePath));
+        }
+    
+        [Fact]
+        public void Posao6_ProjektniIzbornik_SvakaStavkaOtvaraSvojuFormu()
+        {
+            // Only with the project of Posao5 open (its menu shown) do the items have data to open.
+            Assert.True(Glavni.ucMenuStripProject.Visible);
+            Tuple<string, Func<Form>>[] stavke =
+            {
+                Tuple.Create("osnovniPodaciToolStripMenuItem", (Func<Form>)(() => ProjectNew.uiNewProject.Instance.FrmNewProject)),
+                Tuple.Create("klimatskiPodaciToolStripMenuItem", (Func<Form>)(() => ProjectNew.uiNewProject.Instance.FrmKlimatskiPodaci)),
+                Tuple.Create("definiraneZoneiToolStripMenuItem", (Func<Form>)(() => ProjectNew.uiNewProject.Instance.FrmZone)),
+                Tuple.Create("građevniDijeloviToolStripMenuItem", (Func<Form>)(() => GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova)),
+                Tuple.Create("otvoriToolStripMenuItem", (Func<Form>)(() => Otvori.uiDeklariraniOtvori.Instance.FrmOtvoriMain)),
+                Tuple.Create("prijenosToplinePremaTluToolStripMenuItem", (Func<Form>)(() => PrijenosToplinePrekoTla.uiPrijenosToplinePrekoTla.Instance.FrmPrijenosToplinePrekoTla)),
+                Tuple.Create("toplinskiMostoviToolStripMenuItem", (Func<Form>)(() => ToplinskiMostovi.uiToplinskiMostovi.Instance.frmToplinskiMostovi)),
+                Tuple.Create("zaštitaOdSunčevogZračenjaToolStripMenuItem", (Func<Form>)(() => ZastitaOdSuncevogZracenja.uiZastitaOdSuncevogZracenja.Instance.FrmProstorija)),
+                Tuple.Create("transmisijskiGubiciToolStripMenuItem", (Func<Form>)(() => TransmisijskiGubici.uiTransmisijskiGubici.Instance.FrmTransmisijskiGubici)),
+                Tuple.Create("ventilacijskiGubiciToolStripMenuItem", (Func<Form>)(() => ToplinskiGubici.uiToplinskiGubici.Instance.FrmVentilacija)),
+                Tuple.Create("ukupniToplinskiGubiciToolStripMenuItem", (Func<Form>)(() => ToplinskiGubici.uiToplinskiGubici.Instance.FrmUkupniToplinskiGubici)),
+                Tuple.Create("unutarnjiDobiciToolStripMenuItem", (Func<Form>)(() => ToplinskiDobici.uiToplinskiDobici.Instance.FrmUnutarnjiDobici)),
+                Tuple.Create("potrebnaEnergijaToolStripMenuItem", (Func<Form>)(() => PotrebnaEnergija.uiPotrebnaEnergija.Instance.FrmPotrebnaEnergija)),
+                Tuple.Create("termotehničkiSustavToolStripMenuItem", (Func<Form>)(() => TermotehnickiSustav.uiTermotehnickiSustav.Instance.FrmTermotehnickiSustav)),
+                Tuple.Create("sustavRasvjeteToolStripMenuItem", (Func<Form>)(() => SustavRasvjete.uiRasvjeta.Instance.FrmSustavRasvjete)),
+                Tuple.Create("fotonaponskiSustaviToolStripMenuItem", (Func<Form>)(() => SustavRasvjete.uiRasvjeta.Instance.FrmFotonaponski)),
+                Tuple.Create("izracunPrimarneEnergijeToolStripMenuItem", (Func<Form>)(() => PrimarnaEnergija.uiPrimarnaEnergija.Instance.FrmPrimarnaEnergija)),
+                Tuple.Create("ispisEnergetskogCertiToolStripMenuItem", (Func<Form>)(() => NSCertifikat.uiCertifikat.Instance.FrmCertifikat)),
+            };
+            foreach (Tuple<string, Func<Form>> stavka in stavke)
+            {
+                Klikni(Glavni.ucMenuStripProject, stavka.Item1);
+                Form forma = stavka.Item2();
+                Assert.Same(forma, Kartice.SelectedTab.Tag);
+                Assert.Same(((SharedUI.CommonFormElementsAbstract)forma).ui, SharedGlobals.Instance.ActiveInterface);
+            }
+        }
+    }
+}
