@@ -205,10 +205,11 @@ namespace GradjevniDijeloviTests
                 Assert.Contains(gd.LogProracunU.strProracunU3, Find<Label>(frm, "lblUMax").Text);
             });
 
-            // Air cavities through the insulation (level 2) add their correction to U.
+            // Air cavities through the insulation (level 2, ΔU'' = 0,04) add ΔU''·(R1/RT)² to U.
             float u = gd.LogProracunU.U;
+            gd.Slojevi[2].ChkAirGapsBool = true;
             gd.ZracnaSupljinaSlika = ZracnaSupljinaSlikaCollection.Instance.Find(3);
-            Assert.True(gd.LogProracunU.U > u);
+            Assert.Equal(u + 0.04 * Math.Pow(2.5 / rt, 2), gd.LogProracunU.U, 3);
             Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT IdZracneSupljineSlike FROM GradjevniDijelovi WHERE Id = " + gd.Id)));
         }
 

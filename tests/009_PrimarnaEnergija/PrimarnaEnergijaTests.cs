@@ -1,0 +1,62 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NSCertifikat;
+using PrimarnaEnergija;
+using Proracuni.NSCertifikat;
+using Proracuni.RezultatProracuna;
+using Proracuni.XMLExport3;
+using Tests.Shared;
+using Xunit;
+
+namespace PrimarnaEnergijaTests
+{
+    public class PrimarnaEnergijaTests : IClassFixture<ProjektFixture>
+    {
+        private readonly ProjektFixture _p;
+
+        public PrimarnaEnergijaTests(ProjektFixture p)
+        {
+            _p = p;
+        }
+
+        [Fact]
+        public void PrimarnaEnergija_FormShowsTheZonesCarriersAndTheirTotals()
+        {
+            FrmPrimarnaEnergija frm = uiPrimarnaEnergija.Instance.FrmPrimarnaEnergija;
+            DataGridView energenti = frm.Controls.Find("dgvEnergenti", true).OfType<DataGridView>().Single();
+
+            // The last row sums the carriers' delivered and primary energy.
+            DataGridViewRow suma = energenti.Rows[energenti.Rows.Count - 1];
+            Assert.Equal("UKUPNO", suma.Cells[0].Value);
+            double primarna = energenti.Rows.Cast<DataGridViewRow>().Where(r => r != suma)
+                .Sum(r => double.Parse((string)r.Cells[3].Value));
+            Assert.Equal(primarna, double.Parse((string)suma.Cells[3].Value), 1);
+        }
+
+        [Fact]
+        public void Certifikat_FormShowsTheZonesClassAndExportsItsXml()
+        {
+            ECertifikat certifikat = ECertifikat_Collection.Instance.GetAktivCertifikat();
+            certifikat.strOvlastenaFizickaOsoba = "Ivan Horvat";
+            certifikat.strKatastarskaCestica = "1234/5";
+
+            FrmCertifikat frm = uiCertifikat.Instance.FrmCertifikat;
+            frm.PrikaziCertifikat();
+            DataGridView dgv = frm.Controls.Find("dgvCertifikat", true).OfType<DataGridView>().Single();
+            string Vrijednost(string podatak) => (string)dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == podatak).Cells[1].Value;
+
+            Assert.Equal(certifikat.EnergetskiRazred.Naziv, Vrijednost("Energetski razred"));
+            Assert.Equal("Ivan Horvat", Vrijednost("Ovlaštena fizička osoba"));
+            Assert.Same(certifikat, frm.Properties);
+            // The zone's result carries the regulation's limit for its building type.
+            Assert.Equal(RezultatProracuna.DopustenaEprim(certifikat.VrstaZgrade, _p.Zona.Te <= 3.0),
+                RezultatProracunaCollection.Instance.GetObjectByZone(_p.Zona).E_prim_max);
+
+            string xml = Path.Combine(Path.GetTempPath(), "certifikat-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            Assert.True(XmlGenerator.GenerateXML(xml));
+            Assert.Contains("katastarskaCestica=\"1234/5\"", File.ReadAllText(xml));
+            File.Delete(xml);
+        }
+    }
+}
