@@ -17,12 +17,14 @@ namespace GlavniProzorTests
     /// <summary>
     /// The main window as the program starts it (frmMain.Instance, its Load), shown once for all
     /// tests. Dialogs the window opens are answered by a timer: a question "Ne", a message "U redu"
-    /// (their texts are kept in Dijalozi), a file dialog with Datoteka.
+    /// (their texts are kept in Dijalozi), a file dialog with Datoteka. An exception thrown inside
+    /// the window's events is kept in Iznimke (unhandled, Mono would end the program).
     /// </summary>
     public class GlavniProzorFixture : IDisposable
     {
         public readonly System.Collections.Generic.List<string> Dijalozi = new System.Collections.Generic.List<string>();
         public string Datoteka;
+        public readonly System.Collections.Generic.List<Exception> Iznimke = new System.Collections.Generic.List<Exception>();
         private readonly Timer _odgovor = new Timer { Interval = 200 };
         private readonly string _mapa = Directory.GetCurrentDirectory();
 
@@ -49,8 +51,14 @@ namespace GlavniProzorTests
                 }
             };
             _odgovor.Start();
+            Application.ThreadException += Iznimka;
             frmMain.Instance.Show();
             Application.DoEvents();
+        }
+
+        private void Iznimka(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Iznimke.Add(e.Exception);
         }
 
         public static T Polje<T>(object o, string name)
@@ -70,6 +78,7 @@ namespace GlavniProzorTests
         public void Dispose()
         {
             _odgovor.Stop();
+            Application.ThreadException -= Iznimka;
             // A file dialog may have moved the working folder that the program's paths start from.
             Directory.SetCurrentDirectory(_mapa);
             foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika), typeof(Proracuni.ProjectNew.logNewProject), typeof(Proracuni.Zone.ZonaCollection) })
@@ -78,7 +87,7 @@ namespace GlavniProzorTests
                 {
                     Delegate d = (Delegate)f.GetValue(null);
                     if (d == null) continue;
-                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target is frmMain || h.Target is ucMenuStripProject))
+                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target is frmMain || h.Target is ucMenuStripProject || h.Target is PropertyGridManager.UcPropertyGrid))
                         d = Delegate.Remove(d, h);
                     f.SetValue(null, d);
                 }
@@ -113,10 +122,12 @@ namespace GlavniProzorTests
             _prozor = prozor;
         }
 
-        private static void Klikni(object izbornik, string stavka)
+        private void Klikni(object izbornik, string stavka)
         {
+            _prozor.Iznimke.Clear();
             GlavniProzorFixture.Polje<ToolStripMenuItem>(izbornik, stavka).PerformClick();
             Application.DoEvents();
+            Assert.True(_prozor.Iznimke.Count == 0, stavka + ": " + string.Join("\n", _prozor.Iznimke));
         }
 
         private static TabControl Kartice { get { return GlavniProzorFixture.Polje<TabControl>(Glavni, "tabControl"); } }

@@ -211,25 +211,7 @@ namespace Proracuni
             Basics.SharedGlobals.Instance.ApplicationState = Basics.SharedGlobals.AppState.Empty;
             Basics.SharedGlobals.Instance.ActiveZona = Proracuni.Zone.ZonaCollection.Instance[0];
             Proracuni.Zone.ZonaCollection.Instance[0].UkupniAk = 100f;
-            try {
-            var zid = new Proracuni.ToplinskiDobici.ProracunStaklenika.PregradniZidGradjevniDio(false);
-            Console.WriteLine("DBG8 Z1 " + zid.Id + " " + DataBase.ManageDB.GetScalar("SELECT group_concat(Id) FROM PregradniZidGradjevniDijelovi") + " state " + Basics.SharedGlobals.Instance.ApplicationState);
-            Console.WriteLine("DBG8 Z2 " + DataBase.ManageDB.CreateSQLDelete(zid));
-            Proracuni.ToplinskiDobici.ProracunStaklenika.PregradniZidGradjevniDioCollection.Instance.Remove(zid);
-            Console.WriteLine("DBG8 Z3 " + DataBase.ManageDB.GetScalar("SELECT group_concat(Id) FROM PregradniZidGradjevniDijelovi"));
-            var ui = global::ToplinskiDobici.uiToplinskiDobici.Instance;
-            var meni = new global::ToplinskiDobici.ucToplinskiDobiciMenu();
-            ui.FrmDirektniDobici.TabDirektniIndirektni.SelectedIndex = 0;
-            var mi = meni.GetType().GetMethod("rbtnDodajStaklenike_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            mi.Invoke(meni, new object[] { null, EventArgs.Empty });
-            var z2 = ui.Properties as Proracuni.ToplinskiDobici.ProracunStaklenika.PregradniZidGradjevniDio;
-            var bs = ui.FrmDirektniDobici.PregradniZidCollectionBindingSource;
-            Console.WriteLine("DBG8 Z4 " + z2.Id + " bs " + bs.Count + " idx " + bs.IndexOf(z2) + " ds " + bs.DataSource + " rows " + DataBase.ManageDB.GetScalar("SELECT group_concat(Id) FROM PregradniZidGradjevniDijelovi") + " coll " + Proracuni.ToplinskiDobici.ProracunStaklenika.PregradniZidGradjevniDioCollection.Instance.Count);
-            bs.Position = bs.IndexOf(z2);
-            Console.WriteLine("DBG8 Z5 cur " + ((bs.Current as Proracuni.ToplinskiDobici.ProracunStaklenika.PregradniZidGradjevniDio)?.Id));
-            meni.GetType().GetMethod("rbtnObrisiStaklenike_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(meni, new object[] { null, EventArgs.Empty });
-            Console.WriteLine("DBG8 Z6 rows " + DataBase.ManageDB.GetScalar("SELECT group_concat(Id) FROM PregradniZidGradjevniDijelovi") + " coll " + Proracuni.ToplinskiDobici.ProracunStaklenika.PregradniZidGradjevniDioCollection.Instance.Count);
-            } catch (Exception e) { Console.WriteLine("DBG8 ZE " + e); }
+
             foreach (var t in new[] { typeof(Tests.ToplinskiDobici.ToplinskiDobiciTests), typeof(Tests.PotrebnaEnergija.PotrebnaEnergijaTests) })
             {
                 var fx = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t.GetConstructors()[0].GetParameters()[0].ParameterType);

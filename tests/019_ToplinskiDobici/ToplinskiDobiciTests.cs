@@ -181,6 +181,9 @@ namespace Tests.ToplinskiDobici
         {
             var ui = global::ToplinskiDobici.uiToplinskiDobici.Instance;
             var meni = new global::ToplinskiDobici.ucToplinskiDobiciMenu();
+            // Opened as frmMain opens a part's form: its events joined, then shown.
+            ui.FrmDirektniDobici.PrijaviDogadjaje();
+            ui.FrmDirektniDobici.Show();
             ui.FrmDirektniDobici.TabDirektniIndirektni.SelectedIndex = 0;
             int prije = PregradniZidGradjevniDioCollection.Instance.Count;
             Pozovi(meni, "rbtnDodajStaklenike_Click");
@@ -189,8 +192,13 @@ namespace Tests.ToplinskiDobici
             Assert.Equal(prije + 1, PregradniZidGradjevniDioCollection.Instance.Count);
             Assert.Equal(1, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM PregradniZidGradjevniDijelovi WHERE Id = " + zid.Id)));
 
-            ui.FrmDirektniDobici.PregradniZidCollectionBindingSource.Position = ui.FrmDirektniDobici.PregradniZidCollectionBindingSource.IndexOf(zid);
+            // The shown form lists the new wall; the user selects it and deletes it.
+            BindingSource zidovi = ui.FrmDirektniDobici.PregradniZidCollectionBindingSource;
+            zidovi.Position = zidovi.IndexOf(zid);
+            Assert.Same(zid, zidovi.Current);
             Pozovi(meni, "rbtnObrisiStaklenike_Click");
+            ui.FrmDirektniDobici.Hide();
+            ui.FrmDirektniDobici.OdjaviDogadjaje();
             Assert.Equal(prije, PregradniZidGradjevniDioCollection.Instance.Count);
             Assert.Equal(0, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM PregradniZidGradjevniDijelovi WHERE Id = " + zid.Id)));
 

@@ -104,7 +104,6 @@ namespace Proracuni.ToplinskiDobici
             (o as ToplinskiDobitak).ProracunChanged -= new EventHandler(ToplinskiDobitakCollection_ProracunChanged);
             (o as ToplinskiDobitak).ErrorsListChanged -= new EventHandler(ToplinskiDobitakCollection_ErrorsListChanged);
             base.Remove(o);
-            (o as ToplinskiDobitak).Dispose(o);
         }
 
         public new ToplinskiDobitak this[int index] { get { return base[index] as ToplinskiDobitak; } }
