@@ -50,6 +50,11 @@ namespace GlavniProzorTests
                     Polje<Button>(dialog, "openSaveButton").PerformClick();
                 }
             };
+            // The main window allows one running copy of the process: beside another process of
+            // the same name (another test runner) it would end this one, and the whole run with it.
+            string proces = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
+            if (System.Diagnostics.Process.GetProcessesByName(proces).Length > 1)
+                throw new InvalidOperationException("Another " + proces + " is running; frmMain would end this process.");
             _odgovor.Start();
             Application.ThreadException += Iznimka;
             frmMain.Instance.Show();
@@ -72,11 +77,34 @@ namespace GlavniProzorTests
         }
 
         /// <summary>
-        /// The window's handlers on the program's static events are taken off again, so the other
-        /// parts' tests run without a main window reacting to them.
+        /// The project is closed as on leaving the program and its data let go, and the window's
+        /// handlers on the program's static events are taken off again, so the other parts' tests
+        /// start from no project and run without a main window reacting to them.
         /// </summary>
         public void Dispose()
         {
+            try
+            {
+                ProjectManager.Instance.CloseProject();
+                Proracuni.ProjectResources.Destroy();
+            }
+            catch (Exception)
+            {
+                // A project that did not load whole: what is left of it is let go piece by piece.
+                foreach (InterfaceBasic ui in SharedGlobals.Instance.InterfaceList.Where(u => u != null).ToList())
+                    try { ui.DisposeSingleton(); } catch (Exception) { }
+                foreach (ICustomCollection c in SharedGlobals.Instance.CollectionList.Where(c => c != null).ToList())
+                    try { c.Dispose(); } catch (Exception) { }
+                foreach (ICustomCatalog c in SharedGlobals.Instance.CatalogList.Where(c => c != null).ToList())
+                    try { c.Dispose(); } catch (Exception) { }
+                SharedGlobals.Instance.InterfaceList.Clear();
+                SharedGlobals.Instance.CollectionList.Clear();
+                SharedGlobals.Instance.CatalogList.Clear();
+                Proracuni.ProjectNew.proNewProject.Instance = null;
+            }
+            ManageDB.CloseConn();
+            ManageDB.DataBasePath = "";
+            frmMain.Instance.Hide();
             _odgovor.Stop();
             Application.ThreadException -= Iznimka;
             // A file dialog may have moved the working folder that the program's paths start from.
@@ -154,6 +182,7 @@ namespace GlavniProzorTests
         {
             Klikni(Glavni.ucMenuStripMain, "sistemskiZahtjeviToolStripMenuItem");
             Assert.True(Kategorija("3. Sistemski zahtjevi").Panel.Visible);
+            Assert.NotEmpty(Kategorija("3. Sistemski zahtjevi").Panel.Controls.Cast<Control>());
             Assert.False(Kategorija("1. Računalni program").Panel.Visible);
 
             Klikni(Glavni.ucMenuStripMain, "izradaProgramaToolStripMenuItem");

@@ -26,23 +26,30 @@ namespace Tests.PotrebnaEnergija
         {
             Datoteka = Path.Combine(Path.GetTempPath(), "pe9-" + Guid.NewGuid().ToString("N") + ".ecp");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
-            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
-                ProjectResources.Destroy();
             ManageDB.DataBasePath = Datoteka;
             ManageDB.CreateNewProject();
             // An energy certificate project for a residential building in the first city.
             ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
+            // What an earlier test class loaded is dropped; while data is checked Destroy keeps
+            // the connection to this new file.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
+            if (SharedGlobals.Instance.ProjektUspjesnoUcitan)
+                ProjectResources.Destroy();
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             SharedGlobals.Instance.ActiveZona = Zona;
-            Zona.UkupniAk = 100f;
+            // One storey of 100 m² makes the zone's useful area.
+            Etaza etaza = new Etaza(Zona);
+            EtazaCollection.Instance.Add(etaza);
+            etaza.Ak = 100f;
+            Zona.AzurirajEtaze();
         }
 
         public Zona Zona { get { return ZonaCollection.Instance[0]; } }
 
         public void Dispose()
         {
-            ManageDB.CloseConn();
+            ProjectResources.Destroy();
             try { File.Delete(Datoteka); } catch (IOException) { }
         }
     }
@@ -92,7 +99,7 @@ namespace Tests.PotrebnaEnergija
         {
             Assert.Equal(Pe.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT Id FROM PotrebneEnergije WHERE IdZone = " + _p.Zona.Id)));
             Assert.Equal(Ptv.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT Id FROM V3_PotrebneEnergijePTV WHERE IdZone = " + _p.Zona.Id)));
-            Assert.Equal(TipZgrade_Collection.Instance.GetDefault(), Ptv.TipZgrade_Record);
+            Assert.Equal(Ptv.IdTipoviZgrade, Convert.ToInt32(ManageDB.GetScalar("SELECT IdTipoviZgrade FROM V3_PotrebneEnergijePTV WHERE Id = " + Ptv.Id)));
         }
 
         [Fact]
@@ -124,6 +131,7 @@ namespace Tests.PotrebnaEnergija
             Ptv.AzurirajProracun();
 
             Assert.Equal(16.0, Ptv.Q_W_A_a);
+            Assert.Equal(100.0, Ptv.Ak, 3);
             Assert.Equal(16.0 / 365 * 100 * (Ptv.Dg + Ptv.Dng), Ptv.Q_W, 3);
 
             Tab(2);

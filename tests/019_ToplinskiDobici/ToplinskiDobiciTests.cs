@@ -16,7 +16,7 @@ namespace Tests.ToplinskiDobici
 {
     /// <summary>
     /// One project made from the template database and loaded the way frmMain loads it, with a
-    /// residential zone of 100 m².
+    /// zone of 100 m².
     /// </summary>
     public class ProjektFixture : IDisposable
     {
@@ -26,23 +26,30 @@ namespace Tests.ToplinskiDobici
         {
             Datoteka = Path.Combine(Path.GetTempPath(), "td8-" + Guid.NewGuid().ToString("N") + ".ecp");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
-            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
-                ProjectResources.Destroy();
             ManageDB.DataBasePath = Datoteka;
             ManageDB.CreateNewProject();
             // An energy certificate project for a residential building in the first city.
             ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
+            // What an earlier test class loaded is dropped; while data is checked Destroy keeps
+            // the connection to this new file.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
+            if (SharedGlobals.Instance.ProjektUspjesnoUcitan)
+                ProjectResources.Destroy();
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             SharedGlobals.Instance.ActiveZona = Zona;
-            Zona.UkupniAk = 100f;
+            // One storey of 100 m² makes the zone's useful area.
+            Etaza etaza = new Etaza(Zona);
+            EtazaCollection.Instance.Add(etaza);
+            etaza.Ak = 100f;
+            Zona.AzurirajEtaze();
         }
 
         public Zona Zona { get { return ZonaCollection.Instance[0]; } }
 
         public void Dispose()
         {
-            ManageDB.CloseConn();
+            ProjectResources.Destroy();
             try { File.Delete(Datoteka); } catch (IOException) { }
         }
     }
@@ -65,8 +72,7 @@ namespace Tests.ToplinskiDobici
 
         private void Izracunaj()
         {
-            Td.LogProracunStaklenici.AzurirajProracun();
-            Td.AzurirajProracun();
+            new ProracunToplinskiDobici().RefreshProracun(_p.Zona);
         }
 
         private static T Polje<T>(object o, string name)
@@ -145,8 +151,8 @@ namespace Tests.ToplinskiDobici
             Td.InterniTipProracuna = 2;
             Td.StrKorisnickaVrijednostQi = "nije broj";
             Assert.Equal(0f, Td.KorisnickaVrijednostQi);
+            // The entry alone recalculates the active zone's gains.
             Td.StrKorisnickaVrijednostQi = "1000";
-            Izracunaj();
 
             Assert.Equal(1000.0, Td.Fi_int, 3);
             Assert.Equal(Td.DobitakMjesecni.Sum(), Td.Q_H_gn_Godisnji, 3);

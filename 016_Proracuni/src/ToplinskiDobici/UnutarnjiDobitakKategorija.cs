@@ -11,7 +11,7 @@ namespace Proracuni.ToplinskiDobici
     /// uređaja (KoefU) po m² korisne površine; Metabolicki i Uredjaji (1/0) kažu u kojem se izboru
     /// kategorija nudi.
     /// </summary>
-    public class UnutarnjiDobitakKategorija : Logika
+    public class UnutarnjiDobitakKategorija : Logika, IDatabaseObject
     {
         #region Fields
 
@@ -50,6 +50,15 @@ namespace Proracuni.ToplinskiDobici
             _koefU = 0;
             _metabolicki = 0;
             _uredjaji = 0;
+        }
+
+        #endregion
+
+        #region IDatabaseObject Members
+
+        public void Dispose(object objectToDispose)
+        {
+            ManageDB.ExecuteNonQuery(ManageDB.CreateSQLDelete(objectToDispose));
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace Proracuni.ToplinskiDobici
     /// Metabolički dobitak prema ploštini korisne površine po korisniku: PlostinaKorisnePovrsine
     /// [m²/korisniku] i pripadni specifični dobitak Koeficijent [W/m²].
     /// </summary>
-    public class UnutarnjiDobitakPovrsine : Logika
+    public class UnutarnjiDobitakPovrsine : Logika, IDatabaseObject
     {
         #region Fields
 
@@ -43,6 +43,15 @@ namespace Proracuni.ToplinskiDobici
             CorrespondingTable = "UnutarnjiDobiciPovrsina";
             _plostinaKorisnePovrsine = 0;
             _koeficijent = 0;
+        }
+
+        #endregion
+
+        #region IDatabaseObject Members
+
+        public void Dispose(object objectToDispose)
+        {
+            ManageDB.ExecuteNonQuery(ManageDB.CreateSQLDelete(objectToDispose));
         }
 
         #endregion
