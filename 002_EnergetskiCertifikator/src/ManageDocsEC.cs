@@ -258,10 +258,10 @@ namespace EnergetskiCertifikator
         #region Database
         public void CheckAndUpdateDatabase(string projectPath)
         {
-            DataBase.ManageDB.getFileVersion(projectPath);
-            DataBase.ManageDB.getTemplateVersion();
-
-            DataBase.ManageDB.UpdateOneProject(projectPath, false);
+            // Only a project older than the template is carried over into a new copy of it.
+            if (DataBase.ManageDB.compareStringsVersion(DataBase.ManageDB.getFileVersion(projectPath),
+                DataBase.ManageDB.getTemplateVersion()))
+                DataBase.ManageDB.UpdateOneProject(projectPath, false);
         }
         #endregion
 

@@ -132,6 +132,9 @@ namespace Proracuni
             // Each Instance read below creates its singleton, and that creation is what loads the
             // data. The local variables are never used; they exist only to force the load.
             // Catalogues are read before project data, and parents before children, in this order.
+            // While loading, the setters' writes to the database are skipped (ManageDB).
+            SharedGlobals.AppState stanje = SharedGlobals.Instance.ApplicationState;
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.ProjectIsLoading;
             try
             {
                 //progress bar
@@ -542,6 +545,7 @@ namespace Proracuni
             {
                 // NOP
             }
+            SharedGlobals.Instance.ApplicationState = stanje;
 
             //----------------------------------------------
             //prijelaz na zadnji progres dialog, zavrseno ucitavanje

@@ -85,6 +85,25 @@ namespace DataBaseTests
         }
 
         [Fact]
+        public void OlderProjectKeepsItsDataInTheUpdatedTemplate()
+        {
+            // UpdateOneProject moves the tables listed in MetaUpdateTablice into a fresh copy of
+            // the template, which replaces the project file.
+            ManageDB.ExecuteNonQuery("UPDATE Projekt SET NazivProjekta = 'Stari'");
+            ManageDB.ExecuteNonQuery("INSERT INTO Zone (NazivZone) VALUES ('Zona 1')");
+            ManageDB.ExecuteNonQuery("UPDATE Environment SET VerzijaBaze = '0.9.0.0'");
+            ManageDB.CloseConn();
+            Assert.True(ManageDB.compareStringsVersion(ManageDB.getFileVersion(_path), ManageDB.getTemplateVersion()));
+
+            Assert.True(ManageDB.UpdateOneProject(_path));
+
+            Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_path));
+            Assert.Equal("Stari", ManageDB.GetProjectName());
+            Assert.Equal(1L, ManageDB.GetScalar("SELECT COUNT(*) FROM Projekt"));
+            Assert.Equal("Zona 1", ManageDB.GetScalar("SELECT NazivZone FROM Zone"));
+        }
+
+        [Fact]
         public void FileWithoutEnvironmentHasVersionZero()
         {
             string empty = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N") + ".ecp");

@@ -33,7 +33,7 @@ namespace Tests.ToplinskiDobici
             // What an earlier test class loaded is dropped; while data is checked Destroy keeps
             // the connection to this new file.
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
-            if (SharedGlobals.Instance.ProjektUspjesnoUcitan)
+            if (SharedGlobals.Instance.CollectionList.Count > 0)
                 ProjectResources.Destroy();
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
