@@ -13,28 +13,23 @@ namespace KlimatskiPodaci
     /// Tab indexes are fixed (ucKlimatskiPodaciMenuItem selects them by position): 0 basic data,
     /// 1 south, south-east and south-west, 2 east, west, north-east and north-west, 3 north.
     /// </summary>
-    public class frmKlimatskiPodaci : CommonFormElements
+    public class frmKlimatskiPodaci : frmKlimatskiPodaciGradovi
     {
-        private Grad _selectedGrad;
         private ucKlimatskiPodaciMenuItem _ucKlimatskiPodaciMenuItem;
 
-        public TabControl tabKlimatskiPodaci;
         private SplitContainer splitContainer;
         private DataGridView dgvGradovi;
-        private BindingSource gradCollectionBindingSource;
         private DataGridViewTextBoxColumn nazivGradaColumn;
         private DataGridViewTextBoxColumn referentnaPostajaColumn;
         private DataGridViewTextBoxColumn klimatoloskaZonaColumn;
         private Panel pnlGradovi;
         private Button btnPostaviAktivanGrad;
         private Button btnNoviGrad;
-        private Label lblAktivniGrad;
         private Label lblOsnovniPodaci;
         private DataGridView dgvOsnovniPodaci;
         private DataGridView dgvJug;
         private DataGridView dgvIstokZapad;
         private DataGridView dgvSjever;
-        private System.ComponentModel.IContainer components;
 
         public frmKlimatskiPodaci(object uiClass)
         {
@@ -51,57 +46,9 @@ namespace KlimatskiPodaci
             SubscribeEvents();
         }
 
-        protected override void SubscribeEvents()
-        {
-            base.SubscribeEvents();
-            SharedEvents.ActiveGradChanged += new SharedDelegates.ActiveGradChangedHandler(Events_ActiveGradChanged);
-        }
-
-        protected override void UnSubscribeEvents()
-        {
-            base.UnSubscribeEvents();
-            SharedEvents.ActiveGradChanged -= new SharedDelegates.ActiveGradChangedHandler(Events_ActiveGradChanged);
-        }
-
-        public Grad SelectedGrad
-        {
-            get { return _selectedGrad; }
-            set
-            {
-                if (!ReferenceEquals(_selectedGrad, value))
-                {
-                    _selectedGrad = value;
-                    PrikaziGrad();
-                }
-            }
-        }
-
         #region Methods
 
-        /// <summary>
-        /// Fills the city list and selects the active city (the first city when none is active).
-        /// </summary>
-        public void LoadGradovi()
-        {
-            gradCollectionBindingSource.DataSource = GradCollection.Instance;
-            gradCollectionBindingSource.ResetBindings(false);
-
-            Grad grad = SharedGlobals.Instance.ActiveGrad as Grad;
-            if (grad == null && GradCollection.Instance.Count > 0)
-                grad = GradCollection.Instance[0];
-            OdaberiGrad(grad);
-            PrikaziAktivniGrad();
-        }
-
-        private void OdaberiGrad(Grad grad)
-        {
-            int index = grad != null ? gradCollectionBindingSource.IndexOf(grad) : -1;
-            if (index >= 0)
-                gradCollectionBindingSource.Position = index;
-            SelectedGrad = grad;
-        }
-
-        private void PrikaziGrad()
+        protected override void PrikaziGrad()
         {
             Grad grad = SelectedGrad;
             if (grad != null)
@@ -119,32 +66,9 @@ namespace KlimatskiPodaci
             KlimatskiPodaciTablice.PopuniSuncevoZracenje(dgvSjever, grad, "N");
         }
 
-        private void PrikaziAktivniGrad()
-        {
-            Grad aktivni = SharedGlobals.Instance.ActiveGrad as Grad;
-            lblAktivniGrad.Text = "Aktivni grad: " + (aktivni != null ? aktivni.NazivGrada : "");
-        }
-
         #endregion
 
         #region Events
-
-        /// <summary>
-        /// Makes the selected city the project's city. The menu calls this with null sender and
-        /// args, so neither is read.
-        /// </summary>
-        public void btnPostaviAktivanGrad_Click(object sender, EventArgs e)
-        {
-            if (SelectedGrad == null)
-            {
-                SharedEvents.OnChangeInfo("Odaberite grad!", DialogIcons.Warning);
-                return;
-            }
-
-            SharedEvents.OnActiveGradChanged(SelectedGrad);
-            PrikaziAktivniGrad();
-            SharedEvents.OnChangeInfo("Aktivni grad: " + SelectedGrad.NazivGrada, DialogIcons.OK);
-        }
 
         private void btnNoviGrad_Click(object sender, EventArgs e)
         {
@@ -156,31 +80,7 @@ namespace KlimatskiPodaci
             }
         }
 
-        private void dgvGradovi_SelectionChanged(object sender, EventArgs e)
-        {
-            SelectedGrad = gradCollectionBindingSource.Current as Grad;
-        }
-
-        private void Events_ActiveGradChanged(object sender, ActiveGradChangedEventArgs e)
-        {
-            PrikaziAktivniGrad();
-        }
-
-        private void frmKlimatskiPodaci_Load(object sender, EventArgs e)
-        {
-            LoadGradovi();
-        }
-
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void InitializeComponent()
         {
@@ -325,7 +225,7 @@ namespace KlimatskiPodaci
             this.Controls.Add(this.splitContainer);
             this.Name = "frmKlimatskiPodaci";
             this.Text = "Klimatski podaci";
-            this.Load += new System.EventHandler(this.frmKlimatskiPodaci_Load);
+            this.Load += new System.EventHandler(this.frmKlimatskiPodaciGradovi_Load);
             this.Controls.SetChildIndex(this.splitContainer, 0);
             this.Controls.SetChildIndex(this.btnPrevious, 0);
             this.Controls.SetChildIndex(this.btnNext, 0);

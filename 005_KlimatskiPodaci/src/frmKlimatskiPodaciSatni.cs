@@ -12,21 +12,16 @@ namespace KlimatskiPodaci
     /// ucKlimatskiPodaciSatniMenuItem selects the pages by Name (tabTemp, tabRel, tab0, tabE, tabW,
     /// tabN, tabS, tabNE, tabNW, tabSE, tabSW).
     /// </summary>
-    public class frmKlimatskiPodaciSatni : CommonFormElements
+    public class frmKlimatskiPodaciSatni : frmKlimatskiPodaciGradovi
     {
         private static readonly string[] Orijentacije = { "E", "W", "N", "S", "NE", "NW", "SE", "SW" };
         private static readonly string[] NaziviOrijentacija = { "Istok", "Zapad", "Sjever", "Jug", "Sjeveroistok", "Sjeverozapad", "Jugoistok", "Jugozapad" };
 
-        private Grad _selectedGrad;
-
-        public TabControl tabKlimatskiPodaci;
         private SplitContainer splitContainer;
         private DataGridView dgvGradovi;
-        private BindingSource gradCollectionBindingSource;
         private DataGridViewTextBoxColumn nazivGradaColumn;
         private Panel pnlGradovi;
         private Button btnPostaviAktivanGrad;
-        private Label lblAktivniGrad;
         private Panel pnlKut;
         private Label lblKut;
         private ComboBox cmbKutNagiba;
@@ -34,7 +29,6 @@ namespace KlimatskiPodaci
         private DataGridView dgvRelativnaVlaznost;
         private DataGridView dgvHorizontalno;
         private DataGridView[] dgvOrijentacije;
-        private System.ComponentModel.IContainer components;
 
         public frmKlimatskiPodaciSatni(object uiClass)
         {
@@ -50,31 +44,6 @@ namespace KlimatskiPodaci
             SubscribeEvents();
         }
 
-        protected override void SubscribeEvents()
-        {
-            base.SubscribeEvents();
-            SharedEvents.ActiveGradChanged += new SharedDelegates.ActiveGradChangedHandler(Events_ActiveGradChanged);
-        }
-
-        protected override void UnSubscribeEvents()
-        {
-            base.UnSubscribeEvents();
-            SharedEvents.ActiveGradChanged -= new SharedDelegates.ActiveGradChangedHandler(Events_ActiveGradChanged);
-        }
-
-        public Grad SelectedGrad
-        {
-            get { return _selectedGrad; }
-            set
-            {
-                if (!ReferenceEquals(_selectedGrad, value))
-                {
-                    _selectedGrad = value;
-                    PrikaziGrad();
-                }
-            }
-        }
-
         /// <summary>
         /// Tilt of the oriented planes; the horizontal page is always at 0°.
         /// </summary>
@@ -85,22 +54,7 @@ namespace KlimatskiPodaci
 
         #region Methods
 
-        public void LoadGradovi()
-        {
-            gradCollectionBindingSource.DataSource = GradCollection.Instance;
-            gradCollectionBindingSource.ResetBindings(false);
-
-            Grad grad = SharedGlobals.Instance.ActiveGrad as Grad;
-            if (grad == null && GradCollection.Instance.Count > 0)
-                grad = GradCollection.Instance[0];
-            int index = grad != null ? gradCollectionBindingSource.IndexOf(grad) : -1;
-            if (index >= 0)
-                gradCollectionBindingSource.Position = index;
-            SelectedGrad = grad;
-            PrikaziAktivniGrad();
-        }
-
-        private void PrikaziGrad()
+        protected override void PrikaziGrad()
         {
             Grad grad = SelectedGrad;
             KlimatskiPodaciTablice.PopuniSatnePodatke(dgvTemperature, grad, (g, m) => g.TemperatureSatni[m].Temperature);
@@ -110,63 +64,16 @@ namespace KlimatskiPodaci
                 KlimatskiPodaciTablice.PopuniSatnoZracenje(dgvOrijentacije[i], grad, KutNagiba, Orijentacije[i]);
         }
 
-        private void PrikaziAktivniGrad()
-        {
-            Grad aktivni = SharedGlobals.Instance.ActiveGrad as Grad;
-            lblAktivniGrad.Text = "Aktivni grad: " + (aktivni != null ? aktivni.NazivGrada : "");
-        }
-
         #endregion
 
         #region Events
-
-        /// <summary>
-        /// Makes the selected city the project's city. The menu calls this with null sender and
-        /// args, so neither is read.
-        /// </summary>
-        public void btnPostaviAktivanGrad_Click(object sender, EventArgs e)
-        {
-            if (SelectedGrad == null)
-            {
-                SharedEvents.OnChangeInfo("Odaberite grad!", DialogIcons.Warning);
-                return;
-            }
-
-            SharedEvents.OnActiveGradChanged(SelectedGrad);
-            PrikaziAktivniGrad();
-            SharedEvents.OnChangeInfo("Aktivni grad: " + SelectedGrad.NazivGrada, DialogIcons.OK);
-        }
-
-        private void dgvGradovi_SelectionChanged(object sender, EventArgs e)
-        {
-            SelectedGrad = gradCollectionBindingSource.Current as Grad;
-        }
 
         private void cmbKutNagiba_SelectedIndexChanged(object sender, EventArgs e)
         {
             PrikaziGrad();
         }
 
-        private void Events_ActiveGradChanged(object sender, ActiveGradChangedEventArgs e)
-        {
-            PrikaziAktivniGrad();
-        }
-
-        private void frmKlimatskiPodaciSatni_Load(object sender, EventArgs e)
-        {
-            LoadGradovi();
-        }
-
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void InitializeComponent()
         {
@@ -310,7 +217,7 @@ namespace KlimatskiPodaci
             this.Controls.Add(this.splitContainer);
             this.Name = "frmKlimatskiPodaciSatni";
             this.Text = "Klimatski podaci (satni)";
-            this.Load += new System.EventHandler(this.frmKlimatskiPodaciSatni_Load);
+            this.Load += new System.EventHandler(this.frmKlimatskiPodaciGradovi_Load);
             this.Controls.SetChildIndex(this.splitContainer, 0);
             this.Controls.SetChildIndex(this.btnPrevious, 0);
             this.Controls.SetChildIndex(this.btnNext, 0);

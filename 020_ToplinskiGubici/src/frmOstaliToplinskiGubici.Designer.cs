@@ -109,8 +109,8 @@ namespace ToplinskiGubici
             this.Margin = new System.Windows.Forms.Padding(5);
             this.Name = "frmOstaliToplinskiGubici";
             this.Text = "Ostali gubici topline";
-            this.Load += new System.EventHandler(this.frmOstaliToplinskiGubici_Load);
-            this.VisibleChanged += new System.EventHandler(this.frmOstaliToplinskiGubici_VisibleChanged);
+            this.Load += new System.EventHandler(this.frmToplinskiGubiciTablica_Load);
+            this.VisibleChanged += new System.EventHandler(this.frmToplinskiGubiciTablica_VisibleChanged);
             this.Controls.SetChildIndex(this.dgvGubiciKrozGranice, 0);
             ((System.ComponentModel.ISupportInitialize)(this.dgvGubiciKrozGranice)).EndInit();
             this.ResumeLayout(false);

@@ -10,7 +10,7 @@ namespace ToplinskiGubici
 {
     [EnergetskiCertifikatVisible(false)]
     [GlavniProjektVisible(true)]
-    public partial class frmOstaliToplinskiGubici : CommonFormElements
+    public partial class frmOstaliToplinskiGubici : frmToplinskiGubiciTablica
     {
         public frmOstaliToplinskiGubici(uiToplinskiGubici uiToplinskiGubici)
         {
@@ -32,28 +32,10 @@ namespace ToplinskiGubici
             OnLoad(null);
         }
 
-        protected override void SubscribeEvents()
-        {
-            base.SubscribeEvents();
-            SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
-            FormSelected += FrmOstaliToplinskiGubici_FormSelected;
-            ToplinskiGubitakCollection.ProracunChanged += ToplinskiGubitakCollection_ProracunChanged;
-        }
-
-        protected override void UnSubscribeEvents()
-        {
-            base.UnSubscribeEvents();
-            SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
-            FormSelected -= FrmOstaliToplinskiGubici_FormSelected;
-            ToplinskiGubitakCollection.ProracunChanged -= ToplinskiGubitakCollection_ProracunChanged;
-        }
-
-        public ToplinskiGubitak SelectedToplinskiGubitak => ToplinskiGubitakCollection.Instance.GetObjectByZone(SharedGlobals.Instance.ActiveZona as Zona);
-
         /// <summary>
         /// Gubici kroz granice prema susjednim zonama po mjesecima [MJ], dva mjeseca u retku.
         /// </summary>
-        private void OsvjeziGubitkeKrozGranice()
+        protected override void Osvjezi()
         {
             dgvGubiciKrozGranice.Rows.Clear();
             if (SelectedToplinskiGubitak != null)
@@ -69,47 +51,6 @@ namespace ToplinskiGubici
                 }
                 dgvGubiciKrozGranice.ClearSelection();
             }
-        }
-
-        private void PrikaziGubitak()
-        {
-            if (SelectedToplinskiGubitak == null) { return; }
-            SelectedToplinskiGubitak.HandlePropertiesVisibility();
-            Properties = SelectedToplinskiGubitak;
-            OsvjeziGubitkeKrozGranice();
-        }
-
-        private void frmOstaliToplinskiGubici_Load(object sender, EventArgs e)
-        {
-            PrikaziGubitak();
-        }
-
-        private void frmOstaliToplinskiGubici_VisibleChanged(object sender, EventArgs e)
-        {
-            if (Visible)
-            {
-                PrikaziGubitak();
-            }
-            SharedEvents.OnToplinskiGubiciFormsVisibleChange(this, null);
-        }
-
-        private void FrmOstaliToplinskiGubici_FormSelected(object sender, EventArgs e)
-        {
-            PrikaziGubitak();
-            ui.OnPropertiesChanged();
-        }
-
-        private void Events_ActiveZonaChanged(object sender, EventArgs e)
-        {
-            if (CurrentForm == this)
-            {
-                PrikaziGubitak();
-            }
-        }
-
-        private void ToplinskiGubitakCollection_ProracunChanged(object sender, EventArgs e)
-        {
-            OsvjeziGubitkeKrozGranice();
         }
     }
 }

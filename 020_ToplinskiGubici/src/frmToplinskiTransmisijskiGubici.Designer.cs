@@ -100,8 +100,8 @@ namespace ToplinskiGubici
             this.Margin = new System.Windows.Forms.Padding(5);
             this.Name = "frmToplinskiTransmisijskiGubici";
             this.Text = "Transmisijski gubici";
-            this.Load += new System.EventHandler(this.frmToplinskiTransmisijskiGubici_Load);
-            this.VisibleChanged += new System.EventHandler(this.frmToplinskiTransmisijskiGubici_VisibleChanged);
+            this.Load += new System.EventHandler(this.frmToplinskiGubiciTablica_Load);
+            this.VisibleChanged += new System.EventHandler(this.frmToplinskiGubiciTablica_VisibleChanged);
             this.Controls.SetChildIndex(this.dgvTransmisijskiGubici, 0);
             ((System.ComponentModel.ISupportInitialize)(this.dgvTransmisijskiGubici)).EndInit();
             this.ResumeLayout(false);

@@ -11,7 +11,7 @@ namespace ToplinskiGubici
 {
     [EnergetskiCertifikatVisible(false)]
     [GlavniProjektVisible(true)]
-    public partial class frmToplinskiTransmisijskiGubici : CommonFormElements
+    public partial class frmToplinskiTransmisijskiGubici : frmToplinskiGubiciTablica
     {
         public frmToplinskiTransmisijskiGubici(uiToplinskiGubici uiToplinskiGubici)
         {
@@ -33,28 +33,10 @@ namespace ToplinskiGubici
             OnLoad(null);
         }
 
-        protected override void SubscribeEvents()
-        {
-            base.SubscribeEvents();
-            SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
-            FormSelected += FrmToplinskiTransmisijskiGubici_FormSelected;
-            ToplinskiGubitakCollection.ProracunChanged += ToplinskiGubitakCollection_ProracunChanged;
-        }
-
-        protected override void UnSubscribeEvents()
-        {
-            base.UnSubscribeEvents();
-            SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
-            FormSelected -= FrmToplinskiTransmisijskiGubici_FormSelected;
-            ToplinskiGubitakCollection.ProracunChanged -= ToplinskiGubitakCollection_ProracunChanged;
-        }
-
-        public ToplinskiGubitak SelectedToplinskiGubitak => ToplinskiGubitakCollection.Instance.GetObjectByZone(SharedGlobals.Instance.ActiveZona as Zona);
-
         /// <summary>
         /// Mjesečni koeficijenti transmisijske izmjene topline zone za grijanje i hlađenje [W/K].
         /// </summary>
-        private void OsvjeziTransmisijskeGubitke()
+        protected override void Osvjezi()
         {
             dgvTransmisijskiGubici.Rows.Clear();
             if (SelectedToplinskiGubitak != null && SelectedToplinskiGubitak.TransmisijskiGubitak != null)
@@ -70,46 +52,9 @@ namespace ToplinskiGubici
             }
         }
 
-        private void PrikaziGubitak()
+        protected override void PrikazanUPropertyGridu()
         {
-            if (SelectedToplinskiGubitak == null) { return; }
-            SelectedToplinskiGubitak.HandlePropertiesVisibility();
-            Properties = SelectedToplinskiGubitak;
             BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested(ToplinskiGubitak.catTransmisijskiGubici, null);
-            OsvjeziTransmisijskeGubitke();
-        }
-
-        private void frmToplinskiTransmisijskiGubici_Load(object sender, EventArgs e)
-        {
-            PrikaziGubitak();
-        }
-
-        private void frmToplinskiTransmisijskiGubici_VisibleChanged(object sender, EventArgs e)
-        {
-            if (Visible)
-            {
-                PrikaziGubitak();
-            }
-            SharedEvents.OnToplinskiGubiciFormsVisibleChange(this, null);
-        }
-
-        private void FrmToplinskiTransmisijskiGubici_FormSelected(object sender, EventArgs e)
-        {
-            PrikaziGubitak();
-            ui.OnPropertiesChanged();
-        }
-
-        private void Events_ActiveZonaChanged(object sender, EventArgs e)
-        {
-            if (CurrentForm == this)
-            {
-                PrikaziGubitak();
-            }
-        }
-
-        private void ToplinskiGubitakCollection_ProracunChanged(object sender, EventArgs e)
-        {
-            OsvjeziTransmisijskeGubitke();
         }
     }
 }

@@ -55,6 +55,10 @@ namespace GlavniProzorTests
             string proces = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
             if (System.Diagnostics.Process.GetProcessesByName(proces).Length > 1)
                 throw new InvalidOperationException("Another " + proces + " is running; frmMain would end this process.");
+            // A working copy left in the working folder by an earlier run that did not close its
+            // project would be opened by the window's Load: the program starts here as installed.
+            foreach (FileInfo ostatak in new DirectoryInfo(ManageDocsEC.Instance().ReturnDirectoryPath(ManageDocsDirectoryEnum.Working, true)).GetFiles())
+                ostatak.Delete();
             _odgovor.Start();
             Application.ThreadException += Iznimka;
             frmMain.Instance.Show();

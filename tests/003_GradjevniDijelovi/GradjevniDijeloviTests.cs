@@ -11,43 +11,12 @@ using Proracuni.GradjevniDijelovi;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.Materijali;
 using Proracuni.Zone;
+using Tests.Shared;
 using Xunit;
 
 namespace GradjevniDijeloviTests
 {
-    /// <summary>
-    /// One project made from the template database, with a city and one zone, shared by the
-    /// building part tests (the program's collections are singletons).
-    /// </summary>
-    public class ProjektFixture : IDisposable
-    {
-        public Zona Zona { get; private set; }
-        private readonly string _path;
-
-        public ProjektFixture()
-        {
-            _path = Path.Combine(Path.GetTempPath(), "gd-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine("Database", "Template", "project.ecp"), _path);
-            ManageDB.DataBasePath = _path;
-            ManageDB.CreateNewProject();
-            Proracuni.ProjectNew.logNewProject.Instance.Grad = GradCollection.Instance[0] as Grad;
-            ZonaCollection.Instance.Add();
-            Zona = ZonaCollection.Instance[0] as Zona;
-            SharedGlobals.Instance.ActiveZona = Zona;
-        }
-
-        public void Dispose()
-        {
-            ManageDB.CloseConn();
-            File.Delete(_path);
-        }
-    }
-
-    [CollectionDefinition("GradjevniDijelovi")]
-    public class GradjevniDijeloviCollection : ICollectionFixture<ProjektFixture> { }
-
-    [Collection("GradjevniDijelovi")]
-    public class GradjevniDijeloviTests
+    public class GradjevniDijeloviTests : IClassFixture<ProjektFixture>
     {
         private readonly ProjektFixture _projekt;
 

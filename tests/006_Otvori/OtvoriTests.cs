@@ -12,52 +12,13 @@ using Proracuni.KlimatskiPodaci;
 using Proracuni.Otvori;
 using Proracuni.ZastitaOdSuncevogZracenja;
 using Proracuni.Zone;
+using Tests.Shared;
 using Xunit;
 using ZastitaOdSuncevogZracenja;
 
 namespace OtvoriTests
 {
-    /// <summary>
-    /// One project made from the template database, with a city and one zone, shared by the
-    /// openings and sun protection tests (the program's collections are singletons).
-    /// </summary>
-    public class ProjektFixture : IDisposable
-    {
-        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
-        private readonly string _path;
-
-        /// <summary>
-        /// A project left open by an earlier test class is closed first; the new one gets the
-        /// first city and a zone.
-        /// </summary>
-        public ProjektFixture()
-        {
-            _path = Path.Combine(Path.GetTempPath(), "otv-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), _path);
-            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
-                ProjectResources.Destroy();
-            ManageDB.DataBasePath = _path;
-            ManageDB.CreateNewProject();
-            Proracuni.ProjectNew.logNewProject.Instance.Grad = GradCollection.Instance[0] as Grad;
-            if (ZonaCollection.Instance.Count == 0)
-                ZonaCollection.Instance.Add();
-            // As the main window leaves it once a project is open.
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
-            SharedGlobals.Instance.ActiveZona = Zona;
-        }
-
-        public void Dispose()
-        {
-            ManageDB.CloseConn();
-            try { File.Delete(_path); } catch (IOException) { }
-        }
-    }
-
-    [CollectionDefinition("Otvori")]
-    public class OtvoriCollection : ICollectionFixture<ProjektFixture> { }
-
-    [Collection("Otvori")]
-    public class OtvoriTests
+    public class OtvoriTests : IClassFixture<ProjektFixture>
     {
         private readonly ProjektFixture _projekt;
 

@@ -1,5 +1,6 @@
 using Proracuni.NSCertifikat;
 using Proracuni.RezultatProracuna;
+using Tests.Shared;
 using Xunit;
 
 namespace PrimarnaEnergijaTests
@@ -7,7 +8,7 @@ namespace PrimarnaEnergijaTests
     /// <summary>
     /// The rules the certificate rests on: the regulation's limits of the zone's results.
     /// </summary>
-    public class RezultatProracunaTests
+    public class RezultatProracunaTests : IClassFixture<ProjektFixture>
     {
         [Fact]
         public void AllowedHeatingNeedFollowsShapeFactorOnlyForResidentialBuildings()

@@ -13,42 +13,12 @@ using Proracuni;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.ProjectNew;
 using Proracuni.Zone;
+using Tests.Shared;
 using Xunit;
 
 namespace ProjectNewTests
 {
-    /// <summary>
-    /// One project made from the template database with one zone, shared by the project, climate
-    /// data and zone tests (the program's collections are singletons).
-    /// </summary>
-    public class ProjektFixture : IDisposable
-    {
-        private readonly string _path;
-
-        public ProjektFixture()
-        {
-            _path = Path.Combine(Path.GetTempPath(), "pn-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine("Database", "Template", "project.ecp"), _path);
-            ManageDB.DataBasePath = _path;
-            ManageDB.CreateNewProject();
-            logNewProject.Instance.Grad = GradCollection.Instance.Find(1);
-            if (ZonaCollection.Instance.Count == 0)
-                ZonaCollection.Instance.Add();
-            SharedGlobals.Instance.ActiveZona = ZonaCollection.Instance[0];
-        }
-
-        public void Dispose()
-        {
-            ManageDB.CloseConn();
-            File.Delete(_path);
-        }
-    }
-
-    [CollectionDefinition("ProjectNew")]
-    public class ProjectNewCollection : ICollectionFixture<ProjektFixture> { }
-
-    [Collection("ProjectNew")]
-    public class ProjectNewTests
+    public class ProjectNewTests : IClassFixture<ProjektFixture>
     {
         public ProjectNewTests(ProjektFixture projekt) { }
 

@@ -8,70 +8,16 @@ using Proracuni.SustaviRasvjete;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustavi;
 using Proracuni.Zone;
 using SustavRasvjete;
+using Tests.Shared;
 using Xunit;
 
 namespace Tests.SustavRasvjete013
 {
-    /// <summary>
-    /// One project made from the template database and loaded the way frmMain loads it.
-    /// </summary>
-    public class ProjektFixture : IDisposable
+    public class SustavRasvjeteTests : IClassFixture<ProjektZonaFixture>
     {
-        public readonly string Datoteka;
+        private readonly ProjektZonaFixture _p;
 
-        public ProjektFixture()
-        {
-            Datoteka = Path.Combine(Path.GetTempPath(), "t013-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
-            ManageDB.DataBasePath = Datoteka;
-            ManageDB.CreateNewProject();
-            // Destroy keeps the connection and its path only while data is being checked.
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
-            ProjectResources.Destroy();
-            ProjectResources.InitializeData();
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
-            Proracuni.ProjectNew.logNewProject.Instance.Grad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
-            if (ZonaCollection.Instance.Count == 0)
-                ZonaCollection.Instance.Add();
-            SharedGlobals.Instance.ActiveZona = Zona;
-            Zona.UkupniAk = 100f;
-            Zona.ObujamGrijanogProstora = 300f;
-            ProjectResources.IzracunajProracune(Zona);
-        }
-
-        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
-
-        public void Dispose()
-        {
-            ManageDB.CloseConn();
-            try { File.Delete(Datoteka); } catch (IOException) { }
-        }
-    }
-
-    [CollectionDefinition("Projekt 013")]
-    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
-
-    internal static class Forme
-    {
-        /// <summary>Shows the form as the menu opens it (events subscribed, then shown) and returns its grid.</summary>
-        public static DataGridView PrikaziGrid(Form form, string name)
-        {
-            (form as SharedUI.CommonFormElementsAbstract).PrijaviDogadjaje();
-            // Inside frmMain the form has its window; without one it reports no visibility change.
-            IntPtr prozor = form.Handle;
-            form.Hide();
-            form.Show();
-            Application.DoEvents();
-            return (DataGridView)form.Controls.Find(name, true)[0];
-        }
-    }
-
-    [Collection("Projekt 013")]
-    public class SustavRasvjeteTests
-    {
-        private readonly ProjektFixture _p;
-
-        public SustavRasvjeteTests(ProjektFixture p)
+        public SustavRasvjeteTests(ProjektZonaFixture p)
         {
             _p = p;
             SharedGlobals.Instance.ActiveZona = p.Zona;

@@ -3,31 +3,21 @@ using System.IO;
 using Basics;
 using DataBase;
 using DataBase.Shared;
+using Tests.Shared;
 using Xunit;
 
 namespace DataBaseTests
 {
     /// <summary>
-    /// ManageDB against a project database copied from the template (Database\Template\project.ecp
-    /// beside the program), as ProjectManager makes a new project.
+    /// ManageDB against a new project database made from the template (each test its own).
     /// </summary>
     public class ManageDBTests : IDisposable
     {
-        private readonly string _path;
-
-        public ManageDBTests()
-        {
-            _path = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(ManageDocs.Instance().getProjectTemplateFullName(), _path);
-            ManageDB.DataBasePath = _path;
-            ManageDB.CreateNewProject();
-        }
+        private readonly ProjektFixture _projekt = ProjektFixture.SamoBaza();
 
         public void Dispose()
         {
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.none;
-            ManageDB.CloseConn();
-            File.Delete(_path);
+            _projekt.Dispose();
         }
 
         [Fact]
@@ -56,7 +46,7 @@ namespace DataBaseTests
             Orijentacija jug = OrijentacijaCollection.Instance.Find(4);
             Assert.Equal("Jug", jug.Naziv);
             Assert.Equal("S", jug.NazivEngShort);
-            Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_path));
+            Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_projekt.Datoteka));
         }
 
         [Fact]
@@ -93,11 +83,11 @@ namespace DataBaseTests
             ManageDB.ExecuteNonQuery("INSERT INTO Zone (NazivZone) VALUES ('Zona 1')");
             ManageDB.ExecuteNonQuery("UPDATE Environment SET VerzijaBaze = '0.9.0.0'");
             ManageDB.CloseConn();
-            Assert.True(ManageDB.compareStringsVersion(ManageDB.getFileVersion(_path), ManageDB.getTemplateVersion()));
+            Assert.True(ManageDB.compareStringsVersion(ManageDB.getFileVersion(_projekt.Datoteka), ManageDB.getTemplateVersion()));
 
-            Assert.True(ManageDB.UpdateOneProject(_path));
+            Assert.True(ManageDB.UpdateOneProject(_projekt.Datoteka));
 
-            Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_path));
+            Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_projekt.Datoteka));
             Assert.Equal("Stari", ManageDB.GetProjectName());
             Assert.Equal(1L, ManageDB.GetScalar("SELECT COUNT(*) FROM Projekt"));
             Assert.Equal("Zona 1", ManageDB.GetScalar("SELECT NazivZone FROM Zone"));

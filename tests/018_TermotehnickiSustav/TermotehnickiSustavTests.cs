@@ -13,62 +13,32 @@ using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogeneracija;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
 using Proracuni.Zone;
+using Tests.Shared;
 using Xunit;
 using Ts = Proracuni.TermotehnickiSustav.TermotehnickiSustav;
 
 namespace Tests.TermotehnickiSustav
 {
     /// <summary>
-    /// A project from the template database with a zone of 100 m² and one thermotechnical system,
-    /// added the way the project menu's "Dodaj termoteh. sustav" adds it.
+    /// The project's zone with one thermotechnical system, added the way the project menu's
+    /// "Dodaj termoteh. sustav" adds it.
     /// </summary>
-    public class TsFixture : IDisposable
+    public class TermotehnickiSustavTests : IClassFixture<ProjektZonaFixture>
     {
-        public readonly string Datoteka;
-        public readonly Ts Sustav;
+        private readonly ProjektZonaFixture _p;
+        private readonly Ts _sustav;
 
-        public TsFixture()
-        {
-            Datoteka = Path.Combine(Path.GetTempPath(), "ts18-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
-            ManageDB.DataBasePath = Datoteka;
-            ManageDB.CreateNewProject();
-            // Destroy keeps the connection and its path only while data is being checked.
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
-            ProjectResources.Destroy();
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
-            SharedGlobals.Instance.ActiveGrad = Proracuni.KlimatskiPodaci.GradCollection.Instance.GetReferentanKontinentalna();
-            SharedGlobals.Instance.ActiveZona = Zona;
-            // The project's data is loaded once its first zone stands, as when a project is opened.
-            ProjectResources.InitializeData();
-            Zona.UkupniAk = 100f;
-            Sustav = new Ts(Zona);
-            TermotehnickiSustavCollection.Instance.Add(Sustav);
-            SharedGlobals.Instance.ActiveTermotehnickiSustav = Sustav;
-        }
-
-        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
-
-        public void Dispose()
-        {
-            ManageDB.CloseConn();
-            try { File.Delete(Datoteka); } catch (IOException) { }
-        }
-    }
-
-    [CollectionDefinition("Projekt 018")]
-    public class TsCollection : ICollectionFixture<TsFixture> { }
-
-    [Collection("Projekt 018")]
-    public class TermotehnickiSustavTests
-    {
-        private readonly TsFixture _p;
-
-        public TermotehnickiSustavTests(TsFixture p)
+        public TermotehnickiSustavTests(ProjektZonaFixture p)
         {
             _p = p;
             SharedGlobals.Instance.ActiveZona = p.Zona;
-            SharedGlobals.Instance.ActiveTermotehnickiSustav = p.Sustav;
+            _sustav = TermotehnickiSustavCollection.Instance.GetObjectListByZone(p.Zona).FirstOrDefault();
+            if (_sustav == null)
+            {
+                _sustav = new Ts(p.Zona);
+                TermotehnickiSustavCollection.Instance.Add(_sustav);
+            }
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = _sustav;
         }
 
         private static void Odaberi(global::TermotehnickiSustav.FrmDefiniranjeKonfiguracijeGrijanje forma, string oznaka)
@@ -84,8 +54,8 @@ namespace Tests.TermotehnickiSustav
         {
             var forma = global::TermotehnickiSustav.uiTermotehnickiSustav.Instance.FrmTermotehnickiSustav;
             typeof(global::TermotehnickiSustav.FrmTermotehnickiSustav).GetMethod("RefreshData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(forma, null);
-            Assert.Contains(_p.Sustav, TermotehnickiSustavCollection.Instance.GetObjectListByZone(_p.Zona));
-            Assert.Equal(_p.Zona.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdZone FROM V3_TermotehnickiSustavi WHERE Id = " + _p.Sustav.Id)));
+            Assert.Contains(_sustav, TermotehnickiSustavCollection.Instance.GetObjectListByZone(_p.Zona));
+            Assert.Equal(_p.Zona.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdZone FROM V3_TermotehnickiSustavi WHERE Id = " + _sustav.Id)));
         }
 
         [Fact]
@@ -96,7 +66,7 @@ namespace Tests.TermotehnickiSustav
             string greska;
             Assert.True(forma.DefinirajSustav(out greska));
 
-            SustavGrijanja sustav = SustavGrijanjaCollection.Instance.GetListBy(_p.Sustav).Last();
+            SustavGrijanja sustav = SustavGrijanjaCollection.Instance.GetListBy(_sustav).Last();
             PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustav);
             Assert.NotNull(PodsustavPredajeCollection.Instance.GetList<PodsustavPredaje>().Find(p => p.SustavGrijanja == sustav));
             Kotao kotao = proizvodnja.Kotlovi[0];
@@ -153,17 +123,17 @@ namespace Tests.TermotehnickiSustav
         public void SustavHladenja_ConfigurationWithoutProductionIsRefused_ThenBuiltWithAirHandlingAndChiller()
         {
             var forma = global::TermotehnickiSustav.uiSustavHladjenja.Instance.FrmDefiniranjeKonfiguracijeHladenje;
-            int prije = SustavHladenjaCollection.Instance.GetListBy(_p.Sustav).Count;
+            int prije = SustavHladenjaCollection.Instance.GetListBy(_sustav).Count;
             string greska;
             forma.Konfiguracija.BrojPodsustavaProizvodnjeHladenja = 0;
             Assert.False(forma.DefinirajSustav(out greska));
             Assert.NotNull(greska);
-            Assert.Equal(prije, SustavHladenjaCollection.Instance.GetListBy(_p.Sustav).Count);
+            Assert.Equal(prije, SustavHladenjaCollection.Instance.GetListBy(_sustav).Count);
 
             forma.Konfiguracija.BrojPodsustavaProizvodnjeHladenja = 1;
             forma.Konfiguracija.BrojPodsustavaGViKa = 1;
             Assert.True(forma.DefinirajSustav(out greska));
-            SustavHladenja sustav = SustavHladenjaCollection.Instance.GetListBy(_p.Sustav).Last();
+            SustavHladenja sustav = SustavHladenjaCollection.Instance.GetListBy(_sustav).Last();
             PodsustavProizvodnjeHladenja proizvodnja = PodsustavProizvodnjeHladenjaCollection.Instance.GetList<PodsustavProizvodnjeHladenja>().Find(p => p.SustavHladenja == sustav);
             Assert.Equal(1, proizvodnja.ElektricniGeneratori.Count);
             Assert.NotEmpty(KlimakomoraCollection.Instance.GetListBy(sustav));
@@ -191,7 +161,7 @@ namespace Tests.TermotehnickiSustav
         [Fact]
         public void Klimakomora_CasingLossFollowsClassAreaAndTemperatureDifference()
         {
-            var razvod = new Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda.PodsustavRazvodaZraka(SustavGrijanjaCollection.Instance.GetListBy(_p.Sustav).FirstOrDefault() ?? SustavGrijanjaCollection.Instance.AddSustavGrijanja(_p.Sustav));
+            var razvod = new Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda.PodsustavRazvodaZraka(SustavGrijanjaCollection.Instance.GetListBy(_sustav).FirstOrDefault() ?? SustavGrijanjaCollection.Instance.AddSustavGrijanja(_sustav));
             var klima = new Klimakomora(razvod.SustavGrijanja, razvod);
             for (int m = 0; m < 12; m++) razvod.Q_H_dis_out[m] = m < 3 ? 500 : 0;
             klima.A_kucista = 10;

@@ -10,59 +10,16 @@ using Proracuni.KlimatskiPodaci;
 using Proracuni.ToplinskiDobici;
 using Proracuni.ToplinskiDobici.ProracunStaklenika;
 using Proracuni.Zone;
+using Tests.Shared;
 using Xunit;
 
 namespace Tests.ToplinskiDobici
 {
-    /// <summary>
-    /// One project made from the template database and loaded the way frmMain loads it, with a
-    /// zone of 100 m².
-    /// </summary>
-    public class ProjektFixture : IDisposable
+    public class ToplinskiDobiciTests : IClassFixture<ProjektZonaFixture>
     {
-        public readonly string Datoteka;
+        private readonly ProjektZonaFixture _p;
 
-        public ProjektFixture()
-        {
-            Datoteka = Path.Combine(Path.GetTempPath(), "td8-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
-            ManageDB.DataBasePath = Datoteka;
-            ManageDB.CreateNewProject();
-            // An energy certificate project for a residential building in the first city.
-            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
-            // What an earlier test class loaded is dropped; while data is checked Destroy keeps
-            // the connection to this new file.
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DataChecking;
-            if (SharedGlobals.Instance.CollectionList.Count > 0)
-                ProjectResources.Destroy();
-            ProjectResources.InitializeData();
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
-            SharedGlobals.Instance.ActiveZona = Zona;
-            // One storey of 100 m² makes the zone's useful area.
-            Etaza etaza = new Etaza(Zona);
-            EtazaCollection.Instance.Add(etaza);
-            etaza.Ak = 100f;
-            Zona.AzurirajEtaze();
-        }
-
-        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
-
-        public void Dispose()
-        {
-            ProjectResources.Destroy();
-            try { File.Delete(Datoteka); } catch (IOException) { }
-        }
-    }
-
-    [CollectionDefinition("Projekt 019")]
-    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
-
-    [Collection("Projekt 019")]
-    public class ToplinskiDobiciTests
-    {
-        private readonly ProjektFixture _p;
-
-        public ToplinskiDobiciTests(ProjektFixture p)
+        public ToplinskiDobiciTests(ProjektZonaFixture p)
         {
             _p = p;
             SharedGlobals.Instance.ActiveZona = p.Zona;

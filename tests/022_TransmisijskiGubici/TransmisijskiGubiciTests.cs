@@ -10,48 +10,12 @@ using Proracuni.PrijenosToplinePrekoTla;
 using Proracuni.ToplinskiMostovi;
 using Proracuni.TransmisijskiGubici;
 using Proracuni.Zone;
+using Tests.Shared;
 using Xunit;
 
 namespace Tests.TransmisijskiGubici
 {
-    /// <summary>
-    /// One project made from the template database and loaded the way frmMain loads it.
-    /// </summary>
-    public class ProjektFixture : IDisposable
-    {
-        public readonly string Datoteka;
-
-        public ProjektFixture()
-        {
-            Datoteka = Path.Combine(Path.GetTempPath(), "tg6-" + Guid.NewGuid().ToString("N") + ".ecp");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
-            // A project left open by an earlier test class is closed first.
-            if (!string.IsNullOrEmpty(ManageDB.DataBasePath))
-                ProjectResources.Destroy();
-            ManageDB.DataBasePath = Datoteka;
-            ManageDB.CreateNewProject();
-            // An energy certificate project (U as entered by the user) in the first city.
-            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
-            ProjectResources.InitializeData();
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
-            SharedGlobals.Instance.ActiveZona = ZonaCollection.Instance[0];
-        }
-
-        public Zona Zona { get { return ZonaCollection.Instance[0]; } }
-
-        public void Dispose()
-        {
-            // Destroy also drops every singleton, so the next test class loads its own project.
-            ProjectResources.Destroy();
-            try { File.Delete(Datoteka); } catch (IOException) { }
-        }
-    }
-
-    [CollectionDefinition("Projekt 022")]
-    public class ProjektCollection : ICollectionFixture<ProjektFixture> { }
-
-    [Collection("Projekt 022")]
-    public class TransmisijskiGubiciTests
+    public class TransmisijskiGubiciTests : IClassFixture<ProjektFixture>
     {
         private readonly ProjektFixture _p;
 

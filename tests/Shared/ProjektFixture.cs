@@ -1,9 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BasicLibrary;
 using Basics;
 using DataBase;
 using Proracuni;
 using Proracuni.Zone;
+using SharedUI;
 using Xunit;
 
 namespace Tests.Shared
@@ -17,8 +21,22 @@ namespace Tests.Shared
     public class ProjektFixture : IDisposable
     {
         public readonly string Datoteka;
+        private readonly bool _ucitan;
 
-        public ProjektFixture()
+        public ProjektFixture() : this(true)
+        {
+        }
+
+        /// <summary>
+        /// Only the project's database, made as ProjectManager makes a new project (a copy of the
+        /// template with its Projekt row), nothing loaded from it.
+        /// </summary>
+        public static ProjektFixture SamoBaza()
+        {
+            return new ProjektFixture(false);
+        }
+
+        private ProjektFixture(bool ucitaj)
         {
             Datoteka = Path.Combine(Path.GetTempPath(), "ec-" + Guid.NewGuid().ToString("N") + ".ecp");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
@@ -26,6 +44,9 @@ namespace Tests.Shared
                 ProjectResources.Destroy();
             ManageDB.DataBasePath = Datoteka;
             ManageDB.CreateNewProject();
+            _ucitan = ucitaj;
+            if (!ucitaj)
+                return;
             ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
@@ -34,10 +55,58 @@ namespace Tests.Shared
 
         public Zona Zona { get { return ZonaCollection.Instance[0]; } }
 
+        /// <summary>
+        /// The screens are closed as frmMain closes them (CloseUserInterface: each screen's and its
+        /// forms' events let go), then the project is destroyed.
+        /// </summary>
         public void Dispose()
         {
+            foreach (IUserInterface ui in SharedGlobals.Instance.InterfaceList.OfType<IUserInterface>().ToList())
+            {
+                ui.UnSubscribeUiEvents();
+                foreach (Form forma in ui.ChildForms)
+                    (forma as CommonFormElementsAbstract)?.OdjaviDogadjaje();
+            }
+            // A database with nothing loaded is let go as it is, not compacted (as Destroy does
+            // while data is checked).
+            SharedGlobals.Instance.ApplicationState = _ucitan ? SharedGlobals.AppState.Empty : SharedGlobals.AppState.DataChecking;
             ProjectResources.Destroy();
+            ManageDB.CloseConn();
+            ManageDB.DataBasePath = "";
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// The project with its zone given a size: one storey of 100 m² and 300 m³ of heated volume,
+    /// and the zone's calculations run once.
+    /// </summary>
+    public class ProjektZonaFixture : ProjektFixture
+    {
+        public ProjektZonaFixture()
+        {
+            Etaza etaza = new Etaza(Zona);
+            EtazaCollection.Instance.Add(etaza);
+            etaza.Ak = 100f;
+            Zona.AzurirajEtaze();
+            Zona.ObujamGrijanogProstora = 300f;
+            ProjectResources.IzracunajProracune(Zona);
+        }
+    }
+
+    internal static class Forme
+    {
+        /// <summary>Shows the form as the menu opens it (events subscribed, then shown) and returns its grid.</summary>
+        public static DataGridView PrikaziGrid(Form form, string name)
+        {
+            (form as CommonFormElementsAbstract).PrijaviDogadjaje();
+            // Inside frmMain the form has its window; without one it reports no visibility change.
+            IntPtr prozor = form.Handle;
+            form.Hide();
+            form.Show();
+            Application.DoEvents();
+            return (DataGridView)form.Controls.Find(name, true)[0];
         }
     }
 }
