@@ -57,7 +57,14 @@ namespace BasicLibrary
             // ShowDialog on an already visible form throws, so a visible form is left as it is.
             if (!ModalnaForma.Visible)
             {
-                ModalnaForma.ShowDialog();
+                // Mono lists a form in Application.OpenForms from its first Load (these forms call
+                // OnLoad in their constructors, or were loaded in a tab), and its ShowDialog disables
+                // every listed form, the dialog too, which then ignores Close(); it is enabled as it loads.
+                Form dialog = ModalnaForma;
+                EventHandler enable = (sender, e) => dialog.Enabled = true;
+                dialog.Load += enable;
+                dialog.ShowDialog();
+                dialog.Load -= enable;
             }
         }
 

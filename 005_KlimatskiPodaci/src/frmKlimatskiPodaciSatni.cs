@@ -114,7 +114,7 @@ namespace KlimatskiPodaci
             // 
             // gradCollectionBindingSource
             // 
-            this.gradCollectionBindingSource.DataSource = typeof(Proracuni.KlimatskiPodaci.GradCollection);
+            this.gradCollectionBindingSource.DataSource = Proracuni.KlimatskiPodaci.GradCollection.Instance;
             // 
             // dgvGradovi
             // 

@@ -100,7 +100,7 @@ namespace ProjectNew
 			SelectItem(lvGrad, projekt.IdGradovi);
 
 			if (projekt.Grad != null)
-				labelKlimatoloskiPodaci.Text = "Referentna postaja: " + projekt.Grad.strReferentnaPostaja +
+				labelKlimatoloskiPodaci.Text = "Referentna postaja: " + projekt.Grad.ReferentnaPostaja.NazivGrada +
 					",  θe god. = " + projekt.Grad.strGodTemp + " °C";
 			else
 				labelKlimatoloskiPodaci.Text = "";

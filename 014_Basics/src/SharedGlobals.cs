@@ -57,7 +57,7 @@ namespace Basics
             LogicRefreshing, MainWorkspace, Migration, NORMAL_USE, NoEvents, NoProjectLoaded, Normal,
             ObjectChanged, ObjectLoadingFromDB, OpenDocument, OpenFile, Opening, OpeningXml, OtvaranjeProjekta,
             OtvorenProjektUcitavanje, POSTPROCESSING, Parsing, Passive, Posting, PrebacivanjePodataka,
-            PrepApartmentHouse3D, ProcessImport, ProjectIsLoading, ProjectLoaded, ProjectLoading,
+            PrepApartmentHouse3D, ProcessImport, ProjectLoaded,
             ProjectProccessing, ProjektWork, ProjektnaDokumentacijaLoaded, Provjera, Racunanje, ReadFromLocalDB,
             ReadXml, Reading, ReadingFromDB, Ready, RefreshSeekable, Regenerate, Repair, Reporting, Repository,
             Resuming, Rezercijski, Running, Saving, SavingXml, SchemeLoad, SerializationDeserialization,
@@ -65,7 +65,10 @@ namespace Basics
             Sorting, SpecialLoading, StartUp, StartupInitializing, StudenskiProjekat, SviListovi, SwitchProjects,
             Template, TemplateEditor, Testing, UcitavanjeProjekta, Unloading, UserControlEmptyConstructorRuntime,
             UserInterfaceRefresh, WAITING, WEB, WhileDeserialize, XMLSetup, Zatvaranje, Zero, appstateLoadingDB,
-            eLoading, xmlLOADING
+            eLoading, xmlLOADING,
+            // One state under three names: ManageDB skips writes in ProjectIsLoading, Logika and the
+            // collections hold back events in ProjectLoading, and the collections return to Loading.
+            ProjectIsLoading = Loading, ProjectLoading = Loading
         }
 
         /// <summary>
@@ -163,13 +166,43 @@ namespace Basics
 
         public object MainForm { get; set; }
 
-        public object ActiveZona { get; set; }
+        private object _activeZona;
+        /// <summary>
+        /// Promjena aktivne zone javlja se svima preko SharedEvents.ActiveZonaChanged.
+        /// </summary>
+        public object ActiveZona
+        {
+            get { return _activeZona; }
+            set
+            {
+                if (_activeZona != value)
+                {
+                    _activeZona = value;
+                    SharedEvents.OnActiveZonaChanged();
+                }
+            }
+        }
 
         public int ActiveZonaId { get; set; }
 
         public object ActiveGrad { get; set; }
 
-        public object ActiveTermotehnickiSustav { get; set; }
+        private object _activeTermotehnickiSustav;
+        /// <summary>
+        /// Promjena aktivnog sustava javlja se preko SharedEvents.ActiveTermotehnickiSustav_Changed.
+        /// </summary>
+        public object ActiveTermotehnickiSustav
+        {
+            get { return _activeTermotehnickiSustav; }
+            set
+            {
+                if (_activeTermotehnickiSustav != value)
+                {
+                    _activeTermotehnickiSustav = value;
+                    SharedEvents.OnActiveTermotehnickiSustav_Changed(null, null);
+                }
+            }
+        }
 
         public InterfaceBasic ActiveInterface { get; set; }
 

@@ -52,9 +52,15 @@ namespace GlavniProzorTests
             };
             // The main window allows one running copy of the process: beside another process of
             // the same name (another test runner) it would end this one, and the whole run with it.
+            // Another run is waited for (a few minutes at most).
             string proces = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
-            if (System.Diagnostics.Process.GetProcessesByName(proces).Length > 1)
-                throw new InvalidOperationException("Another " + proces + " is running; frmMain would end this process.");
+            DateTime rok = DateTime.Now.AddMinutes(3);
+            while (System.Diagnostics.Process.GetProcessesByName(proces).Length > 1)
+            {
+                if (DateTime.Now > rok)
+                    throw new InvalidOperationException("Another " + proces + " is running; frmMain would end this process.");
+                System.Threading.Thread.Sleep(1000);
+            }
             // A working copy left in the working folder by an earlier run that did not close its
             // project would be opened by the window's Load: the program starts here as installed.
             foreach (FileInfo ostatak in new DirectoryInfo(ManageDocsEC.Instance().ReturnDirectoryPath(ManageDocsDirectoryEnum.Working, true)).GetFiles())
@@ -87,6 +93,7 @@ namespace GlavniProzorTests
         /// </summary>
         public void Dispose()
         {
+            Tests.Shared.ProjektFixture.ZatvoriSucelja();
             try
             {
                 ProjectManager.Instance.CloseProject();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,11 +15,11 @@ using Xunit;
 
 namespace GradjevniDijeloviTests
 {
-    public class GradjevniDijeloviTests : IClassFixture<ProjektFixture>
+    public class GradjevniDijeloviTests : IClassFixture<GlavniProjektFixture>
     {
-        private readonly ProjektFixture _projekt;
+        private readonly GlavniProjektFixture _projekt;
 
-        public GradjevniDijeloviTests(ProjektFixture projekt)
+        public GradjevniDijeloviTests(GlavniProjektFixture projekt)
         {
             _projekt = projekt;
         }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -38,6 +37,7 @@ namespace OtvoriTests
             {
                 frm.PrijaviDogadjaje();
                 Form prozor = new Form();
+                frm.TopLevel = false;
                 prozor.Controls.Add(frm);
                 frm.Show();
                 prozor.Show();

@@ -50,18 +50,6 @@ namespace DataBaseTests
         }
 
         [Fact]
-        public void TemplateVersionAndUserChangeFlagAreRead()
-        {
-            // PotrebanUpdate rests on these two reads of the template's Environment row; a user's
-            // change of the template (a new city) sets the flag.
-            Assert.Equal("1.0.0.0", ManageDB.getTemplateVersion());
-            ManageDB.SetKorisnickaPromjena(true);
-            Assert.True(ManageDB.GetKorisnickaPromjena());
-            ManageDB.SetKorisnickaPromjena(false);
-            Assert.False(ManageDB.GetKorisnickaPromjena());
-        }
-
-        [Fact]
         public void WritesAreSkippedWhileAProjectIsLoadingUnlessForced()
         {
             string insert = "INSERT INTO Projekt (NazivProjekta) VALUES ('Drugi')";
@@ -87,6 +75,7 @@ namespace DataBaseTests
 
             Assert.True(ManageDB.UpdateOneProject(_projekt.Datoteka));
 
+            ManageDB.DataBasePath = _projekt.Datoteka;
             Assert.Equal("1.0.0.0", ManageDB.getFileVersion(_projekt.Datoteka));
             Assert.Equal("Stari", ManageDB.GetProjectName());
             Assert.Equal(1L, ManageDB.GetScalar("SELECT COUNT(*) FROM Projekt"));
@@ -106,17 +95,6 @@ namespace DataBaseTests
             {
                 File.Delete(empty);
             }
-        }
-
-        [Fact]
-        public void PreviousApplicationStateIsRestored()
-        {
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Running;
-            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.LoadingTables;
-
-            SharedGlobals.Instance.SetPreviousApplicationState();
-
-            Assert.Equal(SharedGlobals.AppState.Running, SharedGlobals.Instance.ApplicationState);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -73,12 +72,13 @@ namespace Tests.TermotehnickiSustav
             Assert.Equal(4, kotao.IdOdabraniKotlovi);
 
             sustav.AzurirajProracun();
+            // The boiler's power first: a new power recalculates the production subsystem's heat.
+            kotao.Fi_Pn = 20;
             for (int i = 0; i < 12; i++)
             {
                 proizvodnja.Q_H_gnr_out_m[i] = i < 4 || i > 9 ? 2000 : 0;
                 proizvodnja.Q_W_gnr_out_m[i] = 0;
             }
-            kotao.Fi_Pn = 20;
             kotao.Azuriraj_T_ci();
             for (int i = 0; i < 12; i++) kotao.Q_H_gnr_out_m[i] = proizvodnja.Q_H_gnr_out_m[i];
             kotao.AzurirajProracun();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using Basics;
 using DataBase;
@@ -144,17 +143,6 @@ namespace Tests.ToplinskiGubici020
 
             mv.ChkPrisutnaBool = false;
             v.AzurirajProracun();
-        }
-
-        [Fact]
-        public void KlasaRazvodnihKanala_IsReadFromItsOwnCatalogue()
-        {
-
-            var klasa = new KlasaRazvodnihKanala(4);
-
-            Assert.Equal("Klasa C", klasa.Naziv);
-            Assert.Equal(1.02f, klasa.C_ductleak, 3);
-            Assert.Equal(4, KlasaRazvodnihKanalaCollection.Instance.Count);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Tests.Shared
         public readonly string Datoteka;
         private readonly bool _ucitan;
 
-        public ProjektFixture() : this(true)
+        public ProjektFixture() : this(VrsetProjekta.EnergetskiCertifikat, true)
         {
         }
 
@@ -33,10 +33,10 @@ namespace Tests.Shared
         /// </summary>
         public static ProjektFixture SamoBaza()
         {
-            return new ProjektFixture(false);
+            return new ProjektFixture(VrsetProjekta.EnergetskiCertifikat, false);
         }
 
-        private ProjektFixture(bool ucitaj)
+        protected ProjektFixture(VrsetProjekta vrsta, bool ucitaj)
         {
             Datoteka = Path.Combine(Path.GetTempPath(), "ec-" + Guid.NewGuid().ToString("N") + ".ecp");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), Datoteka);
@@ -47,7 +47,7 @@ namespace Tests.Shared
             _ucitan = ucitaj;
             if (!ucitaj)
                 return;
-            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
+            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = " + (int)vrsta + ", IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
             ProjectResources.InitializeData();
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             SharedGlobals.Instance.ActiveZona = ZonaCollection.Instance[0];
@@ -56,10 +56,10 @@ namespace Tests.Shared
         public Zona Zona { get { return ZonaCollection.Instance[0]; } }
 
         /// <summary>
-        /// The screens are closed as frmMain closes them (CloseUserInterface: each screen's and its
-        /// forms' events let go), then the project is destroyed.
+        /// Every screen is closed as frmMain closes the one it shows (CloseUserInterface): the
+        /// screen's and its forms' events are let go and no form of it stays shown.
         /// </summary>
-        public void Dispose()
+        public static void ZatvoriSucelja()
         {
             foreach (IUserInterface ui in SharedGlobals.Instance.InterfaceList.OfType<IUserInterface>().ToList())
             {
@@ -67,6 +67,16 @@ namespace Tests.Shared
                 foreach (Form forma in ui.ChildForms)
                     (forma as CommonFormElementsAbstract)?.OdjaviDogadjaje();
             }
+            foreach (Form forma in Application.OpenForms.Cast<Form>().ToList())
+                forma.Hide();
+        }
+
+        /// <summary>
+        /// The screens are closed, then the project is destroyed.
+        /// </summary>
+        public void Dispose()
+        {
+            ZatvoriSucelja();
             // A database with nothing loaded is let go as it is, not compacted (as Destroy does
             // while data is checked).
             SharedGlobals.Instance.ApplicationState = _ucitan ? SharedGlobals.AppState.Empty : SharedGlobals.AppState.DataChecking;
@@ -75,6 +85,17 @@ namespace Tests.Shared
             ManageDB.DataBasePath = "";
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
             try { File.Delete(Datoteka); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// The project as a main design ("Glavni projekt"): its building parts get their layers from
+    /// the templates (a certificate's parts take U as entered).
+    /// </summary>
+    public class GlavniProjektFixture : ProjektFixture
+    {
+        public GlavniProjektFixture() : base(VrsetProjekta.GlavniProjekt, true)
+        {
         }
     }
 

@@ -470,14 +470,13 @@ namespace SharedUI
         }
 
         /// <summary>
-        /// TopLevel is cleared so the form can be placed inside another container as a child
-        /// control.
+        /// TopLevel is left as the host set it (frmMain.BindFormToTab clears it before embedding):
+        /// setting it again here, once the window exists, makes Mono rebuild the window and leaves
+        /// an embedded form drawing into 200x100 pixels.
         /// </summary>
         protected virtual void CommonFormElements_Load(object sender, EventArgs e)
         {
             ControlTextEnricher.Instance.EnrichControlsText(this);
-
-            TopLevel = false;
         }
 
         /// <summary>
