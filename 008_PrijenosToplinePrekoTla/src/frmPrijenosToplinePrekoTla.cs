@@ -340,6 +340,9 @@ namespace PrijenosToplinePrekoTla
         /// </summary>
         private void PaintDgvCells()
         {
+            // Under Mono the grid maps its columns to the item properties only when it binds, and
+            // a replaced list of derived items has another property order, so it binds again here.
+            dgvGubiciTlo.BindingContext = new BindingContext();
             System.Drawing.Image img;
             // assign found image to the Ikona cell
             foreach (DataGridViewRow row in dgvGubiciTlo.Rows)

@@ -45,6 +45,7 @@ namespace NSCertifikat
         protected override void SubscribeEvents()
         {
             base.SubscribeEvents();
+            this.VisibleChanged += FrmCertifikat_VisibleChanged;
             FormSelected += FrmCertifikat_FormSelected;
             SharedEvents.ActiveZonaChanged += FrmCertifikat_FormSelected;
         }
@@ -52,6 +53,7 @@ namespace NSCertifikat
         protected override void UnSubscribeEvents()
         {
             base.UnSubscribeEvents();
+            this.VisibleChanged -= FrmCertifikat_VisibleChanged;
             FormSelected -= FrmCertifikat_FormSelected;
             SharedEvents.ActiveZonaChanged -= FrmCertifikat_FormSelected;
         }
@@ -90,6 +92,14 @@ namespace NSCertifikat
             {
                 PrikaziCertifikat();
                 this.ui.OnPropertiesChanged();
+            }
+        }
+
+        private void FrmCertifikat_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible && CommonFormElementsAbstract.CurrentForm == this)
+            {
+                PrikaziCertifikat();
             }
         }
 

@@ -78,7 +78,6 @@ namespace TransmisijskiGubici
         public string[][] GetHdPodaci()
         {
             TransmisijskiGubitak tg = SelectedTransmisijskiGubitak;
-            Console.Error.WriteLine("XDBG82 tgcount=" + TransmisijskiGubitakCollection.Instance.Count + " active=" + (SharedGlobals.Instance.ActiveZona == null ? "null" : SharedGlobals.Instance.ActiveZona.GetType().FullName) + " zones=" + ZonaCollection.Instance.Count + " tgz=" + (TransmisijskiGubitakCollection.Instance.Count > 0 ? (TransmisijskiGubitakCollection.Instance[0].Zona == null ? "nullz" : TransmisijskiGubitakCollection.Instance[0].Zona.GetHashCode() + "/" + ZonaCollection.Instance[0].GetHashCode() + "/" + SharedGlobals.Instance.ActiveZona.GetHashCode()) : "-"));
             System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>();
             if (tg == null)
                 return rows.ToArray();

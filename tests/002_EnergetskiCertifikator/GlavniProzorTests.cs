@@ -93,7 +93,18 @@ namespace GlavniProzorTests
         /// </summary>
         public void Dispose()
         {
-            Tests.Shared.ProjektFixture.ZatvoriSucelja();
+            try
+            {
+                Tests.Shared.ProjektFixture.ZatvoriSucelja();
+            }
+            finally
+            {
+                Zatvori();
+            }
+        }
+
+        private void Zatvori()
+        {
             try
             {
                 ProjectManager.Instance.CloseProject();

@@ -15,7 +15,7 @@ namespace Tests.Shared
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
         {
-            return testCollections.OrderByDescending(c => c.DisplayName, StringComparer.Ordinal);
+            return testCollections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
         }
     }
 }

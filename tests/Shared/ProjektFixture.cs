@@ -61,14 +61,18 @@ namespace Tests.Shared
         /// </summary>
         public static void ZatvoriSucelja()
         {
+            // A screen that fails to let go is reported once all the others are closed.
+            System.Collections.Generic.List<Exception> greske = new System.Collections.Generic.List<Exception>();
             foreach (IUserInterface ui in SharedGlobals.Instance.InterfaceList.OfType<IUserInterface>().ToList())
             {
-                ui.UnSubscribeUiEvents();
+                try { ui.UnSubscribeUiEvents(); } catch (Exception e) { greske.Add(e); }
                 foreach (Form forma in ui.ChildForms)
-                    (forma as CommonFormElementsAbstract)?.OdjaviDogadjaje();
+                    try { (forma as CommonFormElementsAbstract)?.OdjaviDogadjaje(); } catch (Exception e) { greske.Add(e); }
             }
-            foreach (Form forma in Application.OpenForms.Cast<Form>().ToList())
+            foreach (Form forma in Application.OpenForms.Cast<Form>().Where(f => !ReferenceEquals(f, SharedGlobals.Instance.MainForm)).ToList())
                 forma.Hide();
+            if (greske.Count > 0)
+                throw new AggregateException(greske);
         }
 
         /// <summary>
@@ -76,7 +80,18 @@ namespace Tests.Shared
         /// </summary>
         public void Dispose()
         {
-            ZatvoriSucelja();
+            try
+            {
+                ZatvoriSucelja();
+            }
+            finally
+            {
+                Unisti();
+            }
+        }
+
+        private void Unisti()
+        {
             // A database with nothing loaded is let go as it is, not compacted (as Destroy does
             // while data is checked).
             SharedGlobals.Instance.ApplicationState = _ucitan ? SharedGlobals.AppState.Empty : SharedGlobals.AppState.DataChecking;
