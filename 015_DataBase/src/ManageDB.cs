@@ -1583,6 +1583,7 @@ namespace DataBase
             dr.Read();
 
             string ret = dr["NazivProjekta"].ToString();
+            dr.Close();
             return ret;
         }
 
@@ -1602,6 +1603,7 @@ namespace DataBase
 
             int ret = -1;
             int.TryParse(dr["Id"].ToString(), out ret);
+            dr.Close();
             return ret;
         }
 
