@@ -54,7 +54,7 @@ namespace Basics
             INITIALIZATION, Idling, ImportState, Importing, Inicijalizacija, Initialization, Initialize,
             Initializing, InitializingVariablesFromDataSet, Initiating, InitiatingSingletonInstance, IsSwitching,
             Izracun, KreiranjeZona, Load, Loading, LoadingData, LoadingFromFile, LoadingProject, LoadingTables,
-            LogicRefreshing, MainWorkspace, Migration, NORMAL_USE, NoEvents, NoProjectLoaded, Normal,
+            LogicRefreshing, MainWorkspace, Migration, NoEvents, NoProjectLoaded, Normal,
             ObjectChanged, ObjectLoadingFromDB, OpenDocument, OpenFile, Opening, OpeningXml, OtvaranjeProjekta,
             OtvorenProjektUcitavanje, POSTPROCESSING, Parsing, Passive, Posting, PrebacivanjePodataka,
             PrepApartmentHouse3D, ProcessImport, ProjectLoaded,
@@ -68,7 +68,9 @@ namespace Basics
             eLoading, xmlLOADING,
             // One state under three names: ManageDB skips writes in ProjectIsLoading, Logika and the
             // collections hold back events in ProjectLoading, and the collections return to Loading.
-            ProjectIsLoading = Loading, ProjectLoading = Loading
+            ProjectIsLoading = Loading, ProjectLoading = Loading,
+            // frmMain returns to Empty after every load and recalculation: that is normal use.
+            NORMAL_USE = Empty
         }
 
         /// <summary>
