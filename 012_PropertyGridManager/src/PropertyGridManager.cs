@@ -138,11 +138,11 @@ namespace PropertyGridManager
                         if (newObject != null)
                         {
                             Svojstva.AbstractSvojstvo newProperty = new Svojstva.KolekcijaSvojstava();
-                            if (pc != null)
+                            if (pc != null && pc.Count > 0)
                             {
                                 // When there are fewer descriptors than items, the surplus items
                                 // reuse the last descriptor. With 3 descriptors and item 5, index
-                                // 2 is used. With no descriptors at all, pc[-1] is reached.
+                                // 2 is used. No descriptors at all count as no GetProperties.
                                 int iCopy = i;
                                 while (pc.Count - 1 < iCopy)
                                 {

@@ -887,7 +887,9 @@ namespace PropertyGridManager.Kontrole
         /// <param name="e"></param>
         private void _flowLayoutPanel_VisibleChanged(object sender, EventArgs e)
         {
-            if (Panel.Visible)
+            // A group being taken out of its parent (Mono raises VisibleChanged then, .NET does
+            // not) builds no rows; it is collapsed and cleared like a hidden one.
+            if (Panel.Visible && this.Parent != null)
             {
                 if (_kolekcijaSvojstava != null)
                 {

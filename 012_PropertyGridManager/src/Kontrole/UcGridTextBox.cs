@@ -160,6 +160,7 @@ namespace PropertyGridManager.Kontrole
             {
                 // The getter parses twice here, once for the write and once for the comparison.
                 Svojstvo.PropertyInfo.SetValue(Svojstvo.ParentObject, this.TextBoxPravaVrijednost);
+                Svojstvo.Vrijednost = Svojstvo.PropertyInfo.GetValue(Svojstvo.ParentObject, null);
                 // Boxed values compare by reference, so this is true even when equal and the text
                 // is always rewritten from the stored value, showing how the setter normalised it.
                 if(this.TextBoxPravaVrijednost != Svojstvo.Vrijednost)
