@@ -28,7 +28,6 @@ namespace BasicLibrary
             pictureIcon.SizeMode = PictureBoxSizeMode.Zoom;
 
             lblPoruka.Location = new Point(56, 12);
-            lblPoruka.AutoSize = true;
             lblPoruka.MaximumSize = new Size(350, 0);
 
             panelGumbi.FlowDirection = FlowDirection.RightToLeft;
@@ -69,6 +68,8 @@ namespace BasicLibrary
         {
             Text = title;
             lblPoruka.Text = message;
+            // Measured rather than AutoSize: Mono's Label does not wrap to its MaximumSize width.
+            lblPoruka.Size = TextRenderer.MeasureText(message, lblPoruka.Font, lblPoruka.MaximumSize, TextFormatFlags.WordBreak);
             string iconPath = DialogQuestion.GetDialogIconPath(icon);
             if (icon != DialogIcons.None && File.Exists(iconPath))
             {
@@ -76,7 +77,7 @@ namespace BasicLibrary
             }
             if (preserveNecessaryHeight)
             {
-                int height = lblPoruka.PreferredSize.Height + lblPoruka.Top + 12 + panelGumbi.Height;
+                int height = lblPoruka.Height + lblPoruka.Top + 12 + panelGumbi.Height;
                 ClientSize = new Size(ClientSize.Width, System.Math.Max(System.Math.Max(height, necessaryHeight), ClientSize.Height));
             }
         }

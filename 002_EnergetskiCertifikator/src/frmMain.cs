@@ -389,8 +389,9 @@ namespace EnergetskiCertifikator
         private void AddNewZoneToMenu()
         {
             // Zone entries start after the first four fixed dropdown items. For example, 3 zones
-            // should give 7 dropdown items. On a count mismatch, or any name differing at its
-            // position, the whole zone list is rebuilt.
+            // should give 7 dropdown items. On a count mismatch, or any name or zone (a reopened
+            // project's zones are new objects) differing at its position, the whole zone list is
+            // rebuilt.
             if (ZonaCollection.Instance.Count != ucMenuStripProject.zoneToolStripMenuItem.DropDownItems.Count - 4)
             {
                 ucMenuStripProject.ClearZone();
@@ -404,7 +405,8 @@ namespace EnergetskiCertifikator
             {
                 for (int i = 0; i < ZonaCollection.Instance.Count; i++)
                 {
-                    if (ZonaCollection.Instance[i].NazivZone != ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[i + 4].Text)
+                    if (ZonaCollection.Instance[i].NazivZone != ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[i + 4].Text
+                        || ZonaCollection.Instance[i] != ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[i + 4].Tag)
                     {
                         ucMenuStripProject.ClearZone();
                         for (int j = 0; j < ZonaCollection.Instance.Count; j++)

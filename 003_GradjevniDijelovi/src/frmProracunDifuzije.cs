@@ -1172,11 +1172,13 @@ namespace GradjevniDijelovi
     protected override void SubscribeEvents()
     {
       FormSelected += frmProracunDifuzije_FormSelected;
+      SelectedGradjevniDioChanged += frmProracunDifuzije_SelectedGradjevniDioChanged;
     }
 
     protected override void UnSubscribeEvents()
     {
       FormSelected -= frmProracunDifuzije_FormSelected;
+      SelectedGradjevniDioChanged -= frmProracunDifuzije_SelectedGradjevniDioChanged;
     }
 
     private void btnZatvori_Click(object sender, EventArgs e)

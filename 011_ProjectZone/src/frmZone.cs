@@ -38,7 +38,6 @@ namespace ProjectZone
         {
             InitializeComponent();
             Set_BaseAndEvents(uiClass as BasicLibrary.Interface, this, null);
-            SubscribeEvents();
         }
 
         #endregion
