@@ -629,6 +629,13 @@ namespace EnergetskiCertifikator
             }
 
             CloseAdditionalForms();
+            // The forms are hidden first: Mono raises VisibleChanged on a still visible form while
+            // its page is being removed, and a form that then refreshes the property grid makes the
+            // half-cleared TabControl paint.
+            foreach (TabPage page in tabControl.TabPages)
+            {
+                (page.Tag as Form).Visible = false;
+            }
             tabControl.TabPages.Clear();
             ClearExtraMenuItems();
             (userInterface as InterfaceBasic).OnClosing();

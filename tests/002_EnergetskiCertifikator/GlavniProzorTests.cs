@@ -315,7 +315,12 @@ namespace GlavniProzorTests
             {
                 Klikni(Glavni.ucMenuStripProject, stavka.Item1);
                 Form forma = stavka.Item2();
-                Assert.Same(forma, Kartice.SelectedTab.Tag);
+                // A form hidden for the project's type (e.g. Ventilacijski gubici in an energy
+                // certificate project) gets no tab; every other form is the selected tab.
+                if (Logika.GetVisibleAttributeValue(forma, SharedGlobals.Instance.VrstaProjektaVisibleAttribute))
+                    Assert.Same(forma, Kartice.SelectedTab.Tag);
+                else
+                    Assert.DoesNotContain(Kartice.TabPages.Cast<TabPage>(), t => t.Tag == forma);
                 Assert.Same(((SharedUI.CommonFormElementsAbstract)forma).ui, SharedGlobals.Instance.ActiveInterface);
             }
         }
