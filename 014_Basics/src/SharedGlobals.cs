@@ -64,20 +64,22 @@ namespace Basics
             SerializationInProgress, SerializingData, Server, ShowDatabase, ShuttingDown, SkippingCalculations,
             Sorting, SpecialLoading, StartUp, StartupInitializing, StudenskiProjekat, SviListovi, SwitchProjects,
             Template, TemplateEditor, Testing, UcitavanjeProjekta, Unloading, UserControlEmptyConstructorRuntime,
-            UserInterfaceRefresh, WAITING, WEB, WhileDeserialize, XMLSetup, Zatvaranje, Zero, appstateLoadingDB,
+            UserInterfaceRefresh, WAITING, WhileDeserialize, XMLSetup, Zatvaranje, Zero, appstateLoadingDB,
             eLoading, xmlLOADING,
             // One state under three names: ManageDB skips writes in ProjectIsLoading, Logika and the
             // collections hold back events in ProjectLoading, and the collections return to Loading.
             ProjectIsLoading = Loading, ProjectLoading = Loading,
-            // frmMain returns to Empty after every load and recalculation: that is normal use.
-            NORMAL_USE = Empty
+            // The hourly climate rows fill their 24-hour arrays in NORMAL_USE (temperatures) and WEB
+            // (humidity); they are read only while the project loads, so both name that state.
+            NORMAL_USE = Loading, WEB = Loading
         }
 
         /// <summary>
-        /// Stanje forme. Zadano je Empty.
+        /// Stanje forme. Zadano je none.
         /// </summary>
         public enum FormStates
         {
+            none,
             Empty,
             Browse, Dgv, EditMode, EditOnSelection, FormLoading, Import, IzracunNeMozeCrtati, LOADING, Loading,
             Locked, ReloadingData, Reset, Setup, UPDATING, WaitingForRequestedEditData
@@ -124,7 +126,7 @@ namespace Basics
             ApplicationState = _previousApplicationState;
         }
 
-        public FormStates FormState { get; set; } = FormStates.Empty;
+        public FormStates FormState { get; set; } = FormStates.none;
 
         #endregion
 

@@ -41,9 +41,9 @@ namespace PropertyGridManager.Kontrole
         }
         protected override void OnPaint(PaintEventArgs e)
         {
+            // Under Mono the base has already drawn the box with the chosen item (OnDrawItem), so
+            // nothing is painted over it here; Windows never calls OnPaint for a combo box.
             base.OnPaint(e);
-            e.Graphics.FillRectangle(Brushes.White, ClientRectangle);
-            TextRenderer.DrawText(e.Graphics, Text,Font,Location,Color.White);
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

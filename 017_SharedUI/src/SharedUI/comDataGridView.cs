@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -12,6 +14,7 @@ namespace SharedUI
     {
         private bool _alternateColors;
         private string _emptyMessage;
+        private BindingSource _boundSource;
 
         public bool AlternateColors
         {
@@ -44,6 +47,24 @@ namespace SharedUI
                 TextRenderer.DrawText(e.Graphics, EmptyMessage, Font, area, SystemColors.GrayText,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (_boundSource != null)
+                _boundSource.ListChanged -= BoundSource_ListChanged;
+            _boundSource = Type.GetType("Mono.Runtime") != null ? DataSource as BindingSource : null;
+            if (_boundSource != null)
+                _boundSource.ListChanged += BoundSource_ListChanged;
+            base.OnDataSourceChanged(e);
+        }
+
+        // Under Mono the grid maps its columns to the item properties only when it binds, not when
+        // its binding source's list is replaced (Reset), so it binds again then.
+        private void BoundSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset)
+                BindingContext = new BindingContext();
         }
 
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
