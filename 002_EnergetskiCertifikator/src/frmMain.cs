@@ -636,6 +636,8 @@ namespace EnergetskiCertifikator
             {
                 (page.Tag as Form).Visible = false;
             }
+            // For Mono: the focus leaves the pages first, or their removal moves it to the half-cleared TabControl.
+            tabControl.Focus();
             tabControl.TabPages.Clear();
             ClearExtraMenuItems();
             (userInterface as InterfaceBasic).OnClosing();

@@ -324,5 +324,15 @@ namespace GlavniProzorTests
                 Assert.Same(((SharedUI.CommonFormElementsAbstract)forma).ui, SharedGlobals.Instance.ActiveInterface);
             }
         }
+
+        [Fact]
+        public void Posao7_FokusUKartici_SljedecaStavkaSeOtvara()
+        {
+            // The focus inside the open screen's tab page (a click into its list), then another screen.
+            Klikni(Glavni.ucMenuStripProject, "definiraneZoneiToolStripMenuItem");
+            Assert.True(ProjectNew.uiNewProject.Instance.FrmZone.Controls.Find("dgvZone", true)[0].Focus());
+            Klikni(Glavni.ucMenuStripProject, "građevniDijeloviToolStripMenuItem");
+            Assert.Same(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova, Kartice.SelectedTab.Tag);
+        }
     }
 }
