@@ -628,6 +628,8 @@ namespace EnergetskiCertifikator
                 (childForm as CommonFormElementsAbstract).OdjaviDogadjaje();
             }
 
+            // For Mono: the focus leaves the pages first, or their removal moves it to the half-cleared TabControl.
+            tabControl.Focus();
             CloseAdditionalForms();
             // The forms are hidden first: Mono raises VisibleChanged on a still visible form while
             // its page is being removed, and a form that then refreshes the property grid makes the
@@ -636,8 +638,6 @@ namespace EnergetskiCertifikator
             {
                 (page.Tag as Form).Visible = false;
             }
-            // For Mono: the focus leaves the pages first, or their removal moves it to the half-cleared TabControl.
-            tabControl.Focus();
             tabControl.TabPages.Clear();
             ClearExtraMenuItems();
             (userInterface as InterfaceBasic).OnClosing();

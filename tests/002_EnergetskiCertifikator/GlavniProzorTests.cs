@@ -328,11 +328,12 @@ namespace GlavniProzorTests
         [Fact]
         public void Posao7_FokusUKartici_SljedecaStavkaSeOtvara()
         {
-            // The focus inside the open screen's tab page (a click into its list), then another screen.
+            // The focus inside the open screen's tab page (a click into its list), then another
+            // screen; the certificate last, as Posao6 leaves it, for the other parts' tests.
             Klikni(Glavni.ucMenuStripProject, "definiraneZoneiToolStripMenuItem");
             Assert.True(ProjectNew.uiNewProject.Instance.FrmZone.Controls.Find("dgvZone", true)[0].Focus());
-            Klikni(Glavni.ucMenuStripProject, "građevniDijeloviToolStripMenuItem");
-            Assert.Same(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova, Kartice.SelectedTab.Tag);
+            Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
+            Assert.Same(NSCertifikat.uiCertifikat.Instance.FrmCertifikat, Kartice.SelectedTab.Tag);
         }
     }
 }
