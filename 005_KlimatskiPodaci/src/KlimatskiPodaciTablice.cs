@@ -53,7 +53,7 @@ namespace KlimatskiPodaci
                 dgv.Rows.Add(mjesec.Naziv,
                     Format(grad.GetTempByMjesec(mjesec)),
                     Format(grad.GetVlaznostByMjesec(mjesec)),
-                    Format(grad.GetTlakByMjesec(mjesec)),
+                    Format(mjesec.Id == 13 ? grad.TlakoviVodenePare.P_mm_God : grad.GetTlakByMjesec(mjesec)),
                     Format(grad.GetVjetarByMjesec(mjesec)));
             }
         }
@@ -110,7 +110,7 @@ namespace KlimatskiPodaci
         }
 
         /// <summary>
-        /// Hourly solar irradiance of one orientation ("" for the horizontal plane) at one tilt.
+        /// Hourly solar irradiation [MJ/m²] of one orientation ("" for the horizontal plane) at one tilt.
         /// </summary>
         internal static void PopuniSatnoZracenje(DataGridView dgv, Grad grad, int beta, string orijentacija)
         {

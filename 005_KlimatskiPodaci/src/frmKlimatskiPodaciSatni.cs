@@ -190,9 +190,9 @@ namespace KlimatskiPodaci
             // 
             this.tabKlimatskiPodaci.Controls.Add(KlimatskiPodaciTablice.NovaStranica("tabTemp", "Temperature [°C]", this.dgvTemperature));
             this.tabKlimatskiPodaci.Controls.Add(KlimatskiPodaciTablice.NovaStranica("tabRel", "Relativna vlažnost [%]", this.dgvRelativnaVlaznost));
-            this.tabKlimatskiPodaci.Controls.Add(KlimatskiPodaciTablice.NovaStranica("tab0", "Ravna ploha [W/m²]", this.dgvHorizontalno));
+            this.tabKlimatskiPodaci.Controls.Add(KlimatskiPodaciTablice.NovaStranica("tab0", "Ravna ploha [MJ/m²]", this.dgvHorizontalno));
             for (int i = 0; i < Orijentacije.Length; i++)
-                this.tabKlimatskiPodaci.Controls.Add(KlimatskiPodaciTablice.NovaStranica("tab" + Orijentacije[i], NaziviOrijentacija[i] + " [W/m²]", this.dgvOrijentacije[i]));
+                this.tabKlimatskiPodaci.Controls.Add(KlimatskiPodaciTablice.NovaStranica("tab" + Orijentacije[i], NaziviOrijentacija[i] + " [MJ/m²]", this.dgvOrijentacije[i]));
             this.tabKlimatskiPodaci.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabKlimatskiPodaci.Name = "tabKlimatskiPodaci";
             this.tabKlimatskiPodaci.SelectedIndex = 0;

@@ -1,0 +1,60 @@
+using System.Linq;
+using System.Windows.Forms;
+using Basics;
+using KlimatskiPodaci;
+using ProjectNew;
+using Proracuni;
+using Proracuni.KlimatskiPodaci;
+using Proracuni.Otvori;
+using Proracuni.ProjectNew;
+using Proracuni.ToplinskiDobici;
+using Tests.Shared;
+using Xunit;
+
+namespace Tests.KlimatskiPodaci
+{
+    public class KlimatskiPodaciTests : IClassFixture<ProjektZonaFixture>
+    {
+        private readonly ProjektZonaFixture _p;
+
+        public KlimatskiPodaciTests(ProjektZonaFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        [Fact]
+        public void SolarniDobitak_JuzniProzor2m2USijecnju_IzSatnogRedaKataloga()
+        {
+            ToplinskiDobitak td = ToplinskiDobitakCollection.Instance.GetObjectByZone(_p.Zona);
+            new ProracunToplinskiDobici().RefreshProracun(_p.Zona);
+            double prije = td.Q_sol_k_Satni_Mjesecni[0];
+
+            DeklariraniOtvor otvor = new DeklariraniOtvor();
+            OtvorCollection.Instance.Add(otvor);
+            otvor.PlostinaW = 2f;
+            otvor.BrJ = 1;
+            new ProracunToplinskiDobici().RefreshProracun(_p.Zona);
+            double dobitak = td.Q_sol_k_Satni_Mjesecni[0] - prije;
+            OtvorCollection.Instance.Remove(otvor);
+
+            // Zagreb-Grič, January, south at 90°: 131+221+294+335+335+294+221+131 Wh/m² a day,
+            // 7.06 MJ/m², 31 days: 60.8 kWh/m². Of 2 m² (121.6 kWh) g, frame and F_W let in 20-100 %.
+            Assert.Equal("Zagreb-Grič", logNewProject.Instance.Grad.NazivGrada);
+            Assert.InRange(dobitak, 0.2 * 121.6, 121.6);
+        }
+
+        [Fact]
+        public void OsnovniPodaci_GodinaPokazujeTlakPareUPa()
+        {
+            frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;
+            frm.LoadGradovi();
+            Grad zagreb = logNewProject.Instance.Grad;
+            frm.SelectedGrad = zagreb;
+
+            DataGridView osnovni = (DataGridView)frm.Controls.Find("dgvOsnovniPodaci", true).Single();
+            Assert.Equal("pe [Pa]", osnovni.Columns[3].HeaderText);
+            Assert.Equal(string.Format("{0:0.00}", zagreb.TlakoviVodenePare.P_mm_God), osnovni.Rows[12].Cells[3].Value);
+        }
+    }
+}
