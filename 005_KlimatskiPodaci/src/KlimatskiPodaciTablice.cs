@@ -59,7 +59,7 @@ namespace KlimatskiPodaci
         }
 
         /// <summary>
-        /// Monthly global solar irradiation [MJ/m²] of each orientation group (property prefix of
+        /// Monthly mean global solar irradiance [W/m²] of each orientation group (property prefix of
         /// GradGlobalnoSuncevoZracenje: "S", "SE_SW", "E_W", "NE_NW", "N") at every tilt.
         /// </summary>
         internal static void PopuniSuncevoZracenje(DataGridView dgv, Grad grad, params string[] orijentacije)
