@@ -45,6 +45,17 @@ namespace Tests.KlimatskiPodaci
         }
 
         [Fact]
+        public void MjesecnoZracenje_SrednjaOzracenostUWm2KaoSatniDan()
+        {
+            // The sunspace gain takes the monthly value as mean irradiance (Ip [W/m²] times the
+            // month's seconds): January's south wall is the hourly day [MJ/m²] over 86400 s.
+            Grad zagreb = logNewProject.Instance.Grad;
+            GradSatniGlobalnoSuncevoZracenje satni = zagreb.SuncevoZracenjeSatni.Find(zagreb.Id, 1, 90, "S");
+            double dan = Enumerable.Range(0, 24).Sum(h => satni.Dohvati_S_s_k(h, Jedinica.MJ_m2));
+            Assert.Equal(dan * 1e6 / 86400, zagreb.SuncevoZracenje[0].S_90, 0);
+        }
+
+        [Fact]
         public void OsnovniPodaci_GodinaPokazujeTlakPareUPa()
         {
             frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;
