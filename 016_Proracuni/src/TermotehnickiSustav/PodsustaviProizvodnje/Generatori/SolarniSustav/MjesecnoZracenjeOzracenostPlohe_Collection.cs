@@ -6,7 +6,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
     /// <summary>
     /// Monthly solar irradiation of a collector facing south at 45°, for the two reference climates:
     /// Id 1 from the continental reference station, Id 2 from the coastal one (GradCollection's
-    /// reference stations). The stations' monthly irradiation on that plane [MJ/m²] becomes the
+    /// reference stations). The stations' mean irradiance on that plane over the month [W/m²] gives the
     /// solar energy E_sol_in [kWh/m²] and the mean irradiance over the month I_m [W/m²]; their
     /// monthly outdoor temperature is Theta_e_avg.
     /// </summary>
@@ -34,7 +34,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
             for (int m = 0; m < 12; m++)
             {
                 GradGlobalnoSuncevoZracenje zracenje = grad.SuncevoZracenje[m];
-                e_sol_in[m] = zracenje.S_45 / 3.6f;
+                e_sol_in[m] = zracenje.S_45 * DaniUMjesecu[m] * 24f / 1000f;
                 i_m[m] = e_sol_in[m] * 1000f / (DaniUMjesecu[m] * 24f);
                 theta_e[m] = grad.MjesecnaVanjskaTemperatura[m];
             }
