@@ -734,7 +734,11 @@ INSERT OR IGNORE INTO V3_KonfiguracijeSustava (Id, Naziv, Oznaka, Opis, SustavGr
     (6, 'Kotao sa spremnikom PTV', 'PTV-2', 'Priprema PTV kotlom i spremnikom; broj kotlova se unosi.', 0, 1, 0, 'PTV-2.png',
         0, 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 0, 0, 1, 0, 0, 0),
     (7, 'Direktno grijani spremnik', 'PTV-3', 'Priprema PTV direktno grijanim spremnicima; broj spremnika se unosi.', 0, 1, 0, 'PTV-3.png',
-        0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, 1, 0, 0, 0, 0, 0);
+        0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, 1, 0, 0, 0, 0, 0),
+    (8, 'Kotao i solarni kolektori - radijatori', 'SG-5', 'Centralno grijanje: solarni kolektori i kotao, razvod i ogrjevna tijela.', 1, 0, 0, 'SG-5.png',
+        1, 1, 0, 0, 1, 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0),
+    (9, 'Kogeneracija i kotao - radijatori', 'SG-6', 'Centralno grijanje: kogeneracijsko postrojenje i kotao, razvod i ogrjevna tijela.', 1, 0, 0, 'SG-6.png',
+        1, 1, 0, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1);
 
 -- Catalogues of the emission sub-system (HRN EN 15316-2-1): hydraulic balance factor f_hydr, radiation
 -- factor f_rad, auxiliary power of room controls P_ctr [W per control], of fan-assisted emitters P_fan

@@ -355,8 +355,8 @@ namespace TermotehnickiSustav
         /// <returns></returns>
         private string[] DohvatiUkupneRezultatePodsustavaProizvodnje(PodsustavProizvodnje podsustavProizvodnje, int mjesec)
         {
-            // The array is sized at 19 cells while 15 are filled below. Unfilled cells stay null.
-            int rbStupac = 19;
+            // One cell per column (15): for Mono, which gives any extra value a cell with no column.
+            int rbStupac = 15;
 
             string[] vrijednosti = new string[rbStupac];
             int i = 0;

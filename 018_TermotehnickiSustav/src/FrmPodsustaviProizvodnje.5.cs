@@ -551,8 +551,9 @@ namespace TermotehnickiSustav
             // The tab indices are fixed numbers: 1 for heat pumps, 0 for solar, 3 for district
             // heating, 4 for boilers. Reordering the tabs in TabCtrlGeneratori requires changing
             // these checks.
+            // For Mono, which selects a new row before its values are set, a grid being filled is skipped.
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 1 && dgvDizaliceTopline.SelectedRows.Count > 0)
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 1 && _refreshDgv && dgvDizaliceTopline.SelectedRows.Count > 0)
             {
                 string Id = dgvDizaliceTopline.SelectedRows[0].Cells[0].Value.ToString();
                 int id = int.Parse(Id);
@@ -572,7 +573,7 @@ namespace TermotehnickiSustav
         private void dgvSolarniSustavi_SelectionChanged(object sender, EventArgs e)
         {
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 0 && dgvSolarniSustavi.SelectedRows.Count > 0)
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 0 && _refreshDgv && dgvSolarniSustavi.SelectedRows.Count > 0)
             {
                 string Id = dgvSolarniSustavi.SelectedRows[0].Cells[0].Value.ToString();
                 int id = int.Parse(Id);
@@ -588,7 +589,7 @@ namespace TermotehnickiSustav
         private void dgvDaljinskaGrijanja_SelectionChanged(object sender, EventArgs e)
         {
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 3 && dgvDaljinskaGrijanja.SelectedRows.Count > 0)
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 3 && _refreshDgv && dgvDaljinskaGrijanja.SelectedRows.Count > 0)
             {
                 string Id = dgvDaljinskaGrijanja.SelectedRows[0].Cells[0].Value.ToString();
                 int id = int.Parse(Id);

@@ -176,6 +176,7 @@ namespace TermotehnickiSustav
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.IzracunNeMozeCrtati
                 && CurrentForm == this
                 && TabCtrlGeneratori.SelectedIndex == TAB_KOGENERACIJE
+                && _refreshDgv // for Mono, which selects a new row before its values are set
                 && dgvKogeneracije.SelectedRows.Count > 0
             )
             {
@@ -203,6 +204,7 @@ namespace TermotehnickiSustav
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.IzracunNeMozeCrtati
                 && CurrentForm == this
                 && TabCtrlGeneratori.SelectedIndex == TAB_ELEKTRICNI_ZAGRIJACI
+                && _refreshDgv // for Mono, which selects a new row before its values are set
                 && dgvElektricniZagrijaci.SelectedRows.Count > 0
             )
             {
