@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Basics;
 using DataBase;
 using Proracuni;
+using Proracuni.KlimatskiPodaci;
 using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
@@ -96,6 +97,58 @@ namespace Tests.TermotehnickiSustav
             var predaja = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmPodsustaviPredaje;
             predaja.RefreshData();
             Assert.Equal(13 * predaja.DohvatiPodsustave().Count, predaja.DGVPodsustaviPredaje.Rows.Count);
+        }
+
+        [Fact]
+        public void SustavGrijanja_SolarAndCogenerationConfigurationsMakeTheirGenerators()
+        {
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            string greska;
+            Odaberi(forma, "SG-5");
+            Assert.True(forma.DefinirajSustav(out greska));
+            PodsustavProizvodnje solarna = PodsustavProizvodnjeCollection.Instance.GetList().Last();
+            Odaberi(forma, "SG-6");
+            Assert.True(forma.DefinirajSustav(out greska));
+            PodsustavProizvodnje kogeneracijska = PodsustavProizvodnjeCollection.Instance.GetList().Last();
+
+            Assert.Equal(1, solarna.SolarniSustavi.Count);
+            Assert.Equal(1, solarna.Kotlovi.Count);
+            Assert.Equal(1, kogeneracijska.Kogeneracije.Count);
+            Assert.Equal(1, kogeneracijska.Kotlovi.Count);
+        }
+
+        [Fact]
+        public void PodsustaviProizvodnje_FormShowsTwelveMonthsAndTheGeneratorOnEveryTab()
+        {
+            // A system of its own, so the form shows its heat pump configuration.
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            var definiranje = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            Odaberi(definiranje, "SG-3");
+            string greska;
+            Assert.True(definiranje.DefinirajSustav(out greska));
+
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmPodsustaviProizvodnje;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+            try
+            {
+                DataGridView dgv = Forme.PrikaziGrid(forma, "dgvPodsustavProizvodnje");
+                for (int t = 0; t < forma.TabCtrlGeneratori.TabCount; t++)
+                    forma.TabCtrlGeneratori.SelectedIndex = t;
+                forma.TabCtrlGeneratori.SelectedIndex = 1;
+
+                Assert.Equal(13, dgv.Rows.Count);
+                Assert.Equal(MjesecCollection.Instance[11].Naziv, dgv.Rows[11].Cells[0].Value);
+                Assert.Equal(1, forma.DGVDizaliceTopline.Rows.Count);
+                Assert.Equal(forma.SelectedPodsustavProizvodnje.DizaliceTopline[0].StrE_H_hp_in, forma.DGVDizaliceTopline.Rows[0].Cells[1].Value);
+            }
+            finally
+            {
+                forma.Hide();
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+            }
         }
 
         [Fact]
