@@ -227,6 +227,43 @@ namespace Tests.TermotehnickiSustav
         }
     }
 
+    /// <summary>
+    /// The zone with a heat need (its Af and a larger volume entered), a system of its own made
+    /// from the cogeneration configuration.
+    /// </summary>
+    public class KogeneracijaTests : IClassFixture<ProjektZonaFixture>
+    {
+        private readonly ProjektZonaFixture _p;
+
+        public KogeneracijaTests(ProjektZonaFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        [Fact]
+        public void Kogeneracija_EnteredLoadDaysGiveItsHeat()
+        {
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            _p.Zona.StrAf = "100";
+            _p.Zona.ObujamGrijanogProstora = 3000f;
+            ProjectResources.IzracunajProracune(_p.Zona);
+            sustav.PotrebnaEnergija.SatniProracun.AzurirajProracun();
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            DataGridView dgv = (DataGridView)forma.Controls.Find("dgvKonfiguracije", true)[0];
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == "SG-6").Cells[0];
+            string greska;
+            Assert.True(forma.DefinirajSustav(out greska));
+            Kogeneracija kog = PodsustavProizvodnjeCollection.Instance.GetList().Last().Kogeneracije[0];
+
+            kog.Opterecenje.str50 = "20";   // 20 days at 50 % load: 240 full-load hours
+            Assert.Equal(kog.Fi_chp * 240, kog.Q_chp_gen_out, 3);
+            Assert.True(kog.E_el_chp_out > 0);
+        }
+    }
+
     public class KalkulatorCijeviTests
     {
         [Fact]

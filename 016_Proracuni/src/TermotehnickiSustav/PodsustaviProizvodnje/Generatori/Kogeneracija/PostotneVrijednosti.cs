@@ -46,12 +46,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogener
         }
 
         /// <summary>
-        /// Fills the object from a reader positioned on a row; no event subscription is done here.
+        /// Fills the object from a reader positioned on a row.
         /// </summary>
         public PostotneVrijednosti(DbDataReader dr)
         {
             SetupFields();
             this.FillObject(dr);
+            SubscribeEvents();
             InitializeErrorList();
         }
 
@@ -104,6 +105,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogener
 
         private void SubscribeEvents()
         {
+            // A changed value recalculates its unit, whose results follow the new profile.
+            ProracunChange += (sender, e) => _kogeneracija?.OnProracunChanged();
         }
 
         private void UnsubscribeEvents()
@@ -621,8 +624,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogener
         }
 
         /// <summary>
-        /// Private with no subscription shown, so OnProracunChange raises it only if something
-        /// inside this class adds a handler.
+        /// Private: only SubscribeEvents adds its handler, which recalculates the unit.
         /// </summary>
         private event EventHandler ProracunChange;
 
