@@ -230,7 +230,8 @@ namespace PropertyGridManager
                     HideAll(Kolekcija);
                 }
             }
-            if (KolekcijaPrikaz.SwitchButton.Text == "-")
+            // The root is only a container (its panel's VisibleChanged marks it "-" too): it stays open.
+            if (KolekcijaPrikaz.SwitchButton.Text == "-" && KolekcijaPrikaz != _ucKolekcijaPrikaz)
             {
                 KolekcijaPrikaz.SwitchButton.Text = "+";
                 KolekcijaPrikaz.Panel.Controls.Clear();
@@ -379,6 +380,7 @@ namespace PropertyGridManager
                 Events_ResumeRefresh;
             BasicLibrary.Events.PropertyGrid_AdjustControls +=
                 Events_PropertyGrid_AdjustControls;
+            Logika.PropertyValueChanged += RefreshValues;
         }
 
         private void Events_PropertyGrid_AdjustControls(object sender, EventArgs e)

@@ -267,6 +267,7 @@ namespace PropertyGridManager.Svojstva
                 else if (atribut is LongName) this.Atributi.LongName = ((LongName)atribut).Name;
                 else if (atribut is ShortDescription) this.Atributi.ShortDescription = ((ShortDescription)atribut).Description;
                 else if (atribut is LongDescription) this.Atributi.LongDescription = ((LongDescription)atribut).Description;
+                else if (atribut is EditorAttribute) this.UiTypeEditorName = ((EditorAttribute)atribut).EditorTypeName;
                 else if (atribut is VisibleAttribute)
                 {
                     bool visible = ((VisibleAttribute)atribut).Visible;
