@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Basics;
+using ProjectNew;
+using PropertyGridManager;
+using PropertyGridManager.Kontrole;
+using Proracuni.ProjectNew;
+using Tests.Shared;
+using Xunit;
+
+namespace PropertyGridManagerTests
+{
+    /// <summary>
+    /// The property grid as frmMain holds it, a fresh one in a window of its own (its Load
+    /// subscribes it to the program's events), showing the new project's object as the Osnovni
+    /// podaci screen shows it. The grid before it is given back afterwards.
+    /// </summary>
+    public class PropertyGridTests : IClassFixture<ProjektFixture>, IDisposable
+    {
+        private readonly ProjektFixture _projekt;
+        private readonly UcPropertyGrid _stari = UcPropertyGrid.Instance;
+        private readonly Form _prozor = new Form { Width = 400, Height = 700 };
+        private readonly UcPropertyGrid _grid;
+
+        public PropertyGridTests(ProjektFixture projekt)
+        {
+            _projekt = projekt;
+            UcPropertyGrid.Instance = null;
+            _grid = UcPropertyGrid.Instance;
+            _grid.Dock = DockStyle.Fill;
+            _prozor.Controls.Add(_grid);
+            // As in frmMain, the object is set before the window is first shown.
+            _grid.PropertyGridObject = uiNewProject.Instance.Properties;
+            _prozor.Show();
+            Application.DoEvents();
+        }
+
+        private UcGridKolekcija Kategorija(string naziv)
+        {
+            return _grid.UcKolekcijaPrikaz.Panel.Controls.OfType<UcGridKolekcija>().Single(k => k.Naziv == naziv);
+        }
+
+        [Fact]
+        public void EditorSvojstva_GumbPokreceEditor()
+        {
+            // proNewProject's "Podaci o zonama" carries [Editor(typeof(FormEditor))]: its "…" asks for the zone form.
+            FormeZaPrikaz? forma = null;
+            EventHandler klik = (s, e) => forma = ((FormEditorEventArgs)e).forma;
+            SharedEvents.FormEditorClick += klik;
+            try
+            {
+                Button gumb = Kategorija("Podaci o zonama").ButtonDodatno;
+                Assert.NotNull(gumb);
+                gumb.PerformClick();
+            }
+            finally
+            {
+                SharedEvents.FormEditorClick -= klik;
+            }
+            Assert.Equal(FormeZaPrikaz.Project_FrmZone, forma);
+        }
+
+        [Fact]
+        public void VrstaProjekta1_GridOstajePun()
+        {
+            ListView vrste = (ListView)uiNewProject.Instance.FrmNewProject.UcBrziUnosProjektaQI.Controls.Find("lvVrstaProjekta", true).Single();
+            Assert.NotEqual(IntPtr.Zero, vrste.Handle);
+            vrste.Items.Cast<ListViewItem>().Single(i => i.Text == "1").Selected = true;
+            Assert.Equal(1, logNewProject.Instance.IdVrsteProjekta);
+
+            // The zone form asks the grid to open its zone, as after the type's recalculation.
+            BasicLibrary.Events.OnPropertyGrid_ExpandObjectRequested(_projekt.Zona, null);
+            Application.DoEvents();
+
+            Assert.True(_grid.UcKolekcijaPrikaz.Panel.Visible);
+            Assert.True(Kategorija("Podaci o zonama").Panel.Controls.Count > 0);
+            Assert.NotNull(Kategorija("Osnovni podaci o projektu"));
+        }
+
+        public void Dispose()
+        {
+            // The grid's handlers on the program's static events go with it.
+            foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika) })
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                {
+                    Delegate d = (Delegate)f.GetValue(null);
+                    if (d == null) continue;
+                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == _grid))
+                        d = Delegate.Remove(d, h);
+                    f.SetValue(null, d);
+                }
+            _prozor.Close();
+            _prozor.Dispose();
+            UcPropertyGrid.Instance = _stari;
+        }
+    }
+}
