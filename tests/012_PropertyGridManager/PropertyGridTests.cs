@@ -6,6 +6,7 @@ using Basics;
 using ProjectNew;
 using PropertyGridManager;
 using PropertyGridManager.Kontrole;
+using PropertyGridManager.Svojstva;
 using Proracuni.ProjectNew;
 using Tests.Shared;
 using Xunit;
@@ -77,6 +78,26 @@ namespace PropertyGridManagerTests
             Assert.True(_grid.UcKolekcijaPrikaz.Panel.Visible);
             Assert.True(Kategorija("Podaci o zonama").Panel.Controls.Count > 0);
             Assert.NotNull(Kategorija("Osnovni podaci o projektu"));
+        }
+
+        private static AbstractSvojstvo Red(KolekcijaSvojstava kolekcija, object objekt, string naziv)
+        {
+            foreach (AbstractSvojstvo svojstvo in kolekcija.ListaSvojstva)
+            {
+                AbstractSvojstvo red = svojstvo.ParentObject == objekt && svojstvo.Naziv == naziv ? svojstvo
+                    : svojstvo is KolekcijaSvojstava ? Red((KolekcijaSvojstava)svojstvo, objekt, naziv) : null;
+                if (red != null) return red;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void IzmjenaVe_IzracunatiRedVOsvjezen()
+        {
+            AbstractSvojstvo v = Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
+            _projekt.Zona.strObujamGrijanogProstora = "300";
+            Assert.NotEqual(string.Format("{0:0.00}", 0f), _projekt.Zona.strObujamGrijanogZraka);
+            Assert.Equal(_projekt.Zona.strObujamGrijanogZraka, v.Vrijednost);
         }
 
         public void Dispose()
