@@ -594,6 +594,7 @@ namespace EnergetskiCertifikator
             userInterface.ActiveFormChanged += FormChanged;
             userInterface.NewFormShowed += ShowNewForm;
             userInterface.NewFormClosed += CloseNewForm;
+            BasicLibrary.Events.PropertyGrid_ItemSelected += userInterface.PropertyGrid_ItemSelected;
             userInterface.SubscribeUiEvents();
 
             foreach (Form childForm in userInterface.ChildForms)
@@ -621,6 +622,7 @@ namespace EnergetskiCertifikator
             userInterface.ActiveFormChanged -= FormChanged;
             userInterface.NewFormShowed -= ShowNewForm;
             userInterface.NewFormClosed -= CloseNewForm;
+            BasicLibrary.Events.PropertyGrid_ItemSelected -= (userInterface as IUserInterface).PropertyGrid_ItemSelected;
             (userInterface as IUserInterface).UnSubscribeUiEvents();
 
             foreach (Form childForm in userInterface.ChildForms)

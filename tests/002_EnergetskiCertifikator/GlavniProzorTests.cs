@@ -335,5 +335,34 @@ namespace GlavniProzorTests
             Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
             Assert.Same(NSCertifikat.uiCertifikat.Instance.FrmCertifikat, Kartice.SelectedTab.Tag);
         }
+
+        [Fact]
+        public void Posao8_EtazeZone_GumbRedaOtvaraUrednik()
+        {
+            // The "…" of a [Tag] row (the zone's Ak: "Etaže") reaches the open screen through frmMain;
+            // the floors' dialog is closed again once it shows.
+            Klikni(Glavni.ucMenuStripProject, "definiraneZoneiToolStripMenuItem");
+            string naslov = null;
+            Timer zatvori = new Timer { Interval = 100 };
+            zatvori.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Controls.OfType<ProjectZone.UcEtaze>().Any()).ToList())
+                {
+                    naslov = f.Text;
+                    f.Close();
+                }
+            };
+            zatvori.Start();
+            try
+            {
+                BasicLibrary.Events.OnPropertyGrid_ItemSelected(new BasicLibrary.PropertyGridUITypeEditorArgs(Proracuni.Zone.ZonaCollection.Instance[0], "Etaže"), null);
+            }
+            finally
+            {
+                zatvori.Dispose();
+            }
+            Assert.Equal("Etaže zone", naslov);
+            Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
+        }
     }
 }
