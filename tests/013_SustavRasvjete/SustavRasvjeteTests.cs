@@ -100,5 +100,17 @@ namespace Tests.SustavRasvjete013
             Assert.Equal(fs.strE_el_pv_out, dgv.Rows[0].Cells[4].Value);
             frm.Hide();
         }
+
+        [Fact]
+        public void Fotonaponski_HandEnteredPeakPowerIsKeptAndGivesTheYield()
+        {
+            FotonaponskiSustav fs = FotonaponskiSustav_Collection.Instance.AddFotonaponski(_p.Zona);
+            fs.strA = "10";
+            fs.strCheckKorisnickiUnos_P_pk = "Da";
+            fs.strP_pk = "5";
+
+            Assert.Equal(5f, fs.P_pk);
+            Assert.Equal(fs.E_sol * 5 * fs.NacinUgradnjePVModula.f_perf / fs.I_ref, fs.E_el_pv_out, 1);
+        }
     }
 }

@@ -910,9 +910,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
             // P_pk must be set before E_el_pv_out, and E_el_pv_out (read as E_del) must be set
             // before E_prim.
             Azuriraj_E_sol();
-            // P_pk is recalculated from K_pk * A on every update, even when the user entered P_pk
-            // by hand. A hand-entered value is overwritten on the next recalculation.
-            Azuriraj_P_pk();
+            // P_pk is recalculated from K_pk * A only when the user did not enter it by hand.
+            if (!this.CheckKorisnickiUnos_P_pk)
+                Azuriraj_P_pk();
             Azuriraj_E_el_pv_out();
             Azuriraj_E_prim();
             OnProracunChanged();
