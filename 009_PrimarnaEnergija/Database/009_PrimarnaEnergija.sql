@@ -141,7 +141,8 @@ CREATE TABLE IF NOT EXISTS V3_TermotehnickiCertifikati (
 );
 
 -- Catalogue: energy class bounds of E prim [kWh/(m2a)] by building type (VrstaZgrade_Collection
--- ids) and class (EnergetskiRazred_Collection ids 1 A+ .. 8 G): a class holds DG < E prim <= GG.
+-- ids) and class (EnergetskiRazred_Collection ids 1 A+ .. 8 G): a class holds DG < E prim <= GG;
+-- A+ holds a negative E prim too (production surplus, PrimarnaEnergijaObjekta).
 CREATE TABLE IF NOT EXISTS V3_EnergetskiRazrediGranice (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     IdEnergetskiRazred INTEGER DEFAULT 0,
@@ -152,10 +153,10 @@ CREATE TABLE IF NOT EXISTS V3_EnergetskiRazrediGranice (
     PrimorskaGG INTEGER DEFAULT 0
 );
 INSERT OR IGNORE INTO V3_EnergetskiRazrediGranice (Id, IdEnergetskiRazred, IdVrstaZgrade, KontinentalnaDG, KontinentalnaGG, PrimorskaDG, PrimorskaGG) VALUES
-    (1, 1, 1, -1, 45, -1, 35), (2, 2, 1, 45, 60, 35, 45), (3, 3, 1, 60, 80, 45, 60),
+    (1, 1, 1, -100000, 45, -100000, 35), (2, 2, 1, 45, 60, 35, 45), (3, 3, 1, 60, 80, 45, 60),
     (4, 4, 1, 80, 140, 60, 105), (5, 5, 1, 140, 200, 105, 150), (6, 6, 1, 200, 260, 150, 195),
     (7, 7, 1, 260, 320, 195, 240),
-    (8, 1, 2, -1, 60, -1, 40), (9, 2, 2, 60, 85, 40, 55), (10, 3, 2, 85, 115, 55, 70),
+    (8, 1, 2, -100000, 60, -100000, 40), (9, 2, 2, 60, 85, 40, 55), (10, 3, 2, 85, 115, 55, 70),
     (11, 4, 2, 115, 190, 70, 125), (12, 5, 2, 190, 260, 125, 175), (13, 6, 2, 260, 330, 175, 225),
     (14, 7, 2, 330, 400, 225, 275);
 

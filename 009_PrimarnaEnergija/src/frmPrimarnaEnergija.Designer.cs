@@ -229,10 +229,11 @@ namespace PrimarnaEnergija
             // tableLayoutPanel1
             // 
             this.tableLayoutPanel1.ColumnCount = 1;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 828F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.dgvElementi, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.lblEnergenti, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.dgvEnergenti, 0, 2);
+            // For Mono: the label asked for the taken row 1 went below its grid; label row 2, grid row 3.
+            this.tableLayoutPanel1.Controls.Add(this.lblEnergenti, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.dgvEnergenti, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.lblElementi, 0, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
