@@ -24,7 +24,10 @@ namespace PrimarnaEnergijaTests
         public void PrimarnaEnergija_FormShowsTheZonesCarriersAndTheirTotals()
         {
             FrmPrimarnaEnergija frm = uiPrimarnaEnergija.Instance.FrmPrimarnaEnergija;
-            DataGridView energenti = frm.Controls.Find("dgvEnergenti", true).OfType<DataGridView>().Single();
+            DataGridView energenti = Forme.PrikaziGrid(frm, "dgvEnergenti");
+            // The carriers' grid stands in its own half of the form, below its title.
+            Assert.True(frm.Controls.Find("lblEnergenti", true)[0].Bottom <= energenti.Top);
+            Assert.True(energenti.Height > frm.ClientSize.Height / 3);
 
             // The last row sums the carriers' delivered and primary energy.
             DataGridViewRow suma = energenti.Rows[energenti.Rows.Count - 1];
