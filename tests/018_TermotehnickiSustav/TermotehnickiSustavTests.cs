@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Basics;
 using DataBase;
 using Proracuni;
+using Proracuni.KlimatskiPodaci;
 using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
@@ -99,6 +100,58 @@ namespace Tests.TermotehnickiSustav
         }
 
         [Fact]
+        public void SustavGrijanja_SolarAndCogenerationConfigurationsMakeTheirGenerators()
+        {
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            string greska;
+            Odaberi(forma, "SG-5");
+            Assert.True(forma.DefinirajSustav(out greska));
+            PodsustavProizvodnje solarna = PodsustavProizvodnjeCollection.Instance.GetList().Last();
+            Odaberi(forma, "SG-6");
+            Assert.True(forma.DefinirajSustav(out greska));
+            PodsustavProizvodnje kogeneracijska = PodsustavProizvodnjeCollection.Instance.GetList().Last();
+
+            Assert.Equal(1, solarna.SolarniSustavi.Count);
+            Assert.Equal(1, solarna.Kotlovi.Count);
+            Assert.Equal(1, kogeneracijska.Kogeneracije.Count);
+            Assert.Equal(1, kogeneracijska.Kotlovi.Count);
+        }
+
+        [Fact]
+        public void PodsustaviProizvodnje_FormShowsTwelveMonthsAndTheGeneratorOnEveryTab()
+        {
+            // A system of its own, so the form shows its heat pump configuration.
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            var definiranje = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            Odaberi(definiranje, "SG-3");
+            string greska;
+            Assert.True(definiranje.DefinirajSustav(out greska));
+
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmPodsustaviProizvodnje;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+            try
+            {
+                DataGridView dgv = Forme.PrikaziGrid(forma, "dgvPodsustavProizvodnje");
+                for (int t = 0; t < forma.TabCtrlGeneratori.TabCount; t++)
+                    forma.TabCtrlGeneratori.SelectedIndex = t;
+                forma.TabCtrlGeneratori.SelectedIndex = 1;
+
+                Assert.Equal(13, dgv.Rows.Count);
+                Assert.Equal(MjesecCollection.Instance[11].Naziv, dgv.Rows[11].Cells[0].Value);
+                Assert.Equal(1, forma.DGVDizaliceTopline.Rows.Count);
+                Assert.Equal(forma.SelectedPodsustavProizvodnje.DizaliceTopline[0].StrE_H_hp_in, forma.DGVDizaliceTopline.Rows[0].Cells[1].Value);
+            }
+            finally
+            {
+                forma.Hide();
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+            }
+        }
+
+        [Fact]
         public void SustavPTV_ConfigurationNeedingBoilerCountIsRefusedUntilEntered()
         {
             var forma = global::TermotehnickiSustav.uiPTV.Instance.FrmDefiniranjeKonfiguracijePTV;
@@ -171,6 +224,43 @@ namespace Tests.TermotehnickiSustav
             Assert.Equal(0.5 * 10 * 20 * 744 / 1000.0, klima.Q_H_AHU_tr_ls[0], 3);
             Assert.Equal(0, klima.Q_H_AHU_tr_ls[5]);
             Assert.Equal(0, klima.Q_H_AHU_rbl[0]);
+        }
+    }
+
+    /// <summary>
+    /// The zone with a heat need (its Af and a larger volume entered), a system of its own made
+    /// from the cogeneration configuration.
+    /// </summary>
+    public class KogeneracijaTests : IClassFixture<ProjektZonaFixture>
+    {
+        private readonly ProjektZonaFixture _p;
+
+        public KogeneracijaTests(ProjektZonaFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        [Fact]
+        public void Kogeneracija_EnteredLoadDaysGiveItsHeat()
+        {
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            _p.Zona.StrAf = "100";
+            _p.Zona.ObujamGrijanogProstora = 3000f;
+            ProjectResources.IzracunajProracune(_p.Zona);
+            sustav.PotrebnaEnergija.SatniProracun.AzurirajProracun();
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            DataGridView dgv = (DataGridView)forma.Controls.Find("dgvKonfiguracije", true)[0];
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == "SG-6").Cells[0];
+            string greska;
+            Assert.True(forma.DefinirajSustav(out greska));
+            Kogeneracija kog = PodsustavProizvodnjeCollection.Instance.GetList().Last().Kogeneracije[0];
+
+            kog.Opterecenje.str50 = "20";   // 20 days at 50 % load: 240 full-load hours
+            Assert.Equal(kog.Fi_chp * 240, kog.Q_chp_gen_out, 3);
+            Assert.True(kog.E_el_chp_out > 0);
         }
     }
 
