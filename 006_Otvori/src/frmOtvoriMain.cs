@@ -324,7 +324,8 @@ namespace Otvori
         private void frmOtvoriMain_Load(object sender, EventArgs e)
         {
             SelectedOtvor = null;
-            OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona);
+            // For Mono: bound as an array, the columns take Otvor's properties (over a list, those of its first item's type).
+            OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona).ToArray();
         }
 
         private void frmOtvoriMain_FormSelected(object sender, EventArgs e)
@@ -338,7 +339,7 @@ namespace Otvori
             {            
                 // Reselecting from the binding source's Current keeps SelectedOtvor in step with
                 // the grid after rebinding.
-                OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona);
+                OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona).ToArray();
                 SelectedOtvor = OtvoriCollectionBindingSource.Current as Otvor;
                 PaintDgvCells();
 
@@ -511,7 +512,7 @@ namespace Otvori
                 // The selection is cleared before rebinding so that no opening from the previous
                 // zone stays selected.
                 SelectedOtvor = null;                               
-                OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona);
+                OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona).ToArray();
                 PaintDgvCells();
             }
         }
@@ -595,7 +596,7 @@ namespace Otvori
                 List<Otvor> source = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona);               
                 // Replacing DataSource with a fresh list is how the grid picks up the new item,
                 // since the list returned by GetListByZona is rebuilt on each call.
-                OtvoriCollectionBindingSource.DataSource = source;                
+                OtvoriCollectionBindingSource.DataSource = source.ToArray();                
                 //Sigurna je da je doda ps na zadnji, te mu se forcebly premješta fokus na zadnji redak
                 //jer prilikom dodavanja niza otvora uzastopce, nebi išlo bez da je na zadnji redak.
                 OtvoriCollectionBindingSource.MoveLast();               
@@ -613,7 +614,9 @@ namespace Otvori
                 //Pazi jer selected property nije bindan, te nije okinut obavijest o promjeni
                 SuspendAll();                
                 List<Otvor> source = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona);              
-                OtvoriCollectionBindingSource.DataSource = source;                
+                // For Mono: its grid reads Current from the shorter list before moving the position into it.
+                OtvoriCollectionBindingSource.Position = Math.Min(OtvoriCollectionBindingSource.Position, source.Count - 1);
+                OtvoriCollectionBindingSource.DataSource = source.ToArray();                
                 PaintDgvCells();
                 ResumeAll();
             }  

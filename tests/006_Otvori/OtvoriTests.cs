@@ -30,7 +30,7 @@ namespace OtvoriTests
         /// Opens the module's form the way the main window does (its events subscribed, shown in
         /// a page of a window) and clicks an item of the module's menu.
         /// </summary>
-        private static frmOtvoriMain Klikni(string stavka)
+        internal static frmOtvoriMain Klikni(string stavka)
         {
             frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
             if (!frm.Visible)
@@ -46,7 +46,7 @@ namespace OtvoriTests
             return frm;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
+        internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
@@ -188,6 +188,51 @@ namespace OtvoriTests
             otvor.Fc = 0.3f;
             Assert.True(prostorija.Zadovoljava);
             Assert.Equal(1, frm.ProstorijaOtvorCollectionBindingSource.Count);
+        }
+    }
+
+    /// <summary>
+    /// The list of openings in a project of its own, so it starts empty: the rows are added and
+    /// deleted through the module's menu.
+    /// </summary>
+    public class OtvoriPopisTests : IClassFixture<ProjektFixture>
+    {
+        private readonly ProjektFixture _projekt;
+
+        public OtvoriPopisTests(ProjektFixture projekt)
+        {
+            _projekt = projekt;
+        }
+
+        private static frmOtvoriMain Klikni(string stavka)
+        {
+            return OtvoriTests.Klikni(stavka);
+        }
+
+        [Fact]
+        public void Obrisi_ZadnjiOtvor_OdabranPrethodni()
+        {
+            Otvor prvi = Klikni("rbtnDodajDeklarirani").SelectedOtvor;
+            frmOtvoriMain frm = Klikni("rbtnDodajDeklarirani");
+            Otvor drugi = frm.SelectedOtvor;
+
+            Klikni("rbtnObrisi");
+
+            Assert.DoesNotContain(drugi, OtvorCollection.Instance.GetListByZona(_projekt.Zona));
+            Assert.Same(prvi, frm.SelectedOtvor);
+        }
+
+        [Fact]
+        public void Popis_DeklariraniIProracunOtvor_PrikazujeUw()
+        {
+            Klikni("rbtnDodajDeklarirani");
+            frmOtvoriMain frm = Klikni("rbtnDodajProracun");
+            ProracunOtvor otvor = Assert.IsType<ProracunOtvor>(frm.SelectedOtvor);
+
+            DataGridView dgv = OtvoriTests.Find<DataGridView>(frm, "dgvOtvori");
+            DataGridViewRow red = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem == otvor);
+            Assert.Equal(otvor.strUg, red.Cells["strUg"].Value);
+            Assert.Equal(otvor.strUw, red.Cells["strUwDataGridViewTextBoxColumn"].Value);
         }
     }
 }
