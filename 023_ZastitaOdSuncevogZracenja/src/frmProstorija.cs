@@ -216,6 +216,8 @@ namespace ZastitaOdSuncevogZracenja
 
         private void SelectedProstorija_Changed(object sender, EventArgs e)
         {
+            // For Mono: its grid reads Current from the shorter list before moving the position into it.
+            ProstorijaOtvorCollectionBindingSource.Position = Math.Min(ProstorijaOtvorCollectionBindingSource.Position, GetOtvoriList().Count - 1);
             ProstorijaOtvorCollectionBindingSource.DataSource = GetOtvoriList();
             dgvProstorije.Refresh();
             PaintDgvCells();

@@ -234,5 +234,27 @@ namespace OtvoriTests
             Assert.Equal(otvor.strUg, red.Cells["strUg"].Value);
             Assert.Equal(otvor.strUw, red.Cells["strUwDataGridViewTextBoxColumn"].Value);
         }
+
+        [Fact]
+        public void ZastitaOdSunca_ObrisiZadnjiOtvorProstorije_OdabranPrethodni()
+        {
+            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
+            frm.PrijaviDogadjaje();
+            Form prozor = new Form();
+            frm.TopLevel = false;
+            prozor.Controls.Add(frm);
+            frm.Show();
+            prozor.Show();
+            ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
+            izbornik["rbtnDodajProstoriju"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            ProstorijaOtvor prvi = frm.SelectedProstorija.ProstorijaOtvoriCol[0];
+
+            izbornik["rbtnObrisiOtvor"].PerformClick();
+
+            Assert.Equal(1, frm.SelectedProstorija.ProstorijaOtvoriCol.Count);
+            Assert.Same(prvi, frm.ProstorijaOtvorCollectionBindingSource.Current);
+        }
     }
 }
