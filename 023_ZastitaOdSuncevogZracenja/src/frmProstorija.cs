@@ -109,6 +109,8 @@ namespace ZastitaOdSuncevogZracenja
                     }
 
                     // The openings grid follows the selected room.
+                    // For Mono: its grid reads Current from the shorter list before moving the position into it.
+                    ProstorijaOtvorCollectionBindingSource.Position = Math.Min(ProstorijaOtvorCollectionBindingSource.Position, GetOtvoriList().Count - 1);
                     ProstorijaOtvorCollectionBindingSource.DataSource = GetOtvoriList();
                     SelectedProstorijaOtvor = null;
                     OnSelectedProstorijaChanged();

@@ -209,6 +209,24 @@ namespace OtvoriTests
             return OtvoriTests.Klikni(stavka);
         }
 
+        /// <summary>
+        /// The sun protection form, shown as Klikni shows the openings form.
+        /// </summary>
+        private static frmProstorija Prostorije()
+        {
+            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
+            if (!frm.Visible)
+            {
+                frm.PrijaviDogadjaje();
+                Form prozor = new Form();
+                frm.TopLevel = false;
+                prozor.Controls.Add(frm);
+                frm.Show();
+                prozor.Show();
+            }
+            return frm;
+        }
+
         [Fact]
         public void Obrisi_ZadnjiOtvor_OdabranPrethodni()
         {
@@ -238,13 +256,7 @@ namespace OtvoriTests
         [Fact]
         public void ZastitaOdSunca_ObrisiZadnjiOtvorProstorije_OdabranPrethodni()
         {
-            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
-            frm.PrijaviDogadjaje();
-            Form prozor = new Form();
-            frm.TopLevel = false;
-            prozor.Controls.Add(frm);
-            frm.Show();
-            prozor.Show();
+            frmProstorija frm = Prostorije();
             ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
             izbornik["rbtnDodajProstoriju"].PerformClick();
             izbornik["rbtnDodajOtvor"].PerformClick();
@@ -255,6 +267,24 @@ namespace OtvoriTests
 
             Assert.Equal(1, frm.SelectedProstorija.ProstorijaOtvoriCol.Count);
             Assert.Same(prvi, frm.ProstorijaOtvorCollectionBindingSource.Current);
+        }
+
+        [Fact]
+        public void ZastitaOdSunca_OdabirProstorijeSManjeOtvora_PrikazujeNjeneOtvore()
+        {
+            frmProstorija frm = Prostorije();
+            ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
+            izbornik["rbtnDodajProstoriju"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            Prostorija manja = frm.SelectedProstorija;
+            izbornik["rbtnDodajProstoriju"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+
+            frm.ProstorijaCollectionBindingSource.Position = frm.ProstorijaCollectionBindingSource.IndexOf(manja);
+
+            Assert.Same(manja, frm.SelectedProstorija);
+            Assert.Same(manja.ProstorijaOtvoriCol[0], frm.ProstorijaOtvorCollectionBindingSource.Current);
         }
     }
 }
