@@ -209,24 +209,6 @@ namespace OtvoriTests
             return OtvoriTests.Klikni(stavka);
         }
 
-        /// <summary>
-        /// The sun protection form, shown as Klikni shows the openings form.
-        /// </summary>
-        private static frmProstorija Prostorije()
-        {
-            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
-            if (!frm.Visible)
-            {
-                frm.PrijaviDogadjaje();
-                Form prozor = new Form();
-                frm.TopLevel = false;
-                prozor.Controls.Add(frm);
-                frm.Show();
-                prozor.Show();
-            }
-            return frm;
-        }
-
         [Fact]
         public void Obrisi_ZadnjiOtvor_OdabranPrethodni()
         {
@@ -252,9 +234,38 @@ namespace OtvoriTests
             Assert.Equal(otvor.strUg, red.Cells["strUg"].Value);
             Assert.Equal(otvor.strUw, red.Cells["strUwDataGridViewTextBoxColumn"].Value);
         }
+    }
+
+    /// <summary>
+    /// The openings of the sun protection rooms, in a project of its own: added, chosen and
+    /// deleted through the module's menu.
+    /// </summary>
+    public class ZastitaOdSuncaOtvoriTests : IClassFixture<ProjektFixture>
+    {
+        public ZastitaOdSuncaOtvoriTests(ProjektFixture projekt)
+        {
+        }
+
+        /// <summary>
+        /// The sun protection form, shown as OtvoriTests.Klikni shows the openings form.
+        /// </summary>
+        private static frmProstorija Prostorije()
+        {
+            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
+            if (!frm.Visible)
+            {
+                frm.PrijaviDogadjaje();
+                Form prozor = new Form();
+                frm.TopLevel = false;
+                prozor.Controls.Add(frm);
+                frm.Show();
+                prozor.Show();
+            }
+            return frm;
+        }
 
         [Fact]
-        public void ZastitaOdSunca_ObrisiZadnjiOtvorProstorije_OdabranPrethodni()
+        public void ObrisiZadnjiOtvorProstorije_OdabranPrethodni()
         {
             frmProstorija frm = Prostorije();
             ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
@@ -270,7 +281,7 @@ namespace OtvoriTests
         }
 
         [Fact]
-        public void ZastitaOdSunca_OdabirProstorijeSManjeOtvora_PrikazujeNjeneOtvore()
+        public void OdabirProstorijeSManjeOtvora_PrikazujeNjeneOtvore()
         {
             frmProstorija frm = Prostorije();
             ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
