@@ -372,10 +372,13 @@ namespace Otvori
 
 			if (SelectedPredlozakOkvira != null)
 				{
+				// For Mono: SelectedItems stays empty until the list has its handle, so a found flag tells it.
+				bool found = false;
 				foreach (ListViewItem lvi in this.lvPopisOkvira.Items)
 					{
 					if (int.Parse(lvi.Text) == SelectedPredlozakOkvira.Id)
 						{
+						found = true;
 						lvi.Selected = true;
 						lvPopisOkvira.Items[lvi.Index].Selected = true;
 						lvPopisOkvira.Items[lvi.Index].Focused = true;
@@ -385,7 +388,7 @@ namespace Otvori
 					}
 				// If the template is not in the list, for example after the frame type changed,
 				// the first frame row is highlighted instead. The list must not be empty here.
-				if (lvPopisOkvira.SelectedItems.Count == 0)
+				if (!found)
 					{
 					// always select first one of none selected
 					lvPopisOkvira.Items[0].Selected = true;
@@ -403,10 +406,13 @@ namespace Otvori
 
 			if (SelectedPredlozakVrstaOstakljenja != null)
 				{
+				// For Mono: SelectedItems stays empty until the list has its handle, so a found flag tells it.
+				bool found = false;
 				foreach (ListViewItem lvi in this.lvPopisOstakljenja.Items)
 					{
 					if (int.Parse(lvi.Text) == SelectedPredlozakVrstaOstakljenja.Id)
 						{
+						found = true;
 						lvi.Selected = true;
 						lvPopisOstakljenja.Items[lvi.Index].Selected = true;
 						lvPopisOstakljenja.Items[lvi.Index].Focused = true;
@@ -415,9 +421,9 @@ namespace Otvori
 						}
 					}
 				// If the template is not listed, the setter is given the first listed glazing. The
-				// setter calls this method again, and that second call finds the row, so the
+				// setter calls this method again, and that second call finds the row (found), so the
 				// recursion ends after one step.
-				if (lvPopisOstakljenja.SelectedItems.Count == 0)
+				if (!found)
 					{ SelectedPredlozakVrstaOstakljenja = PredlozakVrstaOstakljenjaCollection.Instance.Find(int.Parse
 																			(this.lvPopisOstakljenja.Items[0].Text)); }
 				}

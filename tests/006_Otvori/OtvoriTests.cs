@@ -125,6 +125,40 @@ namespace OtvoriTests
         }
 
         [Fact]
+        public void DeklariraniOtvor_UwPredlozak_OdabireSvojePredloske()
+        {
+            DeklariraniOtvor otvor = Assert.IsType<DeklariraniOtvor>(Klikni("rbtnDodajDeklarirani").SelectedOtvor);
+            otvor.TipOkvira = TipOkviraCollection.Instance.Find(3) as TipOkvira;
+            otvor.PredlozakOkvira = PredlozakOkviraCollection.Instance.Find(4) as PredlozakOkvira;
+            otvor.PredlozakVrstaOstakljenja = PredlozakVrstaOstakljenjaCollection.Instance.Find(3);
+            string okvir = null, ostakljenje = null;
+            Timer primijeni = new Timer { Interval = 100 };
+            primijeni.Tick += (s, e) =>
+            {
+                foreach (ucOdabirPredloska uc in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<ucOdabirPredloska>()).ToList())
+                {
+                    okvir = Find<ListView>(uc, "lvPopisOkvira").SelectedItems[0].Text;
+                    ostakljenje = Find<ListView>(uc, "lvPopisOstakljenja").SelectedItems[0].Text;
+                    Find<Button>(uc, "btnInsertUgUw").PerformClick();
+                }
+            };
+            primijeni.Start();
+            try
+            {
+                // What the "…" of Uw in the property grid runs.
+                otvor.OnUsePredlozakU();
+            }
+            finally
+            {
+                primijeni.Dispose();
+            }
+            Assert.Equal("4", okvir);
+            Assert.Equal("3", ostakljenje);
+            // Aluminium with a thermal break, low-e 4-16-4 argon: the table's Uw.
+            Assert.Equal(1.9f, otvor.Uw, 2);
+        }
+
+        [Fact]
         public void OtvorQI_NeispravanUnos_PovrsinaNula()
         {
             frmOtvoriMain frm = Klikni("rbtnDodajDeklarirani");
