@@ -339,6 +339,8 @@ namespace Otvori
             {            
                 // Reselecting from the binding source's Current keeps SelectedOtvor in step with
                 // the grid after rebinding.
+                // For Mono: its grid reads Current from the shorter list before moving the position into it.
+                OtvoriCollectionBindingSource.Position = Math.Min(OtvoriCollectionBindingSource.Position, OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona).Count - 1);
                 OtvoriCollectionBindingSource.DataSource = OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona).ToArray();
                 SelectedOtvor = OtvoriCollectionBindingSource.Current as Otvor;
                 PaintDgvCells();
@@ -509,6 +511,8 @@ namespace Otvori
             // zone when the form is shown again.
             if(Visible)
             {
+                // For Mono: its grid reads Current from the shorter list before moving the position into it.
+                OtvoriCollectionBindingSource.Position = Math.Min(OtvoriCollectionBindingSource.Position, OtvorCollection.Instance.GetListByZona(SharedGlobals.Instance.ActiveZona as Zona).Count - 1);
                 // The selection is cleared before rebinding so that no opening from the previous
                 // zone stays selected.
                 SelectedOtvor = null;                               

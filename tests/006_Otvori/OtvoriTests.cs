@@ -256,6 +256,54 @@ namespace OtvoriTests
             Assert.Same(prvi, frm.SelectedOtvor);
         }
 
+        /// <summary>
+        /// Two openings of the active zone, the second one current, and a new zone with one opening.
+        /// </summary>
+        private static Otvor OtvorDrugeZone()
+        {
+            Klikni("rbtnDodajDeklarirani");
+            Klikni("rbtnDodajDeklarirani");
+            ZonaCollection.Instance.Add();
+            Otvor otvor = new DeklariraniOtvor();
+            OtvorCollection.Instance.Add(otvor);
+            otvor.Zona = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1] as Zona;
+            return otvor;
+        }
+
+        [Fact]
+        public void DrugaZonaSManjeOtvora_PrikazujeNjeneOtvore()
+        {
+            Otvor otvor = OtvorDrugeZone();
+            try
+            {
+                SharedGlobals.Instance.ActiveZona = otvor.Zona;
+                Assert.Same(otvor, uiDeklariraniOtvori.Instance.FrmOtvoriMain.OtvoriCollectionBindingSource.Current);
+            }
+            finally
+            {
+                SharedGlobals.Instance.ActiveZona = _projekt.Zona;
+            }
+        }
+
+        [Fact]
+        public void PonovoPrikazanUDrugojZoni_PrikazujeNjeneOtvore()
+        {
+            Otvor otvor = OtvorDrugeZone();
+            frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
+            // The zone changes while another screen is shown.
+            frm.Hide();
+            try
+            {
+                SharedGlobals.Instance.ActiveZona = otvor.Zona;
+                frm.Show();
+                Assert.Same(otvor, frm.OtvoriCollectionBindingSource.Current);
+            }
+            finally
+            {
+                SharedGlobals.Instance.ActiveZona = _projekt.Zona;
+            }
+        }
+
         [Fact]
         public void Popis_DeklariraniIProracunOtvor_PrikazujeUw()
         {
