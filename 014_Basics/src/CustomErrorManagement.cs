@@ -157,6 +157,7 @@ namespace Basics
 
             switch (type)
             {
+                case CustomErrorType.FatalError:
                 case CustomErrorType.Error:
                     rezultat = Settings.ImageValidationNeZadovoljava;
                     break;

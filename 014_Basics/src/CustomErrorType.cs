@@ -7,6 +7,7 @@ namespace Basics
     {
         NoError,
         Warning,
-        Error
+        Error,
+        FatalError
     }
 }

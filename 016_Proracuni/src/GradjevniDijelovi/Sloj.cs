@@ -2014,12 +2014,12 @@ namespace Proracuni.GradjevniDijelovi
 		protected override void InitializeErrorList()
 		{
 			base.InitializeErrorList();
-			this.ErrorList.AddError("GDS01", "Sloj nema definiranu debljinu!", this.Materijal.NazivMaterijala, this, CustomErrorType.Error, this.GradjevniDio.Zona.NazivZone);
-			this.ErrorList.AddError("GDS02", "Heterogeni sloj mora imati definirana barem dva podsloja!", this.Materijal.NazivMaterijala, this, CustomErrorType.Error, this.GradjevniDio.Zona.NazivZone);
-			this.ErrorList.AddError("GDS03", "Sloj kose izolacije nema definirane podslojeve!", this.Materijal.NazivMaterijala, this, CustomErrorType.Error, this.GradjevniDio.Zona.NazivZone);
-			this.ErrorList.AddError("GDS04", "Jedan ili više podslojeva heterogenog sloja nije ispravno definiran!", this.Materijal.NazivMaterijala, this, CustomErrorType.Error, this.GradjevniDio.Zona.NazivZone);
-			this.ErrorList.AddError("GDS05", "Zbroj udjela površine svih podslojeva heterogenog sloja ne smije biti veći od 100!", this.Materijal.NazivMaterijala, this, CustomErrorType.Error, this.GradjevniDio.Zona.NazivZone);
-			this.ErrorList.AddError("GDS06", "Jedan ili više slojeva kose izolacije nije ispravno definiran!", this.Materijal.NazivMaterijala, this, CustomErrorType.Error, this.GradjevniDio.Zona.NazivZone);
+			this.ErrorList.AddError("GDS01", "Sloj nema definiranu debljinu!", this.Materijal.NazivMaterijala, this, CustomErrorType.FatalError, this.GradjevniDio.Zona.NazivZone);
+			this.ErrorList.AddError("GDS02", "Heterogeni sloj mora imati definirana barem dva podsloja!", this.Materijal.NazivMaterijala, this, CustomErrorType.FatalError, this.GradjevniDio.Zona.NazivZone);
+			this.ErrorList.AddError("GDS03", "Sloj kose izolacije nema definirane podslojeve!", this.Materijal.NazivMaterijala, this, CustomErrorType.FatalError, this.GradjevniDio.Zona.NazivZone);
+			this.ErrorList.AddError("GDS04", "Jedan ili više podslojeva heterogenog sloja nije ispravno definiran!", this.Materijal.NazivMaterijala, this, CustomErrorType.FatalError, this.GradjevniDio.Zona.NazivZone);
+			this.ErrorList.AddError("GDS05", "Zbroj udjela površine svih podslojeva heterogenog sloja ne smije biti veći od 100!", this.Materijal.NazivMaterijala, this, CustomErrorType.FatalError, this.GradjevniDio.Zona.NazivZone);
+			this.ErrorList.AddError("GDS06", "Jedan ili više slojeva kose izolacije nije ispravno definiran!", this.Materijal.NazivMaterijala, this, CustomErrorType.FatalError, this.GradjevniDio.Zona.NazivZone);
 
 			this.ErrorList.AddError("GDS07", "Odabrana vrsta građevnog dijela ne predviđa korištenje heterogenog sloja!", this.Materijal.NazivMaterijala, this, CustomErrorType.Warning, this.GradjevniDio.Zona.NazivZone);
 			this.ErrorList.AddError("GDS08", "Odabrana vrsta građevnog dijela ne predviđa korištenje sloja izolacije u nagibu!", this.Materijal.NazivMaterijala, this, CustomErrorType.Warning, this.GradjevniDio.Zona.NazivZone);
