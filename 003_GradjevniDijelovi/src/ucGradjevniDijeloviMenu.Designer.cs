@@ -20,6 +20,7 @@ namespace GradjevniDijelovi
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.građevniDjeloviToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dodajDioItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dodajDioIzPredloškaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.obrišiDioItem = new System.Windows.Forms.ToolStripMenuItem();
             this.slojeviItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dodajItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -53,6 +54,7 @@ namespace GradjevniDijelovi
             // 
             this.građevniDjeloviToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.dodajDioItem,
+            this.dodajDioIzPredloškaToolStripMenuItem,
             this.obrišiDioItem,
             this.toolStripSeparator3,
             this.slojeviItem,
@@ -72,6 +74,13 @@ namespace GradjevniDijelovi
             this.dodajDioItem.Size = new System.Drawing.Size(169, 22);
             this.dodajDioItem.Text = "Dodaj građ. dio";
             this.dodajDioItem.Click += new System.EventHandler(this.dodajDioItem_Click);
+            // 
+            // dodajDioIzPredloškaToolStripMenuItem
+            // 
+            this.dodajDioIzPredloškaToolStripMenuItem.Name = "dodajDioIzPredloškaToolStripMenuItem";
+            this.dodajDioIzPredloškaToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
+            this.dodajDioIzPredloškaToolStripMenuItem.Text = "Dodaj iz predloška";
+            this.dodajDioIzPredloškaToolStripMenuItem.Click += new System.EventHandler(this.dodajDioIzPredloškaToolStripMenuItem_Click);
             // 
             // obrišiDioItem
             // 
@@ -209,6 +218,7 @@ namespace GradjevniDijelovi
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem građevniDjeloviToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dodajDioItem;
+        private System.Windows.Forms.ToolStripMenuItem dodajDioIzPredloškaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem obrišiDioItem;
         private System.Windows.Forms.ToolStripMenuItem slojeviItem;
         private System.Windows.Forms.ToolStripMenuItem dodajItem;

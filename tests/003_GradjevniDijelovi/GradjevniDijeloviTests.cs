@@ -123,6 +123,57 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
+        public void PonovnoOtvaranje_KrovSKosomIzolacijomIIstimU()
+        {
+            // A roof (its type asks for diffusion) whose fourth layer is a sloped insulation.
+            GradjevniDio gd = DodajIzPredloska(2);
+            Odaberi(gd);
+            Sloj sloj = gd.Slojevi[3];
+            sloj.Materijal = MaterijalCollection.Instance.Find(9);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+            sloj.AddKosaIzolacija();
+            int[] materijali = gd.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id).ToArray();
+            float u = gd.LogProracunU.U;
+
+            // Reopened as frmMain reopens a project (SharedEvents_ProjectInitializing).
+            string baza = ManageDB.DataBasePath;
+            ProjektFixture.ZatvoriSucelja();
+            Proracuni.ProjectResources.Destroy();
+            ManageDB.DataBasePath = baza;
+            Proracuni.ProjectResources.InitializeData();
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            SharedGlobals.Instance.ActiveZona = _projekt.Zona;
+
+            GradjevniDio ponovo = GradjevniDioCollection.Instance.Find(gd.Id);
+            Assert.Equal(materijali, ponovo.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id));
+            Assert.Same(ponovo, ponovo.Slojevi[3].GradjevniDio);
+            Assert.Equal(1, ponovo.Slojevi[3].KoseIzolacije.Count);
+            Assert.Equal(u, ponovo.LogProracunU.U, 4);
+        }
+
+        [Fact]
+        public void DodajIzPredloska_StavkaIzbornikaDodajeDioSaSlojevima()
+        {
+            // The item opens the template dialog (modal); a timer picks "Pod na tlu" in it.
+            frmOdabirGradjevnihDijelova odabir = uiGradjevniDijelovi.Instance.FrmOdabirGradjevnihDijelova;
+            Timer odgovor = new Timer { Interval = 200 };
+            odgovor.Tick += (s, e) =>
+            {
+                if (!odabir.Visible) return;
+                odgovor.Stop();
+                odabir.PredlozakGradjevniDijeloviCollectionBindingSource.Position = 2;
+                Call(odabir, "btnOdaberi_Click");
+            };
+            odgovor.Start();
+            new ucGradjevniDijeloviMenu().MenuItem.DropDownItems["dodajDioIzPredloškaToolStripMenuItem"].PerformClick();
+            odgovor.Dispose();
+
+            GradjevniDio gd = GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona).Last();
+            Assert.Equal("Pod na tlu (XPS 8 cm)", gd.Naziv);
+            Assert.Equal(new[] { 3, 8, 10, 1 }, gd.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id));
+        }
+
+        [Fact]
         public void Materijali_OdabirMaterijalaIDebljine()
         {
             GradjevniDio gd = DodajIzPredloska(1);

@@ -22,6 +22,9 @@ namespace Proracuni.GradjevniDijelovi
             // Must be set before the first Add, because the base collection may rely on
             // ChildObject while adding.
             ChildObject = this;
+            // A part read here is not yet in the collection: its setters raise no recalculation,
+            // which would load its layers, and they would look for it in a collection not yet made.
+            SharedGlobals.Instance.GlobalEventsFlag = false;
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradjevniDijelovi");
             while (dr.Read())
             {
@@ -29,6 +32,7 @@ namespace Proracuni.GradjevniDijelovi
                 Add(gd);
             }
             dr.Close();
+            SharedGlobals.Instance.GlobalEventsFlag = true;
             
             SubscribeEvents();
         }

@@ -1868,12 +1868,12 @@ namespace Proracuni.GradjevniDijelovi
 
 		/// <summary>
 		/// An element may hold only one sloped and one heterogeneous layer. The check is skipped
-		/// during deserialization so that stored data loads as is.
+		/// while the project loads so that stored data loads as is.
 		/// </summary>
 		private bool CheckIfValidMaterijal(Materijal noviMaterijal)
 		{
 			bool ok = true;
-			if (SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Deserialization)
+			if (SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.ProjectIsLoading)
 			{
 				if (noviMaterijal.KosiBool)
 				{
