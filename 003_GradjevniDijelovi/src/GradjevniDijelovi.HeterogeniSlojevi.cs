@@ -240,6 +240,8 @@ namespace GradjevniDijelovi {
             if (this.Visible) {
                 dgvHeterogeniSlojevi.SuspendLayout();
                 heterogeniSlojCollectionBindingSource.DataSource = SelectedSloj.HeterogeniSlojevi;
+                // For Mono: the grid gets the new row only on a reset, before MoveLast moves to it.
+                heterogeniSlojCollectionBindingSource.ResetBindings(false);
                 // Moves the selection to the last row, which fires SelectionChanged and updates
                 // SelectedPodsloj.
                 heterogeniSlojCollectionBindingSource.MoveLast();

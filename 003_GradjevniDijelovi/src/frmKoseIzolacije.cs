@@ -221,6 +221,8 @@ namespace GradjevniDijelovi
 
         private void kosaIzolacijaCollectionBindingSource_PositionChanged(object sender, EventArgs e)
         {
+            // For Mono: a reset raises this before the position leaves -1; MoveLast raises it again.
+            if (kosaIzolacijaCollectionBindingSource.Position >= 0)
             SelectedPodsloj = kosaIzolacijaCollectionBindingSource.Current as KosaIzolacija;
         }
 

@@ -677,6 +677,8 @@ namespace GradjevniDijelovi
       {
         dgvGradjevniDijelovi.SuspendLayout();
         List<GradjevniDio> localList = GradjevniDioCollection.Instance.GetListByZone(SharedGlobals.Instance.ActiveZona as Zona);
+        // For Mono: it keeps the old position over the shorter list swapped in below.
+        gradjevniDijeloviCollectionBindingSource.MoveFirst();
         gradjevniDijeloviCollectionBindingSource.DataSource = localList;
         // When the last component of the zone is removed, the layer grid and the drawing are
         // emptied explicitly. The component grid's selection handler has no row to act on in that

@@ -174,6 +174,82 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
+        public void ObrisiDio_ZadnjiUPopisu()
+        {
+            DodajIzPredloska(1);
+            GradjevniDio gd = DodajIzPredloska(3);
+            Odaberi(gd);
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            popis.PrijaviDogadjaje();
+            try
+            {
+                Assert.Same(gd, popis.GradjevniDijeloviCollectionBindingSource.Current);
+                Call(new ucGradjevniDijeloviMenu(), "obrišiDioItem_Click");
+                Assert.DoesNotContain(gd, GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona));
+                Assert.NotSame(gd, popis.SelectedGradjevniDio);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
+        public void KosaIzolacija_DodanaUFormiUlaziUU()
+        {
+            GradjevniDio gd = DodajIzPredloska(2);
+            Odaberi(gd);
+            Sloj sloj = gd.Slojevi[3];
+            sloj.Materijal = MaterijalCollection.Instance.Find(9);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+            frmKoseIzolacije frm = uiGradjevniDijelovi.Instance.FrmKoseIzolacije;
+            frm.SelectedSloj = sloj;
+            Forme.PrikaziGrid(frm, "dgvKoseIzolacije");
+            try
+            {
+                sloj.AddKosaIzolacija();
+                float u = gd.LogProracunU.U;
+                sloj.KoseIzolacije[0].Povrsina = 10f;
+                sloj.KoseIzolacije[0].Debljina2 = 20f;
+                Assert.True(gd.LogProracunU.U < u);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
+        public void HeterogeniSloj_DvaPodslojaUFormiDajuR()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Odaberi(gd);
+            Sloj sloj = gd.Slojevi[1];
+            sloj.Materijal = MaterijalCollection.Instance.Find(14);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+            frmHeterogeniSlojevi frm = uiGradjevniDijelovi.Instance.FrmHeterogeniSlojevi;
+            frm.SelectedSloj = sloj;
+            Forme.PrikaziGrid(frm, "dgvHeterogeniSlojevi");
+            try
+            {
+                Assert.True(sloj.AddHeterogeniSloj());
+                Assert.True(sloj.AddHeterogeniSloj());
+                float r = sloj.R;
+                foreach (HeterogeniSloj podsloj in sloj.HeterogeniSlojevi)
+                {
+                    podsloj.Udio = 50f;
+                    podsloj.Debljina = 25f;
+                }
+                Console.WriteLine("HET " + r + " " + sloj.R + " " + gd.LogProracunU.U);
+                Assert.NotEqual(r, sloj.R);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
         public void Materijali_OdabirMaterijalaIDebljine()
         {
             GradjevniDio gd = DodajIzPredloska(1);
