@@ -240,7 +240,6 @@ namespace GradjevniDijeloviTests
                     podsloj.Udio = 50f;
                     podsloj.Debljina = 25f;
                 }
-                Console.WriteLine("HET " + r + " " + sloj.R + " " + gd.LogProracunU.U);
                 Assert.NotEqual(r, sloj.R);
             }
             finally
