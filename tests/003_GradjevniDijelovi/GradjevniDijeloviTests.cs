@@ -123,7 +123,7 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
-        public void PonovnoOtvaranje_KrovSKosomIzolacijomIIstimU()
+        public void PonovnoOtvaranje_KrovSKosimIHeterogenimSlojemIIstimU()
         {
             // A roof (its type asks for diffusion) whose fourth layer is a sloped insulation.
             GradjevniDio gd = DodajIzPredloska(2);
@@ -132,6 +132,13 @@ namespace GradjevniDijeloviTests
             sloj.Materijal = MaterijalCollection.Instance.Find(9);
             uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
             sloj.AddKosaIzolacija();
+            // and whose second layer is heterogeneous, of two sub-layers with their thickness.
+            Sloj hetero = gd.Slojevi[1];
+            hetero.Materijal = MaterijalCollection.Instance.Find(14);
+            hetero.AddHeterogeniSloj();
+            hetero.AddHeterogeniSloj();
+            foreach (HeterogeniSloj podsloj in hetero.HeterogeniSlojevi)
+                podsloj.Debljina = 20f;
             int[] materijali = gd.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id).ToArray();
             float u = gd.LogProracunU.U;
 
@@ -148,6 +155,7 @@ namespace GradjevniDijeloviTests
             Assert.Equal(materijali, ponovo.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id));
             Assert.Same(ponovo, ponovo.Slojevi[3].GradjevniDio);
             Assert.Equal(1, ponovo.Slojevi[3].KoseIzolacije.Count);
+            Assert.Equal(2, ponovo.Slojevi[1].HeterogeniSlojevi.Count);
             Assert.Equal(u, ponovo.LogProracunU.U, 4);
         }
 

@@ -647,7 +647,7 @@ namespace Proracuni.GradjevniDijelovi
         {
             bool valid = true;
 
-            if (SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.UcitavanjeProjekta &&
+            if (SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.ProjectIsLoading &&
                 Sloj.HeterogeniSlojevi.Count > 1)
             {
                 HeterogeniSloj hetero1 = Sloj.HeterogeniSlojevi[0];
