@@ -594,6 +594,7 @@ namespace EnergetskiCertifikator
             userInterface.ActiveFormChanged += FormChanged;
             userInterface.NewFormShowed += ShowNewForm;
             userInterface.NewFormClosed += CloseNewForm;
+            BasicLibrary.Events.PropertyGrid_ItemSelected += userInterface.PropertyGrid_ItemSelected;
             userInterface.SubscribeUiEvents();
 
             foreach (Form childForm in userInterface.ChildForms)
@@ -621,6 +622,7 @@ namespace EnergetskiCertifikator
             userInterface.ActiveFormChanged -= FormChanged;
             userInterface.NewFormShowed -= ShowNewForm;
             userInterface.NewFormClosed -= CloseNewForm;
+            BasicLibrary.Events.PropertyGrid_ItemSelected -= (userInterface as IUserInterface).PropertyGrid_ItemSelected;
             (userInterface as IUserInterface).UnSubscribeUiEvents();
 
             foreach (Form childForm in userInterface.ChildForms)
@@ -628,6 +630,8 @@ namespace EnergetskiCertifikator
                 (childForm as CommonFormElementsAbstract).OdjaviDogadjaje();
             }
 
+            // For Mono: the focus leaves the pages first, or their removal moves it to the half-cleared TabControl.
+            tabControl.Focus();
             CloseAdditionalForms();
             // The forms are hidden first: Mono raises VisibleChanged on a still visible form while
             // its page is being removed, and a form that then refreshes the property grid makes the

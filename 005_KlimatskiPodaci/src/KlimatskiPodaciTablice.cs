@@ -53,13 +53,13 @@ namespace KlimatskiPodaci
                 dgv.Rows.Add(mjesec.Naziv,
                     Format(grad.GetTempByMjesec(mjesec)),
                     Format(grad.GetVlaznostByMjesec(mjesec)),
-                    Format(grad.GetTlakByMjesec(mjesec)),
+                    Format(mjesec.Id == 13 ? grad.TlakoviVodenePare.P_mm_God : grad.GetTlakByMjesec(mjesec)),
                     Format(grad.GetVjetarByMjesec(mjesec)));
             }
         }
 
         /// <summary>
-        /// Monthly global solar irradiation [MJ/m²] of each orientation group (property prefix of
+        /// Monthly mean global solar irradiance [W/m²] of each orientation group (property prefix of
         /// GradGlobalnoSuncevoZracenje: "S", "SE_SW", "E_W", "NE_NW", "N") at every tilt.
         /// </summary>
         internal static void PopuniSuncevoZracenje(DataGridView dgv, Grad grad, params string[] orijentacije)
@@ -110,7 +110,7 @@ namespace KlimatskiPodaci
         }
 
         /// <summary>
-        /// Hourly solar irradiance of one orientation ("" for the horizontal plane) at one tilt.
+        /// Hourly solar irradiation [MJ/m²] of one orientation ("" for the horizontal plane) at one tilt.
         /// </summary>
         internal static void PopuniSatnoZracenje(DataGridView dgv, Grad grad, int beta, string orijentacija)
         {

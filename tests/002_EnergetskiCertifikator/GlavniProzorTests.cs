@@ -324,5 +324,45 @@ namespace GlavniProzorTests
                 Assert.Same(((SharedUI.CommonFormElementsAbstract)forma).ui, SharedGlobals.Instance.ActiveInterface);
             }
         }
+
+        [Fact]
+        public void Posao7_FokusUKartici_SljedecaStavkaSeOtvara()
+        {
+            // The focus inside the open screen's tab page (a click into its list), then another
+            // screen; the certificate last, as Posao6 leaves it, for the other parts' tests.
+            Klikni(Glavni.ucMenuStripProject, "definiraneZoneiToolStripMenuItem");
+            Assert.True(ProjectNew.uiNewProject.Instance.FrmZone.Controls.Find("dgvZone", true)[0].Focus());
+            Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
+            Assert.Same(NSCertifikat.uiCertifikat.Instance.FrmCertifikat, Kartice.SelectedTab.Tag);
+        }
+
+        [Fact]
+        public void Posao8_EtazeZone_GumbRedaOtvaraUrednik()
+        {
+            // The "…" of a [Tag] row (the zone's Ak: "Etaže") reaches the open screen through frmMain;
+            // the floors' dialog is closed again once it shows.
+            Klikni(Glavni.ucMenuStripProject, "definiraneZoneiToolStripMenuItem");
+            string naslov = null;
+            Timer zatvori = new Timer { Interval = 100 };
+            zatvori.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Controls.OfType<ProjectZone.UcEtaze>().Any()).ToList())
+                {
+                    naslov = f.Text;
+                    f.Close();
+                }
+            };
+            zatvori.Start();
+            try
+            {
+                BasicLibrary.Events.OnPropertyGrid_ItemSelected(new BasicLibrary.PropertyGridUITypeEditorArgs(Proracuni.Zone.ZonaCollection.Instance[0], "Etaže"), null);
+            }
+            finally
+            {
+                zatvori.Dispose();
+            }
+            Assert.Equal("Etaže zone", naslov);
+            Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace OtvoriTests
         /// Opens the module's form the way the main window does (its events subscribed, shown in
         /// a page of a window) and clicks an item of the module's menu.
         /// </summary>
-        private static frmOtvoriMain Klikni(string stavka)
+        internal static frmOtvoriMain Klikni(string stavka)
         {
             frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
             if (!frm.Visible)
@@ -46,7 +46,7 @@ namespace OtvoriTests
             return frm;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
+        internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
@@ -188,6 +188,114 @@ namespace OtvoriTests
             otvor.Fc = 0.3f;
             Assert.True(prostorija.Zadovoljava);
             Assert.Equal(1, frm.ProstorijaOtvorCollectionBindingSource.Count);
+        }
+    }
+
+    /// <summary>
+    /// The list of openings in a project of its own, so it starts empty: the rows are added and
+    /// deleted through the module's menu.
+    /// </summary>
+    public class OtvoriPopisTests : IClassFixture<ProjektFixture>
+    {
+        private readonly ProjektFixture _projekt;
+
+        public OtvoriPopisTests(ProjektFixture projekt)
+        {
+            _projekt = projekt;
+        }
+
+        private static frmOtvoriMain Klikni(string stavka)
+        {
+            return OtvoriTests.Klikni(stavka);
+        }
+
+        [Fact]
+        public void Obrisi_ZadnjiOtvor_OdabranPrethodni()
+        {
+            Otvor prvi = Klikni("rbtnDodajDeklarirani").SelectedOtvor;
+            frmOtvoriMain frm = Klikni("rbtnDodajDeklarirani");
+            Otvor drugi = frm.SelectedOtvor;
+
+            Klikni("rbtnObrisi");
+
+            Assert.DoesNotContain(drugi, OtvorCollection.Instance.GetListByZona(_projekt.Zona));
+            Assert.Same(prvi, frm.SelectedOtvor);
+        }
+
+        [Fact]
+        public void Popis_DeklariraniIProracunOtvor_PrikazujeUw()
+        {
+            Klikni("rbtnDodajDeklarirani");
+            frmOtvoriMain frm = Klikni("rbtnDodajProracun");
+            ProracunOtvor otvor = Assert.IsType<ProracunOtvor>(frm.SelectedOtvor);
+
+            DataGridView dgv = OtvoriTests.Find<DataGridView>(frm, "dgvOtvori");
+            DataGridViewRow red = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem == otvor);
+            Assert.Equal(otvor.strUg, red.Cells["strUg"].Value);
+            Assert.Equal(otvor.strUw, red.Cells["strUwDataGridViewTextBoxColumn"].Value);
+        }
+    }
+
+    /// <summary>
+    /// The openings of the sun protection rooms, in a project of its own: added, chosen and
+    /// deleted through the module's menu.
+    /// </summary>
+    public class ZastitaOdSuncaOtvoriTests : IClassFixture<ProjektFixture>
+    {
+        public ZastitaOdSuncaOtvoriTests(ProjektFixture projekt)
+        {
+        }
+
+        /// <summary>
+        /// The sun protection form, shown as OtvoriTests.Klikni shows the openings form.
+        /// </summary>
+        private static frmProstorija Prostorije()
+        {
+            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
+            if (!frm.Visible)
+            {
+                frm.PrijaviDogadjaje();
+                Form prozor = new Form();
+                frm.TopLevel = false;
+                prozor.Controls.Add(frm);
+                frm.Show();
+                prozor.Show();
+            }
+            return frm;
+        }
+
+        [Fact]
+        public void ObrisiZadnjiOtvorProstorije_OdabranPrethodni()
+        {
+            frmProstorija frm = Prostorije();
+            ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
+            izbornik["rbtnDodajProstoriju"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            ProstorijaOtvor prvi = frm.SelectedProstorija.ProstorijaOtvoriCol[0];
+
+            izbornik["rbtnObrisiOtvor"].PerformClick();
+
+            Assert.Equal(1, frm.SelectedProstorija.ProstorijaOtvoriCol.Count);
+            Assert.Same(prvi, frm.ProstorijaOtvorCollectionBindingSource.Current);
+        }
+
+        [Fact]
+        public void OdabirProstorijeSManjeOtvora_PrikazujeNjeneOtvore()
+        {
+            frmProstorija frm = Prostorije();
+            ToolStripItemCollection izbornik = uiZastitaOdSuncevogZracenja.Instance.UserMenuItem.DropDownItems;
+            izbornik["rbtnDodajProstoriju"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            Prostorija manja = frm.SelectedProstorija;
+            izbornik["rbtnDodajProstoriju"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+            izbornik["rbtnDodajOtvor"].PerformClick();
+
+            frm.ProstorijaCollectionBindingSource.Position = frm.ProstorijaCollectionBindingSource.IndexOf(manja);
+
+            Assert.Same(manja, frm.SelectedProstorija);
+            Assert.Same(manja.ProstorijaOtvoriCol[0], frm.ProstorijaOtvorCollectionBindingSource.Current);
         }
     }
 }
