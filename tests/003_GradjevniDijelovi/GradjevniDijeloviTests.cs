@@ -123,6 +123,140 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
+        public void PonovnoOtvaranje_KrovSKosimIHeterogenimSlojemIIstimU()
+        {
+            // A roof (its type asks for diffusion) whose fourth layer is a sloped insulation.
+            GradjevniDio gd = DodajIzPredloska(2);
+            Odaberi(gd);
+            Sloj sloj = gd.Slojevi[3];
+            sloj.Materijal = MaterijalCollection.Instance.Find(9);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+            sloj.AddKosaIzolacija();
+            // and whose second layer is heterogeneous, of two sub-layers with their thickness.
+            Sloj hetero = gd.Slojevi[1];
+            hetero.Materijal = MaterijalCollection.Instance.Find(14);
+            hetero.AddHeterogeniSloj();
+            hetero.AddHeterogeniSloj();
+            foreach (HeterogeniSloj podsloj in hetero.HeterogeniSlojevi)
+                podsloj.Debljina = 20f;
+            int[] materijali = gd.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id).ToArray();
+            float u = gd.LogProracunU.U;
+
+            // Reopened as frmMain reopens a project (SharedEvents_ProjectInitializing).
+            string baza = ManageDB.DataBasePath;
+            ProjektFixture.ZatvoriSucelja();
+            Proracuni.ProjectResources.Destroy();
+            ManageDB.DataBasePath = baza;
+            Proracuni.ProjectResources.InitializeData();
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            SharedGlobals.Instance.ActiveZona = _projekt.Zona;
+
+            GradjevniDio ponovo = GradjevniDioCollection.Instance.Find(gd.Id);
+            Assert.Equal(materijali, ponovo.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id));
+            Assert.Same(ponovo, ponovo.Slojevi[3].GradjevniDio);
+            Assert.Equal(1, ponovo.Slojevi[3].KoseIzolacije.Count);
+            Assert.Equal(2, ponovo.Slojevi[1].HeterogeniSlojevi.Count);
+            Assert.Equal(u, ponovo.LogProracunU.U, 4);
+        }
+
+        [Fact]
+        public void DodajIzPredloska_StavkaIzbornikaDodajeDioSaSlojevima()
+        {
+            // The item opens the template dialog (modal); a timer picks "Pod na tlu" in it.
+            frmOdabirGradjevnihDijelova odabir = uiGradjevniDijelovi.Instance.FrmOdabirGradjevnihDijelova;
+            Timer odgovor = new Timer { Interval = 200 };
+            odgovor.Tick += (s, e) =>
+            {
+                if (!odabir.Visible) return;
+                odgovor.Stop();
+                odabir.PredlozakGradjevniDijeloviCollectionBindingSource.Position = 2;
+                Call(odabir, "btnOdaberi_Click");
+            };
+            odgovor.Start();
+            new ucGradjevniDijeloviMenu().MenuItem.DropDownItems["dodajDioIzPredloškaToolStripMenuItem"].PerformClick();
+            odgovor.Dispose();
+
+            GradjevniDio gd = GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona).Last();
+            Assert.Equal("Pod na tlu (XPS 8 cm)", gd.Naziv);
+            Assert.Equal(new[] { 3, 8, 10, 1 }, gd.Slojevi.Cast<Sloj>().Select(s => s.Materijal.Id));
+        }
+
+        [Fact]
+        public void ObrisiDio_ZadnjiUPopisu()
+        {
+            DodajIzPredloska(1);
+            GradjevniDio gd = DodajIzPredloska(3);
+            Odaberi(gd);
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            popis.PrijaviDogadjaje();
+            try
+            {
+                Assert.Same(gd, popis.GradjevniDijeloviCollectionBindingSource.Current);
+                Call(new ucGradjevniDijeloviMenu(), "obrišiDioItem_Click");
+                Assert.DoesNotContain(gd, GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona));
+                Assert.NotSame(gd, popis.SelectedGradjevniDio);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
+        public void KosaIzolacija_DodanaUFormiUlaziUU()
+        {
+            GradjevniDio gd = DodajIzPredloska(2);
+            Odaberi(gd);
+            Sloj sloj = gd.Slojevi[3];
+            sloj.Materijal = MaterijalCollection.Instance.Find(9);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+            frmKoseIzolacije frm = uiGradjevniDijelovi.Instance.FrmKoseIzolacije;
+            frm.SelectedSloj = sloj;
+            Forme.PrikaziGrid(frm, "dgvKoseIzolacije");
+            try
+            {
+                sloj.AddKosaIzolacija();
+                float u = gd.LogProracunU.U;
+                sloj.KoseIzolacije[0].Povrsina = 10f;
+                sloj.KoseIzolacije[0].Debljina2 = 20f;
+                Assert.True(gd.LogProracunU.U < u);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
+        public void HeterogeniSloj_DvaPodslojaUFormiDajuR()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Odaberi(gd);
+            Sloj sloj = gd.Slojevi[1];
+            sloj.Materijal = MaterijalCollection.Instance.Find(14);
+            uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj = sloj;
+            frmHeterogeniSlojevi frm = uiGradjevniDijelovi.Instance.FrmHeterogeniSlojevi;
+            frm.SelectedSloj = sloj;
+            Forme.PrikaziGrid(frm, "dgvHeterogeniSlojevi");
+            try
+            {
+                Assert.True(sloj.AddHeterogeniSloj());
+                Assert.True(sloj.AddHeterogeniSloj());
+                float r = sloj.R;
+                foreach (HeterogeniSloj podsloj in sloj.HeterogeniSlojevi)
+                {
+                    podsloj.Udio = 50f;
+                    podsloj.Debljina = 25f;
+                }
+                Assert.NotEqual(r, sloj.R);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
         public void Materijali_OdabirMaterijalaIDebljine()
         {
             GradjevniDio gd = DodajIzPredloska(1);
