@@ -347,6 +347,28 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
+        public void Popis_StupciPokazujuSvojaSvojstvaNakonOdabiraDrugeVrste()
+        {
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            DataGridView dgv = Forme.PrikaziGrid(popis, "dgvGradjevniDijelovi");
+            try
+            {
+                // A wall, then a roof: selecting the roof shows other properties (Browsable).
+                DodajIzPredloska(1);
+                DodajIzPredloska(2);
+                dgv.Refresh();
+                Assert.Equal(GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona).Count, dgv.Rows.Count);
+                foreach (DataGridViewRow row in dgv.Rows)
+                    foreach (DataGridViewColumn col in dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName != ""))
+                        Assert.Equal(typeof(GradjevniDio).GetProperty(col.DataPropertyName).GetValue(row.DataBoundItem), row.Cells[col.Index].Value);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
         public void KosaIzolacijaIHeterogeniSloj_DodajuSeSloju()
         {
             GradjevniDio gd = DodajIzPredloska(2);

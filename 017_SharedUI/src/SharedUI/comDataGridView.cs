@@ -15,6 +15,7 @@ namespace SharedUI
         private bool _alternateColors;
         private string _emptyMessage;
         private BindingSource _boundSource;
+        private string _boundProperties;
 
         public bool AlternateColors
         {
@@ -39,6 +40,10 @@ namespace SharedUI
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            // Under Mono the columns keep the indices of the item properties they were bound to;
+            // the model shows and hides properties (Browsable) later, so the grid binds again then.
+            if (_boundSource != null && BoundProperties != _boundProperties)
+                BindingContext = new BindingContext();
             base.OnPaint(e);
             if (Rows.Count == 0 && !string.IsNullOrEmpty(EmptyMessage))
             {
@@ -65,6 +70,24 @@ namespace SharedUI
         {
             if (e.ListChangedType == ListChangedType.Reset)
                 BindingContext = new BindingContext();
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (_boundSource != null)
+                _boundProperties = BoundProperties;
+            base.OnDataBindingComplete(e);
+        }
+
+        private string BoundProperties
+        {
+            get
+            {
+                string names = "";
+                foreach (PropertyDescriptor property in _boundSource.GetItemProperties(null))
+                    names += property.Name + ";";
+                return names;
+            }
         }
 
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
