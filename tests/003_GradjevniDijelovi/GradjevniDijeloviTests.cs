@@ -357,6 +357,7 @@ namespace GradjevniDijeloviTests
                 DodajIzPredloska(1);
                 DodajIzPredloska(2);
                 dgv.Refresh();
+                Application.DoEvents();
                 Assert.Equal(GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona).Count, dgv.Rows.Count);
                 foreach (DataGridViewRow row in dgv.Rows)
                     foreach (DataGridViewColumn col in dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName != ""))

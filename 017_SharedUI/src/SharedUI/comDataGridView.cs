@@ -41,9 +41,13 @@ namespace SharedUI
         protected override void OnPaint(PaintEventArgs e)
         {
             // Under Mono the columns keep the indices of the item properties they were bound to;
-            // the model shows and hides properties (Browsable) later, so the grid binds again then.
+            // the model shows and hides properties (Browsable) later, so the grid binds again then
+            // (once the event that changed them is over).
             if (_boundSource != null && BoundProperties != _boundProperties)
-                BindingContext = new BindingContext();
+            {
+                BeginInvoke(new MethodInvoker(() => { if (BoundProperties != _boundProperties) BindingContext = new BindingContext(); }));
+                return;
+            }
             base.OnPaint(e);
             if (Rows.Count == 0 && !string.IsNullOrEmpty(EmptyMessage))
             {
