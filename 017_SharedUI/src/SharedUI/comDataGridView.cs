@@ -15,7 +15,9 @@ namespace SharedUI
         private bool _alternateColors;
         private string _emptyMessage;
         private BindingSource _boundSource;
-        private string _boundProperties;
+        // Mono's own members that map a column to its item property (see OnPaint).
+        private static readonly System.Reflection.PropertyInfo DataColumnIndex = typeof(DataGridViewColumn).GetProperty("DataColumnIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        private static readonly System.Reflection.MethodInfo FindDataColumnIndex = typeof(DataGridView).GetMethod("FindDataColumnIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         public bool AlternateColors
         {
@@ -40,14 +42,11 @@ namespace SharedUI
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            // Under Mono the columns keep the indices of the item properties they were bound to;
-            // the model shows and hides properties (Browsable) later, so the grid binds again then
-            // (once the event that changed them is over).
-            if (_boundSource != null && BoundProperties != _boundProperties)
-            {
-                BeginInvoke(new MethodInvoker(() => { if (BoundProperties != _boundProperties) BindingContext = new BindingContext(); }));
-                return;
-            }
+            // Under Mono each column keeps the index of the item property it was bound to; the model
+            // shows and hides properties (Browsable) later, so the columns find their indices again.
+            if (_boundSource != null)
+                foreach (DataGridViewColumn column in Columns)
+                    DataColumnIndex.SetValue(column, FindDataColumnIndex.Invoke(this, new object[] { column }), null);
             base.OnPaint(e);
             if (Rows.Count == 0 && !string.IsNullOrEmpty(EmptyMessage))
             {
@@ -74,24 +73,6 @@ namespace SharedUI
         {
             if (e.ListChangedType == ListChangedType.Reset)
                 BindingContext = new BindingContext();
-        }
-
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
-        {
-            if (_boundSource != null)
-                _boundProperties = BoundProperties;
-            base.OnDataBindingComplete(e);
-        }
-
-        private string BoundProperties
-        {
-            get
-            {
-                string names = "";
-                foreach (PropertyDescriptor property in _boundSource.GetItemProperties(null))
-                    names += property.Name + ";";
-                return names;
-            }
         }
 
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
