@@ -194,6 +194,15 @@ namespace Tests.TermotehnickiSustav
         }
 
         [Fact]
+        public void SustavHladenja_ReopenedProjectReadsTheNameTheSystemShowed()
+        {
+            string greska;
+            Assert.True(global::TermotehnickiSustav.uiSustavHladjenja.Instance.FrmDefiniranjeKonfiguracijeHladenje.DefinirajSustav(out greska));
+            SustavHladenja sustav = SustavHladenjaCollection.Instance.GetListBy(_sustav).Last();
+            Assert.Equal(sustav.Naziv, ManageDB.GetScalar("SELECT Naziv FROM V3_SustaviHladenja WHERE Id = " + sustav.Id).ToString());
+        }
+
+        [Fact]
         public void Kogeneracija_LoadProfileCoversHeatUpToItsFullLoadHours()
         {
             PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().First();

@@ -56,6 +56,8 @@ namespace Proracuni.TermotehnickiSustav
             string sqlText = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(sqlText);
             _id = ManageDB.GetLastInsertedId();
+            // The insert stored the default name with Id 0; store it with the new Id.
+            ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Naziv"));
 
             SubscribeEvents();
         }
@@ -341,8 +343,7 @@ namespace Proracuni.TermotehnickiSustav
         {
             get
             {
-                // An empty stored name is shown as "Sustav hlađenja" plus the Id. The stored value
-                // stays empty.
+                // An empty name is shown as "Sustav hlađenja" plus the Id; a new system stores it so.
                 if (_naziv == "")
                 {
                     return ("Sustav hlađenja " + this.Id.ToString());
