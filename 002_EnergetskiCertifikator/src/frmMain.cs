@@ -322,6 +322,8 @@ namespace EnergetskiCertifikator
             int index = ExistsInTabControl(form);
             if (index != -1)
             {
+                // For Mono: the focus leaves the page first, as in CloseUserInterface.
+                tabControl.Focus();
                 tabControl.TabPages.RemoveAt(index);
             }
 
@@ -901,7 +903,9 @@ namespace EnergetskiCertifikator
             //Brisanje forme iz tabPage, ukoliko forma postoji u tabPage-u ili listi otvorenih formi
             if (ExistsInAdditionalForms(e.frmFormToClose) || ExistsInTabControl(e.frmFormToClose) != -1)
             {
-                RemoveForm(e.frmFormToClose);
+                // For Mono: a form that closes itself while the tabs change their selection (once
+                // another form is current) would lose its page in the middle of that change.
+                BeginInvoke(new MethodInvoker(() => RemoveForm(e.frmFormToClose)));
                 AdditionalForms.Remove(e.frmFormToClose);
             }
         }
