@@ -395,6 +395,9 @@ namespace GlavniProzorTests
             Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
             Assert.Same(NSCertifikat.uiCertifikat.Instance.FrmCertifikat, Kartice.SelectedTab.Tag);
             Proracuni.ProjectNew.logNewProject.Instance.IdVrsteProjekta = (int)VrsetProjekta.EnergetskiCertifikat;
+            // ShowNewForm's Select() was the first of a form: later ones make their form current,
+            // which the openings' tests (a new frmOtvoriMain while an old one is current) trip on.
+            SharedGlobals.Instance.BugFlag_SelectForm2 = false;
         }
     }
 }
