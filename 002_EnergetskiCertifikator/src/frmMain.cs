@@ -214,7 +214,9 @@ namespace EnergetskiCertifikator
             SharedEvents.InterfaceOpening += Events_OpenDefaultUi;
             BasicLibrary.Events.FrmMain_FormChangeRequested += Events_FrmMain_FormChangeRequested;
             BasicLibrary.Events.Help_ChangedString += Events_Help_ChangedString;
-            tabControl.Selecting += tabControl_SelectedIndexChanged;
+            // For Mono: after the change, as a form that closes once another is current removes a
+            // page that Mono still reads after Selecting.
+            tabControl.SelectedIndexChanged += tabControl_SelectedIndexChanged;
             tabControl.ControlAdded += tabControl_ControlAdded;
             SharedEvents.UpdateApplicationTitle += Events_UpdateApplicationTitle;
             SharedEvents.CustomDialogShow += Events_CustomDialogShow;
@@ -807,18 +809,18 @@ namespace EnergetskiCertifikator
         }
 
         /// <summary>
-        /// Subscribed to Selecting, so this runs before the change and e.TabPage is the page about
-        /// to be shown. The menu is rebuilt as interface menu first, then form menu, which gives
+        /// Subscribed to SelectedIndexChanged (for Mono), so this runs after the change and
+        /// SelectedTab is the page shown. The menu is rebuilt as interface menu first, then form menu, which gives
         /// the colours set in AddMenuItem. The catch ignores pages whose first control is not a
         /// CommonFormElements.
         /// </summary>
-        void tabControl_SelectedIndexChanged(object sender, TabControlCancelEventArgs e)
+        void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             ClearExtraMenuItems();
             AddMenuItem(IUserInterface.UserMenuItem);
             try
             {
-                CommonFormElements selectedCommonElementsForm = (CommonFormElements)e.TabPage.Controls[0];
+                CommonFormElements selectedCommonElementsForm = (CommonFormElements)tabControl.SelectedTab.Controls[0];
                 CommonFormElements.CurrentForm = selectedCommonElementsForm;
                 AddMenuItem(selectedCommonElementsForm.MenuItem);
                 ucMenuStripProject.ChangeOptions(selectedCommonElementsForm);
@@ -832,7 +834,7 @@ namespace EnergetskiCertifikator
         void tabControl_ControlAdded(object sender, ControlEventArgs e)
         {
             // Only the first page is handled here. Later pages get their menus when they are
-            // selected through Selecting.
+            // selected.
             if (tabControl.TabCount == 1)
             {
                 ClearExtraMenuItems();
@@ -903,9 +905,7 @@ namespace EnergetskiCertifikator
             //Brisanje forme iz tabPage, ukoliko forma postoji u tabPage-u ili listi otvorenih formi
             if (ExistsInAdditionalForms(e.frmFormToClose) || ExistsInTabControl(e.frmFormToClose) != -1)
             {
-                // For Mono: a form that closes itself while the tabs change their selection (once
-                // another form is current) would lose its page in the middle of that change.
-                BeginInvoke(new MethodInvoker(() => RemoveForm(e.frmFormToClose)));
+                RemoveForm(e.frmFormToClose);
                 AdditionalForms.Remove(e.frmFormToClose);
             }
         }

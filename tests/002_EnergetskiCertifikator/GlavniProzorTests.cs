@@ -368,7 +368,7 @@ namespace GlavniProzorTests
         [Fact]
         public void Posao9_DodatnaForma_PrvaKarticaPaZatvaranje()
         {
-            // A layer's sloped insulation opens as a second tab; clicking the first tab closes it
+            // A heterogeneous layer opens as a second tab; clicking the first tab closes it
             // (it lets go once another form is current), and so does its "Zatvori" with the focus in
             // its grid. Layers need a project of type 1; the type goes back at the end, for the
             // other parts' tests.
@@ -379,17 +379,18 @@ namespace GlavniProzorTests
             Klikni(izbornik, "dodajItem");
             GradjevniDijelovi.frmPopisGradjevnihDijelova popis = GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
             popis.SelectedSloj = popis.SelectedGradjevniDio.Slojevi[0];
-            popis.SelectedSloj.Materijal = Proracuni.Materijali.MaterijalCollection.Instance.Find(9);
-            Klikni(izbornik, "koseIzolacijeToolStripMenuItem");
-            Assert.Same(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmKoseIzolacije, Kartice.SelectedTab.Tag);
+            popis.SelectedSloj.Materijal = Proracuni.Materijali.MaterijalCollection.Instance.Find(14);
+            Klikni(izbornik, "heterogeniSlojeviToolStripMenuItem");
+            Assert.Same(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmHeterogeniSlojevi, Kartice.SelectedTab.Tag);
+            Assert.True(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmHeterogeniSlojevi.Controls.Find("dgvHeterogeniSlojevi", true)[0].Focus());
             Kartice.SelectedIndex = 0;
             Application.DoEvents();
             Assert.Empty(_prozor.Iznimke);
             Assert.Same(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova, Kartice.SelectedTab.Tag);
             Assert.Equal(1, Kartice.TabCount);
             popis.SelectedSloj = popis.SelectedGradjevniDio.Slojevi[0];
-            Klikni(izbornik, "koseIzolacijeToolStripMenuItem");
-            Assert.True(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmKoseIzolacije.Controls.Find("dgvKoseIzolacije", true)[0].Focus());
+            Klikni(izbornik, "heterogeniSlojeviToolStripMenuItem");
+            Assert.True(GradjevniDijelovi.uiGradjevniDijelovi.Instance.FrmHeterogeniSlojevi.Controls.Find("dgvHeterogeniSlojevi", true)[0].Focus());
             Klikni(new GradjevniDijelovi.ucMenuItemKosiHeterogeni(), "zatvoriToolStripMenuItem");
             Assert.Equal(1, Kartice.TabCount);
             Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
