@@ -214,7 +214,9 @@ namespace EnergetskiCertifikator
             SharedEvents.InterfaceOpening += Events_OpenDefaultUi;
             BasicLibrary.Events.FrmMain_FormChangeRequested += Events_FrmMain_FormChangeRequested;
             BasicLibrary.Events.Help_ChangedString += Events_Help_ChangedString;
-            tabControl.Selecting += tabControl_SelectedIndexChanged;
+            // For Mono: after the change, as a form that closes once another is current removes a
+            // page that Mono still reads after Selecting.
+            tabControl.SelectedIndexChanged += tabControl_SelectedIndexChanged;
             tabControl.ControlAdded += tabControl_ControlAdded;
             SharedEvents.UpdateApplicationTitle += Events_UpdateApplicationTitle;
             SharedEvents.CustomDialogShow += Events_CustomDialogShow;
@@ -322,6 +324,8 @@ namespace EnergetskiCertifikator
             int index = ExistsInTabControl(form);
             if (index != -1)
             {
+                // For Mono: the focus leaves the page first, as in CloseUserInterface.
+                tabControl.Focus();
                 tabControl.TabPages.RemoveAt(index);
             }
 
@@ -805,18 +809,18 @@ namespace EnergetskiCertifikator
         }
 
         /// <summary>
-        /// Subscribed to Selecting, so this runs before the change and e.TabPage is the page about
-        /// to be shown. The menu is rebuilt as interface menu first, then form menu, which gives
+        /// Subscribed to SelectedIndexChanged (for Mono), so this runs after the change and
+        /// SelectedTab is the page shown. The menu is rebuilt as interface menu first, then form menu, which gives
         /// the colours set in AddMenuItem. The catch ignores pages whose first control is not a
         /// CommonFormElements.
         /// </summary>
-        void tabControl_SelectedIndexChanged(object sender, TabControlCancelEventArgs e)
+        void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             ClearExtraMenuItems();
             AddMenuItem(IUserInterface.UserMenuItem);
             try
             {
-                CommonFormElements selectedCommonElementsForm = (CommonFormElements)e.TabPage.Controls[0];
+                CommonFormElements selectedCommonElementsForm = (CommonFormElements)tabControl.SelectedTab.Controls[0];
                 CommonFormElements.CurrentForm = selectedCommonElementsForm;
                 AddMenuItem(selectedCommonElementsForm.MenuItem);
                 ucMenuStripProject.ChangeOptions(selectedCommonElementsForm);
@@ -830,7 +834,7 @@ namespace EnergetskiCertifikator
         void tabControl_ControlAdded(object sender, ControlEventArgs e)
         {
             // Only the first page is handled here. Later pages get their menus when they are
-            // selected through Selecting.
+            // selected.
             if (tabControl.TabCount == 1)
             {
                 ClearExtraMenuItems();
