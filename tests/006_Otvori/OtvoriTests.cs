@@ -32,7 +32,16 @@ namespace OtvoriTests
         /// </summary>
         internal static frmOtvoriMain Klikni(string stavka)
         {
-            frmOtvoriMain frm = uiDeklariraniOtvori.Instance.FrmOtvoriMain;
+            frmOtvoriMain frm = Prikazi(uiDeklariraniOtvori.Instance.FrmOtvoriMain);
+            uiDeklariraniOtvori.Instance.UserMenuItem.DropDownItems[stavka].PerformClick();
+            return frm;
+        }
+
+        /// <summary>
+        /// Shows a module's form as the main window does: its events subscribed, in a page of a window.
+        /// </summary>
+        internal static T Prikazi<T>(T frm) where T : SharedUI.CommonFormElementsAbstract
+        {
             if (!frm.Visible)
             {
                 frm.PrijaviDogadjaje();
@@ -42,7 +51,6 @@ namespace OtvoriTests
                 frm.Show();
                 prozor.Show();
             }
-            uiDeklariraniOtvori.Instance.UserMenuItem.DropDownItems[stavka].PerformClick();
             return frm;
         }
 
@@ -329,21 +337,11 @@ namespace OtvoriTests
         }
 
         /// <summary>
-        /// The sun protection form, shown as OtvoriTests.Klikni shows the openings form.
+        /// The sun protection form, shown as the openings form is shown.
         /// </summary>
         private static frmProstorija Prostorije()
         {
-            frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
-            if (!frm.Visible)
-            {
-                frm.PrijaviDogadjaje();
-                Form prozor = new Form();
-                frm.TopLevel = false;
-                prozor.Controls.Add(frm);
-                frm.Show();
-                prozor.Show();
-            }
-            return frm;
+            return OtvoriTests.Prikazi(uiZastitaOdSuncevogZracenja.Instance.FrmProstorija);
         }
 
         [Fact]
