@@ -568,6 +568,8 @@ namespace EnergetskiCertifikator
             else
             {
                 CloseUserInterface(IUserInterface);
+                // For Mono: clearing the old pages selects one of them, which made its form current again.
+                SharedUI.CommonFormElementsAbstract.CurrentForm = childForm;
                 SetUserInterface((Interface)childForm.ui);
                 indexOfTabPage = Instance.ExistsInTabControl(childForm);
                 if (indexOfTabPage != -1)

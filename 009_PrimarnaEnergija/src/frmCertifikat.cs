@@ -48,6 +48,7 @@ namespace NSCertifikat
             this.VisibleChanged += FrmCertifikat_VisibleChanged;
             FormSelected += FrmCertifikat_FormSelected;
             SharedEvents.ActiveZonaChanged += FrmCertifikat_FormSelected;
+            Logika.PropertyValueChanged += Logika_PropertyValueChanged;
         }
 
         protected override void UnSubscribeEvents()
@@ -56,6 +57,7 @@ namespace NSCertifikat
             this.VisibleChanged -= FrmCertifikat_VisibleChanged;
             FormSelected -= FrmCertifikat_FormSelected;
             SharedEvents.ActiveZonaChanged -= FrmCertifikat_FormSelected;
+            Logika.PropertyValueChanged -= Logika_PropertyValueChanged;
         }
 
         /// <summary>
@@ -71,9 +73,13 @@ namespace NSCertifikat
             }
         }
 
-        public void PrikaziCertifikat()
+        /// <summary>
+        /// Without osvjezi (a grid edit) only the table is filled again, without the calculations
+        /// that ran when the screen was shown.
+        /// </summary>
+        public void PrikaziCertifikat(bool osvjezi = true)
         {
-            ECertifikat certifikat = Certifikat;
+            ECertifikat certifikat = osvjezi ? Certifikat : ECertifikat_Collection.Instance.GetAktivCertifikat();
             dgvCertifikat.Rows.Clear();
             dgvCertifikat.Rows.Add("Oznaka certifikata", certifikat.strOznaka);
             dgvCertifikat.Rows.Add("Vrsta zgrade", certifikat.strVrstaZgrade);
@@ -93,6 +99,18 @@ namespace NSCertifikat
                 PrikaziCertifikat();
                 this.ui.OnPropertiesChanged();
             }
+        }
+
+        private void Logika_PropertyValueChanged()
+        {
+            // Reading the certificate raises this event again (its primary energy is made on the
+            // first read), so the handler is let go while the table is filled.
+            Logika.PropertyValueChanged -= Logika_PropertyValueChanged;
+            if (Visible)
+            {
+                PrikaziCertifikat(false);
+            }
+            Logika.PropertyValueChanged += Logika_PropertyValueChanged;
         }
 
         private void FrmCertifikat_VisibleChanged(object sender, EventArgs e)

@@ -400,5 +400,21 @@ namespace GlavniProzorTests
             // which the openings' tests (a new frmOtvoriMain while an old one is current) trip on.
             SharedGlobals.Instance.BugFlag_SelectForm2 = false;
         }
+
+        [Fact]
+        public void PosaoA_PrimarnaEnergija_NakonZaslonaSDvijeKartice_PokazujeNoviProracun()
+        {
+            // Primarna energija shown once, then the PV screen (two tabs) and a PV system added:
+            // opened again, it shows the new totals.
+            Klikni(Glavni.ucMenuStripProject, "izracunPrimarneEnergijeToolStripMenuItem");
+            DataGridView energenti = (DataGridView)PrimarnaEnergija.uiPrimarnaEnergija.Instance.FrmPrimarnaEnergija.Controls.Find("dgvEnergenti", true)[0];
+            string prije = (string)energenti.Rows[energenti.Rows.Count - 1].Cells[3].Value;
+            Klikni(Glavni.ucMenuStripProject, "fotonaponskiSustaviToolStripMenuItem");
+            Assert.Equal(2, Kartice.TabCount);
+            Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustavi.FotonaponskiSustav_Collection.Instance.AddFotonaponski(Proracuni.Zone.ZonaCollection.Instance[0]).strA = "20";
+            Klikni(Glavni.ucMenuStripProject, "izracunPrimarneEnergijeToolStripMenuItem");
+            Assert.NotEqual(prije, (string)energenti.Rows[energenti.Rows.Count - 1].Cells[3].Value);
+            Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
+        }
     }
 }

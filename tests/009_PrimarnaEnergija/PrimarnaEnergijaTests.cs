@@ -61,5 +61,18 @@ namespace PrimarnaEnergijaTests
             Assert.Contains("katastarskaCestica=\"1234/5\"", File.ReadAllText(xml));
             File.Delete(xml);
         }
+
+        [Fact]
+        public void Certifikat_TableFollowsGridEdits()
+        {
+            // The certificate's code and building type, set as the property grid sets them.
+            FrmCertifikat frm = uiCertifikat.Instance.FrmCertifikat;
+            DataGridView dgv = Forme.PrikaziGrid(frm, "dgvCertifikat");
+            ECertifikat certifikat = frm.Certifikat;
+            certifikat.strOznaka = "EC-29";
+            certifikat.strVrstaZgrade = "3:Uredske zgrade";
+            Assert.Equal("EC-29", dgv.Rows[0].Cells[1].Value);
+            Assert.Equal("Uredske zgrade", dgv.Rows[1].Cells[1].Value);
+        }
     }
 }

@@ -569,6 +569,7 @@ namespace Proracuni.NSCertifikat {
                 if( _vrstaZgrade != value ) {
                     _vrstaZgrade = value;
                     ManageDB.ExecuteNonQuery( ManageDB.CreateSQLUpdate( this, "IdVrstaZgrade" ) );
+                    OnPropertyValueChanged();
                 }
             }
         }
