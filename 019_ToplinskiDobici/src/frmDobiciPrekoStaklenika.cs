@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ToplinskiDobici
@@ -329,7 +330,8 @@ namespace ToplinskiDobici
     /// </summary>
     private void SetMaxWidthOnResize()
     {
-      if (dgvRezultatiProracuna.Columns.GetColumnCount(DataGridViewElementStates.Visible) == 5)
+      // For Mono: its Columns.GetColumnCount always returns 0, so the visible columns are counted here.
+      if (dgvRezultatiProracuna.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible) == 5)
       {
         dgvRezultatiProracuna.Columns[0].Tag = 200;
         dgvRezultatiProracuna.Columns[1].Tag = 200;
@@ -338,7 +340,7 @@ namespace ToplinskiDobici
         dgvRezultatiProracuna.Columns[4].Tag = 200;
       }
 
-      if (dgvParametri.Columns.GetColumnCount(DataGridViewElementStates.Visible) == 14)
+      if (dgvParametri.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible) == 14)
       {
         dgvParametri.Columns[0].Tag = 80;
         dgvParametri.Columns[1].Tag = 80;

@@ -176,6 +176,54 @@ namespace Tests.ToplinskiDobici
         }
 
         [Fact]
+        public void Staklenici_TheZonesWallAndFloorAreOfferedAsPartitionWallAndAbsorbingSurface()
+        {
+            Proracuni.GradjevniDijelovi.GradjevniDio zid = new Proracuni.GradjevniDijelovi.GradjevniDio();
+            Proracuni.GradjevniDijelovi.GradjevniDioCollection.Instance.Add(zid);
+            Proracuni.GradjevniDijelovi.GradjevniDio pod = new Proracuni.GradjevniDijelovi.GradjevniDio();
+            Proracuni.GradjevniDijelovi.GradjevniDioCollection.Instance.Add(pod);
+            pod.IdVrsteGradjevnihDijelova = 4; // Pod na tlu
+            PregradniZidGradjevniDio pregradni = new PregradniZidGradjevniDio();
+            PregradniZidGradjevniDio apsorpcijska = new PregradniZidGradjevniDio(true);
+            try
+            {
+                Assert.Equal(new[] { zid }, PregradniZidGradjevniDioCollection.Instance.GetAvailableGradjevniDijelovi(pregradni));
+                Assert.Equal(new[] { pod }, PregradniZidGradjevniDioCollection.Instance.GetAvailableGradjevniDijelovi(apsorpcijska));
+            }
+            finally
+            {
+                PregradniZidGradjevniDioCollection.Instance.Remove(pregradni);
+                PregradniZidGradjevniDioCollection.Instance.Remove(apsorpcijska);
+                Proracuni.GradjevniDijelovi.GradjevniDioCollection.Instance.Remove(zid);
+                Proracuni.GradjevniDijelovi.GradjevniDioCollection.Instance.Remove(pod);
+            }
+        }
+
+        [Fact]
+        public void Staklenici_TheResultTabShowsTheMonthsAndItsGridsGetTheirWidths()
+        {
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmDirektniDobici;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            // frmMain makes the shown form current; only then does the form resize its grids.
+            SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+            try
+            {
+                DataGridView rezultati = Forme.PrikaziGrid(forma, "dgvRezultatiProracuna");
+                forma.TabDirektniIndirektni.SelectedIndex = 4;
+                Assert.Equal(13, rezultati.Rows.Count);
+                Assert.Equal(200, rezultati.Columns[4].Tag);
+                Assert.Equal(80, Polje<DataGridView>(forma, "dgvParametri").Columns[13].Tag);
+            }
+            finally
+            {
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+                forma.TabDirektniIndirektni.SelectedIndex = 0;
+                forma.Hide();
+                forma.OdjaviDogadjaje();
+            }
+        }
+
+        [Fact]
         public void SolarniDobici_TheZonesOpeningsAndPartsEnterTheSolarGains()
         {
             Assert.Equal(Proracuni.Otvori.OtvorCollection.Instance.GetListByZona(_p.Zona).Count, Td.SolarniOtvori.Otvori.Count);
