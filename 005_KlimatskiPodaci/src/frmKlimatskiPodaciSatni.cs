@@ -73,6 +73,13 @@ namespace KlimatskiPodaci
             PrikaziGrad();
         }
 
+        private void frmKlimatskiPodaciSatni_VisibleChanged(object sender, EventArgs e)
+        {
+            // A city added on the monthly form since the list was bound is listed when shown again.
+            if (Visible)
+                gradCollectionBindingSource.ResetBindings(false);
+        }
+
         #endregion
 
         private void InitializeComponent()
@@ -218,6 +225,7 @@ namespace KlimatskiPodaci
             this.Name = "frmKlimatskiPodaciSatni";
             this.Text = "Klimatski podaci (satni)";
             this.Load += new System.EventHandler(this.frmKlimatskiPodaciGradovi_Load);
+            this.VisibleChanged += new System.EventHandler(this.frmKlimatskiPodaciSatni_VisibleChanged);
             this.Controls.SetChildIndex(this.splitContainer, 0);
             this.Controls.SetChildIndex(this.btnPrevious, 0);
             this.Controls.SetChildIndex(this.btnNext, 0);

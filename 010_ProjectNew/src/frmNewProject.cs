@@ -25,6 +25,7 @@ namespace ProjectNew
 		{
 			base.SubscribeEvents();
 			this.VisibleChanged += new EventHandler(frmNewProject_VisibleChanged);
+			logNewProject.DisplayPropertiesChanged += new EventHandler(logNewProject_DisplayPropertiesChanged);
 		}
 
 		protected override void UnSubscribeEvents()
@@ -33,6 +34,7 @@ namespace ProjectNew
 			// Removing needs the same handler method as SubscribeEvents, or the handler stays
 			// attached.
 			this.VisibleChanged -= new EventHandler(frmNewProject_VisibleChanged);
+			logNewProject.DisplayPropertiesChanged -= new EventHandler(logNewProject_DisplayPropertiesChanged);
 		}
 
 		public ucBrziUnosProjektaQI UcBrziUnosProjektaQI
@@ -64,6 +66,15 @@ namespace ProjectNew
 		void frmNewProject_VisibleChanged(object sender, EventArgs e)
 		{
 			BasicLibrary.Events.OnPropertyGrid_ExpandObjectRequested(logNewProject.Instance, null);
+		}
+
+		/// <summary>
+		/// A change made in the property grid shows in the panel at once, so its name box holds no
+		/// old name to write back when it is left.
+		/// </summary>
+		void logNewProject_DisplayPropertiesChanged(object sender, EventArgs e)
+		{
+			UcBrziUnosProjektaQI.LoadFormData();
 		}
 		#endregion
 

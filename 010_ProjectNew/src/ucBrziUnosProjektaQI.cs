@@ -183,7 +183,11 @@ namespace ProjectNew
 		private void ucBrziUnosProjektaQI_VisibleChanged(object sender, EventArgs e)
 		{
 			if (Visible)
+			{
+				// A city added on the climate data form since is listed too.
+				PopulateGradovi();
 				LoadFormData();
+			}
 		}
 
 		#endregion

@@ -66,6 +66,8 @@ namespace ProjectZone
 		{
 			this._zona = zona;
 
+			// For Mono: it keeps the old position over the shorter list bound below.
+			etazeBindingSource.MoveFirst();
 			if (zona != null)
 				etazeBindingSource.DataSource = EtazaCollection.Instance.GetListByZone(zona);
 			else

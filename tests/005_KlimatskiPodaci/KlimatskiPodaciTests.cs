@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Basics;
@@ -66,6 +67,44 @@ namespace Tests.KlimatskiPodaci
             DataGridView osnovni = (DataGridView)frm.Controls.Find("dgvOsnovniPodaci", true).Single();
             Assert.Equal("pe [Pa]", osnovni.Columns[3].HeaderText);
             Assert.Equal(string.Format("{0:0.00}", zagreb.TlakoviVodenePare.P_mm_God), osnovni.Rows[12].Cells[3].Value);
+        }
+
+        [Fact]
+        public void NoviGrad_USvimPopisima_SatniPodaciReferentnePostaje()
+        {
+            Grad zagreb = GradCollection.Instance.Find("NazivGrada", "Zagreb-Grič");
+            frmKlimatskiPodaciSatni satni = uiNewProject.Instance.FrmKlimatskiPodaciSatni;
+            DataGridView gradovi = Forme.PrikaziGrid(satni, "dgvGradovi");
+            Form osnovni = uiNewProject.Instance.FrmNewProject;
+            osnovni.Show();
+            Grad karlovac = uiKlimatoloskiPodaci.Instance.FrmNoviGrad.DodajGrad("Karlovac " + DateTime.Now.Ticks, zagreb);
+            try
+            {
+                // Both forms are shown again, as after the monthly form's "Novi grad".
+                satni.Hide();
+                satni.Show();
+                osnovni.Hide();
+                osnovni.Show();
+                Assert.Contains(karlovac, gradovi.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem));
+                Assert.Contains(karlovac.NazivGrada, ((ListView)osnovni.Controls.Find("lvGrad", true).Single()).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
+                // The hourly pages show the station's values for the new city.
+                Func<Grad, string[]> satniPodaci = g =>
+                {
+                    satni.SelectedGrad = g;
+                    return new[] { "dgvTemperature", "dgvRelativnaVlaznost", "dgvS" }
+                        .SelectMany(n => ((DataGridView)satni.Controls.Find(n, true).Single()).Rows.Cast<DataGridViewRow>())
+                        .SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))).ToArray();
+                };
+                Assert.Equal(satniPodaci(zagreb), satniPodaci(karlovac));
+                Assert.Equal(zagreb.MjesecnaVanjskaTemperatura, karlovac.MjesecnaVanjskaTemperatura);
+            }
+            finally
+            {
+                karlovac.Dispose(karlovac);
+                GradCollection.Instance.Remove(karlovac);
+                osnovni.Hide();
+            }
         }
     }
 }

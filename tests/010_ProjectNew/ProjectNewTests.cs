@@ -62,6 +62,19 @@ namespace ProjectNewTests
         }
 
         [Fact]
+        public void OsnovniPodaci_NazivIzGrida_NePrepisujeSeStarim()
+        {
+            frmNewProject frm = uiNewProject.Instance.FrmNewProject;
+            TextBox naziv = Find<TextBox>(frm.UcBrziUnosProjektaQI, "txtNazivProjekta");
+            frm.PrijaviDogadjaje();
+            // The name as the property grid sets it, then the box is entered and left.
+            logNewProject.Instance.NazivProjekta = "Kuca Grid C21";
+            Assert.Equal("Kuca Grid C21", naziv.Text);
+            Leave(naziv);
+            Assert.Equal("Kuca Grid C21", logNewProject.Instance.NazivProjekta);
+        }
+
+        [Fact]
         public void KlimatskiPodaci_OdabraniGrad_MjesecniPodaciIAktivniGrad()
         {
             frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;

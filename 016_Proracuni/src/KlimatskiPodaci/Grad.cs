@@ -1908,6 +1908,26 @@ namespace Proracuni.KlimatskiPodaci
                     PopulateObject(ReferentnaPostaja.SuncevoZracenje[i], this.SuncevoZracenje[i], exceptions, false);
                 }
 
+                // The hourly rows the same way. Their 24-hour arrays, which the hourly
+                // calculations read, are filled only while a project loads, so they are copied too.
+                for (int i = 0; i < this.ReferentnaPostaja.TemperatureSatni.Count; i++)
+                {
+                    PopulateObject(ReferentnaPostaja.TemperatureSatni[i], this.TemperatureSatni[i], exceptions, false);
+                    ReferentnaPostaja.TemperatureSatni[i].Temperature.CopyTo(this.TemperatureSatni[i].Temperature, 0);
+                    this.TemperatureSatni[i].Theta_e_m = ReferentnaPostaja.TemperatureSatni[i].Theta_e_m;
+                    PopulateObject(ReferentnaPostaja.RelativneVlaznostiSatni[i], this.RelativneVlaznostiSatni[i], exceptions, false);
+                    ReferentnaPostaja.RelativneVlaznostiSatni[i].RelativneVlaznosti.CopyTo(this.RelativneVlaznostiSatni[i].RelativneVlaznosti, 0);
+                }
+                // A new town has no hourly irradiation rows: each of the station's is added.
+                foreach (GradSatniGlobalnoSuncevoZracenje satno in ReferentnaPostaja.SuncevoZracenjeSatni)
+                {
+                    GradSatniGlobalnoSuncevoZracenje novo = new GradSatniGlobalnoSuncevoZracenje(this, MjesecCollection.Instance.Find(satno.IdMjeseci), satno.Beta, satno.Orijentacija);
+                    PopulateObject(satno, novo, exceptions, false);
+                    this.SuncevoZracenjeSatni.Add(novo);
+                }
+                GodisnjaVanjskaTemperatura = IzracunajGodisnjaVanjskaTemperatura();
+                Azuriraj_Theta_e_mjesecni();
+
             }
 
             string trans2 = "COMMIT TRANSACTION";

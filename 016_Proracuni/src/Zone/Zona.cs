@@ -2092,6 +2092,7 @@ namespace Proracuni.Zone
 					OnPropertyValueChanged();
 
 					this.OnErrorsListChange();
+					this.OnPlostinaKorisnePovrsineChanged();
 				}
 			}	
 		}
