@@ -66,6 +66,8 @@ namespace GraniceIzmedjuZona
             if (granicaIZmedjuZona != null)
             {
                 granicaIZmedjuZona.AddGranicaSucelja();
+                // The object grid shows a copy of the border's list, so it gets the list again.
+                uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaIzmedjuZona = granicaIZmedjuZona;
                 // Moves the object list to its last entry after the addition.
                 uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.GraniceGenericCollectionBindingSource.MoveLast();
             }

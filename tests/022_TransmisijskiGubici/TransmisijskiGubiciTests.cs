@@ -149,6 +149,37 @@ namespace Tests.TransmisijskiGubici
         }
 
         [Fact]
+        public void Ground_HgAvgIsTheFloorsSteadyHg()
+        {
+            GubitakTloGenericCollection.Instance.Add();
+            GubitakTloGeneric pod = GubitakTloGenericCollection.Instance.GetListByZone(_p.Zona).Last();
+            pod.VrstaTla = VrstaTlaCollection.Instance.Find(2);
+            pod.A = 80f;
+            pod.P = 30f;
+            Izracunaj();
+
+            // The monthly Hg,m go far negative in summer; their average made Htr,avg less than Hd.
+            Assert.True(pod.Hg > 0f);
+            Assert.Equal(GubitakTloGenericCollection.Instance.GetListByZone(_p.Zona).Sum(g => g.Hg), Tg.Hg_avg, 3);
+        }
+
+        [Fact]
+        public void ThermalBridge_DeletingItLowersHd()
+        {
+            _p.Zona.KorekcijaToplinskihMostova = KorekcijaToplinskihMostovaCollection.Instance
+                .GetList<KorekcijaToplinskihMostova>().First(k => k.ChkProracun);
+            ToplinskiMost most = new ToplinskiMost();
+            most.ToplinskiMostSlika = ToplinskiMostSlikaCollection.Instance[2];
+            most.l = 20f;
+            Izracunaj();
+            float hd = Tg.Hd - most.SumaToplinskiMost;
+            Assert.True(most.SumaToplinskiMost > 0f);
+
+            ToplinskiMostCollection.Instance.Remove(most);
+            Assert.Equal(hd, Tg.Hd, 3);
+        }
+
+        [Fact]
         public void BordersBetweenZones_FormShowsTheBorderAndItsEntries()
         {
             if (ZonaCollection.Instance.Count < 2)

@@ -105,6 +105,7 @@ namespace Proracuni.TransmisijskiGubici
             GubitakSusjedniCollection.ProracunChanged += DefaultHandler_ProracunChange;
             GubitakTloGenericCollection.Instance.ProracunGubitakaChanged += DefaultHandler_ProracunChange;
             ToplinskiMostCollection.Instance.ProracunChanged += DefaultHandler_ProracunChange;
+            ToplinskiMostCollection.Instance.CollectionChanged += DefaultHandler_ProracunChange;
             GradjevniDioCollection.Instance.CollectionChanged += DefaultHandler_ProracunChange;
             GradjevniDioCollection.Instance.ProracunUChanged += DefaultHandler_ProracunChange;
             GradjevniDioCollection.Instance.PovrsinaChanged += DefaultHandler_ProracunChange;
@@ -123,6 +124,7 @@ namespace Proracuni.TransmisijskiGubici
             GubitakSusjedniCollection.ProracunChanged -= DefaultHandler_ProracunChange;
             GubitakTloGenericCollection.Instance.ProracunGubitakaChanged -= DefaultHandler_ProracunChange;
             ToplinskiMostCollection.Instance.ProracunChanged -= DefaultHandler_ProracunChange;
+            ToplinskiMostCollection.Instance.CollectionChanged -= DefaultHandler_ProracunChange;
             GradjevniDioCollection.Instance.CollectionChanged -= DefaultHandler_ProracunChange;
             GradjevniDioCollection.Instance.ProracunUChanged -= DefaultHandler_ProracunChange;
             GradjevniDioCollection.Instance.PovrsinaChanged -= DefaultHandler_ProracunChange;
@@ -235,9 +237,11 @@ namespace Proracuni.TransmisijskiGubici
                 _hgmH[i] = Valid(hgmH);
                 _hgmC[i] = Valid(hgmC);
                 _fi_m_g[i] = Valid(fim);
-                hgSum += _hgmH[i];
             }
-            _hg_avg = Valid(hgSum / 12f);
+            // Hg,avg is the floors' steady-state Hg; the monthly Hg,m (Φm / (θint - θe,m)) swing far out in summer.
+            foreach (GubitakTloGeneric g in tlo)
+                hgSum += g.Hg;
+            _hg_avg = Valid(hgSum);
 
             for (int i = 0; i < 12; i++)
             {
