@@ -32,6 +32,8 @@ namespace GradjevniDijelovi
             Set_BaseAndEvents((InterfaceBasic)uiGradjevniDijelovi, this, SelectedGradjevniDio);
             FillData();
             this.OnLoad(null);
+            // For Mono: follows the list's selection from here on, not from Load, which runs at each showing.
+            SubscribeEvents();
         }
 
         protected override void SubscribeEvents()

@@ -491,6 +491,8 @@ namespace GradjevniDijelovi
           // automatically. The effect wanted is that no layer is selected after a component
           // change.
           _slojRefresh = false;
+          // For Mono: it keeps the old position over a shorter list swapped in below.
+          slojeviCollectionBindingSource.MoveFirst();
           slojeviCollectionBindingSource.DataSource = SelectedGradjevniDio.Slojevi;
           PaintDgvSlojeviCells();
           dgvSlojevi.ClearSelection();

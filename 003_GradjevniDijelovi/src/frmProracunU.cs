@@ -50,6 +50,8 @@ namespace GradjevniDijelovi
             FillProracunDataGridView();
             FillLabels();
             this.OnLoad(null);
+            // For Mono: follows the list's selection from here on, not from Load, which runs at each showing.
+            SubscribeEvents();
             SetMaxWidth();
 
         }

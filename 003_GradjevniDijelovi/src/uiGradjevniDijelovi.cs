@@ -53,6 +53,9 @@ namespace GradjevniDijelovi
         public override void DisposeSingleton()
         {
             SharedEvents.FormEditorClick -= new EventHandler(Events_FormEditorClick);
+            // The dialogs let go of the list's static selection event with the interface.
+            _frmProracunU?.OdjaviDogadjaje();
+            _frmDinamickeKarakteristike?.OdjaviDogadjaje();
 
             if (this.UcZracnaSupljina != null)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Basics;
 using DataBase;
@@ -57,6 +58,28 @@ namespace GradjevniDijeloviTests
                 form.Close();
                 Application.DoEvents();
             }
+        }
+
+        /// <summary>
+        /// Opens the dialog as its property-grid row opens it (modal; closing hides it), looks at
+        /// it once it is shown, and closes it.
+        /// </summary>
+        private static void Modalno(FormeZaPrikaz forma, Form dialog, Action inspect)
+        {
+            Exception greska = null;
+            Timer odgovor = new Timer { Interval = 200 };
+            odgovor.Tick += (s, e) =>
+            {
+                if (!dialog.Visible) return;
+                odgovor.Stop();
+                try { inspect(); } catch (Exception ex) { greska = ex; }
+                dialog.Close();
+            };
+            odgovor.Start();
+            SharedEvents.OnFormEditorClick(forma, null);
+            odgovor.Dispose();
+            if (greska != null)
+                ExceptionDispatchInfo.Capture(greska).Throw();
         }
 
         /// <summary>
@@ -300,7 +323,7 @@ namespace GradjevniDijeloviTests
 
             Odaberi(gd);
             frmProracunU frm = uiGradjevniDijelovi.Instance.FrmProracunU;
-            WhileShown(frm, () =>
+            Modalno(FormeZaPrikaz.GradjevniDijelovi_FrmProracunU, frm, () =>
             {
                 DataGridView dgv = Find<DataGridView>(frm, "dgvProracunU");
                 Assert.Equal("Šuplji opečni blok", dgv.Rows[1].Cells[0].Value);
@@ -322,7 +345,7 @@ namespace GradjevniDijeloviTests
             Odaberi(gd);
             frmDinamickeKarakteristike frm = uiGradjevniDijelovi.Instance.FrmDinamickeKarakteristike;
             frm.SelectedGradjevniDio = gd;
-            WhileShown(frm, () =>
+            Modalno(FormeZaPrikaz.GradjevniDijelovi_FrmDinamickeKarakteristike, frm, () =>
             {
                 // m' = Σ ρ·d = 1800·0,02 + 1200·0,25 + 20·0,10 + 1800·0,01 = 356 kg/m²
                 DataGridView dgv = Find<DataGridView>(frm, "dgvDinK");
@@ -362,6 +385,61 @@ namespace GradjevniDijeloviTests
                 foreach (DataGridViewRow row in dgv.Rows)
                     foreach (DataGridViewColumn col in dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName != ""))
                         Assert.Equal(typeof(GradjevniDio).GetProperty(col.DataPropertyName).GetValue(row.DataBoundItem), row.Cells[col.Index].Value);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        private static DataGridViewCell Celija(DataGridView dgv, object item)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem == item).Cells[0];
+        }
+
+        [Fact]
+        public void Popis_OdDijelaSViseSlojevaNaDioSManje()
+        {
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            DataGridView dijelovi = Forme.PrikaziGrid(popis, "dgvGradjevniDijelovi");
+            try
+            {
+                // A roof of 5 layers with its last layer selected, then a wall of 4.
+                GradjevniDio krov = DodajIzPredloska(2);
+                GradjevniDio zid = DodajIzPredloska(1);
+                DataGridView slojevi = Find<DataGridView>(popis, "dgvSlojevi");
+                dijelovi.CurrentCell = Celija(dijelovi, krov);
+                slojevi.CurrentCell = slojevi.Rows[4].Cells[0];
+                dijelovi.CurrentCell = Celija(dijelovi, zid);
+                Assert.Same(zid, popis.SelectedGradjevniDio);
+                Assert.Equal(4, slojevi.Rows.Count);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
+        public void ProracunUIDinamickeKarakteristike_PokazujuOdabraniDio()
+        {
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            DataGridView dijelovi = Forme.PrikaziGrid(popis, "dgvGradjevniDijelovi");
+            try
+            {
+                GradjevniDio krov = DodajIzPredloska(2);
+                GradjevniDio zid = DodajIzPredloska(1);
+                // Each dialog is opened for the roof, then for the wall.
+                foreach (GradjevniDio gd in new[] { krov, zid })
+                {
+                    dijelovi.CurrentCell = Celija(dijelovi, gd);
+                    frmProracunU u = uiGradjevniDijelovi.Instance.FrmProracunU;
+                    Modalno(FormeZaPrikaz.GradjevniDijelovi_FrmProracunU, u, () =>
+                        Assert.StartsWith("U = " + gd.LogProracunU.strProracunU3 + " ", Find<Label>(u, "lblUMax").Text));
+                    frmDinamickeKarakteristike dinK = uiGradjevniDijelovi.Instance.FrmDinamickeKarakteristike;
+                    Modalno(FormeZaPrikaz.GradjevniDijelovi_FrmDinamickeKarakteristike, dinK, () =>
+                        Assert.Equal(gd.Naziv, Find<Label>(dinK, "lblGradjevniDio").Text));
+                }
             }
             finally
             {
