@@ -677,6 +677,8 @@ namespace EnergetskiCertifikator
                 childForm.TopLevel = false;
                 childForm.Visible = true;
 
+                // For Mono: the form docks once the page has the tabs' size, not at a new page's 200x100.
+                page.SuspendLayout();
                 //  Forma se dodaje kao kontrola u tabPage.
                 page.Controls.Add(childForm);
 
@@ -687,6 +689,7 @@ namespace EnergetskiCertifikator
 
                 childForm.Dock = DockStyle.Fill;
                 tabControl.TabPages.Add(page);
+                page.ResumeLayout();
                 Application.DoEvents();
             }
         }

@@ -326,6 +326,25 @@ namespace GlavniProzorTests
         }
 
         [Fact]
+        public void Posao6a_ToplinskiMostovi_ListaIKategorijeUKartici()
+        {
+            // The bridges form docks into its tab at the tab's size: its list and, under it, the
+            // four ΔUTM categories of the zone stay inside the form, the same on each visit.
+            int visina = 0;
+            for (int i = 0; i < 2; i++)
+            {
+                Klikni(Glavni.ucMenuStripProject, "toplinskiMostoviToolStripMenuItem");
+                Form forma = ToplinskiMostovi.uiToplinskiMostovi.Instance.frmToplinskiMostovi;
+                Control lista = forma.Controls.Find("dgvToplinskiMostovi", true)[0];
+                Control kategorija = forma.Controls.Find("rbtnPasivnaZgrada", true)[0];
+                Assert.True(lista.Top >= 0 && lista.Bottom < kategorija.Top && kategorija.Bottom <= forma.ClientSize.Height, lista.Bounds + " " + kategorija.Bounds + " " + forma.ClientSize);
+                Assert.True(i == 0 || lista.Height == visina);
+                visina = lista.Height;
+                Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
+            }
+        }
+
+        [Fact]
         public void Posao7_FokusUKartici_SljedecaStavkaSeOtvara()
         {
             // The focus inside the open screen's tab page (a click into its list), then another
