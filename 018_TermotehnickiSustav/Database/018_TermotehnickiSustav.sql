@@ -771,7 +771,9 @@ INSERT OR IGNORE INTO V3_NazivneSnagaIndirektnimGrijanjem (Id, Opis, P_em_aux, Q
 -- outdoor temperature [Donja, Gornja): N_j the hours of the year in it, N_k the hours up to its upper
 -- bound, DH_H_j / DH_H_k the heating degree-hours (20 °C - θe) in it / up to its upper bound. The hours
 -- come from the stations' hourly temperatures of the representative day of each month
--- (GradoviSatni_Temperature) times the month's days.
+-- (GradoviSatni_Temperature) times the month's days. The bands run from -20 to 40 °C, those with no
+-- hours included, so that the bounds of the heat pump's fixed classes (Zagreb -10 to 32, Split -3 to 35 °C)
+-- find their rows and the classes together take all the degree-hours.
 INSERT OR IGNORE INTO V3_GradoviValoriziranihMeteoPodataka (Id, IdGradovi, Naziv)
     SELECT 1, Id, NazivGrada FROM Gradovi WHERE ReferentanKontinentalna = 1 ORDER BY Id LIMIT 1;
 INSERT OR IGNORE INTO V3_GradoviValoriziranihMeteoPodataka (Id, IdGradovi, Naziv)
@@ -793,9 +795,12 @@ sati AS (
 pojasi AS (
     SELECT IdSkupa, CAST(CASE WHEN Theta < 0 AND Theta <> CAST(Theta AS INTEGER) THEN CAST(Theta AS INTEGER) - 1 ELSE CAST(Theta AS INTEGER) END AS INTEGER) AS Donja,
         SUM(Dani) AS N_j, SUM(Dani * MAX(0, 20 - Theta)) AS DH_j
-    FROM sati GROUP BY IdSkupa, Donja)
-SELECT IdSkupa, Donja, Donja + 1, N_j,
-    SUM(N_j) OVER (PARTITION BY IdSkupa ORDER BY Donja),
-    CAST(ROUND(DH_j) AS INTEGER),
-    CAST(ROUND(SUM(DH_j) OVER (PARTITION BY IdSkupa ORDER BY Donja)) AS INTEGER)
-FROM pojasi ORDER BY IdSkupa, Donja;
+    FROM sati GROUP BY IdSkupa, Donja),
+raspon(Donja) AS (SELECT -20 UNION ALL SELECT Donja + 1 FROM raspon WHERE Donja < 39)
+SELECT g.Id, r.Donja, r.Donja + 1, COALESCE(p.N_j, 0),
+    SUM(COALESCE(p.N_j, 0)) OVER (PARTITION BY g.Id ORDER BY r.Donja),
+    CAST(ROUND(COALESCE(p.DH_j, 0)) AS INTEGER),
+    CAST(ROUND(SUM(COALESCE(p.DH_j, 0)) OVER (PARTITION BY g.Id ORDER BY r.Donja)) AS INTEGER)
+FROM V3_GradoviValoriziranihMeteoPodataka g CROSS JOIN raspon r
+LEFT JOIN pojasi p ON p.IdSkupa = g.Id AND p.Donja = r.Donja
+ORDER BY g.Id, r.Donja;

@@ -10,6 +10,7 @@ using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
+using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogeneracija;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
 using Proracuni.Zone;
@@ -270,6 +271,46 @@ namespace Tests.TermotehnickiSustav
             kog.Opterecenje.str50 = "20";   // 20 days at 50 % load: 240 full-load hours
             Assert.Equal(kog.Fi_chp * 240, kog.Q_chp_gen_out, 3);
             Assert.True(kog.E_el_chp_out > 0);
+        }
+    }
+
+    /// <summary>
+    /// The zone with a heat need, a system of its own made from the heat pump configuration
+    /// (air-water, Zagreb-Grič).
+    /// </summary>
+    public class DizalicaToplineTests : IClassFixture<ProjektZonaFixture>
+    {
+        private readonly ProjektZonaFixture _p;
+
+        public DizalicaToplineTests(ProjektZonaFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        [Fact]
+        public void DizalicaTopline_HeatAndBackupCoverTheHeatAskedAtTheGenerator()
+        {
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            _p.Zona.StrAf = "100";
+            _p.Zona.ObujamGrijanogProstora = 3000f;
+            ProjectResources.IzracunajProracune(_p.Zona);
+            sustav.PotrebnaEnergija.SatniProracun.AzurirajProracun();
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            DataGridView dgv = (DataGridView)forma.Controls.Find("dgvKonfiguracije", true)[0];
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == "SG-3").Cells[0];
+            string greska;
+            Assert.True(forma.DefinirajSustav(out greska));
+            SustavGrijanja sustavGrijanja = SustavGrijanjaCollection.Instance.GetListBy(sustav).Last();
+            DizalicaTopline dizalica = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustavGrijanja).DizaliceTopline[0];
+
+            dizalica.StrTheta_e_des = "-15";
+            sustavGrijanja.AzurirajProracun();
+            double trazeno = dizalica.Q_H_gen_out_UnutarSezone + dizalica.Q_H_gen_out_IzvanSezone;
+            Assert.True(trazeno > 1000);
+            Assert.Equal(trazeno, dizalica.Q_H_hp_ukupno + dizalica.Q_H_bu, 2);
         }
     }
 

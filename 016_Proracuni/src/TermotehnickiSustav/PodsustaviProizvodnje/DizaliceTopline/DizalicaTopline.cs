@@ -713,13 +713,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         {
             get
             {
-                // Maps the reference city to one of two valorised meteorological data sets: city
-                // 25 uses set 2, and every other city, 32 included, uses set 1.
-                if (ReferentniGrad.IdGradovi == 25)
+                // Maps the reference city to one of two valorised meteorological data sets by the
+                // station each set names in V3_GradoviValoriziranihMeteoPodataka: the station of
+                // set 2 uses set 2, and every other city, that of set 1 included, uses set 1.
+                if (ReferentniGrad.IdGradovi == GradoviValoriziranihMeteoPodatakaCollection.Instance.Find(2).IdGradovi)
                 {
                     return 2;
                 }
-                else if (ReferentniGrad.IdGradovi == 32)
+                else if (ReferentniGrad.IdGradovi == GradoviValoriziranihMeteoPodatakaCollection.Instance.Find(1).IdGradovi)
                 {
                     return 1;
                 }

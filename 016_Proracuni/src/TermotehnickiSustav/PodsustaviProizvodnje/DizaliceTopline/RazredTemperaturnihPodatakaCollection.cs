@@ -619,13 +619,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             //obrisi postojece razrede i interpolirane vrijednosti        
             ObrisiSveIzKolekcije(this);
 
-            // Only these two reference city ids get fixed classes. Every other city gets
-            // BrojRazreda empty classes.
-            if (dizalicaTopline.ReferentniGrad.IdGradovi == 32)
+            // Only the stations of the two valorised data sets (V3_GradoviValoriziranihMeteoPodataka:
+            // 1 Zagreb, 2 Split) get fixed classes. Every other city gets BrojRazreda empty classes.
+            if (dizalicaTopline.ReferentniGrad.IdGradovi == GradoviValoriziranihMeteoPodatakaCollection.Instance.Find(1).IdGradovi)
             {   //zagreb ima fiksne razrede                
                 DefinirajRazredeZagreba(dizalicaTopline, this);
             }
-            else if (dizalicaTopline.ReferentniGrad.IdGradovi == 25)
+            else if (dizalicaTopline.ReferentniGrad.IdGradovi == GradoviValoriziranihMeteoPodatakaCollection.Instance.Find(2).IdGradovi)
             {   //split ima fiksne razrede
                 DefinirajRazredeSplita(dizalicaTopline, this);
             }
