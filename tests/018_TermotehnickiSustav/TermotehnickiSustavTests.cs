@@ -306,10 +306,11 @@ namespace Tests.TermotehnickiSustav
             SustavGrijanja sustavGrijanja = SustavGrijanjaCollection.Instance.GetListBy(sustav).Last();
             DizalicaTopline dizalica = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustavGrijanja).DizaliceTopline[0];
 
-            dizalica.StrTheta_e_des = "-15";
-            sustavGrijanja.AzurirajProracun();
+            // As defined (θe,des 0), then at θe,des -15.
             double trazeno = dizalica.Q_H_gen_out_UnutarSezone + dizalica.Q_H_gen_out_IzvanSezone;
             Assert.True(trazeno > 1000);
+            Assert.Equal(trazeno, dizalica.Q_H_hp_ukupno + dizalica.Q_H_bu, 2);
+            dizalica.StrTheta_e_des = "-15";
             Assert.Equal(trazeno, dizalica.Q_H_hp_ukupno + dizalica.Q_H_bu, 2);
         }
     }

@@ -539,7 +539,6 @@ namespace Proracuni.TermotehnickiSustav
         {
             DizaliceToplineCollection dizaliceToplineCollection = podsustavProizvodnje.DizaliceTopline;
             DizalicaTopline dizalicaTopline = DizaliceToplineCollection.CreateDizalicaTopline(podsustavProizvodnje);
-            podsustavProizvodnje.AddDizalicaTopline(dizalicaTopline);
             dizalicaTopline.AzurirajPocetniProracun();
             dizalicaTopline.Karakteristike.AzurirajSveKarakteristike();
             dizalicaTopline.RazrediTemperaturnihPodataka.AzurirajProracun();
@@ -548,6 +547,9 @@ namespace Proracuni.TermotehnickiSustav
             dizalicaTopline.Delta_theta_opr.AzurirajSveStupce();
             dizalicaTopline.Delta_theta_standard.AzurirajSveStupce();
             dizalicaTopline.RazrediTemperaturnihPodataka.AzurirajProracun();
+            // Added last: adding it recalculates the system with it, while a calculation of the pump
+            // alone after that reads the heat left to the generators, which that pass has set to 0.
+            podsustavProizvodnje.AddDizalicaTopline(dizalicaTopline);
         }
         public DizalicaTopline DodajDizaliceTopline(PodsustavProizvodnje podsustavProizvodnje)
         {
