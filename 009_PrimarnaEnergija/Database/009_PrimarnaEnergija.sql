@@ -55,7 +55,7 @@ CREATE TABLE IF NOT EXISTS PrimarnaEnergijaEnergenti (
 );
 INSERT OR IGNORE INTO PrimarnaEnergijaEnergenti (Id, IdPrimarnaEnergijaIzvori, Naziv, Faktor, FaktorCO2, IsNedefinirano, IsLozivoUlje, IsPlin, IsUNP, IsElektricna, IsDrvnaBiomasa, IsPelet, IsObnovljiviIzvor, IsDaljinsko, IsSunceva, IsKogeneracija, IsAbsorpcijskiRashladniUredjaj) VALUES
     (1, 1, 'Nedefinirano', 1.0, 0.0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
-    (2, 1, 'Ekstra lako i lako loživo ulje', 1.134, 0.279, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0),
+    (2, 1, 'Ekstra lako i lako loživo ulje', 1.134, 0.279, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
     (3, 1, 'Srednje i teško loživo ulje', 1.134, 0.287, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
     (4, 1, 'Kameni ugljen', 1.08, 0.354, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
     (5, 1, 'Mrki ugljen', 1.08, 0.381, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),

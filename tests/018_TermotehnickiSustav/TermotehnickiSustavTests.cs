@@ -271,6 +271,7 @@ namespace Tests.TermotehnickiSustav
             kog.Opterecenje.str50 = "20";   // 20 days at 50 % load: 240 full-load hours
             Assert.Equal(kog.Fi_chp * 240, kog.Q_chp_gen_out, 3);
             Assert.True(kog.E_el_chp_out > 0);
+            Assert.Equal(1, kog.Energent.IsPlin);   // the gas engine burns gas
         }
     }
 
