@@ -344,7 +344,6 @@ namespace GradjevniDijeloviTests
             GradjevniDio gd = DodajIzPredloska(1);
             Odaberi(gd);
             frmDinamickeKarakteristike frm = uiGradjevniDijelovi.Instance.FrmDinamickeKarakteristike;
-            frm.SelectedGradjevniDio = gd;
             Modalno(FormeZaPrikaz.GradjevniDijelovi_FrmDinamickeKarakteristike, frm, () =>
             {
                 // m' = Σ ρ·d = 1800·0,02 + 1200·0,25 + 20·0,10 + 1800·0,01 = 356 kg/m²

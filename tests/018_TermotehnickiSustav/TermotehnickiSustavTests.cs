@@ -251,21 +251,31 @@ namespace Tests.TermotehnickiSustav
             SharedGlobals.Instance.ActiveZona = p.Zona;
         }
 
-        [Fact]
-        public void Kogeneracija_EnteredLoadDaysGiveItsHeat()
+        /// <summary>
+        /// The zone gets its Af and a larger volume, and a system of its own made, as the
+        /// configuration form makes it, from the configuration of the given mark.
+        /// </summary>
+        internal static Ts DefinirajKonfiguraciju(ProjektZonaFixture p, string oznaka)
         {
-            Ts sustav = new Ts(_p.Zona);
+            Ts sustav = new Ts(p.Zona);
             TermotehnickiSustavCollection.Instance.Add(sustav);
             SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
-            _p.Zona.StrAf = "100";
-            _p.Zona.ObujamGrijanogProstora = 3000f;
-            ProjectResources.IzracunajProracune(_p.Zona);
+            p.Zona.StrAf = "100";
+            p.Zona.ObujamGrijanogProstora = 3000f;
+            ProjectResources.IzracunajProracune(p.Zona);
             sustav.PotrebnaEnergija.SatniProracun.AzurirajProracun();
             var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
             DataGridView dgv = (DataGridView)forma.Controls.Find("dgvKonfiguracije", true)[0];
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == "SG-6").Cells[0];
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == oznaka).Cells[0];
             string greska;
             Assert.True(forma.DefinirajSustav(out greska));
+            return sustav;
+        }
+
+        [Fact]
+        public void Kogeneracija_EnteredLoadDaysGiveItsHeat()
+        {
+            DefinirajKonfiguraciju(_p, "SG-6");
             Kogeneracija kog = PodsustavProizvodnjeCollection.Instance.GetList().Last().Kogeneracije[0];
 
             kog.Opterecenje.str50 = "20";   // 20 days at 50 % load: 240 full-load hours
@@ -292,18 +302,7 @@ namespace Tests.TermotehnickiSustav
         [Fact]
         public void DizalicaTopline_HeatAndBackupCoverTheHeatAskedAtTheGenerator()
         {
-            Ts sustav = new Ts(_p.Zona);
-            TermotehnickiSustavCollection.Instance.Add(sustav);
-            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
-            _p.Zona.StrAf = "100";
-            _p.Zona.ObujamGrijanogProstora = 3000f;
-            ProjectResources.IzracunajProracune(_p.Zona);
-            sustav.PotrebnaEnergija.SatniProracun.AzurirajProracun();
-            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
-            DataGridView dgv = (DataGridView)forma.Controls.Find("dgvKonfiguracije", true)[0];
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == "SG-3").Cells[0];
-            string greska;
-            Assert.True(forma.DefinirajSustav(out greska));
+            Ts sustav = KogeneracijaTests.DefinirajKonfiguraciju(_p, "SG-3");
             SustavGrijanja sustavGrijanja = SustavGrijanjaCollection.Instance.GetListBy(sustav).Last();
             DizalicaTopline dizalica = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustavGrijanja).DizaliceTopline[0];
 
