@@ -129,6 +129,32 @@ namespace Tests.TransmisijskiGubici
         }
 
         [Fact]
+        public void HourlyMass_AfSetOrChangedAfterThePartsGivesAmAtOnce()
+        {
+            NoviGradjevniDio(100f, 0.36f).ChkTransmisijskiSelected = true;
+            float am = _p.Zona.TipPregradnihZidova.AmKoeficijent;
+
+            _p.Zona.Af = 100f;
+            Assert.Equal(am * 100f, Tg.A_m, 3);
+            _p.Zona.Af = 150f;
+            Assert.Equal(am * 150f, Tg.A_m, 3);
+            Assert.Equal(TransmisijskiGubitak.h_ms * Tg.A_m, Tg.H_tr_ms, 2);
+            Assert.Equal(1f / (1f / Tg.H_tr_op - 1f / Tg.H_tr_ms), Tg.H_tr_em, 2);
+        }
+
+        [Fact]
+        public void HourlyMass_AnotherMassTypeChangesAmAtOnce()
+        {
+            _p.Zona.Af = 120f;
+            Izracunaj();
+            TipPregradnihZidova tip = TipPregradnihZidovaCollection.Instance.GetList<TipPregradnihZidova>()
+                .First(t => t.AmKoeficijent != _p.Zona.TipPregradnihZidova.AmKoeficijent);
+
+            _p.Zona.TipPregradnihZidova = tip;
+            Assert.Equal(tip.AmKoeficijent * 120f, Tg.A_m, 3);
+        }
+
+        [Fact]
         public void ThermalBridge_PsiTimesLengthCountsInHdWhenBridgesAreCalculated()
         {
             _p.Zona.KorekcijaToplinskihMostova = KorekcijaToplinskihMostovaCollection.Instance

@@ -113,6 +113,8 @@ namespace Proracuni.TransmisijskiGubici
             OtvorCollection.Instance.CollectionChanged += DefaultHandler_ProracunChange;
             OtvorCollection.Instance.TransmisijskiGubitakChange += DefaultHandler_ProracunChange;
             ZonaCollection.Instance.KorekcijaToplinskihMostovaChanged += DefaultHandler_ProracunChange;
+            Zona.Af_Changed += Zona_AfCmChanged;
+            Zona.CmChanged += Zona_AfCmChanged;
             NegrijaniGubitakCollection.NegrijaniGubiciErrorListChanged += DefaultHandler_ErrorsListChange;
             GubitakSusjedniCollection.GubiciSusjedniErrorListChanged += DefaultHandler_ErrorsListChange;
             ErrorsListChange += TransmisijskiGubitak_ErrorsListChange;
@@ -132,6 +134,8 @@ namespace Proracuni.TransmisijskiGubici
             OtvorCollection.Instance.CollectionChanged -= DefaultHandler_ProracunChange;
             OtvorCollection.Instance.TransmisijskiGubitakChange -= DefaultHandler_ProracunChange;
             ZonaCollection.Instance.KorekcijaToplinskihMostovaChanged -= DefaultHandler_ProracunChange;
+            Zona.Af_Changed -= Zona_AfCmChanged;
+            Zona.CmChanged -= Zona_AfCmChanged;
             NegrijaniGubitakCollection.NegrijaniGubiciErrorListChanged -= DefaultHandler_ErrorsListChange;
             GubitakSusjedniCollection.GubiciSusjedniErrorListChanged -= DefaultHandler_ErrorsListChange;
             ErrorsListChange -= TransmisijskiGubitak_ErrorsListChange;
@@ -588,6 +592,13 @@ namespace Proracuni.TransmisijskiGubici
         private void DefaultHandler_ProracunChange(object sender, EventArgs e)
         {
             AzurirajProracunTransmisijskihGubitaka();
+        }
+
+        private void Zona_AfCmChanged(object sender, EventArgs e)
+        {
+            // The zone's events are static; A_m (Am factor of the mass type × Af) follows only this zone's own.
+            if (sender == Zona)
+                AzurirajProracunTransmisijskihGubitaka();
         }
 
         private void DefaultHandler_ErrorsListChange(object sender, EventArgs e)
