@@ -20,6 +20,7 @@ namespace PropertyGridManager
         private object _displayedObject;
         private object _toExpandObject;
         private bool _expandedObjectDuringSuspend;
+        private bool _refreshValuesPosted;
 
         private int brojac = 1;
         bool wait;
@@ -380,7 +381,19 @@ namespace PropertyGridManager
                 Events_ResumeRefresh;
             BasicLibrary.Events.PropertyGrid_AdjustControls +=
                 Events_PropertyGrid_AdjustControls;
-            Logika.PropertyValueChanged += RefreshValues;
+            Logika.PropertyValueChanged += Logika_PropertyValueChanged;
+        }
+
+        /// <summary>
+        /// An edit's recalculation raises a value event for each value it sets; the shown values
+        /// are refreshed once, after the edit is over.
+        /// </summary>
+        private void Logika_PropertyValueChanged()
+        {
+            if (_refreshValuesPosted || !IsHandleCreated)
+                return;
+            _refreshValuesPosted = true;
+            BeginInvoke(new MethodInvoker(delegate { _refreshValuesPosted = false; RefreshValues(); }));
         }
 
         private void Events_PropertyGrid_AdjustControls(object sender, EventArgs e)

@@ -96,7 +96,25 @@ namespace PropertyGridManagerTests
         {
             AbstractSvojstvo v = Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
             _projekt.Zona.strObujamGrijanogProstora = "300";
+            Application.DoEvents();
             Assert.NotEqual(string.Format("{0:0.00}", 0f), _projekt.Zona.strObujamGrijanogZraka);
+            Assert.Equal(_projekt.Zona.strObujamGrijanogZraka, v.Vrijednost);
+        }
+
+        [Fact]
+        public void IzmjenaSPreracunom_VrijednostiOsvjezeneJednom()
+        {
+            // The change's recalculation raises several value events; the shown values are read once.
+            AbstractSvojstvo v = Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
+            int dogadjaji = 0, osvjezavanja = 0;
+            SharedDelegates.PropertyValueChangedHandler brojac = () => dogadjaji++;
+            Logika.PropertyValueChanged += brojac;
+            v.Vrijednost_Changed += (s, e) => osvjezavanja++;
+            _projekt.Zona.strObujamGrijanogProstora = "400";
+            Application.DoEvents();
+            Logika.PropertyValueChanged -= brojac;
+            Assert.True(dogadjaji > 1);
+            Assert.Equal(1, osvjezavanja);
             Assert.Equal(_projekt.Zona.strObujamGrijanogZraka, v.Vrijednost);
         }
 
