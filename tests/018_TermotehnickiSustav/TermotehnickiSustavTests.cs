@@ -313,6 +313,31 @@ namespace Tests.TermotehnickiSustav
             dizalica.StrTheta_e_des = "-15";
             Assert.Equal(trazeno, dizalica.Q_H_hp_ukupno + dizalica.Q_H_bu, 2);
         }
+
+        [Fact]
+        public void DizalicaTopline_StaysShownWhenTheWindowFirstMakesItsBindingContext()
+        {
+            KogeneracijaTests.DefinirajKonfiguraciju(_p, "SG-3");
+            var forma = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmPodsustaviProizvodnje;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+            try
+            {
+                Forme.PrikaziGrid(forma, "dgvPodsustavProizvodnje");
+                forma.TabCtrlGeneratori.SelectedIndex = 1;
+                object dizalica = forma.Properties;
+                Assert.IsType<DizalicaTopline>(dizalica);
+                // On Mono the property grid's first drop-down row asks the window for its binding
+                // context: the window makes it then and hands it to its grids.
+                Assert.NotNull(forma.BindingContext);
+                Assert.Same(dizalica, forma.Properties);
+            }
+            finally
+            {
+                forma.Hide();
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+            }
+        }
     }
 
     public class KalkulatorCijeviTests
