@@ -113,8 +113,7 @@ namespace Proracuni.TransmisijskiGubici
             OtvorCollection.Instance.CollectionChanged += DefaultHandler_ProracunChange;
             OtvorCollection.Instance.TransmisijskiGubitakChange += DefaultHandler_ProracunChange;
             ZonaCollection.Instance.KorekcijaToplinskihMostovaChanged += DefaultHandler_ProracunChange;
-            Zona.Af_Changed += Zona_AfCmChanged;
-            Zona.CmChanged += Zona_AfCmChanged;
+            Zona.CmChanged += Zona_CmChanged;
             NegrijaniGubitakCollection.NegrijaniGubiciErrorListChanged += DefaultHandler_ErrorsListChange;
             GubitakSusjedniCollection.GubiciSusjedniErrorListChanged += DefaultHandler_ErrorsListChange;
             ErrorsListChange += TransmisijskiGubitak_ErrorsListChange;
@@ -134,8 +133,7 @@ namespace Proracuni.TransmisijskiGubici
             OtvorCollection.Instance.CollectionChanged -= DefaultHandler_ProracunChange;
             OtvorCollection.Instance.TransmisijskiGubitakChange -= DefaultHandler_ProracunChange;
             ZonaCollection.Instance.KorekcijaToplinskihMostovaChanged -= DefaultHandler_ProracunChange;
-            Zona.Af_Changed -= Zona_AfCmChanged;
-            Zona.CmChanged -= Zona_AfCmChanged;
+            Zona.CmChanged -= Zona_CmChanged;
             NegrijaniGubitakCollection.NegrijaniGubiciErrorListChanged -= DefaultHandler_ErrorsListChange;
             GubitakSusjedniCollection.GubiciSusjedniErrorListChanged -= DefaultHandler_ErrorsListChange;
             ErrorsListChange -= TransmisijskiGubitak_ErrorsListChange;
@@ -594,9 +592,10 @@ namespace Proracuni.TransmisijskiGubici
             AzurirajProracunTransmisijskihGubitaka();
         }
 
-        private void Zona_AfCmChanged(object sender, EventArgs e)
+        private void Zona_CmChanged(object sender, EventArgs e)
         {
-            // The zone's events are static; A_m (Am factor of the mass type × Af) follows only this zone's own.
+            // Cm (the mass type's Cm × Af) changes with Af and with the mass type, as A_m (its Am
+            // factor × Af) does; the event is static, so only this zone's own is followed.
             if (sender == Zona)
                 AzurirajProracunTransmisijskihGubitaka();
         }
