@@ -272,6 +272,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
                     {
                         ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Fi_Pn"));
                         OnNazivnaSnagaChanged();
+                        OnPropertyValueChanged();
                     }
                 }
             }
@@ -291,6 +292,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
                     {
                         ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "PrioritetKotla"));
                         OnPrioritetChanged();
+                        OnPropertyValueChanged();
                     }
                 }
             }
