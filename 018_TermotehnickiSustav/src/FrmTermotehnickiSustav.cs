@@ -208,9 +208,9 @@ namespace TermotehnickiSustav
         {
             if (dgvTermotehnickiSustav.Rows.Count > 0 && dgvTermotehnickiSustav.SelectedRows.Count > 0)
             {
-                // MultiSelect is off and FullRowSelect is on, so at most one row is selected; only
-                // that row counts.
-                SelectedTermotehnickiSustav = dgvTermotehnickiSustav.SelectedRows[0].Tag as Proracuni.TermotehnickiSustav.TermotehnickiSustav;
+                // For Mono: it raises CellClick before it selects the clicked row, so a clicked row
+                // is taken by its index (a header click takes the selected row).
+                SelectedTermotehnickiSustav = (e.RowIndex >= 0 ? dgvTermotehnickiSustav.Rows[e.RowIndex] : dgvTermotehnickiSustav.SelectedRows[0]).Tag as Proracuni.TermotehnickiSustav.TermotehnickiSustav;
             }
             else
             {
