@@ -223,6 +223,16 @@ namespace TermotehnickiSustav
             dgvPodsustavProizvodnje.Refresh();
         }
 
+        // For Mono: the tabs show this form before they make it current, and its reload on VisibleChanged waits for that.
+        protected override void CommonFormElements_CurrentFormChanged(object sender, EventArgs e)
+        {
+            base.CommonFormElements_CurrentFormChanged(sender, e);
+            if (Visible && CurrentForm == this)
+            {
+                FrmPodsustavProizvodnje_FormSelected(sender, e);
+            }
+        }
+
         /// <summary>
         /// Changing the subsystem clears the generator selections so they cannot point into a
         /// different subsystem. SelectedDaljinskoGrijanje and SelectedKogeneracija are not cleared
