@@ -235,8 +235,7 @@ namespace TermotehnickiSustav
 
         /// <summary>
         /// Changing the subsystem clears the generator selections so they cannot point into a
-        /// different subsystem. SelectedDaljinskoGrijanje and SelectedKogeneracija are not cleared
-        /// here, unlike on zone change and on removal.
+        /// different subsystem.
         /// </summary>
         private void frmPodsustaviProizvodnje_SelectedPodsustavProizvodnjeChange(object sender, EventArgs e)
         {
@@ -247,6 +246,8 @@ namespace TermotehnickiSustav
                 SelectedSolarniSustav = null;
                 SelectedDGASpremnik = null;
                 SelectedElektricniZagrijac = null;
+                SelectedDaljinskoGrijanje = null;
+                SelectedKogeneracija = null;
                 PostaviPodsustavProizvodnje();
                 SelectedPodsustavProizvodnje?.HandlePropertiesVisibility();
                 

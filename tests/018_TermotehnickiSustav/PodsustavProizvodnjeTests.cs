@@ -53,6 +53,17 @@ namespace Tests.TermotehnickiSustav
                 Application.DoEvents();
                 SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
                 Assert.Equal(Proizvodnja(drugi), dgv.Rows[0].Tag);
+
+                // Its cogeneration unit chosen, then the first system made active again: the unit
+                // is not shown under the first system.
+                forma.SelectedKogeneracija = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.Id == Proizvodnja(drugi)).Kogeneracije[0];
+                SharedUI.CommonFormElementsAbstract.CurrentForm = ui.FrmSustavGrijanja;
+                forma.Hide();
+                SharedGlobals.Instance.ActiveTermotehnickiSustav = prvi;
+                forma.Show();
+                Application.DoEvents();
+                SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+                Assert.Null(forma.SelectedKogeneracija);
             }
             finally
             {
