@@ -647,6 +647,13 @@ namespace TermotehnickiSustav
             }
         }
 
+        // For Mono: the tabs show this form before they make it current, and its reload on VisibleChanged waits for that.
+        protected override void CommonFormElements_CurrentFormChanged(object sender, EventArgs e)
+        {
+            base.CommonFormElements_CurrentFormChanged(sender, e);
+            FrmPodsustavGViKHladjenje_VisibleChanged(sender, e);
+        }
+
         /// <summary>
         /// Kada se promjeni kolekcija, onda se i updatea forma
         /// </summary>

@@ -204,6 +204,35 @@ namespace Tests.TermotehnickiSustav
         }
 
         [Fact]
+        public void PodsustavGViKHladjenje_ShownBeforeItIsMadeCurrent_ShowsTheActiveSystemsEmission()
+        {
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            var ui = global::TermotehnickiSustav.uiSustavHladjenja.Instance;
+            ui.FrmDefiniranjeKonfiguracijeHladenje.Konfiguracija.BrojPodsustavaGViKa = 1;
+            string greska;
+            Assert.True(ui.FrmDefiniranjeKonfiguracijeHladenje.DefinirajSustav(out greska));
+            var forma = ui.FrmPodsustavGViKHladjenje;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            try
+            {
+                // As frmMain's tabs do it under Mono: the page shows while the form before is
+                // current, and its form is made current after.
+                SharedUI.CommonFormElementsAbstract.CurrentForm = ui.FrmSustavHladjenja;
+                DataGridView dgv = Forme.PrikaziGrid(forma, "dgvPredaja");
+                SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+                Assert.Equal(13, dgv.Rows.Count);
+                Assert.Equal(PodsustavPredajeGViKCollection.Instance.GetListBy(SustavHladenjaCollection.Instance.GetListBy(sustav)[0])[0], dgv.Rows[0].Tag);
+            }
+            finally
+            {
+                forma.Hide();
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+            }
+        }
+
+        [Fact]
         public void Kogeneracija_LoadProfileCoversHeatUpToItsFullLoadHours()
         {
             PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().First();
