@@ -31,14 +31,7 @@ namespace Tests.TermotehnickiSustav
         public void IzmjenaFiPn_RezultatiUGriduOsvjezeni()
         {
             SharedGlobals.Instance.ActiveZona = _p.Zona;
-            Ts ts = new Ts(_p.Zona);
-            TermotehnickiSustavCollection.Instance.Add(ts);
-            SharedGlobals.Instance.ActiveTermotehnickiSustav = ts;
-            var konfiguracija = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
-            DataGridView dgv = (DataGridView)konfiguracija.Controls.Find("dgvKonfiguracije", true)[0];
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((KonfiguracijaSustava)r.Tag).Oznaka == "SG-2").Cells[0];
-            string greska;
-            Assert.True(konfiguracija.DefinirajSustav(out greska));
+            Ts ts = KogeneracijaTests.DefinirajKonfiguraciju(_p, "SG-2");
             SustavGrijanja sustav = SustavGrijanjaCollection.Instance.GetListBy(ts).Last();
             sustav.AzurirajProracun();
             Kotao kotao = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustav).Kotlovi[0];
