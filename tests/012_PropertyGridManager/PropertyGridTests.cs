@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Basics;
 using ProjectNew;
@@ -14,28 +13,19 @@ using Xunit;
 namespace PropertyGridManagerTests
 {
     /// <summary>
-    /// The property grid as frmMain holds it, a fresh one in a window of its own (its Load
-    /// subscribes it to the program's events), showing the new project's object as the Osnovni
-    /// podaci screen shows it. The grid before it is given back afterwards.
+    /// The property grid as frmMain holds it, showing the new project's object as the Osnovni
+    /// podaci screen shows it.
     /// </summary>
     public class PropertyGridTests : IClassFixture<ProjektFixture>, IDisposable
     {
         private readonly ProjektFixture _projekt;
-        private readonly UcPropertyGrid _stari = UcPropertyGrid.Instance;
-        private readonly Form _prozor = new Form { Width = 400, Height = 700 };
+        private readonly ProzorGrida _prozor = new ProzorGrida(uiNewProject.Instance.Properties);
         private readonly UcPropertyGrid _grid;
 
         public PropertyGridTests(ProjektFixture projekt)
         {
             _projekt = projekt;
-            UcPropertyGrid.Instance = null;
-            _grid = UcPropertyGrid.Instance;
-            _grid.Dock = DockStyle.Fill;
-            _prozor.Controls.Add(_grid);
-            // As in frmMain, the object is set before the window is first shown.
-            _grid.PropertyGridObject = uiNewProject.Instance.Properties;
-            _prozor.Show();
-            Application.DoEvents();
+            _grid = _prozor.Grid;
         }
 
         private UcGridKolekcija Kategorija(string naziv)
@@ -80,21 +70,10 @@ namespace PropertyGridManagerTests
             Assert.NotNull(Kategorija("Osnovni podaci o projektu"));
         }
 
-        private static AbstractSvojstvo Red(KolekcijaSvojstava kolekcija, object objekt, string naziv)
-        {
-            foreach (AbstractSvojstvo svojstvo in kolekcija.ListaSvojstva)
-            {
-                AbstractSvojstvo red = svojstvo.ParentObject == objekt && svojstvo.Naziv == naziv ? svojstvo
-                    : svojstvo is KolekcijaSvojstava ? Red((KolekcijaSvojstava)svojstvo, objekt, naziv) : null;
-                if (red != null) return red;
-            }
-            return null;
-        }
-
         [Fact]
         public void IzmjenaVe_IzracunatiRedVOsvjezen()
         {
-            AbstractSvojstvo v = Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
+            AbstractSvojstvo v = ProzorGrida.Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
             _projekt.Zona.strObujamGrijanogProstora = "300";
             Application.DoEvents();
             Assert.NotEqual(string.Format("{0:0.00}", 0f), _projekt.Zona.strObujamGrijanogZraka);
@@ -105,7 +84,7 @@ namespace PropertyGridManagerTests
         public void IzmjenaSPreracunom_VrijednostiOsvjezeneJednom()
         {
             // The change's recalculation raises several value events; the shown values are read once.
-            AbstractSvojstvo v = Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
+            AbstractSvojstvo v = ProzorGrida.Red(_grid.UcKolekcijaPrikaz.Svojstvo, _projekt.Zona, "strObujamGrijanogZraka");
             int dogadjaji = 0, osvjezavanja = 0;
             SharedDelegates.PropertyValueChangedHandler brojac = () => dogadjaji++;
             Logika.PropertyValueChanged += brojac;
@@ -120,19 +99,7 @@ namespace PropertyGridManagerTests
 
         public void Dispose()
         {
-            // The grid's handlers on the program's static events go with it.
-            foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika) })
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                {
-                    Delegate d = (Delegate)f.GetValue(null);
-                    if (d == null) continue;
-                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == _grid))
-                        d = Delegate.Remove(d, h);
-                    f.SetValue(null, d);
-                }
-            _prozor.Close();
             _prozor.Dispose();
-            UcPropertyGrid.Instance = _stari;
         }
     }
 }

@@ -1,12 +1,9 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Basics;
 using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
-using PropertyGridManager;
 using PropertyGridManager.Svojstva;
 using Tests.Shared;
 using Xunit;
@@ -36,19 +33,9 @@ namespace Tests.TermotehnickiSustav
             sustav.AzurirajProracun();
             Kotao kotao = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustav).Kotlovi[0];
 
-            // A fresh grid as frmMain holds it; the one before is given back afterwards.
-            UcPropertyGrid stari = UcPropertyGrid.Instance;
-            UcPropertyGrid.Instance = null;
-            UcPropertyGrid grid = UcPropertyGrid.Instance;
-            grid.Dock = DockStyle.Fill;
-            Form prozor = new Form { Width = 400, Height = 700 };
-            prozor.Controls.Add(grid);
-            grid.PropertyGridObject = kotao;
-            prozor.Show();
-            Application.DoEvents();
-            try
+            using (ProzorGrida prozor = new ProzorGrida(kotao))
             {
-                AbstractSvojstvo gubici = Red(grid.UcKolekcijaPrikaz.Svojstvo, "StrQ_gnr_ls");
+                AbstractSvojstvo gubici = ProzorGrida.Red(prozor.Grid.UcKolekcijaPrikaz.Svojstvo, kotao, "StrQ_gnr_ls");
                 string prije = kotao.StrQ_gnr_ls;
                 Assert.Equal(prije, gubici.Vrijednost);
                 kotao.Fi_Pn = kotao.Fi_Pn / 2;
@@ -56,27 +43,6 @@ namespace Tests.TermotehnickiSustav
                 Assert.NotEqual(prije, kotao.StrQ_gnr_ls);
                 Assert.Equal(kotao.StrQ_gnr_ls, gubici.Vrijednost);
             }
-            finally
-            {
-                // The grid's handlers on the program's static events go with it.
-                foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika) })
-                    foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                        if (f.GetValue(null) is Delegate d)
-                            f.SetValue(null, d.GetInvocationList().Where(h => h.Target != grid).Aggregate((Delegate)null, Delegate.Combine));
-                prozor.Close();
-                UcPropertyGrid.Instance = stari;
-            }
-        }
-
-        private static AbstractSvojstvo Red(KolekcijaSvojstava kolekcija, string naziv)
-        {
-            foreach (AbstractSvojstvo svojstvo in kolekcija.ListaSvojstva)
-            {
-                AbstractSvojstvo red = svojstvo.Naziv == naziv ? svojstvo
-                    : svojstvo is KolekcijaSvojstava ? Red((KolekcijaSvojstava)svojstvo, naziv) : null;
-                if (red != null) return red;
-            }
-            return null;
         }
     }
 }

@@ -1,12 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BasicLibrary;
 using Basics;
 using DataBase;
 using Proracuni;
 using Proracuni.Zone;
+using PropertyGridManager;
+using PropertyGridManager.Svojstva;
 using SharedUI;
 using Xunit;
 
@@ -143,6 +146,59 @@ namespace Tests.Shared
             form.Show();
             Application.DoEvents();
             return (DataGridView)form.Controls.Find(name, true)[0];
+        }
+    }
+
+    /// <summary>
+    /// The property grid as frmMain holds it, a fresh one in a window of its own (its Load
+    /// subscribes it to the program's events), showing the given object. The grid before it is
+    /// given back when this is disposed.
+    /// </summary>
+    internal sealed class ProzorGrida : IDisposable
+    {
+        private readonly UcPropertyGrid _stari = UcPropertyGrid.Instance;
+        private readonly Form _prozor = new Form { Width = 400, Height = 700 };
+        public readonly UcPropertyGrid Grid;
+
+        public ProzorGrida(object objekt)
+        {
+            UcPropertyGrid.Instance = null;
+            Grid = UcPropertyGrid.Instance;
+            Grid.Dock = DockStyle.Fill;
+            _prozor.Controls.Add(Grid);
+            // As in frmMain, the object is set before the window is first shown.
+            Grid.PropertyGridObject = objekt;
+            _prozor.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>The shown row of the object's property of that name.</summary>
+        public static AbstractSvojstvo Red(KolekcijaSvojstava kolekcija, object objekt, string naziv)
+        {
+            foreach (AbstractSvojstvo svojstvo in kolekcija.ListaSvojstva)
+            {
+                AbstractSvojstvo red = svojstvo.ParentObject == objekt && svojstvo.Naziv == naziv ? svojstvo
+                    : svojstvo is KolekcijaSvojstava ? Red((KolekcijaSvojstava)svojstvo, objekt, naziv) : null;
+                if (red != null) return red;
+            }
+            return null;
+        }
+
+        public void Dispose()
+        {
+            // The grid's handlers on the program's static events go with it.
+            foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika) })
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                {
+                    Delegate d = (Delegate)f.GetValue(null);
+                    if (d == null) continue;
+                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == Grid))
+                        d = Delegate.Remove(d, h);
+                    f.SetValue(null, d);
+                }
+            _prozor.Close();
+            _prozor.Dispose();
+            UcPropertyGrid.Instance = _stari;
         }
     }
 }
