@@ -26,6 +26,7 @@ namespace EnergetskiCertifikator
         #region Fieldovi
 
         private List<Form> _additionalForms;
+        private Form _selectedForm;
         private static frmMain _instance;
         private DialogProgress _progressDialog;
         private string _upute;
@@ -827,6 +828,10 @@ namespace EnergetskiCertifikator
             {
                 CommonFormElements selectedCommonElementsForm = (CommonFormElements)tabControl.SelectedTab.Controls[0];
                 CommonFormElements.CurrentForm = selectedCommonElementsForm;
+                if (selectedCommonElementsForm.Visible)
+                {
+                    SelectShownForm(selectedCommonElementsForm);
+                }
                 AddMenuItem(selectedCommonElementsForm.MenuItem);
                 ucMenuStripProject.ChangeOptions(selectedCommonElementsForm);
 
@@ -879,7 +884,7 @@ namespace EnergetskiCertifikator
                 if (e.showForm)
                 {
                     tabControl.SelectedIndex = tabControl.TabPages.Count - 1;
-                    e.frmFormToShow.Select();
+                    SelectShownForm(e.frmFormToShow);
 
                     // forceShow logika
                     if (!e.frmFormToShow.Visible)
@@ -894,7 +899,7 @@ namespace EnergetskiCertifikator
                 if (e.showForm)
                 {
                     tabControl.SelectedIndex = ExistsInTabControl(e.frmFormToShow);
-                    e.frmFormToShow.Select();
+                    SelectShownForm(e.frmFormToShow);
 
                     // forceShow logika
                     if (!e.frmFormToShow.Visible)
@@ -902,6 +907,19 @@ namespace EnergetskiCertifikator
                         e.frmFormToShow.Visible = true;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// For Mono: a page that is shown does not select its form (FormSelected) as on .NET, so the
+        /// form is selected here, once each time it is shown.
+        /// </summary>
+        private void SelectShownForm(Form form)
+        {
+            if (_selectedForm != form)
+            {
+                _selectedForm = form;
+                form.Select();
             }
         }
 

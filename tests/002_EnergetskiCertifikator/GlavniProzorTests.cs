@@ -127,6 +127,10 @@ namespace GlavniProzorTests
             ManageDB.CloseConn();
             ManageDB.DataBasePath = "";
             frmMain.Instance.Hide();
+            // The window's Select() calls were the first of the session: later ones make their form
+            // current, which the openings' tests (a new frmOtvoriMain while an old one is current)
+            // trip on.
+            SharedGlobals.Instance.BugFlag_SelectForm2 = false;
             _odgovor.Stop();
             Application.ThreadException -= Iznimka;
             // A file dialog may have moved the working folder that the program's paths start from.
@@ -415,9 +419,6 @@ namespace GlavniProzorTests
             Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
             Assert.Same(NSCertifikat.uiCertifikat.Instance.FrmCertifikat, Kartice.SelectedTab.Tag);
             Proracuni.ProjectNew.logNewProject.Instance.IdVrsteProjekta = (int)VrsetProjekta.EnergetskiCertifikat;
-            // ShowNewForm's Select() was the first of a form: later ones make their form current,
-            // which the openings' tests (a new frmOtvoriMain while an old one is current) trip on.
-            SharedGlobals.Instance.BugFlag_SelectForm2 = false;
         }
 
         [Fact]
