@@ -436,5 +436,92 @@ namespace GlavniProzorTests
             Assert.NotEqual(prije, (string)energenti.Rows[energenti.Rows.Count - 1].Cells[3].Value);
             Klikni(Glavni.ucMenuStripProject, "ispisEnergetskogCertiToolStripMenuItem");
         }
+
+        /// <summary>
+        /// The active zone changed as the user does it: Zone > Definirane zone (a second zone is
+        /// added there the first time), then the zone's own item.
+        /// </summary>
+        private Proracuni.Zone.Zona AktivirajZonu(int indeks)
+        {
+            Klikni(Glavni.ucMenuStripProject, "definiraneZoneiToolStripMenuItem");
+            if (Proracuni.Zone.ZonaCollection.Instance.Count < 2)
+            {
+                // The new zone's quick-entry dialog is closed once it shows.
+                Timer zatvori = new Timer { Interval = 100 };
+                zatvori.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Text == "Unos podataka o zoni").ToList().ForEach(f => f.Close());
+                zatvori.Start();
+                try
+                {
+                    Klikni(Glavni.ucMenuStripProject, "dodajZonuToolStripMenuItem");
+                }
+                finally
+                {
+                    zatvori.Dispose();
+                }
+            }
+            Glavni.ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[4 + indeks].PerformClick();
+            Application.DoEvents();
+            Assert.Same(Proracuni.Zone.ZonaCollection.Instance[indeks], SharedGlobals.Instance.ActiveZona);
+            return Proracuni.Zone.ZonaCollection.Instance[indeks];
+        }
+
+        [Fact]
+        public void PosaoB_DefiniraniSustavi_NakonPromjeneZone_SustaviAktivneZone()
+        {
+            // A system in the first zone only; the list, chosen again from the menu after each
+            // zone change, shows the active zone's systems.
+            Proracuni.TermotehnickiSustav.TermotehnickiSustavCollection.Instance.Add(new Proracuni.TermotehnickiSustav.TermotehnickiSustav(AktivirajZonu(0)));
+            DataGridView sustavi = (DataGridView)TermotehnickiSustav.uiTermotehnickiSustav.Instance.FrmTermotehnickiSustav.Controls.Find("dgvTermotehnickiSustav", true)[0];
+            foreach (int zona in new[] { 1, 0 })
+            {
+                AktivirajZonu(zona);
+                Klikni(Glavni.ucMenuStripProject, "termotehničkiSustavToolStripMenuItem");
+                Assert.Equal(1 - zona, sustavi.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void PosaoC_PotrebnaEnergija_NakonPromjeneZone_PokazujeAktivnuZonu()
+        {
+            foreach (int zona in new[] { 0, 1, 0 })
+            {
+                AktivirajZonu(zona);
+                Klikni(Glavni.ucMenuStripProject, "potrebnaEnergijaToolStripMenuItem");
+                Assert.Same(PotrebnaEnergija.uiPotrebnaEnergija.Instance.FrmPotrebnaEnergija.SelectedPotrebnaEnergija, Glavni.PropertyGridEC.PropertyGridObject);
+            }
+        }
+
+        [Fact]
+        public void PosaoD_SolarniDobiciSatni_KarticomNakonPromjeneZone_SatiAktivneZone()
+        {
+            // The first zone's January 11-12 solar gain; the hourly tab, reached by its page from
+            // Ukupni toplinski dobici once the second zone is active, shows the second zone's hours.
+            Proracuni.ToplinskiDobici.ToplinskiDobitakCollection dobici = Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance;
+            dobici.GetObjectByZone(AktivirajZonu(0)).Q_sol_Satni[0][11] = 2380.2;
+            Klikni(Glavni.ucMenuStripProject, "solarniDobiciToolStripMenuItem");
+            ToplinskiDobici.frmSolarniDobici solarni = ToplinskiDobici.uiToplinskiDobici.Instance.FrmSolarniDobici;
+            GlavniProzorFixture.Polje<ComboBox>(solarni, "cmbMjeseci").SelectedIndex = 0;
+            GlavniProzorFixture.Polje<TabControl>(solarni, "tabControl").SelectedIndex = 1;
+            DataGridView sati = GlavniProzorFixture.Polje<DataGridView>(solarni, "dgvSatniProracun");
+            Assert.Equal("2380.20", sati.Rows[11].Cells[1].Value);
+
+            double druga = dobici.GetObjectByZone(AktivirajZonu(1)).Q_sol_Satni[0][11];
+            Klikni(Glavni.ucMenuStripProject, "ukupniDobiciToplineToolStripMenuItem");
+            Kartice.SelectedTab = Kartice.TabPages.Cast<TabPage>().Single(p => p.Tag == solarni);
+            Application.DoEvents();
+            Assert.Equal(string.Format("{0:0.00}", druga), sati.Rows[11].Cells[1].Value);
+        }
+
+        [Fact]
+        public void PosaoE_OstaliDobici_NakonPromjeneZone_MjeseciAktivneZone()
+        {
+            ToplinskiDobici.frmOstaliDobici ostali = ToplinskiDobici.uiToplinskiDobici.Instance.FrmOstaliDobici;
+            foreach (int zona in new[] { 0, 1, 0 })
+            {
+                Proracuni.Zone.Zona aktivna = AktivirajZonu(zona);
+                Klikni(Glavni.ucMenuStripProject, "ostaliDobiciToplineToolStripMenuItem");
+                Assert.Same(Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(aktivna).Mjeseci, GlavniProzorFixture.Polje<BindingSource>(ostali, "mjeseciBindingSource").DataSource);
+            }
+        }
     }
 }
