@@ -152,6 +152,34 @@ namespace Tests.TermotehnickiSustav
             }
         }
 
+        /// <summary>The row labels the wizard's property grid shows for the selected configuration.</summary>
+        private static string[] Redovi(global::TermotehnickiSustav.FrmDefiniranjeKonfiguracijeGrijanje forma, string oznaka)
+        {
+            forma.Show();
+            Odaberi(forma, oznaka);
+            Application.DoEvents();
+            GridItem korijen = ((PropertyGrid)forma.Controls.Find("pgKonfiguracija", true)[0]).SelectedGridItem;
+            while (korijen.Parent != null) korijen = korijen.Parent;
+            return korijen.GridItems.Cast<GridItem>().SelectMany(k => k.GridItems.Cast<GridItem>()).Select(r => r.Label).ToArray();
+        }
+
+        [Fact]
+        public void Carobnjak_BoilerCountRowOnlyWhereTheConfigurationTakesIt()
+        {
+            var grijanje = global::TermotehnickiSustav.uiSustavGrijanja.Instance.FrmDefiniranjeKonfiguracije;
+            var ptv = global::TermotehnickiSustav.uiPTV.Instance.FrmDefiniranjeKonfiguracijePTV;
+            try
+            {
+                Assert.DoesNotContain("Broj kotlova", Redovi(grijanje, "SG-6"));
+                Assert.Contains("Broj kotlova", Redovi(ptv, "PTV-2"));
+            }
+            finally
+            {
+                grijanje.Hide();
+                ptv.Hide();
+            }
+        }
+
         [Fact]
         public void SustavPTV_ConfigurationNeedingBoilerCountIsRefusedUntilEntered()
         {

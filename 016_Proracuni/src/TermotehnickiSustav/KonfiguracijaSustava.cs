@@ -924,7 +924,7 @@ namespace Proracuni.TermotehnickiSustav
         /// </summary>
         public void HandlePropertiesVisibility()
         {
-            if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.ProjectProccessing &&
+            if (SharedGlobals.Instance.ProjektUspjesnoUcitan &&
                 !TermotehnickiSustav.PokrenutIterativniProracun)
             {
                 // Tank counts are shown only when direct tank entry is 1; any other value hides
