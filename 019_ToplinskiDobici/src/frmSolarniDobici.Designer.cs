@@ -61,6 +61,8 @@ namespace ToplinskiDobici
             Otvori.OtvorCollection.Instance.CollectionChanged -= new EventHandler(Events_ActiveZonaChanged);
 
             ToplinskiDobitakCollection.ProracunChanged -= new EventHandler(ToplinskiDobitakCollection_ProracunChanged);
+            this.tabControl.SelectedIndexChanged -= new EventHandler(TabControl_SelectedIndexChanged);
+            this.FormSelected -= new EventHandler(FrmSolarniDobici_FormSelected);
         }
 
         #endregion

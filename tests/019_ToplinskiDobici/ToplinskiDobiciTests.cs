@@ -235,5 +235,31 @@ namespace Tests.ToplinskiDobici
             Izracunaj();
             Assert.Equal(Td.Q_sol_k_Satni_Mjesecni.Sum().ToString("N2"), Td.StrUkupniSolarniDobici);
         }
+
+        [Fact]
+        public void SolarniDobici_OpenedAgain_TheHourlyTableIsBuiltOnce()
+        {
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmSolarniDobici;
+            TabControl kartice = Polje<TabControl>(forma, "tabControl");
+            // The screen closed (as an earlier test may leave it), opened, closed and opened again, as
+            // frmMain joins and lets go its forms' events.
+            forma.OdjaviDogadjaje();
+            DataGridView satni = Forme.PrikaziGrid(forma, "dgvSatniProracun");
+            forma.OdjaviDogadjaje();
+            forma.PrijaviDogadjaje();
+            int redaka = 0;
+            satni.RowsAdded += (s, e) => redaka += e.RowCount;
+            try
+            {
+                kartice.SelectedIndex = 1;
+                Assert.Equal(24, redaka);
+            }
+            finally
+            {
+                kartice.SelectedIndex = 0;
+                forma.Hide();
+                forma.OdjaviDogadjaje();
+            }
+        }
     }
 }
