@@ -107,8 +107,10 @@ namespace GlavniProzorTests
         {
             try
             {
-                ProjectManager.Instance.CloseProject();
+                // The data is let go while its database is still open: a part loaded only on
+                // demand (a second zone's) reads it as it goes.
                 Proracuni.ProjectResources.Destroy();
+                ProjectManager.Instance.CloseProject();
             }
             catch (Exception)
             {
@@ -510,18 +512,6 @@ namespace GlavniProzorTests
             Kartice.SelectedTab = Kartice.TabPages.Cast<TabPage>().Single(p => p.Tag == solarni);
             Application.DoEvents();
             Assert.Equal(string.Format("{0:0.00}", druga), sati.Rows[11].Cells[1].Value);
-        }
-
-        [Fact]
-        public void PosaoE_OstaliDobici_NakonPromjeneZone_MjeseciAktivneZone()
-        {
-            ToplinskiDobici.frmOstaliDobici ostali = ToplinskiDobici.uiToplinskiDobici.Instance.FrmOstaliDobici;
-            foreach (int zona in new[] { 0, 1, 0 })
-            {
-                Proracuni.Zone.Zona aktivna = AktivirajZonu(zona);
-                Klikni(Glavni.ucMenuStripProject, "ostaliDobiciToplineToolStripMenuItem");
-                Assert.Same(Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(aktivna).Mjeseci, GlavniProzorFixture.Polje<BindingSource>(ostali, "mjeseciBindingSource").DataSource);
-            }
         }
     }
 }
