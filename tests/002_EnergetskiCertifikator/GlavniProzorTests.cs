@@ -137,17 +137,8 @@ namespace GlavniProzorTests
             Application.ThreadException -= Iznimka;
             // A file dialog may have moved the working folder that the program's paths start from.
             Directory.SetCurrentDirectory(_mapa);
-            foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika), typeof(Proracuni.ProjectNew.logNewProject), typeof(Proracuni.Zone.ZonaCollection) })
-            {
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                {
-                    Delegate d = (Delegate)f.GetValue(null);
-                    if (d == null) continue;
-                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target is frmMain || h.Target is ucMenuStripProject || h.Target is PropertyGridManager.UcPropertyGrid))
-                        d = Delegate.Remove(d, h);
-                    f.SetValue(null, d);
-                }
-            }
+            Tests.Shared.Dogadjaji.Odjavi(h => h is frmMain || h is ucMenuStripProject || h is PropertyGridManager.UcPropertyGrid,
+                typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika), typeof(Proracuni.ProjectNew.logNewProject), typeof(Proracuni.Zone.ZonaCollection));
         }
     }
 

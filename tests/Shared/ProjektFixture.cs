@@ -149,6 +149,23 @@ namespace Tests.Shared
         }
     }
 
+    internal static class Dogadjaji
+    {
+        /// <summary>Takes the handlers whose object the test names off the given types' static events.</summary>
+        public static void Odjavi(Func<object, bool> cilj, params Type[] tipovi)
+        {
+            foreach (Type t in tipovi)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                {
+                    Delegate d = (Delegate)f.GetValue(null);
+                    if (d == null) continue;
+                    foreach (Delegate h in d.GetInvocationList().Where(h => cilj(h.Target)))
+                        d = Delegate.Remove(d, h);
+                    f.SetValue(null, d);
+                }
+        }
+    }
+
     /// <summary>
     /// The property grid as frmMain holds it, a fresh one in a window of its own (its Load
     /// subscribes it to the program's events), showing the given object. The grid before it is
@@ -187,15 +204,7 @@ namespace Tests.Shared
         public void Dispose()
         {
             // The grid's handlers on the program's static events go with it.
-            foreach (Type t in new[] { typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika) })
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                {
-                    Delegate d = (Delegate)f.GetValue(null);
-                    if (d == null) continue;
-                    foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == Grid))
-                        d = Delegate.Remove(d, h);
-                    f.SetValue(null, d);
-                }
+            Dogadjaji.Odjavi(h => h == Grid, typeof(SharedEvents), typeof(BasicLibrary.Events), typeof(Logika));
             _prozor.Close();
             _prozor.Dispose();
             UcPropertyGrid.Instance = _stari;
