@@ -1001,6 +1001,9 @@ namespace EnergetskiCertifikator
             Application.DoEvents();
             SharedEvents.OnProjectLoaded();
             AddNewZoneToMenu();
+            // Joined only once the loaded project's zone is active: the load has recalculated
+            // every zone already.
+            SharedEvents.ActiveZonaChanged += ZonaCollection_TemperatureTiTeChanged;
             if (!SharedGlobals.Instance.ProjektUspjesnoUcitan)
             {
                 DialogOk d = new DialogOk();
@@ -1026,6 +1029,7 @@ namespace EnergetskiCertifikator
             logNewProject.ActiveGradChanged -= LogNewProject_ActiveGradChanged;
             logNewProject.VrstaProjektaChanged -= logNewProject_VrstaProjektaChanged;
             ZonaCollection.TemperatureTiTeChanged -= ZonaCollection_TemperatureTiTeChanged;
+            SharedEvents.ActiveZonaChanged -= ZonaCollection_TemperatureTiTeChanged;
 
             // Destroy closes the database and empties its path, but the path already names the
             // project being opened (ProjectManager sets it before OnProjectInitializing), so it is
@@ -1070,7 +1074,8 @@ namespace EnergetskiCertifikator
         void ZonaCollection_TemperatureTiTeChanged(object sender, EventArgs e)
         {
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Busy;
-            // A temperature change recalculates only the active zone, synchronously and without a
+            // A temperature change, and a zone made active (whose edits made while it was not were
+            // not calculated), recalculate only the active zone, synchronously and without a
             // dialog.
             ProjectResources.IzracunajProracune(SharedGlobals.Instance.ActiveZona as Zona);
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;

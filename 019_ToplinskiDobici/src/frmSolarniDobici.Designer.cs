@@ -394,6 +394,7 @@ namespace ToplinskiDobici
             {
                 this.RefreshPanels();
                 this.RefreshData();
+                this.Properties = SelectedToplinskiDobitak;
             }
         }
         #endregion

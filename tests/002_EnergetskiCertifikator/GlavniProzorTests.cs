@@ -504,5 +504,35 @@ namespace GlavniProzorTests
             Application.DoEvents();
             Assert.Equal(string.Format("{0:0.00}", druga), sati.Rows[11].Cells[1].Value);
         }
+
+        [Fact]
+        public void PosaoE_ZonaUredjenaDokJeDrugaAktivna_RacunaSeKadPostaneAktivna()
+        {
+            // The second zone's floors are edited while the first zone is active; once the second
+            // zone is made active, its internal gains follow its new Ak.
+            AktivirajZonu(0);
+            Proracuni.Zone.Zona druga = Proracuni.Zone.ZonaCollection.Instance[1];
+            druga.DodajEtazu();
+            Proracuni.Zone.Etaza etaza = Proracuni.Zone.EtazaCollection.Instance.GetListByZone(druga).Last();
+            etaza.StrVisina = "3";
+            etaza.StrAk = (druga.PlostinaKorisnePovrsine + 80).ToString();
+            Proracuni.ToplinskiDobici.ToplinskiDobitak dobitak = Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(druga);
+            Assert.NotEqual(dobitak.QSpec * druga.PlostinaKorisnePovrsine, dobitak.Fi_int, 2);
+
+            AktivirajZonu(1);
+            Assert.Equal(dobitak.QSpec * druga.PlostinaKorisnePovrsine, dobitak.Fi_int, 2);
+        }
+
+        [Fact]
+        public void PosaoF_SolarniDobici_PromjenaZoneNaZaslonu_SvojstvaAktivneZone()
+        {
+            // The zone is changed from the Zone menu while Solarni toplinski dobici is the screen:
+            // the property grid shows the new zone's gains.
+            AktivirajZonu(0);
+            Klikni(Glavni.ucMenuStripProject, "solarniDobiciToolStripMenuItem");
+            Glavni.ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[5].PerformClick();
+            Application.DoEvents();
+            Assert.Same(Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(Proracuni.Zone.ZonaCollection.Instance[1]), Glavni.PropertyGridEC.PropertyGridObject);
+        }
     }
 }
