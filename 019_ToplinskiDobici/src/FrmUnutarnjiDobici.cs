@@ -41,6 +41,7 @@ namespace ToplinskiDobici {
             // the window is shown and when it is hidden.
             this.VisibleChanged += FrmUnutarnjiDobici_FormSelected;
             Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.ProracunChanged += ToplinskiDobitakCollection_ProracunChanged;
+            SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
         }
 
         protected override void UnSubscribeEvents() {
@@ -49,6 +50,7 @@ namespace ToplinskiDobici {
             FormSelected -= FrmUnutarnjiDobici_FormSelected;
             this.VisibleChanged -= FrmUnutarnjiDobici_FormSelected;
             Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.ProracunChanged -= ToplinskiDobitakCollection_ProracunChanged;
+            SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
         }
         #endregion events
 
@@ -236,6 +238,13 @@ namespace ToplinskiDobici {
                 SetMaxWidth();
                 ResizeComponents.ResizeDataGridView(dgvUnutarnjiDobici);
                 dgvUnutarnjiDobici.ClearSelection();
+            }
+        }
+
+        private void Events_ActiveZonaChanged(object sender, EventArgs e) {
+            // Only the page on screen rebinds, as its sibling forms do.
+            if (SharedUI.CommonFormElementsAbstract.CurrentForm == this) {
+                FrmUnutarnjiDobici_FormSelected(sender, e);
             }
         }
 

@@ -534,5 +534,20 @@ namespace GlavniProzorTests
             Application.DoEvents();
             Assert.Same(Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(Proracuni.Zone.ZonaCollection.Instance[1]), Glavni.PropertyGridEC.PropertyGridObject);
         }
+
+        [Fact]
+        public void PosaoG_UnutarnjiDobici_PromjenaZoneNaZaslonu_DobiciAktivneZone()
+        {
+            // The zone is changed from the Zone menu while Unutarnji dobici is the screen: the
+            // property grid and the table show the new zone's gains.
+            AktivirajZonu(0);
+            Klikni(Glavni.ucMenuStripProject, "unutarnjiDobiciToolStripMenuItem");
+            Glavni.ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[5].PerformClick();
+            Application.DoEvents();
+            Proracuni.ToplinskiDobici.ToplinskiDobitak dobitak = Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(Proracuni.Zone.ZonaCollection.Instance[1]);
+            Assert.Same(dobitak, Glavni.PropertyGridEC.PropertyGridObject);
+            DataGridView tablica = GlavniProzorFixture.Polje<DataGridView>(ToplinskiDobici.uiToplinskiDobici.Instance.FrmUnutarnjiDobici, "dgvUnutarnjiDobici");
+            Assert.Contains(tablica.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, dobitak.StrFi_int));
+        }
     }
 }
