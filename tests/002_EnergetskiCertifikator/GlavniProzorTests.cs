@@ -458,6 +458,19 @@ namespace GlavniProzorTests
             return Proracuni.Zone.ZonaCollection.Instance[indeks];
         }
 
+        /// <summary>
+        /// A heat gains screen opened from its menu item with the first zone active, then the second
+        /// zone chosen from the Zone menu while that screen is current; the second zone's gains.
+        /// </summary>
+        private Proracuni.ToplinskiDobici.ToplinskiDobitak PromjenaZoneNaZaslonu(string stavka)
+        {
+            AktivirajZonu(0);
+            Klikni(Glavni.ucMenuStripProject, stavka);
+            Glavni.ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[5].PerformClick();
+            Application.DoEvents();
+            return Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(Proracuni.Zone.ZonaCollection.Instance[1]);
+        }
+
         [Fact]
         public void PosaoB_DefiniraniSustavi_NakonPromjeneZone_SustaviAktivneZone()
         {
@@ -528,11 +541,7 @@ namespace GlavniProzorTests
         {
             // The zone is changed from the Zone menu while Solarni toplinski dobici is the screen:
             // the property grid shows the new zone's gains.
-            AktivirajZonu(0);
-            Klikni(Glavni.ucMenuStripProject, "solarniDobiciToolStripMenuItem");
-            Glavni.ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[5].PerformClick();
-            Application.DoEvents();
-            Assert.Same(Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(Proracuni.Zone.ZonaCollection.Instance[1]), Glavni.PropertyGridEC.PropertyGridObject);
+            Assert.Same(PromjenaZoneNaZaslonu("solarniDobiciToolStripMenuItem"), Glavni.PropertyGridEC.PropertyGridObject);
         }
 
         [Fact]
@@ -540,11 +549,7 @@ namespace GlavniProzorTests
         {
             // The zone is changed from the Zone menu while Unutarnji dobici is the screen: the
             // property grid and the table show the new zone's gains.
-            AktivirajZonu(0);
-            Klikni(Glavni.ucMenuStripProject, "unutarnjiDobiciToolStripMenuItem");
-            Glavni.ucMenuStripProject.zoneToolStripMenuItem.DropDownItems[5].PerformClick();
-            Application.DoEvents();
-            Proracuni.ToplinskiDobici.ToplinskiDobitak dobitak = Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(Proracuni.Zone.ZonaCollection.Instance[1]);
+            Proracuni.ToplinskiDobici.ToplinskiDobitak dobitak = PromjenaZoneNaZaslonu("unutarnjiDobiciToolStripMenuItem");
             Assert.Same(dobitak, Glavni.PropertyGridEC.PropertyGridObject);
             DataGridView tablica = GlavniProzorFixture.Polje<DataGridView>(ToplinskiDobici.uiToplinskiDobici.Instance.FrmUnutarnjiDobici, "dgvUnutarnjiDobici");
             Assert.Contains(tablica.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, dobitak.StrFi_int));
