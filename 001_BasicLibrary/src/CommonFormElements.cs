@@ -65,12 +65,12 @@ namespace BasicLibrary {
         /// </summary>
         protected override void CommonFormElements_CurrentFormChanged(object sender, EventArgs e) {
             if (CurrentForm == this) {
-                if (MenuItem != null && !SharedGlobals.Instance.FormClosingFlag && (LastForm as CommonFormElements).MenuItem != MenuItem) {
+                if (MenuItem != null && !SharedGlobals.Instance.FormClosingFlag && (!(LastForm is CommonFormElements) || ((CommonFormElements)LastForm).MenuItem != MenuItem)) {
                     BasicLibrary.Events.OnMenuItemAdding(MenuItem);
                     Globals.Instance.ActiveFormMenuItem = MenuItem;
                 }
             } else if (LastForm == this) {
-                if (MenuItem != null && (CurrentForm as CommonFormElements).MenuItem != MenuItem) {
+                if (MenuItem != null && (!(CurrentForm is CommonFormElements) || ((CommonFormElements)CurrentForm).MenuItem != MenuItem)) {
                     BasicLibrary.Events.OnMenuItemRemoving(MenuItem);
                     Globals.Instance.ActiveFormMenuItem = null;
                 }
