@@ -128,11 +128,15 @@ namespace EnergetskiCertifikator
                     if (fileName.Equals(string.Empty))
                     {
                         //forma nije zatvorena jer je korisnik odustao od pokusaja spremanja dijaloga
-                        return true;
+                        return false;
                     }
                     // Otherwise the working copy is first copied to the file chosen in the dialog,
                     // and the project is then reopened from there.
                     FileInfo projekt = SaveProjectAs(fileName);
+                    if (CurrentProjectPath != fileName)
+                    {
+                        throw new IOException();
+                    }
 
                     ProjectManager.Instance.IsNewProjectSaved = true;
 
@@ -207,6 +211,10 @@ namespace EnergetskiCertifikator
                     if (SaveProject(CurrentProjectPath))
                     {
                         projectName = DataBase.ManageDB.DataBasePath;
+                    }
+                    else
+                    {
+                        return false;
                     }
                 }
 
