@@ -40,9 +40,16 @@ namespace GradjevniDijelovi {
             InitializeComponent();
             picBox.ImageLocation = Settings.Instance.Path_HeteroSlike + @"\" + "Hetero" + ".jpg";
 
-            // Assigned to the field, so the SelectedSloj setter's collection handlers are not
-            // attached here and SelectedSlojChanged is not raised.
+            // Assigned to the field, so SelectedSlojChanged is not raised; the collection handlers
+            // that the SelectedSloj setter would attach are attached here directly.
             _selectedSloj = selectedSloj;
+            if (_selectedSloj != null) {
+                _selectedSloj.HeterogeniSlojevi.ObjectAdded += new System.EventHandler(HeterogeniSlojevi_ObjectAdded);
+                _selectedSloj.HeterogeniSlojevi.ObjectRemoved += new EventHandler(HeterogeniSlojevi_ObjectRemoved);
+                _selectedSloj.HeterogeniSlojevi.ProracunChanged += new System.EventHandler(HeterogeniSlojevi_ProracunChanged);
+                _selectedSloj.HeterogeniSlojevi.ErrorsListChanged += new System.EventHandler(HeterogeniSlojevi_ErrorsListChanged);
+                _selectedSloj.ErrorsListChanged += new System.EventHandler(SelectedSloj_ErrorsListChanged);
+            }
             Set_BaseAndEvents(uiClass as Interface, this, null);
             // Raising Load from the constructor runs frmHeterogeniSlojevi_Load, which falls back
             // to the list form's selected layer when none was passed and then binds the grid.
@@ -344,6 +351,13 @@ namespace GradjevniDijelovi {
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing && _selectedSloj != null) {
+                _selectedSloj.HeterogeniSlojevi.ObjectAdded -= new System.EventHandler(HeterogeniSlojevi_ObjectAdded);
+                _selectedSloj.HeterogeniSlojevi.ObjectRemoved -= new EventHandler(HeterogeniSlojevi_ObjectRemoved);
+                _selectedSloj.HeterogeniSlojevi.ProracunChanged -= new System.EventHandler(HeterogeniSlojevi_ProracunChanged);
+                _selectedSloj.HeterogeniSlojevi.ErrorsListChanged -= new System.EventHandler(HeterogeniSlojevi_ErrorsListChanged);
+                _selectedSloj.ErrorsListChanged -= new System.EventHandler(SelectedSloj_ErrorsListChanged);
             }
             base.Dispose(disposing);
         }
