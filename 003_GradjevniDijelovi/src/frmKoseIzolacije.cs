@@ -45,6 +45,13 @@ namespace GradjevniDijelovi
         {
             InitializeComponent();
             _selectedSloj = selectedSloj;
+            if (_selectedSloj != null)
+            {
+                _selectedSloj.KoseIzolacije.ObjectAdded += KoseIzolacije_ObjectAdded;
+                _selectedSloj.KoseIzolacije.ObjectRemoved += KoseIzolacije_ObjectRemoved;
+                _selectedSloj.KoseIzolacije.ErrorsListChanged += KoseIzolacije_ErrorsListChanged;
+                _selectedSloj.ErrorsListChanged += SelectedSloj_ErrorsListChanged;
+            }
             this.Set_BaseAndEvents((InterfaceBasic)(uiClass as Interface), this, null);
             // OnLoad is called directly so that subscriptions and binding happen while the form is
             // being built, before it is shown. Load can therefore run again when the form is
@@ -185,7 +192,6 @@ namespace GradjevniDijelovi
             ucMenuItemKosiHeterogeni ucMenuItemKosiHeterogeni = new ucMenuItemKosiHeterogeni();
             ucMenuItemKosiHeterogeni.MenuItem.Text = "Kosa izolacija";
             MenuItem = ucMenuItemKosiHeterogeni.MenuItem;
-            SubscribeEvents();
 
             // SelectedPodsloj is always null at this point on first load, so the layer is always
             // taken from the list form. This replaces any layer passed to the constructor.
@@ -193,6 +199,7 @@ namespace GradjevniDijelovi
             {
                 SelectedSloj = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedSloj;
             }
+            SubscribeEvents();
 
             // The setter returns early when the value is already null, so this line raises no
             // change event on first load.
