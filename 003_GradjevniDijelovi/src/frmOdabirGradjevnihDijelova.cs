@@ -343,6 +343,8 @@ namespace GradjevniDijelovi
             // This subscribes to a static event and to the collection singleton. Both outlive the
             // form, so FormClosing must remove the same handlers or closed forms keep receiving
             // calls.
+            UnSubscribeEvents();
+
             SelectedPredlozakGradjevniDioChange += new EventHandler(frmOdabirGradjevnihDijelova_SelectedPredlozakGradjevniDioChange);
 
             PredlozakGradjevniDioCollection.Instance.ObjectAdded += PredlozakGradjevniDioCollection_ObjectAdded;
