@@ -687,6 +687,8 @@ namespace GradjevniDijelovi
         // case.
         if (localList.Count == 0)
         {
+          SelectedGradjevniDio = null;
+          SelectedSloj = null;
           slojeviCollectionBindingSource.DataSource = null;
           GrafickiPrikaz.OsvjeziGrafickiPrikaz(SelectedGradjevniDio, SelectedSloj);
         }
