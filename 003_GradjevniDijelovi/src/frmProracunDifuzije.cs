@@ -207,7 +207,10 @@ namespace GradjevniDijelovi
         int.TryParse((sender as RadioButton).Text, out currentMonth);
 
         FillDgvIC(MjesecCollection.Instance.Find(currentMonth));
-        RefreshGraphs(currentMonth);
+        if (SelectedGradjevniDio != null)
+        {
+          RefreshGraphs(currentMonth);
+        }
       }
     }
 
@@ -246,9 +249,9 @@ namespace GradjevniDijelovi
         // to 4 produce columns; any other Id leaves the grid empty.
         FillDgvDifuzija(SelectedGradjevniDio.LogProracunDifuzije.NacinPovrsinskeVlaznosti.Id);
 
-        // The graphs are always redrawn for month 1 here, while the IC table uses the month
-        // currently checked. A later radio button change redraws the graphs for that month.
-        RefreshGraphs(1);
+        // The graphs and the IC table are both drawn for the month currently checked. A later
+        // radio button change redraws them for that month.
+        RefreshGraphs(DohvatiSelektiraniMjesec());
         FillDgvIC(MjesecCollection.Instance.Find(DohvatiSelektiraniMjesec()));
         FillIsparavanje();
 
