@@ -186,11 +186,15 @@ namespace GradjevniDijelovi
             switch ((sender as Control).Name)
             {
                 case "txtN":
-                    GradjevniDio.LogProracunDifuzije.N = float.Parse(txtN.Text);
+                    float n;
+                    if (float.TryParse(txtN.Text, out n))
+                        GradjevniDio.LogProracunDifuzije.N = n;
                     break;
 
                 case "txtG":
-                    GradjevniDio.LogProracunDifuzije.G = float.Parse(txtG.Text);
+                    float g;
+                    if (float.TryParse(txtG.Text, out g))
+                        GradjevniDio.LogProracunDifuzije.G = g;
                     break;
 
                 default:
@@ -215,6 +219,8 @@ namespace GradjevniDijelovi
         #region eventhandler
         private void cmbTipPovrsinskeVlaznosti_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cmbTipPovrsinskeVlaznosti.SelectedItem == null)
+                return;
             TipPovrsinskeVlaznosti povrsinskaVlaznost = (cmbTipPovrsinskeVlaznosti.SelectedItem as ComboBoxItem<TipPovrsinskeVlaznosti>).Item;
             GradjevniDio.LogProracunDifuzije.TipPovrsinskeVlaznosti = povrsinskaVlaznost;
         }
