@@ -87,6 +87,10 @@ namespace GradjevniDijelovi
         private void kopirajItem_Click(object sender, EventArgs e)
         {
             GradjevniDio NewGradDio = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedGradjevniDio;
+            if (NewGradDio == null)
+            {
+                return;
+            }
             NewGradDio.KopirajGradjevniDio();
             // After copying, selection moves to the last entry of the element list.
             uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.GradjevniDijeloviCollectionBindingSource.MoveLast();
