@@ -40,7 +40,7 @@ namespace GradjevniDijelovi
 
                 // A composite layer holds at most two sub-layers, and an air sub-layer (ZrakBool)
                 // cannot be deleted.
-                dodajToolStripMenuItem.Enabled = sloj.HeterogeniSlojevi.Count < 2;
+                dodajToolStripMenuItem.Enabled = sloj != null && sloj.HeterogeniSlojevi.Count < 2;
                 obrišiToolStripMenuItem.Enabled = hetSloj != null && !hetSloj.ZrakBool;
                 zatvoriToolStripMenuItem.Enabled = true;
             }
