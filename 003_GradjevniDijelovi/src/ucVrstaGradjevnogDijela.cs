@@ -23,8 +23,8 @@ namespace GradjevniDijelovi
         /// </summary>
         private bool _gradjevniDioChanged;
         /// <summary>
-        /// Pending choice from the strip. It stays set after being applied, so a later hide applies
-        /// it again only if the element's kind no longer matches it.
+        /// Pending choice from the strip. It is cleared on every hide, so a later hide applies only
+        /// a new pick.
         /// </summary>
         private VrstaGradjevnogDijela _selectedVrstaGradjevnogDijela;
         public event EventHandler VrstaGradjevnogDijelaChanged;
@@ -255,6 +255,7 @@ namespace GradjevniDijelovi
                     // Cleared because the preview and label already show the chosen kind.
                     _gradjevniDioChanged = false;
                 }
+                _selectedVrstaGradjevnogDijela = null;
             }
         }
 
