@@ -53,6 +53,7 @@ namespace GradjevniDijelovi
         public override void DisposeSingleton()
         {
             SharedEvents.FormEditorClick -= new EventHandler(Events_FormEditorClick);
+            Proracuni.ProjectNew.logNewProject.VrstaProjektaChanged -= new EventHandler(logNewProject_VrstaProjektaChanged);
             // The dialogs let go of the list's static selection event with the interface.
             _frmProracunU?.OdjaviDogadjaje();
             _frmDinamickeKarakteristike?.OdjaviDogadjaje();
