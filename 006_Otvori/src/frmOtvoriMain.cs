@@ -362,13 +362,13 @@ namespace Otvori
         private void UcOdabirVrsteOkvira_TipOkviraChanged(object sender, EventArgs e)
         {
             // Predavanje informacije iz slot tipa na sloj tipa
-            if (SelectedOtvor.Proracun == 1)
+            if (SelectedOtvor != null && SelectedOtvor.Proracun == 1)
                 (SelectedOtvor as ProracunOtvor).TipOkvira = (e as UcOkvirSlikaEventArgs).tipOkvira;   
         }
         private void UcOdabirVrsteOkvira_OkvirSlikaChanged(object sender, EventArgs e)
         {
             // Predavanje informacije iz slot tipa na sloj tipa
-            if (SelectedOtvor.Proracun == 1)
+            if (SelectedOtvor != null && SelectedOtvor.Proracun == 1)
                 (SelectedOtvor as ProracunOtvor).VrstaOkvira = (e as UcOkvirSlikaEventArgs).vrstaOkvira;           
         }
 
@@ -585,9 +585,12 @@ namespace Otvori
             // This selects the row of the new opening, which relies on the new opening being last
             // in the zone's list.
             OtvoriCollectionBindingSource.MoveLast();
-            // Selecting the new opening fires SelectedOtvorChange, so the editor and property
-            // panel show the populated object.
-            SelectedOtvor = o;
+            // Selecting the new opening, or raising the event directly when it is already selected,
+            // fires SelectedOtvorChange, so the editor and property panel show the populated object.
+            if (SelectedOtvor == o)
+                OnSelectedOtvorChange();
+            else
+                SelectedOtvor = o;
         }
 
         private void OtvorCollection_ObjectAdded(object sender, EventArgs e)
