@@ -265,7 +265,7 @@ namespace PotrebnaEnergija
             // date the grid stays empty and shows its EmptyMessage telling the user to press the
             // refresh button. The null check below comes after SatniProracunAzuriran has already
             // been read, so it never guards that first access.
-            if (SelectedPotrebnaEnergija.SatniProracunAzuriran)
+            if (SelectedPotrebnaEnergija.SatniProracunAzuriran && indexMjesec >= 0)
                 if (SelectedPotrebnaEnergija != null)
                 {
                     string[][] DohvaceniPodatci = new string[25][];
