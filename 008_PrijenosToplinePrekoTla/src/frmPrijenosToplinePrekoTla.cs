@@ -77,6 +77,14 @@ namespace PrijenosToplinePrekoTla
             SelectedGubitakTloChanged += FrmPrijenosToplinePrekoTla_SelectedGubitakTloChanged;
             this.FormSelected += this.FrmPrijenosToplinePrekoTla_FormSelected;
 
+            if (_selectedGubitakTlo != null)
+            {
+                _selectedGubitakTlo.ProracunGubitkaChange -= SelectedGubitakTlo_ProracunGubitkaChange;
+                _selectedGubitakTlo.ProracunGubitkaChange += SelectedGubitakTlo_ProracunGubitkaChange;
+                _selectedGubitakTlo.ErrorsListChanged -= SelectedGubitakTlo_ErrorsListChanged;
+                _selectedGubitakTlo.ErrorsListChanged += SelectedGubitakTlo_ErrorsListChanged;
+            }
+
             SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
         }
 
@@ -89,6 +97,12 @@ namespace PrijenosToplinePrekoTla
             SelectedGubitakTloChanged -= FrmPrijenosToplinePrekoTla_SelectedGubitakTloChanged;
             this.FormSelected -= this.FrmPrijenosToplinePrekoTla_FormSelected;
             SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
+
+            if (_selectedGubitakTlo != null)
+            {
+                _selectedGubitakTlo.ProracunGubitkaChange -= SelectedGubitakTlo_ProracunGubitkaChange;
+                _selectedGubitakTlo.ErrorsListChanged -= SelectedGubitakTlo_ErrorsListChanged;
+            }
         }
 
         protected override void Dispose(bool disposing)
