@@ -25,6 +25,7 @@ namespace ProjectZone
 		private bool _flagSelectedToplinskiMostovi = true;
 		private bool _flagSelectedNacinGrijanja = true;
 		private bool _flagSelectedVrstaProstoraTemp = true;
+		private bool _loadingRekonstrukcija = false;
 
 		private IContainer components;
 		private Button btnDodajZonu;
@@ -254,9 +255,10 @@ namespace ProjectZone
 				// The time list is rebuilt only when the zone purpose shown in the list differs
 				// from the new zone's purpose, because its contents depend on that purpose's
 				// ChkStambena value.
-				if(this.FrmZone.SelectedZona.VrstaZone.Id.ToString() != lvNamjenaZone.SelectedItems[0].Text)
+				Zona zona = this.FrmZone.SelectedZona ?? ZonaCollection.Instance[0];
+				if(zona.VrstaZone.Id.ToString() != lvNamjenaZone.SelectedItems[0].Text)
 				{
-					PopulateVrijemeRada(FrmZone.SelectedZona.VrstaZone);
+					PopulateVrijemeRada(zona.VrstaZone);
 				}
 			}
 
@@ -377,7 +379,7 @@ namespace ProjectZone
 		{
 			if(e.KeyChar == '\r')
 			{
-				if(this.SelectedVrijemeRada != null)
+				if(this.SelectedVrijemeRada != null && lvVrijemeRadaSustava.SelectedItems.Count > 0)
 				{
 					int idVrijemeRage = int.Parse(lvVrijemeRadaSustava.SelectedItems[0].Text);
 
@@ -905,8 +907,10 @@ namespace ProjectZone
 			txtPi.Text = SelectedZona.strFi_i; 
 			txtVe.Text = SelectedZona.strObujamGrijanogProstora;
 
+			_loadingRekonstrukcija = true;
 			chkRekonstrukcija.Checked = SelectedZona.ChkRekonstrukcija;
 			chkRekonstrukcijaViseOd50.Checked = SelectedZona.ChkRekonstrukcijaViseOd50;
+			_loadingRekonstrukcija = false;
 			// The "more than 50" flag is shown only while reconstruction is checked. Its stored
 			// value is loaded either way.
 			chkRekonstrukcijaViseOd50.Visible = chkRekonstrukcija.Checked;
@@ -921,25 +925,25 @@ namespace ProjectZone
 		
 		private void SaveFormData()
 		{
-			FrmZone.SelectedZona.NazivZone = txtNazivZone.Text;
+			SelectedZona.NazivZone = txtNazivZone.Text;
 
-			FrmZone.SelectedZona.StrAf = txtAf.Text;
-			FrmZone.SelectedZona.strObujamGrijanogProstora = txtVe.Text;
+			SelectedZona.StrAf = txtAf.Text;
+			SelectedZona.strObujamGrijanogProstora = txtVe.Text;
 
 			// The box labelled C is stored in strTiH and the box labelled H in strTi. LoadFormData
 			// reads them back the same way, so the mapping must be changed in both places
 			// together.
-			FrmZone.SelectedZona.strTiH = txtPiIntSetC.Text;
-			FrmZone.SelectedZona.strTi = txtPiIntSetH.Text;
+			SelectedZona.strTiH = txtPiIntSetC.Text;
+			SelectedZona.strTi = txtPiIntSetH.Text;
 
-			FrmZone.SelectedZona.strFi_i = txtPi.Text;
+			SelectedZona.strFi_i = txtPi.Text;
 
-			FrmZone.SelectedZona.ChkRekonstrukcija = chkRekonstrukcija.Checked;
-			FrmZone.SelectedZona.ChkRekonstrukcijaViseOd50 = chkRekonstrukcijaViseOd50.Checked;
+			SelectedZona.ChkRekonstrukcija = chkRekonstrukcija.Checked;
+			SelectedZona.ChkRekonstrukcijaViseOd50 = chkRekonstrukcijaViseOd50.Checked;
 
 			// The form's zone is reassigned to this panel's SelectedZona after the fields are
-			// written. The field writes above go to FrmZone.SelectedZona, so the two must refer to
-			// the same zone for the edits to land on the zone being shown.
+			// written. The field writes above go to this panel's SelectedZona, the zone being
+			// shown.
 			FrmZone.SelectedZona = SelectedZona;
 			FrmZone.Refresh();
 		}
@@ -975,9 +979,9 @@ namespace ProjectZone
 
 		private void chkRekonstrukcija_CheckedChanged(object sender, EventArgs e)
 		{
-			// Setting Checked in LoadFormData also raises this event. Saving is limited to when
-			// frmZone is the current form, so loading the panel elsewhere does not write back.
-			if(SharedUI.CommonFormElementsAbstract.CurrentForm is frmZone)
+			// Setting Checked in LoadFormData also raises this event; nothing is saved then.
+			// Saving is limited to when frmZone is the current form.
+			if(!_loadingRekonstrukcija && SharedUI.CommonFormElementsAbstract.CurrentForm is frmZone)
 			{
 				chkRekonstrukcijaViseOd50.Visible = chkRekonstrukcija.Checked;
 				SaveFormData();
