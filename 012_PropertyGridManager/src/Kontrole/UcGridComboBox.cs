@@ -247,7 +247,7 @@ namespace PropertyGridManager.Kontrole
 
                             // In keyed form the current value is matched against the text part,
                             // not the key.
-                            if (newItem.Text == Svojstvo.Vrijednost.ToString())
+                            if (Svojstvo.Vrijednost != null && newItem.Text == Svojstvo.Vrijednost.ToString())
                             {
                                 ComboBoxPodaci.SelectedItem = newItem;
                             }
@@ -276,7 +276,7 @@ namespace PropertyGridManager.Kontrole
                     if (ComboBoxPodaci.SelectedItem == null)
                     {
                         ComboboxItem newItem = new ComboboxItem();
-                        newItem.Text = Svojstvo.Vrijednost.ToString();
+                        newItem.Text = Convert.ToString(Svojstvo.Vrijednost);
                         newItem.Value = Svojstvo.Vrijednost;
                         newItem.ForeColor = Color.White;
                         ComboBoxPodaci.Items.Add(newItem);
@@ -442,7 +442,6 @@ namespace PropertyGridManager.Kontrole
             {
                 LastSelectedItem.Selectable = true;
                 ComboBoxPodaci.SelectedItem = LastSelectedItem;
-                LastSelectedItem.Selectable = false;
             }
 
         }
@@ -518,7 +517,7 @@ namespace PropertyGridManager.Kontrole
                     }
                 }
 
-                else if ((ComboBoxPodaci.Items[i] as ComboboxItem).Value == Svojstvo.Vrijednost)
+                else if (object.Equals((ComboBoxPodaci.Items[i] as ComboboxItem).Value, Svojstvo.Vrijednost))
                 {
                     ComboBoxPodaci.SelectedItem = ComboBoxPodaci.Items[i];
                     return;
