@@ -78,6 +78,16 @@ namespace PropertyGridManager.Kontrole
 
             set
             {
+                // The picker rejects values outside its range, so an unset (default) value is shown
+                // as the nearest date it accepts.
+                if (value < this.DateTimePodaci.MinDate)
+                {
+                    value = this.DateTimePodaci.MinDate;
+                }
+                else if (value > this.DateTimePodaci.MaxDate)
+                {
+                    value = this.DateTimePodaci.MaxDate;
+                }
                 this.DateTimePodaci.Value = value;
             }
         }
