@@ -718,7 +718,7 @@ namespace PropertyGridManager.Kontrole
         public void UnSubscribeAndClearControls()
         {
             // Nested groups are cleared recursively before Clear, so no row keeps handlers on its
-            // property. Clear removes the controls without disposing them.
+            // property. The removed controls are disposed after Clear.
             for (int i = 0; i < Panel.Controls.Count; i++)
             {
                 Control kontrolaUPanelu = Panel.Controls[i];
@@ -729,11 +729,19 @@ namespace PropertyGridManager.Kontrole
                 else if (kontrolaUPanelu is UcGridKolekcija)
                 {
                     ((UcGridKolekcija)kontrolaUPanelu).UnSubscribeAndClearControls();
+                    ((UcGridKolekcija)kontrolaUPanelu).UnSubscribeDisplayName();
+                    ((UcGridKolekcija)kontrolaUPanelu).UnSubscribeEvents();
                 }
                 
             }
             
+            Control[] uklonjeneKontrole = new Control[Panel.Controls.Count];
+            Panel.Controls.CopyTo(uklonjeneKontrole, 0);
             Panel.Controls.Clear();
+            foreach (Control uklonjena in uklonjeneKontrole)
+            {
+                uklonjena.Dispose();
+            }
             
         }
 
