@@ -156,9 +156,8 @@ namespace Basics
             }
         }
         /// <summary>
-        /// Every removed item must implement IDatabaseObject and is disposed here. This also runs
-        /// for the internal removals inside Sort, so items leaving the list are disposed even
-        /// though they are added back.
+        /// Every removed item must implement IDatabaseObject and is disposed here. Sort takes
+        /// items out through InnerList, so this does not run for its internal removals.
         /// </summary>
         protected override void OnRemoveComplete(int index, object value)
         {
@@ -206,6 +205,8 @@ namespace Basics
             int j, imin;
             TmpCollection tmpList = new TmpCollection();
 
+            try
+            {
             while (List.Count > 0)
             {
                 imin = 0;
@@ -232,17 +233,20 @@ namespace Basics
                         }
                     }
                 }
-                // List.Remove removes the first equal entry, which is the item at imin only when
-                // no earlier entry is equal to it.
+                // The item at imin is taken out by position, without the removal hooks.
                 tmpList.Add(List[imin]);
-                List.Remove(List[imin]);
+                InnerList.RemoveAt(imin);
             }
-            foreach (var item in tmpList)
+            }
+            finally
             {
-                List.Add(item);
+                foreach (var item in tmpList)
+                {
+                    List.Add(item);
+                }
+                tmpList.Clear();
+                tmpList.Dispose();
             }
-            tmpList.Clear();
-            tmpList.Dispose();
             // A single global change notification replaces the per-item Add and Remove events.
             Logika.OnPropertyValueChanged();
         }
@@ -587,6 +591,7 @@ namespace Basics
         }
         public override void Dispose()
         {
+            SharedGlobals.Instance.CollectionList.Remove(this);
         }
         public override void Add()
         {
