@@ -15,7 +15,7 @@ namespace Basics
         ProracunFizikalnihSvojstava = 0b00100,
         PrimijnjeniPropisiNorme = 0b01000,
         EnergetskiCertifikat = 0b10000,
-        TermotehnickiSustavi = 0b10001,
+        TermotehnickiSustavi = 0b100000,
         IspisCijelogProjekta = 0b01111
     }
 }
