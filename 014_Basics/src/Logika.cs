@@ -180,10 +180,11 @@ namespace Basics
                         {
                             break;
                         }
-                        // Type.GetType by full name only resolves types in mscorlib or the calling
-                        // assembly, and Convert.ChangeType throws for Nullable targets and values
-                        // that are not IConvertible.
-                        value = Convert.ChangeType(value, Type.GetType(p.PropertyType.FullName));
+                        // Nullable targets convert to their underlying type and enums are built from
+                        // the stored value; Convert.ChangeType throws for values that are not
+                        // IConvertible.
+                        var targetType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                        value = targetType.IsEnum ? Enum.ToObject(targetType, value) : Convert.ChangeType(value, targetType);
                         p.SetValue(o1, value, null);
                         // Stops at the first matching attribute, so a member is loaded at most
                         // once even if it carries several.
