@@ -96,6 +96,8 @@ namespace Basics
             // IndexOf matches the exact form instance stored in ChildForms, not a copy or a
             // similar form.
             int indx = ChildForms.IndexOf(form);
+            if (indx == ChildForms.Count - 1)
+                return ChildForms[indx];
             return ChildForms[indx + 1];
         }
 
