@@ -967,13 +967,12 @@ namespace Basics
         /// </summary>
         static public bool SaveSettings()
         {
-            // The paths are relative, so the folder is created under the process working
-            // directory, not necessarily next to the executable.
-            if (!Directory.Exists(Path_Settings))
-                Directory.CreateDirectory(_Path_Settings);
-
             try
             {
+                // The paths are relative, so the folder is created under the process working
+                // directory, not necessarily next to the executable.
+                if (!Directory.Exists(Path_Settings))
+                    Directory.CreateDirectory(_Path_Settings);
                 // Only public read/write instance properties and public fields are written.
                 // Get-only values such as the colours, zone defaults and RsiOtvora are never saved
                 // and always come from the field initializers.
@@ -993,8 +992,8 @@ namespace Basics
 
         /// <summary>
         /// Builds the settings object in three layers: field defaults, then the saved XML file,
-        /// then the one-off update file. Returns null only when the settings folder is missing or
-        /// the update step throws. The Instance getter turns that null into plain defaults.
+        /// then the one-off update file. Returns null only when the settings folder is missing.
+        /// The Instance getter turns that null into plain defaults.
         /// </summary>
         static public Settings LoadSettings()
         {
@@ -1026,6 +1025,7 @@ namespace Basics
             }
 
             // Provjera da li je update postoji
+            XmlReader updateReader = null;
             try
             {
                 // The update file overrides single values by property name without replacing the
@@ -1033,10 +1033,10 @@ namespace Basics
                 if (File.Exists(Path_Settings + @"\" + SettingsUpdate_FileName))
                 {
                     XmlDocument xDoc = new XmlDocument();
-                    XmlReader reader = XmlReader.Create(Path_Settings + @"\" + SettingsUpdate_FileName);
+                    updateReader = XmlReader.Create(Path_Settings + @"\" + SettingsUpdate_FileName);
 
                     // Pokušava učitati file i dohvatiti opcije koje je korisnik izabrao
-                    xDoc.Load(reader);
+                    xDoc.Load(updateReader);
 
                     // Only the first element named "Settings" is read. Its direct children are the
                     // overrides, for example <Backup_TimeToDelete>60</Backup_TimeToDelete>.
@@ -1081,7 +1081,7 @@ namespace Basics
 
                     // The reader must be closed before File.Delete, or the open handle would make
                     // the delete fail and the update would be applied again on every start.
-                    reader.Close();
+                    updateReader.Close();
 
                     File.Delete(Path_Settings + @"\" + SettingsUpdate_FileName);
                 }
@@ -1093,9 +1093,10 @@ namespace Basics
             catch
             {
                 // Any failure in the update file itself, such as bad XML, no "Settings" element or
-                // a failed delete, throws away the settings that were already loaded. Instance
-                // then falls back to pure defaults for this run.
-                return null;
+                // a failed delete, keeps the settings that were already loaded.
+                if (updateReader != null)
+                    updateReader.Close();
+                return settings;
             }
         }
 
