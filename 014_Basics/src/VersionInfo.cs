@@ -71,10 +71,12 @@ namespace Basics
         // compare
         public static bool operator ==(VersionInfo v1, VersionInfo v2)
         {
+            if ((object)v1 == null || (object)v2 == null) return ReferenceEquals(v1, v2);
             return (v1.Major == v2.Major && v1.Minor == v2.Minor && v1.Build == v2.Build && v1.Revision == v2.Revision);
         }
         public static bool operator !=(VersionInfo v1, VersionInfo v2)
         {
+            if ((object)v1 == null || (object)v2 == null) return !ReferenceEquals(v1, v2);
             return (v1.Major != v2.Major || v1.Minor != v2.Minor || v1.Build != v2.Build || v1.Revision != v2.Revision);
         }
 
