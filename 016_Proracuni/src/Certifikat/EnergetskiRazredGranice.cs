@@ -39,8 +39,8 @@ namespace Proracuni.Certifikat
         public EnergetskiRazredGranice(int Id)
         {
             SetupFields();
-            // Reads from V3_EnergetskiRazrediGranice while CorrespondingTable is set to
-            // V3_EnergetskiRazredGranice, so reads and writes name different tables. When no row
+            // Reads from V3_EnergetskiRazrediGranice, the same table that CorrespondingTable
+            // names for writes. When no row
             // matches, the fields keep their zero defaults.
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM V3_EnergetskiRazrediGranice WHERE Id = '" + Id + "'");
             if (dr.Read())
@@ -59,7 +59,7 @@ namespace Proracuni.Certifikat
         #region methods
         private void SetupFields()
         {
-            this.CorrespondingTable = "V3_EnergetskiRazredGranice";
+            this.CorrespondingTable = "V3_EnergetskiRazrediGranice";
         }
 
         /// <summary>
