@@ -77,9 +77,8 @@ namespace Proracuni.GradjevniDijelovi
 		/// </summary>
 		public override void Add()
 		{
-			// The constructor already adds the new object to this collection, so this second Add
-			// puts it in the list twice.
-			Add(new AlfaKoeficijentTiple());
+			// The constructor already adds the new object to this collection.
+			new AlfaKoeficijentTiple();
 		}
 
 		public AlfaKoeficijentTiple this[int index]
