@@ -585,7 +585,7 @@ namespace Proracuni.GradjevniDijelovi
         [Basics.StambeneNestambeneVisible(false)]
         [Basics.SlobodnostojeceVisible(false)]
         [Basics.EnergetskiCertifikatVisibleAttribute(false)]
-        public double Alfa_S_c { get { return KoeficijentSolarneApsorpcije.Alfa_S_c; } }
+        public double Alfa_S_c { get { return KoeficijentSolarneApsorpcije != null ? KoeficijentSolarneApsorpcije.Alfa_S_c : 0; } }
         [Category("02. Površina građevnog dijela")]
         [Browsable(true)]
         [DisplayName("α S,c")]
