@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using Basics;
 using DataBase;
 
@@ -233,16 +234,15 @@ namespace Proracuni.GradjevniDijelovi
         [DefaultValue("0,0")]
         public string strBrojNosaca
         {
-            // BrojNosaca is an int, so "{0:0.0}" always shows ",0" or ".0" after it. The setter's
-            // Int32.TryParse rejects that same text, so writing back the displayed value such as
-            // "5,0" is silently ignored.
+            // BrojNosaca is an int, so "{0:0.0}" always shows ",0" or ".0" after it. The setter
+            // accepts a decimal separator, so writing back the displayed value such as "5,0" works.
             get { return String.Format("{0:0.0}", BrojNosaca); }
             set
             {
                 int i = 0;
                 // Input that fails to parse is dropped without a message, and the previous count
                 // stays.
-                if (Int32.TryParse(value, out i))
+                if (Int32.TryParse(value, NumberStyles.Integer | NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out i))
                     BrojNosaca = i;
             }
         }
@@ -371,8 +371,7 @@ namespace Proracuni.GradjevniDijelovi
         [DefaultValue("0,0")]
         public string strBrojTipli
         {
-            // Shown without decimals, so the grid value round-trips through Int32.TryParse, unlike
-            // strBrojNosaca.
+            // Shown without decimals, so the grid value round-trips through Int32.TryParse.
             get { return String.Format("{0:0}", BrojTipli); }
             set
             {
