@@ -22,6 +22,8 @@ namespace Proracuni.GradjevniDijelovi
             // not queued, so the recalculation after the flag is restored is the only one that
             // runs.
             SharedGlobals.Instance.GlobalEventsFlag = false;
+            try
+            {
 
             // The copy keeps its own Id, so the original and the copy stay two separate records.
             string[] excludedProperties = new string[] { "Id" };
@@ -86,9 +88,13 @@ namespace Proracuni.GradjevniDijelovi
                 outSloj.AzurirajPlosnuMasu();
             }
             
-            // Events are turned back on before AzurirajProracune, so the copy's recalculation can
-            // send its change events.
-            SharedGlobals.Instance.GlobalEventsFlag = true;
+            }
+            finally
+            {
+                // Events are turned back on before AzurirajProracune, so the copy's recalculation can
+                // send its change events.
+                SharedGlobals.Instance.GlobalEventsFlag = true;
+            }
 
             outGradjevniDio.AzurirajProracune();
 
@@ -132,6 +138,8 @@ namespace Proracuni.GradjevniDijelovi
             // The next layer Id is read once, and each layer gets that value plus its index. For
             // example, with next Id 40 and three layers, the Ids are 40, 41 and 42.
             int nextPredlozakSlojId = PredlozakSloj.GetNextId(creatingCsv);
+            int nextPredlozakKosaIzolacijaId = PredlozakKosaIzolacija.GetNextId(creatingCsv);
+            int nextPredlozakHeterogeniSlojId = PredlozakHeterogeniSloj.GetNextId(creatingCsv);
             
             for (int i = 0; i < inGradjevniDio.Slojevi.Count; i++)
             {
@@ -150,15 +158,14 @@ namespace Proracuni.GradjevniDijelovi
                 //mozda ga uopce nema
                 if (inGradjevniDio.Slojevi[i].KoseIzolacije.Count > 0)
                 {
-                    // The next Id is read once per layer, and each entry gets that value plus its
-                    // index within this layer.
-                    int nextPredlozakKosaIzolacijaId = PredlozakKosaIzolacija.GetNextId(creatingCsv);
+                    // The next Id is read once before the layers, and each entry takes the next
+                    // value in turn across all layers.
                     for (int j = 0; j < inGradjevniDio.Slojevi[i].KoseIzolacije.Count; j++)
                     {
                         PredlozakKosaIzolacija outPredlozakKosaIzolacija = new PredlozakKosaIzolacija(outPredlozakSloj);
                         string[] predlozakKosaIzolacijaIgnoreProperties = new string[] { "Id", "IdSlojevi" };
                         PopulateObject(inGradjevniDio.Slojevi[i].KoseIzolacije[j], outPredlozakKosaIzolacija, predlozakKosaIzolacijaIgnoreProperties, creatingCsv);
-                        outPredlozakKosaIzolacija.Id = nextPredlozakKosaIzolacijaId + j;
+                        outPredlozakKosaIzolacija.Id = nextPredlozakKosaIzolacijaId++;
                         outPredlozakSloj.PredlozakKoseIzolacije.Add(outPredlozakKosaIzolacija);
                     }
                 }
@@ -166,9 +173,8 @@ namespace Proracuni.GradjevniDijelovi
                 //mozda ga uopce nema
                 if (inGradjevniDio.Slojevi[i].HeterogeniSlojevi.Count > 0)
                 {
-                    // The Id rule is the same as for sloped insulation: a base read for each
-                    // layer, plus the index of the sub-layer in that layer.
-                    int nextPredlozakHeterogeniSlojId = PredlozakHeterogeniSloj.GetNextId(creatingCsv);
+                    // The Id rule is the same as for sloped insulation: a base read once before
+                    // the layers, and each sub-layer takes the next value in turn.
                     
                     for (int j = 0; j < inGradjevniDio.Slojevi[i].HeterogeniSlojevi.Count; j++)
                     {
@@ -176,7 +182,7 @@ namespace Proracuni.GradjevniDijelovi
                         HeterogeniSloj inHetroingSloj = inGradjevniDio.Slojevi[i].HeterogeniSlojevi[j];
                         string[] predlozakHeteroSlojIgnoreProperties = new string[] { "Id", "IdSlojevi" };
                         PopulateObject(inHetroingSloj, outPredlozakHeterogeniSloj, predlozakHeteroSlojIgnoreProperties, creatingCsv);
-                        outPredlozakHeterogeniSloj.Id = nextPredlozakHeterogeniSlojId + j;
+                        outPredlozakHeterogeniSloj.Id = nextPredlozakHeterogeniSlojId++;
                         outPredlozakSloj.PredlozakHeterogeniSlojevi.Add(outPredlozakHeterogeniSloj);
 
                     }
