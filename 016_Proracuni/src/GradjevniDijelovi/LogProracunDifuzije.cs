@@ -2045,8 +2045,8 @@ namespace Proracuni.GradjevniDijelovi
 
 									bool primaryCheckLocal = true;
 
-									trenutniRedoviSjecta.Clear();
-									trenutniZbrojeviSdC.Clear();
+									List<int> kandidatRedovi = new List<int>();
+									List<float> kandidatZbrojevi = new List<float>();
 									for (int provjeraPresijecanja = prviRed + 1; provjeraPresijecanja < zadnjiRed; provjeraPresijecanja++)
 									{
 										d5 = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - provjeraPresijecanja);
@@ -2067,13 +2067,15 @@ namespace Proracuni.GradjevniDijelovi
 										}
 										else
 										{
-											trenutniRedoviSjecta.Add(provjeraPresijecanja);
-											trenutniZbrojeviSdC.Add(d7);
+											kandidatRedovi.Add(provjeraPresijecanja);
+											kandidatZbrojevi.Add(d7);
 										}
 									}
 									if (primaryCheckLocal)
 									{
 										zadnjiRedakSjecista = zadnjiRed;
+										trenutniRedoviSjecta = kandidatRedovi;
+										trenutniZbrojeviSdC = kandidatZbrojevi;
 									}
 								}
 							}
