@@ -22,13 +22,14 @@ namespace Proracuni.GradjevniDijelovi
         {
             SetupFields();
 
+            NacinPovrsinskeVlaznostiCollection collection = NacinPovrsinskeVlaznostiCollection.Instance;
             string SQLString = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(SQLString);
             _id = ManageDB.GetLastInsertedId();
 
-            // Going through Instance here may load the whole table first on a cold start. The new
-            // row is then already in the list when this Add runs.
-            NacinPovrsinskeVlaznostiCollection.Instance.Add(this);
+            // Instance was read before the insert, so a cold-start load cannot already hold the
+            // new row when this Add runs.
+            collection.Add(this);
         }
 
         /// <summary>
@@ -267,7 +268,7 @@ namespace Proracuni.GradjevniDijelovi
 
         public override void Add()
         {
-            Add(new NacinPovrsinskeVlaznosti());
+            new NacinPovrsinskeVlaznosti();
         }
 
         public new NacinPovrsinskeVlaznosti this[int index]
