@@ -2182,8 +2182,8 @@ namespace Proracuni.GradjevniDijelovi
 		private float IzracunHa()
 		{
 			float Ha = 0f;
-			// Debljina is used here as stored, in cm, without conversion to metres.
-			Ha = 0.025f / this.Debljina;
+			// Debljina is stored in cm and is converted to metres here.
+			Ha = 0.025f / (this.Debljina / 100);
 			return Ha;
 		}
 
