@@ -733,6 +733,7 @@ namespace Proracuni.GradjevniDijelovi
             System.Data.Common.DbDataReader dataReader = ManageDB.GetDataReader(query);
             dataReader.Read();
             int idGradjevniDio = int.Parse(dataReader[0].ToString());
+            dataReader.Close();
             GradjevniDio gradjevniDio = GradjevniDioCollection.Instance.GetGradjevniDioByID(idGradjevniDio);
             return gradjevniDio.Slojevi.Find(id);
         }
