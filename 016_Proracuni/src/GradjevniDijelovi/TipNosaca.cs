@@ -209,7 +209,7 @@ namespace Proracuni.GradjevniDijelovi
         #endregion Methods
         public override void Add()
         {
-            Add(new TipNosaca());
+            new TipNosaca();
         }
         #region Overriden methods
         public TipNosaca this[int index]
