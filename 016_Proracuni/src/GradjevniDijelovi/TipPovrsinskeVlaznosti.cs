@@ -246,7 +246,7 @@ namespace Proracuni.GradjevniDijelovi
         #endregion Methods
         public override void Add()
         {
-            Add(new TipPovrsinskeVlaznosti());
+            new TipPovrsinskeVlaznosti();
         }
         #region Overriden methods
         public new TipPovrsinskeVlaznosti this[int index]
