@@ -232,7 +232,7 @@ namespace Proracuni.GradjevniDijelovi
         #endregion Methods
         public override void Add()
         {
-            Add(new TipTiple());
+            new TipTiple();
         }
         #region Overriden methods
         public TipTiple this[int index]
