@@ -345,6 +345,7 @@ namespace Proracuni.GradjevniDijelovi
             CertifikatPod = int.Parse(dr["CertifikatPod"].ToString());
             CertifikatStrop = int.Parse(dr["CertifikatStrop"].ToString());
             CertifikatNegrijani = int.Parse(dr["CertifikatNegrijani"].ToString());
+            CertifikatIzmedju = int.Parse(dr["CertifikatIzmedju"].ToString());
             DefiniranjeU = int.Parse(dr["DefiniranjeU"].ToString());
             DefiniranjeDifuzije = int.Parse(dr["DefiniranjeDifuzije"].ToString());
             DefiniranjePovrsine = int.Parse(dr["DefiniranjePovrsine"].ToString());
