@@ -55,8 +55,8 @@ namespace Proracuni.GradjevniDijelovi
 
         public override void Add()
         {
-            // This inserts a new database row, and the new element also adds itself to Instance.
-            Add(new VrstaPokrova());
+            // This inserts a new database row, and the new element adds itself to Instance.
+            new VrstaPokrova();
         }
 		//<= kraj standardnog dijela
 
