@@ -54,7 +54,7 @@ namespace Proracuni.GradjevniDijelovi
         public override void Add()
         {
             // This inserts a new row, and the new cavity adds itself to Instance.
-            Add(new ZracnaSupljina());
+            new ZracnaSupljina();
         }
 		//<= kraj standardnog dijela
 
