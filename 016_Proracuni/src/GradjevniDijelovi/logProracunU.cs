@@ -1026,7 +1026,7 @@ namespace Proracuni.GradjevniDijelovi
                 if (SharedGlobals.NumberIsValid(rt))
                 {
                     R = rt;
-                    U = 1 / R;
+                    U = 1 / R + DeltaU;
                 }
                 else
                 {
@@ -1551,8 +1551,9 @@ namespace Proracuni.GradjevniDijelovi
                 drMonthValuesRsi[i - 1] = strRsi;
                 drMonthValuesRse[i - 1] = strRse;
             }
-            // After the monthly passes R holds the last month, so U is refreshed from that state
-            // before returning.
+            // After the monthly passes R holds the last month, so the element is recalculated
+            // and U refreshed before returning.
+            AzurirajOtporGradjevnogDijela();
             AzurirajU();
             dataTable.Rows.Add(drMonthValuesR);
             dataTable.Rows.Add(drMonthValuesU);
