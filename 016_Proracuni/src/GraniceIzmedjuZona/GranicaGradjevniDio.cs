@@ -220,7 +220,14 @@ namespace Proracuni.GraniceIzmedjuZona
                 // The text must start with the id followed by a colon, as produced by
                 // GetStandardValues ("Id: Naziv"), because only the part before the first colon is
                 // parsed as the id.
-                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                int colon = value.IndexOf(":");
+                if (colon < 0)
+                {
+                    if (value.Length == 0)
+                        GradjevniDio = null;
+                    return;
+                }
+                int id = Convert.ToInt32(value.Substring(0, colon));
                 GradjevniDio = GradjevniDioCollection.Instance.Find(id); ;
             }
         }
