@@ -56,6 +56,7 @@ namespace Proracuni.GraniceIzmedjuZona
 
         public override void Dispose()
         {
+            UnsubscribeEvents();
             List.Clear();
             // Clearing the field makes the next Instance access reload from the database.
             Instance = null;
