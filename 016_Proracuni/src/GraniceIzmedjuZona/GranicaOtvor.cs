@@ -175,6 +175,8 @@ namespace Proracuni.GraniceIzmedjuZona
                     _otvor = value;
                     // some code that is executed when there is a change to the property Otvor
                     OnOtvorChanged();
+                    // some code that is executed when there is a change to the heat gain
+                    OnToplinskiDobitakChanged();
                     // on otvor changed fires the event for changing gradjevni dio names - required for color setup
                     OnOtvorGradjevniDioChanged();
                     // Function sets the property has changed - for form refresh
