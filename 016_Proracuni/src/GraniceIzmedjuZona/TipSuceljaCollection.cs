@@ -67,9 +67,8 @@ namespace Proracuni.GraniceIzmedjuZona
         /// </summary>
         public override void Add()
         {
-            // The TipSucelja constructor already adds itself to this collection, and this Add adds
-            // it again.
-            Add(new TipSucelja());
+            // The TipSucelja constructor adds itself to this collection.
+            new TipSucelja();
         }
 
         /// <summary>
