@@ -1838,7 +1838,7 @@ namespace Proracuni.KlimatskiPodaci
                 case 10: return Tlak10;
                 case 11: return Tlak11;
                 case 12: return Tlak12;
-                case 13: return TlakPare;
+                case 13: return TlakoviVodenePare.P_mm_God;
             }
             return 0;
         }
