@@ -37,10 +37,12 @@ namespace Proracuni.KlimatskiPodaci
             // user-change flag alone.
             _updateTemplate = false;
             SetupFields();
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviKolicinaOborina" + " WHERE IdGradovi = '" + id + "'");
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviKolicinaOborina" + " WHERE IdGradovi = '" + id + "'"))
             {
-                 FillObject(dr);
+                if (dr.Read())
+                {
+                     FillObject(dr);
+                }
             }
             // Restored afterwards because the flag is static and shared by all instances; if
             // FillObject throws, it stays false.
