@@ -2385,10 +2385,12 @@ namespace Proracuni.KlimatskiPodaci
 			_updateTemplate = false;
 			SetupFields();
 			// The id is an int, so the text placed in the query can only be digits and an optional
-			// minus sign. The reader is not closed here.
-			DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviOsnovniPodaci WHERE IdGradovi = '" + id + "'");
-			if (dr.Read())
-				FillObject(dr);
+			// minus sign. The reader is disposed once the row has been read.
+			using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviOsnovniPodaci WHERE IdGradovi = '" + id + "'"))
+			{
+				if (dr.Read())
+					FillObject(dr);
+			}
 			// The flag is restored only on normal exit. If SetupFields, the query or FillObject
 			// throws, it stays false and every later setter on any instance skips the template
 			// database.
