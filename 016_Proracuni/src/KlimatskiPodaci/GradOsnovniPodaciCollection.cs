@@ -24,6 +24,8 @@ namespace Proracuni.KlimatskiPodaci
 				if (instance == null)
 				{
 					instance = new GradOsnovniPodaciCollection();
+					try
+					{
 
 					/////////////////////////
 					// punjenje kolekcije prema kwerendiju
@@ -37,6 +39,12 @@ namespace Proracuni.KlimatskiPodaci
 						instance.Add(childObject as object);
 					}
 					dbReader.Close();
+					}
+					catch
+					{
+						instance = null;
+						throw;
+					}
 				}
 
 				return instance;
