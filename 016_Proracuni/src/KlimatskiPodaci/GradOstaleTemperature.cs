@@ -43,10 +43,12 @@ namespace Proracuni.KlimatskiPodaci
 			_updateTemplate = false;
 			SetupFields();
 
-			System.Data.Common.DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM GradoviOstaleTemperature WHERE IdGradovi = '" + id + "'");
-			if (dr.Read())
+			using (System.Data.Common.DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM GradoviOstaleTemperature WHERE IdGradovi = '" + id + "'"))
 			{
-				FillObject(dr);
+				if (dr.Read())
+				{
+					FillObject(dr);
+				}
 			}
 
 			// Restored after loading so later edits reach the template again.
