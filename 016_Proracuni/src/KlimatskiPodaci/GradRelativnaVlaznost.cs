@@ -37,15 +37,15 @@ namespace Proracuni.KlimatskiPodaci
         {
             idGradovi = grad.Id;
             SetupFields();
+            GradRelativnaVlaznostCollection collection = GradRelativnaVlaznostCollection.Instance;
             // The same insert text is run twice; the second call, given TemplateDB, writes the row
             // to the template database as well, so both hold a row for this city.
             string cmd = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(cmd);
             // ovaj parametar ga pretvara za template bazu
             ManageDB.ExecuteNonQuery(cmd, ManageDB.TemplateDB);
-            // Going through Instance can first load every stored row, which may already include
-            // this new row, so the collection can hold it twice.
-            GradRelativnaVlaznostCollection.Instance.Add(this);
+            // The collection is loaded before the insert, so this new row is added to it only once.
+            collection.Add(this);
         }
 
         public GradRelativnaVlaznost(int id)
@@ -62,6 +62,7 @@ namespace Proracuni.KlimatskiPodaci
             {
                 FillObject(dr);
             }
+            dr.Close();
             _updateTemplate = true;
         }
 
