@@ -135,9 +135,9 @@ namespace Proracuni.KlimatskiPodaci
       {
         if (satniInsolacija.IdGradovi == idGradovi && satniInsolacija.IdMjeseci == idMjeseci)
         {
-          // When beta is 0, orientation is ignored and the first record for the city and month is
-          // returned, whatever its tilt or orientation.
-          if (beta == 0 || (satniInsolacija.Beta == beta && satniInsolacija.Orijentacija == orijentacija))
+          // When beta is 0, orientation is ignored and the first horizontal record for the city and
+          // month is returned, whatever its orientation.
+          if (satniInsolacija.Beta == beta && (beta == 0 || satniInsolacija.Orijentacija == orijentacija))
           {
             gsd = satniInsolacija;
             break;
