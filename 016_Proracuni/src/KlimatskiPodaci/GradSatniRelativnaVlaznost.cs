@@ -13,13 +13,13 @@ namespace Proracuni.KlimatskiPodaci
     public class GradSatniRelativnaVlaznost : Logika, IDatabaseObject
     {
         /// <summary>
-        /// Static, so one flag is shared by every instance. The loading constructors clear it while
+        /// Per instance, so each object has its own flag. The loading constructors clear it while
         /// they fill fields, then set it back to true. While it is false, a setter writes its value
         /// only to the working database. It does not write to the template and does not mark a user
-        /// change. If reading throws mid-load, the flag stays false and later edits on any instance
-        /// skip the template.
+        /// change. If reading throws mid-load, the constructor fails and no other instance is
+        /// affected.
         /// </summary>
-        private static bool _updateTemplate = true;
+        private bool _updateTemplate = true;
         # region Categories
         public const string category = "Relativne vlažnosti zraka (satne)";
         public const string categoryDesc = "Prikazuje podatke o satnim relativnim vlažnostima zraka grada";
@@ -53,15 +53,17 @@ namespace Proracuni.KlimatskiPodaci
             _updateTemplate = false;
             SetupFields();
             // The ids are written into quoted literals, for example IdGradovi = '12'.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + "GradoviSatni_RelativnaVlaznost" + " WHERE " + "IdGradovi" + " = '" + idGrada + "'" + " AND " + "IdMjeseci" + "= '" + idMjeseca + "'");
-            // With no matching row nothing is filled. The ids and all 24 values stay 0, and no
-            // exception signals the miss.
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + "GradoviSatni_RelativnaVlaznost" + " WHERE " + "IdGradovi" + " = '" + idGrada + "'" + " AND " + "IdMjeseci" + "= '" + idMjeseca + "'"))
             {
-                FillObject(dr);
+                // With no matching row nothing is filled. The ids and all 24 values stay 0, and no
+                // exception signals the miss.
+                if (dr.Read())
+                {
+                    FillObject(dr);
+                }
             }
-            // Restored only on normal exit. An exception from the reader leaves the shared flag
-            // false.
+            // Restored only on normal exit. An exception from the reader leaves this instance's
+            // flag false.
             _updateTemplate = true;
         }
         /// <summary>
@@ -75,8 +77,7 @@ namespace Proracuni.KlimatskiPodaci
             _updateTemplate = false;
             SetupFields();
             // In the WEB state the row is parsed column by column through LoadData, which also
-            // fills the 24-hour array. Otherwise InitializeObject fills the object and the array
-            // is not touched here.
+            // fills the 24-hour array. Otherwise FillObject fills the object and the array.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.WEB) LoadData(dr);
             else FillObject(dr);
             _updateTemplate = true;
@@ -94,6 +95,7 @@ namespace Proracuni.KlimatskiPodaci
             try
             {
                 InitializeObject(this, dr);
+                new float[] { phi_0, phi_1, phi_2, phi_3, phi_4, phi_5, phi_6, phi_7, phi_8, phi_9, phi_10, phi_11, phi_12, phi_13, phi_14, phi_15, phi_16, phi_17, phi_18, phi_19, phi_20, phi_21, phi_22, phi_23 }.CopyTo(relativneVlaznosti, 0);
             }
             catch (Exception)
             {
@@ -145,7 +147,7 @@ namespace Proracuni.KlimatskiPodaci
             Phi_22 = float.Parse(dr["Phi_22"].ToString());
             Phi_23 = float.Parse(dr["Phi_23"].ToString());
 
-            // The array is copied from the Phi values only here. The Phi setters do not write to
+            // The array is copied from the Phi values only when loading. The Phi setters do not write to
             // it, so later changes made through Phi_n or strPhi_n are not reflected until LoadData
             // runs again.
             relativneVlaznosti[0] = Phi_0;
