@@ -97,7 +97,7 @@ namespace Proracuni.KlimatskiPodaci
                                             "'");
             // Only the first matching row is used.
             if (dr.Read())
-                this.FillObject(dr);
+                this.LoadData(dr);
             // Restored only when the read completes normally.
             _updateTemplate = true;
         }
