@@ -61,10 +61,11 @@ namespace Proracuni.KlimatskiPodaci
         {
             _updateTemplate = false;
             SetupFields();
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviTlakoviVodenePare WHERE IdGradovi = '" + id + "'");
-
-            if (dr.Read())
-                FillObject(dr);
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviTlakoviVodenePare WHERE IdGradovi = '" + id + "'"))
+            {
+                if (dr.Read())
+                    FillObject(dr);
+            }
 
             _updateTemplate = true;
         }
