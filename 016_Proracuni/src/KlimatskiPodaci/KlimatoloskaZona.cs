@@ -26,14 +26,16 @@ namespace Proracuni.KlimatskiPodaci
             // built.
             SetupFields();
 
+            // Reading Instance here may first load the whole table into the collection if it has
+            // not been created yet, so that load runs before this row is inserted.
+            var collection = KlimatoloskaZonaCollection.Instance;
+
             string query = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(query);
             // The key comes from the database after the insert, so the object joins the cached
             // collection only once it has its real Id.
             id = ManageDB.GetLastInsertedId();
-            // Reading Instance here may first load the whole table into the collection if it has
-            // not been created yet.
-            KlimatoloskaZonaCollection.Instance.Add(this);
+            collection.Add(this);
         }
 
         //Class Constructor, sets the fields to their standard values and reads data from the database.
