@@ -40,12 +40,13 @@ namespace Proracuni.Materijali
             SetupFields();
 
             // Loads one row by key. If no row matches, only CorrespondingTable is set.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GrupeMaterijala" +
-                " WHERE Id = '" + Id + "'");
-
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GrupeMaterijala" +
+                " WHERE Id = '" + Id + "'"))
             {
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    FillObject(dr);
+                }
             }
         }
 
