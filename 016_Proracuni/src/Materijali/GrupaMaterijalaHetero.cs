@@ -45,6 +45,7 @@ namespace Proracuni.Materijali
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         //Konstruktor klase sa značajkama.
@@ -54,6 +55,7 @@ namespace Proracuni.Materijali
             // InitializeObject fills the object from the attributed properties.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Repository)
             {
+                SetupFields();
                 LoadData(dr);
                 return;
             }
