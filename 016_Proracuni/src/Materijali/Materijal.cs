@@ -96,6 +96,36 @@ namespace Proracuni.Materijali
         {
             MaterijalSetUp(dr);
         }
+        /// <summary>
+        /// Fills the fields straight from the row without going through the setters, so nothing
+        /// is written to any database.
+        /// </summary>
+        private Materijal(DbDataReader dr, bool samoCitanje)
+        {
+            SetupFields();
+
+            _id = int.Parse(dr["Id"].ToString());
+            _redniBroj = int.Parse(dr["RedniBroj"].ToString());
+            _nazivMaterijala = dr["NazivMaterijala"].ToString();
+            _grupaMaterijala = GrupaMaterijalaCollection.Instance.Find(int.Parse(dr["IdGrupeMaterijala"].ToString()));
+            _proizvodjac = ProizvodjacCollection.Instance.Find(int.Parse(dr["IdProizvodjaci"].ToString()));
+            _ro = float.Parse(dr["Ro"].ToString());
+            _c = float.Parse(dr["C"].ToString());
+            _lambda = float.Parse(dr["Lambda"].ToString());
+            _mi = float.Parse(dr["Mi"].ToString());
+            _termo = int.Parse(dr["Termo"].ToString());
+            _annexC = int.Parse(dr["AnnexC"].ToString());
+            _edge = int.Parse(dr["Edge"].ToString());
+            _hetero = int.Parse(dr["Hetero"].ToString());
+            _kosi = int.Parse(dr["Kosi"].ToString());
+            _boja = dr["Boja"].ToString();
+            _zrak = int.Parse(dr["Zrak"].ToString());
+            _hidro = int.Parse(dr["Hidro"].ToString());
+            _opis = dr["Opis"].ToString();
+            _uzorak = dr["Uzorak"].ToString();
+            _xps = int.Parse(dr["Xps"].ToString());
+            _obrisan = int.Parse(dr["Obrisan"].ToString());
+        }
 
         #endregion
         #region Private methods
@@ -1645,10 +1675,9 @@ namespace Proracuni.Materijali
                 DbDataReader dr = ManageDB.GetDataReader(query, ManageDB.AuxiliaryDB);
                 while (dr.Read())
                 {
-                    // These are built with the DbDataReader constructor, which turns off template
-                    // propagation while loading. Reading them does not write back to other
-                    // databases.
-                    materijali.Add(new Materijal(dr));
+                    // These are filled straight from the row, so reading them does not write to
+                    // any database.
+                    materijali.Add(new Materijal(dr, true));
                 }
                 dr.Close();
 
