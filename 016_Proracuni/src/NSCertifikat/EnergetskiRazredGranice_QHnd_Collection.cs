@@ -81,7 +81,7 @@ namespace Proracuni.NSCertifikat
 
         /// <summary>
         /// Band ids match class ids one to one, so band 1 gives A+. With no match, the class
-        /// flagged Default is returned.
+        /// of the last band is returned.
         /// </summary>
         public EnergetskiRazred_QHnd OdrediRazred (float QHnd_ref)
         {
@@ -89,7 +89,7 @@ namespace Proracuni.NSCertifikat
                 if (QHnd_ref <= item.GornjaGranica && QHnd_ref > item.DonjaGranica)
                     return EnergetskiRazred_QHnd_Collection.Instance.Find (item.IdEnergetskiRazredQHnd);
 
-            return EnergetskiRazred_QHnd_Collection.Instance.GetDefault ();
+            return EnergetskiRazred_QHnd_Collection.Instance.Find (GetDefault ().IdEnergetskiRazredQHnd);
         }
 
         /// <summary>
