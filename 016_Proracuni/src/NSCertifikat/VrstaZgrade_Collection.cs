@@ -38,8 +38,8 @@ namespace Proracuni.NSCertifikat
 
             // Only rows 1 and 2 pass true in any of the last three arguments. So GetDefault,
             // GetStambena and GetObiteljska can only return one of these two rows, or null.
-            Add(new VrstaZgrade(1, "Višestambene zgrade", "stambena zgrada s jednim stanom i stambene zgrade u nizu s jednim stanom", true, true, false));
-            Add(new VrstaZgrade(2, "Obiteljske kuće", "stambena zgrada sa dva i više stana i zgrade za stanovanje zajednica", false, false, true));
+            Add(new VrstaZgrade(1, "Višestambene zgrade", "stambena zgrada sa dva i više stana i zgrade za stanovanje zajednica", true, true, false));
+            Add(new VrstaZgrade(2, "Obiteljske kuće", "stambena zgrada s jednim stanom i stambene zgrade u nizu s jednim stanom", false, false, true));
             Add(new VrstaZgrade(3, "Uredske zgrade", "uredske, administrativne i druge poslovne zgrade slične pretežite namjene", false, false, false));
             Add(new VrstaZgrade(4, "Zgrade za obrazovanje", "školske i fakultetske zgrade, vrtići i druge odgojne i obrazovne ustanove", false, false, false));
             Add(new VrstaZgrade(5, "Bolnice", "bolnice i ostale zgrade namijenjene zdravstveno-socijalnoj i rehabilitacijskoj svrsi", false, false, false));
