@@ -76,6 +76,7 @@ namespace Proracuni
                 {
                     FillObject(dataReader);
                 }
+                dataReader.Close();
             }
 
             public PojedinacnaProzirnaPovrsina(DbDataReader dr)
@@ -182,6 +183,7 @@ namespace Proracuni
                         UpdateListOfGlazingDebljine();
                         OnPovrsinaChanged();
                         ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Ostakljenje"));
+                        ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "GlazingDebljine"));
                     }
                 }
             }
@@ -363,7 +365,16 @@ namespace Proracuni
                 }
                 public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
                 {
-                    return new StandardValuesCollection(GlazingDebljineCombo._listaDebljina);
+                    PojedinacnaProzirnaPovrsina povrsina = context != null ? context.Instance as PojedinacnaProzirnaPovrsina : null;
+                    if (povrsina == null)
+                        return new StandardValuesCollection(GlazingDebljineCombo._listaDebljina);
+                    List<string> listaDebljina = new List<string>();
+                    for (int i = 0; i < UgGlazingCollection.Instance.Count; i++)
+                    {
+                        if (UgGlazingCollection.Instance[i].Glazing == povrsina._ostakljenje && UgGlazingCollection.Instance[i].Epsilon == 0.89f)
+                            listaDebljina.Add(UgGlazingCollection.Instance[i].Debljine);
+                    }
+                    return new StandardValuesCollection(listaDebljina);
                 }
             }
 
@@ -377,8 +388,10 @@ namespace Proracuni
                     if (_lg != value)
                     {
                         _lg = value;
-                        // Unlike the other setters, this one raises neither change event, so an
-                        // edit to lg is saved but never reaches the owning collection.
+                        // Like the other setters, this one raises both change events, so an
+                        // edit to lg is saved and reaches the owning collection.
+                        OnPropertyValueChanged();
+                        OnPovrsinaChanged();
                         ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "Lg"));
                     }
                 }
@@ -573,13 +586,13 @@ namespace Proracuni
                             listaDebljina.Add(UgGlazingCollection.Instance[i].Debljine);
                         }
                     }
-                    // The list is held in a static field shared by every instance, so the dropdown
-                    // always shows the options for whichever surface last changed its glazing.
+                    // The list is held in a static field shared by every instance; the dropdown
+                    // falls back to it only when the edited surface is not known.
                     GlazingDebljineCombo._listaDebljina = listaDebljina;
                     // The default layer string depends on the glazing count: 2 gives "4-6-4", 3
                     // gives "4-6-4-6-4", anything else gives an empty string. This replaces
                     // whatever was chosen before, so changing Ostakljenje resets GlazingDebljine
-                    // without firing its setter or writing it to the database.
+                    // without firing its setter; the Ostakljenje setter writes it to the database.
                     if (_ostakljenje == 2)
                         _glazingDebljine = "4-6-4";
                     else if (_ostakljenje == 3)
