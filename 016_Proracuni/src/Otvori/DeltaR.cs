@@ -45,10 +45,12 @@ namespace Proracuni.Otvori
             // The id is an int, so placing it in the quoted literal cannot inject text.
             sql = "SELECT * FROM DeltaR WHERE Id = '" + Id + "'";
 
-            System.Data.Common.DbDataReader dr = ManageDB.GetDataReader(sql);
-            // When no row matches, the object keeps only its default fields and the Id stays 0.
-            if (dr.Read())
-                FillObject(dr);
+            using (System.Data.Common.DbDataReader dr = ManageDB.GetDataReader(sql))
+            {
+                // When no row matches, the object keeps only its default fields and the Id stays 0.
+                if (dr.Read())
+                    FillObject(dr);
+            }
         }
 
         public DeltaR(System.Data.Common.DbDataReader dr)
