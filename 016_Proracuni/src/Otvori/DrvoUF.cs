@@ -42,7 +42,7 @@ namespace Proracuni.Otvori
             // sign.
             sql = "SELECT * FROM DrvoUF WHERE Id = '" + Id + "'";
 
-            System.Data.Common.DbDataReader dr = ManageDB.GetDataReader(sql);
+            using (System.Data.Common.DbDataReader dr = ManageDB.GetDataReader(sql))
             // An unknown id leaves the record empty with Id 0 rather than throwing.
             if (dr.Read())
                 FillObject(dr);
