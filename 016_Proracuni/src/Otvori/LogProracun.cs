@@ -517,7 +517,7 @@ namespace Proracuni.Otvori
                         // -1 when the gap or emissivity is not in its table.
                         uw = 1.0F / (1.0F / uw1 - Rsi + OdrediRs(Otvor.RsVrijednost.Debljina, EpsilonMin) - Rse + (1.0F / uw2));
                     }
-                    else if (Otvor.VrstaProzora.Id == 3)
+                    else if (Otvor.VrstaProzora.Id == 3 && Otvor.Ppp2 != null)
                     {
                         ug = 0.0F;
                         if (Otvor.Ppp1.Ostakljenje == 1)
@@ -708,15 +708,16 @@ namespace Proracuni.Otvori
             if (!haveUg)
             {
                 interpolate = true;
-                // The bracketing search scans all rows regardless of glazing type. The row it
-                // picks is used as the lower point, and the following row as the upper point, so
-                // the interpolation assumes the neighbouring row has the same glazing type.
+                // The bracketing search only accepts neighbouring rows that both have the
+                // requested glazing type. The row it picks is used as the lower point, and the
+                // following row as the upper point.
                 for (int i = 0; i < UwVrijednostPCollection.Instance.Count - 1; i++)
                 {
                     prev = UwVrijednostPCollection.Instance[i].Ug;
                     next = UwVrijednostPCollection.Instance[i + 1].Ug;
                     // Accepts ascending or descending Ug order within the table.
-                    if ((foundUg > prev && foundUg < next) || (foundUg < prev && foundUg > next))
+                    if (UwVrijednostPCollection.Instance[i].TipGlazinga == glazing && UwVrijednostPCollection.Instance[i + 1].TipGlazinga == glazing
+                        && ((foundUg > prev && foundUg < next) || (foundUg < prev && foundUg > next)))
                     {
                         foundUgOrPartOfIt = prev;
                         break;
@@ -925,7 +926,8 @@ namespace Proracuni.Otvori
                 {
                     prev = UwVrijednostDCollection.Instance[i].Ug;
                     next = UwVrijednostDCollection.Instance[i + 1].Ug;
-                    if ((foundUg > prev && foundUg < next) || (foundUg < prev && foundUg > next))
+                    if (UwVrijednostDCollection.Instance[i].TipGlazinga == glazing && UwVrijednostDCollection.Instance[i + 1].TipGlazinga == glazing
+                        && ((foundUg > prev && foundUg < next) || (foundUg < prev && foundUg > next)))
                     {
                         foundUgOrPartOfIt = prev;
                         break;
