@@ -42,6 +42,7 @@ namespace Proracuni.Otvori
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
