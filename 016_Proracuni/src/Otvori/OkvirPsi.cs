@@ -38,9 +38,16 @@ namespace Proracuni.Otvori
             // SetupFields.
             System.Data.Common.DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM OkviriPsi WHERE Id = '" + Id + "'");
             // A missing row leaves Psi1, Psi2 and Id at zero, and the caller is not told.
-            if (dr.Read())
+            try
             {
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    FillObject(dr);
+                }
+            }
+            finally
+            {
+                dr.Close();
             }
         }
 
