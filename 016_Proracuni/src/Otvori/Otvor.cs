@@ -110,12 +110,14 @@ namespace Proracuni.Otvori
         {
             SetupFields();
 
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM Otvori WHERE Id = '" + Id + "'");
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM Otvori WHERE Id = '" + Id + "'"))
             {
-                // FillObject calls SetupFields again, so defaults are reset before the row's
-                // values overwrite them.
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    // FillObject calls SetupFields again, so defaults are reset before the row's
+                    // values overwrite them.
+                    FillObject(dr);
+                }
             }
             SubscribeEvents();
             InitializeErrorList();
