@@ -42,9 +42,11 @@ namespace Proracuni.Otvori
         {
             SetupFields();
             string sql = "SELECT * FROM PartialShadingCorrFo WHERE Id = '" + Id + "'";
-            DbDataReader dr = DataBase.ManageDB.GetDataReader(sql);
-            if (dr.Read())
-                FillObject(dr);
+            using (DbDataReader dr = DataBase.ManageDB.GetDataReader(sql))
+            {
+                if (dr.Read())
+                    FillObject(dr);
+            }
         }
 
         public PartialShadingCorrFo(DbDataReader dr)
