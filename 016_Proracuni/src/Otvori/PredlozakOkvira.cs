@@ -37,10 +37,12 @@ namespace Proracuni.Otvori
 		{
 			SetupFields();
 			// If no row matches, the object keeps only its table name and default field values.
-			DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM PredlozakOkvira WHERE Id = '" + Id + "'");
-			if (dr.Read())
+			using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM PredlozakOkvira WHERE Id = '" + Id + "'"))
 			{
-				this.FillObject(dr);
+				if (dr.Read())
+				{
+					this.FillObject(dr);
+				}
 			}
 		}
 
@@ -165,11 +167,11 @@ namespace Proracuni.Otvori
 		{
 			set 
 			{
-				// The text is parsed as an integer, so "1,40" fails to parse and sets Uf to 0
-				// while "2" sets 2.0; the fractional part never survives this setter.
-				int intValue = 0;
-				int.TryParse(value, out intValue);
-				Uf = intValue;
+				// The text is parsed as a decimal number in the current culture; text that
+				// fails to parse sets Uf to 0.
+				float floatValue = 0;
+				float.TryParse(value, out floatValue);
+				Uf = floatValue;
 			}
 			get 
 			{
