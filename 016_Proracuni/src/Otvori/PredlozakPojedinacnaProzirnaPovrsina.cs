@@ -45,10 +45,12 @@ namespace Proracuni.Otvori
         {
             this.SetupFields();
             // If no row matches, the object keeps the defaults from SetupFields.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM PredlozakPojedinacneProzirnePovrsine WHERE Id = '" + Id + "'");
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM PredlozakPojedinacneProzirnePovrsine WHERE Id = '" + Id + "'"))
             {
-                this.FillObject(dr);
+                if (dr.Read())
+                {
+                    this.FillObject(dr);
+                }
             }
         }
 
