@@ -64,9 +64,11 @@ namespace Proracuni.Otvori
 			// If no row matches the id, Read returns false and the object keeps its zeroed fields
 			// and an id of 0.
 			string strSQL = "SELECT * FROM RsVrijednosti WHERE Id = '" + Id + "'";
-			DbDataReader dr = ManageDB.GetDataReader(strSQL);
+			using (DbDataReader dr = ManageDB.GetDataReader(strSQL))
+			{
 
-			if(dr.Read()) this.FillObject(dr);
+				if(dr.Read()) this.FillObject(dr);
+			}
             
 		}
 
