@@ -59,9 +59,10 @@ namespace Proracuni.Otvori
 
             // When no row matches, the object stays with an empty material name and an id of 0.
             string strSQL = "SELECT * FROM TipoviOkvira WHERE Id = '" + Id + "'";
-			DbDataReader dr = ManageDB.GetDataReader(strSQL);
-
-			if(dr.Read()) this.FillObject(dr);
+			using (DbDataReader dr = ManageDB.GetDataReader(strSQL))
+			{
+				if(dr.Read()) this.FillObject(dr);
+			}
             
 		}
 
