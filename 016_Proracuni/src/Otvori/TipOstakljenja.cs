@@ -60,9 +60,10 @@ namespace Proracuni.Otvori
 
             // Without a matching row, the object keeps an empty name and an id of 0.
             string strSQL = "SELECT * FROM TipoviOstakljenja WHERE Id = '" + Id + "'";
-			DbDataReader dr = ManageDB.GetDataReader(strSQL);
-
-			if(dr.Read()) this.FillObject(dr);
+			using (DbDataReader dr = ManageDB.GetDataReader(strSQL))
+			{
+				if(dr.Read()) this.FillObject(dr);
+			}
             
 		}
 
