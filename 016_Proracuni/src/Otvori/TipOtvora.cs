@@ -101,11 +101,12 @@ namespace Proracuni.Otvori
 			// with Id 0.
 			string sql = @"SELECT * FROM TipoviOtvora WHERE Id = '" + Id + @"'";
 
-			DbDataReader dr = DataBase.ManageDB.GetDataReader(sql);
-
-			if (dr.Read())
+			using (DbDataReader dr = DataBase.ManageDB.GetDataReader(sql))
 			{
-				FillObject(dr);
+				if (dr.Read())
+				{
+					FillObject(dr);
+				}
 			}
 		}
 
