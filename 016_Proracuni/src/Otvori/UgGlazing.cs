@@ -62,7 +62,7 @@ namespace Proracuni.Otvori
 			_id = DataBase.ManageDB.GetLastInsertedId();
 
 			// Add the object to the global collection
-			((Collection)OrijentacijaCollection.Instance).Add(this);
+			((Collection)UgGlazingCollection.Instance).Add(this);
 		}
 
 		/// <summary>
