@@ -84,11 +84,12 @@ namespace Proracuni.Otvori
             // If no row matches, Read returns false and every value stays 0, including Id.
             string sql = @"SELECT * FROM UwVrijednostiD WHERE Id = '" + Id + @"'";
 
-            DbDataReader dr = DataBase.ManageDB.GetDataReader( sql );
-
-            if (dr.Read())
+            using (DbDataReader dr = DataBase.ManageDB.GetDataReader( sql ))
             {
-                FillObject( dr );
+                if (dr.Read())
+                {
+                    FillObject( dr );
+                }
             }
         }
 
