@@ -57,10 +57,12 @@ namespace Proracuni.Otvori
         {
 
             SetupFields();
-            // The reader is left open here. Some providers allow only one open reader per
+            // The reader is closed after use. Some providers allow only one open reader per
             // connection until this one is closed.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM UwVrijednostiP WHERE Id = '" + Id + "'");
-            if (dr.Read()) this.FillObject(dr);
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM UwVrijednostiP WHERE Id = '" + Id + "'"))
+            {
+                if (dr.Read()) this.FillObject(dr);
+            }
         }
 
         /// <summary>
