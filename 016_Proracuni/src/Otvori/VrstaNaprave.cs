@@ -59,8 +59,10 @@ namespace Proracuni.Otvori
 
             SetupFields();
 
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteNaprava WHERE Id = '" + Id + "'");
-            if (dr.Read()) this.FillObject(dr);
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteNaprava WHERE Id = '" + Id + "'"))
+            {
+                if (dr.Read()) this.FillObject(dr);
+            }
         }
 
         public VrstaNaprave(DbDataReader dr)
@@ -129,12 +131,15 @@ namespace Proracuni.Otvori
             get { return _vrsta; }
             set
             {
-                // This setter only changes the field; it raises no notification and runs no update
-                // query.
+                // This setter changes the field, raises a notification and runs an update query.
                 if (_vrsta != value)
                 {
                     _vrsta = value;
 
+                    OnPropertyValueChanged();
+
+                    string st = ManageDB.CreateSQLUpdate(this, "Vrsta");
+                    ManageDB.ExecuteNonQuery(st);
                 }
             }
         }
