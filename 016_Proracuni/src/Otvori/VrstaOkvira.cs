@@ -60,8 +60,10 @@ namespace Proracuni.Otvori
 
             SetupFields();
 
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteOkvira WHERE Id = '" + Id + "'");
-            if (dr.Read()) this.FillObject(dr);
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteOkvira WHERE Id = '" + Id + "'"))
+            {
+                if (dr.Read()) this.FillObject(dr);
+            }
         }
 
         public VrstaOkvira(DbDataReader dr)
