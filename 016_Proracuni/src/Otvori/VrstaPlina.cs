@@ -35,7 +35,7 @@ namespace Proracuni.Otvori
 
             _id = ManageDB.GetLastInsertedId();
 
-            TipOkviraCollection.Instance.Add(this);
+            VrstaPlinaCollection.Instance.Add(this);
         }
 
         /// <summary>
