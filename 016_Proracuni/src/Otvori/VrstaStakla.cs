@@ -39,9 +39,16 @@ namespace Proracuni.Otvori
                 "SELECT * FROM VrsteStakla WHERE Id = '" + Id + "'");
             // When no row has this id, the object keeps the defaults from SetupFields and its id
             // stays 0.
-            if (reader.Read())
+            try
             {
-                FillObject(reader);
+                if (reader.Read())
+                {
+                    FillObject(reader);
+                }
+            }
+            finally
+            {
+                reader.Close();
             }
         }
 
