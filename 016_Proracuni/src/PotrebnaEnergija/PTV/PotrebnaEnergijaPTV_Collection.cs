@@ -65,8 +65,8 @@ namespace Proracuni.PotrebnaEnergija.PTV
                     if (instance.Count == 0)
                     {
                         // The state is held at Loading while records are built, so
-                        // OnProracunChanged may raise events in this phase; it raises them in
-                        // every state except Ready.
+                        // OnProracunChanged raises no events in this phase; it raises them in
+                        // every state except Loading.
                         SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Loading;
                         SharedGlobals.Instance.SpecialLoadingFlag = false;
 
@@ -208,9 +208,9 @@ namespace Proracuni.PotrebnaEnergija.PTV
 
         private static void OnProracunChanged(object sender)
         {
-            // Raises the event only when the state is not Ready, for example while Loading, and
+            // Raises the event only when the state is not Loading, for example while Ready, and
             // only when someone is subscribed.
-            if (ProracunChanged != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Ready)
+            if (ProracunChanged != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Loading)
                 ProracunChanged(sender, null);
         }
         #endregion
