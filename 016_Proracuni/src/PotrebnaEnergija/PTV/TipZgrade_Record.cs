@@ -150,8 +150,7 @@ namespace Proracuni.PotrebnaEnergija.PTV
             // The Id is taken from the last insert, so no other insert may run between
             // ExecuteNonQuery and this call.
             _id = DataBase.ManageDB.GetLastInsertedId();
-            // The object adds itself to the collection. ZagrijavanjeVodeTipCollection.Add() passes
-            // it to Add again, so it is added twice that way.
+            // The object adds itself to the collection.
             ZagrijavanjeVodeTipCollection.Instance.Add(this);
         }
         /// <summary>
@@ -458,9 +457,8 @@ namespace Proracuni.PotrebnaEnergija.PTV
         /// </summary>
         public override void Add()
         {
-            // The constructor has already inserted the row and added the object to Instance, so
-            // this Add puts it in a second time.
-            Add(new ZagrijavanjeVodeTip());
+            // The constructor inserts the row and adds the object to Instance itself.
+            new ZagrijavanjeVodeTip();
         }
         #endregion
 
