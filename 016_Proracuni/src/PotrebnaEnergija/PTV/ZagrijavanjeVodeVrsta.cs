@@ -46,8 +46,8 @@ namespace Proracuni.PotrebnaEnergija.PTV
             DataBase.ManageDB.ExecuteNonQuery(sql);
             // The Id comes from the last insert, so nothing else may insert between the two calls.
             _id = DataBase.ManageDB.GetLastInsertedId();
-            // The object adds itself to the collection; ZagrijavanjeVodeVrstaCollection.Add() then
-            // adds it once more.
+            // The object adds itself to the collection; ZagrijavanjeVodeVrstaCollection.Add() relies
+            // on this and does not add it again.
             ZagrijavanjeVodeVrstaCollection.Instance.Add(this);
         }
         
@@ -310,7 +310,7 @@ namespace Proracuni.PotrebnaEnergija.PTV
         /// </summary>
         public override void Add()
         {
-            Add(new ZagrijavanjeVodeVrsta());
+            new ZagrijavanjeVodeVrsta();
         }
         #endregion
 
