@@ -28,13 +28,13 @@ namespace Proracuni.PrijenosToplinePrekoTla
         public  AlfaBetaTlo()
         {
             SetupFields();
+            AlfaBetTloCollection collection = AlfaBetTloCollection.Instance;
             string sql = DataBase.ManageDB.CreateSQLInsert(this);
             DataBase.ManageDB.ExecuteNonQuery(sql);
             // The Id comes from the last insert, so no other insert may run in between.
             _id = DataBase.ManageDB.GetLastInsertedId();
-            // The object adds itself to the collection; AlfaBetTloCollection.Add() then adds it
-            // once more.
-            AlfaBetTloCollection.Instance.Add(this);
+            // The object adds itself to the collection.
+            collection.Add(this);
         }
 
         public AlfaBetaTlo(Int32 Id)
@@ -232,7 +232,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
         /// </summary>
         public override void Add()
         {
-            Add(new AlfaBetaTlo());
+            new AlfaBetaTlo();
         }
 
 
