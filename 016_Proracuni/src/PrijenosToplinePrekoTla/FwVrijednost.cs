@@ -23,15 +23,16 @@ namespace Proracuni.PrijenosToplinePrekoTla
     {
       // Postavljanje pojedinih varijabli.
       SetupFields();
+      // The collection is loaded before the insert so that it does not also read the new row.
+      FwVrijednostCollection collection = FwVrijednostCollection.Instance;
       // Ukoliko se radi o novom objektu - poput ovog, vrši se njegovo dodavanje u bazu podataka.
       string SQLString = ManageDB.CreateSQLInsert(this);
       ManageDB.ExecuteNonQuery(SQLString);
       // The id is read back after the insert because the key is auto-incremented by the database;
       // this must run before the object is added to the collection so that lookups by Id find it.
       this._id = ManageDB.GetLastInsertedId();
-      // Reading Instance here may first load the whole table, which already contains the row just
-      // inserted; the new object is then added on top of that loaded copy.
-      FwVrijednostCollection.Instance.Add(this);
+      // The collection was loaded before the insert, so the new object is added only once.
+      collection.Add(this);
 
     }// End of basic constructor.
 
@@ -261,9 +262,8 @@ namespace Proracuni.PrijenosToplinePrekoTla
     /// </summary>
     public override void Add()
     {      
-      // Creating the object already inserts a database row and adds it to the shared collection,
-      // and this call adds the same object once more.
-      Add(new FwVrijednost());
+      // Creating the object already inserts a database row and adds it to the shared collection.
+      new FwVrijednost();
     }
 
     /// <summary>
