@@ -854,6 +854,8 @@ namespace Proracuni.PrijenosToplinePrekoTla
 			if (!SharedGlobals.NumberIsValid(retVal))
 				retVal = 0.0f;
 
+			Ubw = retVal;
+
 			return retVal;
 		}
 
@@ -908,9 +910,9 @@ namespace Proracuni.PrijenosToplinePrekoTla
 				float v = V;    //  Obujam podruma
 				float psit = 0.33f;
 
-				// 1 / a * uf parses as (1/a)*uf. The result is raised to the power -1, so zero
+				// The ceiling term is 1 / (a * uf). The result is raised to the power -1, so zero
 				// terms give infinity and then 0.
-				retVal = (float)Math.Pow(1 / a * uf + 1 / ((a + z * p) * lambdaTlo / deltaTlo + h * p * uw + psit * n * v), -1);
+				retVal = (float)Math.Pow(1 / (a * uf) + 1 / ((a + z * p) * lambdaTlo / deltaTlo + h * p * uw + psit * n * v), -1);
 			}
 
 			if (!SharedGlobals.NumberIsValid(retVal))
