@@ -29,10 +29,11 @@ namespace Proracuni.PrijenosToplinePrekoTla
         public VrstaTla()
         {
             SetupFields();
+            var collection = VrstaTlaCollection.Instance;
             string sql = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(sql);
             _id = ManageDB.GetLastInsertedId();
-            VrstaTlaCollection.Instance.Add(this);
+            collection.Add(this);
         }
 
         public VrstaTla(int Id)
