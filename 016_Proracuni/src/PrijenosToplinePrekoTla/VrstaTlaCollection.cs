@@ -64,9 +64,8 @@ namespace Proracuni.PrijenosToplinePrekoTla
         }
         public override void Add()
         {
-            // Add() inserts a database row and already adds itself in the VrstaTla constructor;
-            // this call adds it a second time unless Basics.Collection ignores duplicates.
-            Add(new VrstaTla());
+            // The VrstaTla constructor inserts a database row and adds itself to the catalogue.
+            new VrstaTla();
         }
 
         #endregion
