@@ -80,14 +80,14 @@ namespace Proracuni.ProjectNew
 
             // Executing SELECT command that is requesting row in table that corresponds with ID column.
             // Row that has value id, is the row we are going to use to initialize object.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteProjekta WHERE Id = '" + Id + "'");
-
-            // LOading data to object via DataReader object
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteProjekta WHERE Id = '" + Id + "'"))
             {
-                // This reader is never closed, unlike the project-type constructor that takes an
-                // id.
-                FillObject(dr);
+                // LOading data to object via DataReader object
+                if (dr.Read())
+                {
+                    // This reader is closed when the using block ends.
+                    FillObject(dr);
+                }
             }
         }
         //*********************************************************
