@@ -654,7 +654,7 @@ namespace Proracuni.ProjectNew
                 this.ErrorList.GetError("PR04").Active = this.CheckVrstaObjektaValidity("PR04");
                 this.ErrorList.GetError("PR05").Active = this.CheckVrstaObjektaValidity("PR05");
                 this.ErrorList.GetError("PR06").Active = this.CheckVrstaObjektaValidity("PR06");
-                // PR07 indexes zone 0. A slobodnostojece project with no zones throws here.
+                // PR07 indexes zone 0 only when exactly one zone exists.
                 this.ErrorList.GetError("PR07").Active = this.CheckVrstaObjektaValidity("PR07");
 
                 // Each error's source is set to the current name, so a rename is reflected in
@@ -796,7 +796,7 @@ namespace Proracuni.ProjectNew
                     break;
                 case "PR07":
                     if (this.VrstaObjekta.ChkSlobodnostojece)
-                        if (ZonaCollection.Instance.Count > 1 || ZonaCollection.Instance[0].VrstaZone.ChkDo50m == false)
+                        if (ZonaCollection.Instance.Count > 1 || (ZonaCollection.Instance.Count == 1 && ZonaCollection.Instance[0].VrstaZone.ChkDo50m == false))
                             constraintBroken = true;
                     break;
                 default:
