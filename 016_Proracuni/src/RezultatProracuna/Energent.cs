@@ -52,12 +52,13 @@ namespace Proracuni.RezultatProracuna
             SetupFields();
             // The Id is inserted into the query text inside quotes; when no row matches, the
             // object stays with default field values and Id 0.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM Energenti WHERE Id = '" + Id + "'");
-
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM Energenti WHERE Id = '" + Id + "'"))
             {
-                // Only the first row is read, and the reader is not closed here.
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    // Only the first row is read; the reader is closed when this block ends.
+                    FillObject(dr);
+                }
             }
 
             SubscribeEvents();
