@@ -767,7 +767,8 @@ namespace Proracuni.RezultatProracuna
                 // string property, which parses the Id prefix.
                 strVal = items[0];
             }
-            StrPrimarnaEnergijaEnergentGrijanje = strVal;
+            if (strVal.Length > 0) { StrPrimarnaEnergijaEnergentGrijanje = strVal; }
+            else { PrimarnaEnergijaEnergentGrijanje = null; }
         }
         private void PrimarnaEnergija_ProracunChange(object sender, EventArgs e)
         {
