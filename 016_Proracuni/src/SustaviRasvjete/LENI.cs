@@ -52,6 +52,7 @@ namespace Proracuni.SustaviRasvjete
         private double _povrsina;
 
         private bool allowProracunChange = true;
+        private bool isFilling = false;
 
         internal class cmbOpremljenost : StringConverter
         {
@@ -261,9 +262,11 @@ namespace Proracuni.SustaviRasvjete
         {
             try
             {
+                isFilling = true;
                 InitializeObject(this, dr);
             }
             catch (Exception) { throw; }
+            finally { isFilling = false; }
         }
 
         private void SubscribeEvents()
@@ -1249,7 +1252,7 @@ namespace Proracuni.SustaviRasvjete
             get { return _Izracun_F_D; }
             // When F_D becomes computed, the control type and mode are reset to defaults that fit
             // the current detection, because F_D_C is read from KontrolaRadaRasvjete.
-            set { if (_Izracun_F_D != value) { _Izracun_F_D = value; if (_Izracun_F_D == 1) { KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.GetDefault(DetekcijaPrisutnostiOdsutnosti.Id); NacinRadaRegulacije = NacinRadaRegulacije_Collection.Instance.GetList(DetekcijaPrisutnostiOdsutnosti.Id, KontrolaRadaRasvjete.Id)[0]; } HandlePropertiesVisibilityAndReadOnly(); OnProracunChange(); OnPropertyValueChanged(); DataBase.ManageDB.ExecuteNonQuery(DataBase.ManageDB.CreateSQLUpdate(this, "Izracun_F_D")); } }
+            set { if (_Izracun_F_D != value) { _Izracun_F_D = value; if (_Izracun_F_D == 1 && !isFilling) { KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.GetDefault(DetekcijaPrisutnostiOdsutnosti.Id); NacinRadaRegulacije = NacinRadaRegulacije_Collection.Instance.GetList(DetekcijaPrisutnostiOdsutnosti.Id, KontrolaRadaRasvjete.Id)[0]; } HandlePropertiesVisibilityAndReadOnly(); OnProracunChange(); OnPropertyValueChanged(); DataBase.ManageDB.ExecuteNonQuery(DataBase.ManageDB.CreateSQLUpdate(this, "Izracun_F_D")); } }
         }
 
         [Browsable(false)]
