@@ -147,6 +147,7 @@ namespace TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje
             // attribute-driven InitializeObject.
             if (Basics.SharedGlobals.Instance.ApplicationState == Basics.SharedGlobals.AppState.Rezercijski)
             {
+                SetupFields();
                 LoadData(dr);
             }
             else
