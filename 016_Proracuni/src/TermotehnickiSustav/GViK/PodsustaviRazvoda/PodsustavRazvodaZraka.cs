@@ -2204,7 +2204,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda
 
         [Category(catVentilatoriTlacni)]
         [DisplayName("P SFP")]
-        [Description("Specifična snaga ventilatora, P<sub> SFP</sub> [W/(m<sup>3</sup>/h)].")]
+        [Description("Specifična snaga ventilatora, P<sub> SFP</sub> [W/(m<sup>3</sup>/s)].")]
         [DefaultValue("0,000")]
         [Hidable(true)]
         [Browsable(true)]
@@ -2557,7 +2557,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda
 
         [Category(catVentilatori)]
         [DisplayName("P SFP")]
-        [Description("Specifična snaga ventilatora, P<sub> SFP</sub> [W/(m<sup>3</sup>/h)].")]
+        [Description("Specifična snaga ventilatora, P<sub> SFP</sub> [W/(m<sup>3</sup>/s)].")]
         [DefaultValue("0,000")]
         [Hidable(true)]
         [Browsable(true)]
@@ -3658,8 +3658,8 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda
         {
             float retVal = 0;
 
-            // SFP is in W per m³/h, so the division by 3600 follows what the code does. Example:
-            // 3600 × 0.5 / 3600 = 0.5.
+            // SFP is in W per m³/s and the flow in m³/h, hence the division by 3600. Example:
+            // 3600 m³/h × 1250 W/(m³/s) / 3600 = 1250 W.
             retVal = v_mech_sup_tot * p_SFP / 3600;
 
             if (!SharedGlobals.NumberIsValid(retVal)) retVal = 0;
