@@ -68,8 +68,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         public override void Add()
         {
             // The parameterless record constructor inserts a row and also adds itself to the
-            // collection, so this Add can register the same record twice.
-            Add(new F_hydr_Record());
+            // collection, so it is only constructed here.
+            new F_hydr_Record();
         }
         #endregion
 
