@@ -155,6 +155,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
             // base InitializeObject fills the properties.
             if (Basics.SharedGlobals.Instance.ApplicationState == Basics.SharedGlobals.AppState.Rezercijski)
             {
+                SetupFields();
                 LoadData(dr);
             }
             else
