@@ -219,11 +219,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			SetupFields();
 
 			// An absent Id leaves the defaults in place and Id at 0.
-			DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM " + CorrespondingTable + " WHERE Id = '" + Id + "'");
-			
-			if (dr.Read())
+			using (DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM " + CorrespondingTable + " WHERE Id = '" + Id + "'"))
 			{
-				FillObject(dr);
+				if (dr.Read())
+				{
+					FillObject(dr);
+				}
 			}
 		}
 
