@@ -188,9 +188,16 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			// If the Id is absent, the record keeps its SetupFields defaults and Id 0.
 			DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM " + CorrespondingTable + " WHERE Id = '" + Id + "'");
 			
-			if (dr.Read())
+			try
 			{
-				FillObject(dr);
+				if (dr.Read())
+				{
+					FillObject(dr);
+				}
+			}
+			finally
+			{
+				dr.Close();
 			}
 		}
 
