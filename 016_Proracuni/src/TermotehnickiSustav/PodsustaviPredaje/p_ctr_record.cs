@@ -158,6 +158,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			{
 				FillObject(dr);
 			}
+			dr.Close();
 		}
 
 		/// <summary>
@@ -170,6 +171,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			// Otherwise the row is mapped through the generic initializer.
 			if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.CollectionOK)
 			{
+				SetupFields();
 				LoadData(dr);
 			}
 			else { FillObject(dr); }
