@@ -17,24 +17,24 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
             // and class k % 4. Example: type index 2 with class index 1 is row 9, value 3.2.
             // Within each type the value rises as the class index rises.
             this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 3.5));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 4.0));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 4.4));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 4.9));
+            this.Add(new Koef_B_dh_gen(2, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 4.0));
+            this.Add(new Koef_B_dh_gen(3, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 4.4));
+            this.Add(new Koef_B_dh_gen(4, TipToplinskePodstanice_Collection.Instance[0], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 4.9));
 
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 3.1));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 3.5));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 3.9));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 4.3));
+            this.Add(new Koef_B_dh_gen(5, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 3.1));
+            this.Add(new Koef_B_dh_gen(6, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 3.5));
+            this.Add(new Koef_B_dh_gen(7, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 3.9));
+            this.Add(new Koef_B_dh_gen(8, TipToplinskePodstanice_Collection.Instance[1], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 4.3));
 
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 2.8));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 3.2));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 3.5));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 3.9));
+            this.Add(new Koef_B_dh_gen(9, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 2.8));
+            this.Add(new Koef_B_dh_gen(10, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 3.2));
+            this.Add(new Koef_B_dh_gen(11, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 3.5));
+            this.Add(new Koef_B_dh_gen(12, TipToplinskePodstanice_Collection.Instance[2], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 3.9));
 
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 2.6));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 3.0));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 3.3));
-            this.Add(new Koef_B_dh_gen(1, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 3.7));
+            this.Add(new Koef_B_dh_gen(13, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[0], 2.6));
+            this.Add(new Koef_B_dh_gen(14, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[1], 3.0));
+            this.Add(new Koef_B_dh_gen(15, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[2], 3.3));
+            this.Add(new Koef_B_dh_gen(16, TipToplinskePodstanice_Collection.Instance[3], KlasaIzolacijeToplinskePodstaniceCollection.Instance[3], 3.7));
         }
 
         public static Koef_B_dh_gen_Collection Instance
