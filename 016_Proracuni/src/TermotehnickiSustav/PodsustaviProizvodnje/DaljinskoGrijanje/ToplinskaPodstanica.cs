@@ -704,11 +704,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
             set
             {
                 int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.TipRazvoda = TipRazvodaPodstanice_Collection.Instance.Find(id);
-                // Sets the id after the record so that the stored id matches the choice; the
-                // second Find gives the same record, so the record setter does not change
-                // anything.
+                // Sets the id before the record so that the update written by the record setter
+                // carries the new id; the second Find gives the same record, so the record setter
+                // does not change anything.
                 this.IdTipRazvoda = id;
+                this.TipRazvoda = TipRazvodaPodstanice_Collection.Instance.Find(id);
             }
         }
 
@@ -782,8 +782,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
         {
             get
             {
-                // The lookup runs here because type or insulation changes do not refresh B, and
-                // AzurirajProracun uses the value last stored. A type and class pair without an
+                // The lookup runs here so that the shown value matches the current type and
+                // insulation class. A type and class pair without an
                 // entry gives a null B, which throws here.
                 Azuriraj_B_dh_gen();
                 return string.Format("{0:0.00}", B_dh_gen.Vrijednost);
@@ -943,10 +943,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
 
         /// <summary>
         /// Order matters: H and Θ dh,gen feed the annual loss, the monthly losses come from it, and
-        /// the recoverable share is copied from the monthly losses. B is not looked up again here.
+        /// the recoverable share is copied from the monthly losses. B is looked up again first.
         /// </summary>
         public void AzurirajProracun()
         {
+            Azuriraj_B_dh_gen();
             // Worked number: B = 0.5 and 27 kW give 0.5 × 27^(1/3) = 0.5 × 3 = 1.5.
             H_dh_gen = Izracunaj_H_dh_gen(B_dh_gen.Vrijednost, Fi_dh_gen);
             // Worked number: D = 0.4, primary 90 °C, secondary 50 °C give 0.4 × 90 + 0.6 × 50 = 66
