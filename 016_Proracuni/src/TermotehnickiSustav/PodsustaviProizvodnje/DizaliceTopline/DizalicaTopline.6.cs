@@ -651,7 +651,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline {
         }
 
         private void Azuriraj_SPF_HW_hp_izvanSezone() {
-            SPF_HW_hp_IzvanSezone = IzracunajSPF_HW_hp(Q_H_gen_out_IzvanSezone, Q_H_gen_ls_ukupno_IzvanSezone, Q_W_gen_out_IzvanSezone, Q_W_gen_ls_ukupno_UnutarSezone, Q_HW_bu_IzvanSezone, E_HW_hp_in_IzvanSezone, W_HW_gen_aux_ukupno);
+            SPF_HW_hp_IzvanSezone = IzracunajSPF_HW_hp(Q_H_gen_out_IzvanSezone, Q_H_gen_ls_ukupno_IzvanSezone, Q_W_gen_out_IzvanSezone, Q_W_gen_ls_ukupno_IzvanSezone, Q_HW_bu_IzvanSezone, E_HW_hp_in_IzvanSezone, W_HW_gen_aux_ukupno);
         }
 
         /// <summary>
