@@ -456,9 +456,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 
                 if (destType == typeof(string) && value is RazredTemperaturnihPodatakaCollection)
                 {
-                    // Returns the Count as an int even though a string was asked for; the grid
-                    // shows it as text.
-                    return (value as RazredTemperaturnihPodatakaCollection).Count;
+                    // Returns the Count as text; the grid shows it as is.
+                    return (value as RazredTemperaturnihPodatakaCollection).Count.ToString();
                 }
 
                 return base.ConvertTo(context, culture, value, destType);
