@@ -39,7 +39,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 
                 // Goes through the Add override, so each loaded characteristic is also wired to
                 // IznosPodatkaChange.
-                base.Add(newKarkK);
+                this.Add(newKarkK);
             }
             rdr.Close();
 
