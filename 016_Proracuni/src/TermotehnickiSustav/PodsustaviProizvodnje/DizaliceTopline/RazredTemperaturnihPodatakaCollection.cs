@@ -426,7 +426,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         {
             foreach (RazredTemperaturnihPodataka x in this)
             {
-                if (x.Theta_sc_in == theta_sc_in)
+                if (x.Theta_sc_in == theta_sc_in && x != ignoreRazred)
                     return x;
             }
             return null;
