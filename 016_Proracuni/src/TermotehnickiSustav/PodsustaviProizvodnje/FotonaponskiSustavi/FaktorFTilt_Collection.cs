@@ -228,9 +228,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
             FaktorFTilt item6 = new FaktorFTilt(6, "30°-Zapad", 30, "Zapad", (float)0.93, false);
             Add(item6);
 
-            // This value breaks the south-west and south-east symmetry of the rest of the table,
+            // This value keeps the south-west and south-east symmetry of the rest of the table,
             // where the matching south-east entry is 1.09.
-            FaktorFTilt item7 = new FaktorFTilt(7, "30°-Jugozapad", 30, "Jugozapad", (float)1.009, false);
+            FaktorFTilt item7 = new FaktorFTilt(7, "30°-Jugozapad", 30, "Jugozapad", (float)1.09, false);
             Add(item7);
 
             FaktorFTilt item8 = new FaktorFTilt(8, "30°-Jug", 30, "Jug", (float)1.15, false);
