@@ -18,14 +18,15 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
         {
             ChildObject = this;
 
-            // Every row becomes one system. Systems read here are not hooked to
-            // Fotonaponski_ProracunChanged; only AddFotonaponski subscribes.
+            // Every row becomes one system. Systems read here are hooked to
+            // Fotonaponski_ProracunChanged, as AddFotonaponski does.
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM V3_FotonaponskiSustavi");
             while (dr.Read())
             {
                 FotonaponskiSustav temp = null;
 
                 temp = new FotonaponskiSustav(dr);
+                temp.ProracunChanged += new EventHandler(Fotonaponski_ProracunChanged);
                 Add(temp);
             }
             dr.Close();
