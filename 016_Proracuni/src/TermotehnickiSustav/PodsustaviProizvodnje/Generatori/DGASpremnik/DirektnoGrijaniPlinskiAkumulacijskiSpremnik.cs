@@ -531,7 +531,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.DGASpre
         {
             double result = 0.0;
 
-            if (TipUredaja_Record.ChkStandardniUredaj)
+            if (TipUredaja_Record == null || TipUredaja_Record.ChkStandardniUredaj)
             {
                 result = 0.84;
             }
