@@ -587,7 +587,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             {
                 foreach (Gen.SolarniSustav.SolarniSustavMjesecno gen in SolarniSustavi)
                 {
-                    rezultat[idx] = gen.Q_sol_ls_rbl_m.Vrijednosti[idx];
+                    rezultat[idx] += gen.Q_sol_ls_rbl_m.Vrijednosti[idx];
                 }
             }
 
