@@ -578,12 +578,16 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             get
             {
                 // Operating times come from the first emission subsystem of this generator's
-                // cooling system. PodsustavProizvodnjeHladenja must be set before this is read.
-                Proracuni.TermotehnickiSustav.PodsustaviPredaje.PodsustavPredajeHladenja podsustav_predaje = Proracuni.TermotehnickiSustav.PodsustaviPredaje.PodsustavPredajeHladenjaCollection.Instance.GetListBy
-				(this.PodsustavProizvodnjeHladenja.SustavHladenja)[0];
+                // cooling system; without one, every month is 0. PodsustavProizvodnjeHladenja must
+                // be set before this is read.
+                var lista_predaje = Proracuni.TermotehnickiSustav.PodsustaviPredaje.PodsustavPredajeHladenjaCollection.Instance.GetListBy
+				(this.PodsustavProizvodnjeHladenja.SustavHladenja);
+                Proracuni.TermotehnickiSustav.PodsustaviPredaje.PodsustavPredajeHladenja podsustav_predaje = null;
+                if (lista_predaje.Count > 0)
+                    podsustav_predaje = lista_predaje[0];
                 if (podsustav_predaje != null)
                     return podsustav_predaje.T_C_op_m;
-                return null;
+                return new double[12];
             }
         }
         
