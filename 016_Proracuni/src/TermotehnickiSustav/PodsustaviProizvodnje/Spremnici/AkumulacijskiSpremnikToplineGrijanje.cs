@@ -113,7 +113,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
         {
             // The computed value is always refreshed, even when manual entry is on, so switching
             // manual entry off takes effect at once.
-            _theta_m_Izracun = Izracunaj_Theta_m(PodsustavRazvoda.Theta_s_des, PodsustavRazvoda.Theta_r_des);
+            _theta_m_Izracun = PodsustavRazvoda != null ? Izracunaj_Theta_m(PodsustavRazvoda.Theta_s_des, PodsustavRazvoda.Theta_r_des) : 0;
         }
 
         /// <summary>
