@@ -38,8 +38,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
 				}
 
 				// Exactly nine loaded rows means only one insulation state was stored; the other
-				// nine sections are then created as insulated. If the stored nine were the
-				// insulated ones, this still adds insulated sections.
+				// nine sections are then created with the opposite insulation state.
 				if (this.Count == 9)
 				{
                     // The special loading state is set only around the extra creation and restored
@@ -47,7 +46,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
                     // batch as special loading.
                     SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.SpecialLoading;
                     SharedGlobals.Instance.SpecialLoadingFlag = false;
-                    CreateDionice(podsustavRazvoda,true);                   
+                    CreateDionice(podsustavRazvoda, !this[0].CijeviIzoliraneBool);                   
                     SharedGlobals.Instance.SpecialLoadingFlag = true;
                     SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Running;
 				}
