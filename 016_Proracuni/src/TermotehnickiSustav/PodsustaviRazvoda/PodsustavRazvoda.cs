@@ -2646,11 +2646,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// <summary>
         /// Empties the sections in reverse, so index removal never skips an item. Events are off
         /// while removing, so no recalculation runs per section. The row of the object passed in is
-        /// then deleted. Calling this twice throws, because _dioniceCjevovoda is null afterwards.
+        /// then deleted. The collection is released afterwards and recreated on the next access.
         /// </summary>
         public void Dispose(object objectToDispose)
         {
-            _dioniceCjevovoda.IskljuciSveDogadjaje();
+            DioniceCjevovoda.IskljuciSveDogadjaje();
 
             for (int i = _dioniceCjevovoda.Count - 1; i >= 0; i--)
             {
@@ -2725,8 +2725,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
             // iterating. Each flag comes from the currently selected record.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.ObjectChanged && TermotehnickiSustav.PokrenutIterativniProracun == false)
             {
-                MakePropertyBrowsable(this, "StrDuljinaVentila_Record", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
-                MakePropertyBrowsable(this, "StrDuljinaVentila", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
+                MakePropertyBrowsable(this, "StrDuljinaVentila_RecordUnutarnji", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
+                MakePropertyBrowsable(this, "StrDuljinaVentila_RecordVanjski", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
+                MakePropertyBrowsable(this, "strBrojUnutarnjihVentila", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
+                MakePropertyBrowsable(this, "strBrojVanjskihVentila", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
+                MakePropertyBrowsable(this, "StrDuljinaVentilaUnutarnji", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
+                MakePropertyBrowsable(this, "StrDuljinaVentilaVanjski", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
                 MakePropertyBrowsable(this, "StrUkupno_L_V_vanjski", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
                 MakePropertyBrowsable(this, "StrUkupno_L_V_unutarnji", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
                 MakePropertyBrowsable(this, "StrUkupno_L_S_vanjski", NacinZadavanjaDuljineCjevovoda_Record.Aproksimacija);
