@@ -156,13 +156,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             // Defaults fill in any columns that the row does not set.
             this.SetupFields();
 
-            System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + this.CorrespondingTable +
-                                           " WHERE Id = '" + Id + "'");
-
-            // When no row has this Id, the object keeps its defaults and Id stays 0.
-            if (dr.Read())
+            using (System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + this.CorrespondingTable +
+                                           " WHERE Id = '" + Id + "'"))
             {
-                this.FillObject(dr);
+                // When no row has this Id, the object keeps its defaults and Id stays 0.
+                if (dr.Read())
+                {
+                    this.FillObject(dr);
+                }
             }
 
             this.SubscribeEvents();
