@@ -2652,10 +2652,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             SetupFields();
             // The object is filled only when a row with that Id exists. Otherwise it keeps the
             // SetupFields defaults.
-            DbDataReader reader = ManageDB.GetDataReader("SELECT * FROM " + CorrespondingTable + " WHERE Id = '" + Id + "'");
-            if (reader.Read())
+            using (DbDataReader reader = ManageDB.GetDataReader("SELECT * FROM " + CorrespondingTable + " WHERE Id = '" + Id + "'"))
             {
-                FillObject(reader);
+                if (reader.Read())
+                {
+                    FillObject(reader);
+                }
             }
             SubscribeEvents();
             InitializeErrorList();
