@@ -1921,6 +1921,19 @@ namespace Proracuni.TermotehnickiSustav
             return Zona_E_del;
         }
 
+        private double Dohvati_E_del_Zone(Zona zona)
+        {
+            Double Zona_E_del = 0;
+            foreach (PrimarnaPoElementima item in PrimarnaPoElementimaList)
+            {
+                if (item.Zona == zona)
+                {
+                    Zona_E_del = Zona_E_del + item.Isporucena;
+                }
+            }
+            return Zona_E_del;
+        }
+
         private void IzracunajUdioObnovljiveEnergije()
         {
             // The project sums are reset here because the method accumulates over all zones on
@@ -1942,10 +1955,8 @@ namespace Proracuni.TermotehnickiSustav
                 Projekt_E_del_aux = Projekt_E_del_aux + zona.Zona_E_del_aux;
                 Projekt_E_L = Projekt_E_L + zona.Zona_El;
 
-                // The denominator uses the delivered energy of the active zone, not of the zone
-                // being looped over. With several zones, every zone's share is divided by the same
-                // active-zone delivery.
-                Double osnova1 = zona.Zona_E_ren + this.Dohvati_E_del_AktivneZone();
+                // The denominator uses the delivered energy of the zone being looped over.
+                Double osnova1 = zona.Zona_E_ren + this.Dohvati_E_del_Zone(zona);
                 // The share is (E_ren + E_ren1) / (E_ren + E_del) * 100. Example: E_ren 2000,
                 // E_ren1 1000, E_del 8000 gives 3000 / 10000 * 100 = 30 %.
                 zona.Zona_R_ren_1_Izracun = ((zona.Zona_E_ren + zona.Zona_E_ren1) / osnova1) * 100;
@@ -1959,7 +1970,7 @@ namespace Proracuni.TermotehnickiSustav
                 // The second share excludes the zone's lighting energy from the base, so it covers
                 // only thermotechnical systems. Example: 10000 base minus 2000 lighting gives 3000
                 // / 8000 = 37.5 %.
-                Double osnova2 = zona.Zona_E_ren + this.Dohvati_E_del_AktivneZone() - zona.Zona_El;
+                Double osnova2 = zona.Zona_E_ren + this.Dohvati_E_del_Zone(zona) - zona.Zona_El;
                 zona.Zona_R_ren_2_Izracun = ((zona.Zona_E_ren + zona.Zona_E_ren1) / osnova2) * 100;
                 if (!SharedGlobals.NumberIsValid(zona.Zona_R_ren_2_Izracun)) { zona.Zona_R_ren_2_Izracun = 0; }
                 zona.Zona_R_ren_2_Izracun = Math.Min(zona.Zona_R_ren_2_Izracun, 100);
