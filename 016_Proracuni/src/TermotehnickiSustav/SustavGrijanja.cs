@@ -894,7 +894,7 @@ namespace Proracuni.TermotehnickiSustav
                     {
                         for (int i = 0; i < 12; ++i)
                         {
-                            razvodZraka.Q_H_dis_out[i] = predaja_GVIK.Q_H_em_in_m[i];
+                            razvodZraka.Q_H_dis_out[i] = predaja_GVIK != null ? predaja_GVIK.Q_H_em_in_m[i] : 0;
                             razvodZraka.Q_H_gen_out[i] = Q_H_gen_in_GVIK[i];
                         }
                         razvodZraka.AzurirajProracun();
@@ -907,10 +907,10 @@ namespace Proracuni.TermotehnickiSustav
                     //13 Solve generation input for sustav grijanja
                     for (int i = 0; i < 12; ++i)
                     {
-                        if (razvod != null)
+                        if (razvod != null && proizvodnja != null)
                             proizvodnja.Q_H_gen_out_Sobni[i] = razvod.Q_H_dis_in_m[i];
 
-                        if (razvodZraka != null)
+                        if (razvodZraka != null && proizvodnja != null)
                             proizvodnja.Q_H_gen_out_GVIK[i] = razvodZraka.Q_H_dis_in[i];
                     }
 
@@ -920,7 +920,7 @@ namespace Proracuni.TermotehnickiSustav
                     if (spremnikPTV != null)
                         spremnikPTV.AzurirajProracun();
 
-                    if (razvodPTV != null)
+                    if (razvodPTV != null && proizvodnja != null)
                     {
                         for (int i = 0; i < 12; i++)
                         {
@@ -928,7 +928,8 @@ namespace Proracuni.TermotehnickiSustav
                         }
                     }
 
-                    proizvodnja.AzurirajProracun();
+                    if (proizvodnja != null)
+                        proizvodnja.AzurirajProracun();
 
                     Q_H_ls_Sobni_m = Izracunaj_Q_H_ls_m(predaja, razvod, razvodPTV, proizvodnja, TermotehnickiSustav.K_v);
                     Q_H_ls_GVIK_m = Izracunaj_Q_H_ls_m_GVIK(razvodZraka, klimakomora, proizvodnja, TermotehnickiSustav.K_v);
