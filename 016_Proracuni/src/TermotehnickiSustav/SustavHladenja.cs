@@ -690,14 +690,13 @@ namespace Proracuni.TermotehnickiSustav
                         podsustavRazvodaHladenja.AzurirajProracun();
                     }
 
-                    if (PostojiGVIKSustav && podsustavKlimakomore != null && podsustavRazvodaZraka != null)
+                    if (PostojiGVIKSustav && podsustavKlimakomore != null && podsustavRazvodaZraka != null && podsustavPredajeGViK != null)
                     {
                         for (int i = 0; i < 12; i++)
                         {
                             podsustavRazvodaZraka.Q_C_gen_out[i] = Q_C_gen_out_GVIK[i];
-                            // Reads podsustavPredajeGViK without a null check. The guard above
-                            // does not include it, so this relies on the air side being linked
-                            // together.
+                            // Reads podsustavPredajeGViK, which the guard above requires to be
+                            // linked together with the rest of the air side.
                             podsustavRazvodaZraka.Q_C_dis_out[i] = podsustavPredajeGViK.Q_C_em_in_m[i];
                         }
                         podsustavRazvodaZraka.AzurirajProracun();
@@ -1103,7 +1102,7 @@ namespace Proracuni.TermotehnickiSustav
                     float T_H_C_sum_m = (T_d_H[i] + T_d_C[i]);
                     // Generation losses are weighted by the cooling share of the heating plus
                     // cooling hours. For example, T_d_H 8 and T_d_C 12 give 0.6.
-                    Q_W_gen_ls_rbl_m_kor = podsustavProizvodnje.Q_W_gen_ls_rbl_m_zaHladjenje[i] * (T_d_C[i] / T_H_C_sum_m) * (L_C_m[i] / D_C_m);
+                    Q_W_gen_ls_rbl_m_kor = podsustavProizvodnje.Q_W_gen_ls_rbl_m_zaHladjenje[i] * (T_H_C_sum_m > 0 ? T_d_C[i] / T_H_C_sum_m : 0f) * (L_C_m[i] / D_C_m);
                     returnValue[i] += Q_W_gen_ls_rbl_m_kor;
                 }
                 if (podsustavSpremnikaToplineZaPTV != null)
@@ -1446,6 +1445,11 @@ namespace Proracuni.TermotehnickiSustav
                 {
                     // Recoverable generation losses are split by kv in the same way as the losses.
                     returnValue[i] += podsustavProizvodnjeHladenja.Q_C_gen_rbl_m[i] * (1.0f-kv);
+                }
+
+                if (podsustavSpremnikaHladenja != null)
+                {
+                    returnValue[i] += podsustavSpremnikaHladenja.Q_st_rbl_m[i];
                 }
             }
 
