@@ -508,7 +508,8 @@ namespace Proracuni.TermotehnickiSustav
             }
             reader.Close();
 
-            SubscribeEvents();
+            if (this.TermotehnickiSustav != null)
+                SubscribeEvents();
         }
 
         /// <summary>
@@ -584,7 +585,8 @@ namespace Proracuni.TermotehnickiSustav
             PodsustaviRazvodaPTV.PodsustavRazvodaPTVCollection.ProracunChanged -= new EventHandler(PodsustavRazvodaPTVCollection_ProracunChanged);
             PodsustaviProizvodnje.PodsustavProizvodnjeCollection.ProracunChanged -= new EventHandler(PodsustavProizvodnjeCollection_ProracunChanged);
 
-            this.TermotehnickiSustav.ProracunChanged -= new EventHandler(TermotehnickiSustav_ProracunChanged);
+            if (this.TermotehnickiSustav != null)
+                this.TermotehnickiSustav.ProracunChanged -= new EventHandler(TermotehnickiSustav_ProracunChanged);
 
             PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineGeneric_Collection.ProracunChanged -= new EventHandler(AkumulacijskiSpremnikToplineGeneric_Collection_ProracunChanged);
 
