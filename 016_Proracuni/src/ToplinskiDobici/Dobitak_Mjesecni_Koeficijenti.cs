@@ -104,11 +104,12 @@ namespace Proracuni.ToplinskiDobici
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM DobiciMjesecniKoeficijenti WHERE Id = '" + Id + "'");
 
             // When no row has this Id, the object keeps the SetupFields defaults with _id 0 and no
-            // owning record, and SubscribeEvents below then fails on the null ToplinskiDobitak.
+            // owning record, and SubscribeEvents below then subscribes to nothing.
             if (dr.Read())
             {
                 FillObject(dr);
             }
+            dr.Close();
 
             this.SubscribeEvents(); //Events
         }
@@ -160,18 +161,19 @@ namespace Proracuni.ToplinskiDobici
         #region Events
 
         /// <summary>
-        /// Dereferences ToplinskiDobitak, so every constructor must have a ToplinskiDobitak set
-        /// before this call; the parameterless constructor leaves it null and this line then
-        /// throws.
+        /// Subscribes to ToplinskiDobitak when it is set before this call; the parameterless
+        /// constructor leaves it null and then nothing is subscribed.
         /// </summary>
         private void SubscribeEvents()
         {
-            this.ToplinskiDobitak.NacinIzracunaStaklenikaChanged += new EventHandler(ToplinskiDobitak_NacinIzracunaStaklenikaChanged);
+            if (this.ToplinskiDobitak != null)
+                this.ToplinskiDobitak.NacinIzracunaStaklenikaChanged += new EventHandler(ToplinskiDobitak_NacinIzracunaStaklenikaChanged);
         }
 
         private void UnsubscribeEvents()
         {
-            this.ToplinskiDobitak.NacinIzracunaStaklenikaChanged -= new EventHandler(ToplinskiDobitak_NacinIzracunaStaklenikaChanged);
+            if (this.ToplinskiDobitak != null)
+                this.ToplinskiDobitak.NacinIzracunaStaklenikaChanged -= new EventHandler(ToplinskiDobitak_NacinIzracunaStaklenikaChanged);
         }
 
         #endregion
@@ -699,8 +701,7 @@ namespace Proracuni.ToplinskiDobici
 
         public override void Add()
         {
-            // Creates an object with no owner, whose constructor fails when it subscribes to the
-            // owner's events.
+            // Creates an object with no owner, whose constructor subscribes to no owner events.
             Add(new DobitakMjesecniKoeficijenti());
         }
 
