@@ -36,10 +36,12 @@ namespace Proracuni.ToplinskiDobici
             SetupFields();
 
             // The id is an int, so the concatenated text can hold only digits and a sign.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM KoeficijentiApsorpcije WHERE Id = '" + Id + "'");
-            if (dr.Read())
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM KoeficijentiApsorpcije WHERE Id = '" + Id + "'"))
             {
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    FillObject(dr);
+                }
             }
         }
 
