@@ -610,6 +610,7 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
             List<PregradniZidGradjevniDio> pzList = PregradniZidGradjevniDioCollection.Instance.GetPregradniZidovi(Zona, orijentacija);
             foreach (PregradniZidGradjevniDio pz in pzList)
             {
+                if (pz.KoeficijentApsorpcije == null) continue;
                 float alfaP = pz.KoeficijentApsorpcije.AlfaP;
                 float ap = pz.Ap;
 
@@ -794,15 +795,14 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
         }
 
         /// <summary>
-        /// The sum of irradiance times alfaP times Ap runs over all walls in the collection with
-        /// this orientation and an absorption coefficient. It is not limited to the zone, and each
-        /// wall uses its own tilt.
+        /// The sum of irradiance times alfaP times Ap runs over all walls of this zone with
+        /// this orientation and an absorption coefficient. Each wall uses its own tilt.
         /// </summary>
         float IzracunApsPovrsina(Orijentacija orijentacija, GradGlobalnoSuncevoZracenje suncevo)
         {
             float ApsPovrsina = 0;
 
-            foreach (PregradniZidGradjevniDio pz in PregradniZidGradjevniDioCollection.Instance)
+            foreach (PregradniZidGradjevniDio pz in PregradniZidGradjevniDioCollection.Instance.GetListByZona(Zona))
             {
                 if (pz.KoeficijentApsorpcije != null && pz.Orijentacija == orijentacija)
                 {
