@@ -92,11 +92,12 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
         {
             SetupFields();
 
-            System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM PregradniZidGradjevniDijelovi WHERE Id = '" + Id + "'");
-
-            if (dr.Read())
+            using (System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM PregradniZidGradjevniDijelovi WHERE Id = '" + Id + "'"))
             {
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    FillObject(dr);
+                }
             }
 
             SubscribeEvents();
