@@ -67,11 +67,12 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
         {
             SetupFields();
 
-            DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM PregradniZidOtvori WHERE Id = '" + Id + "'");
-
-            if (dr.Read())
+            using (DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM PregradniZidOtvori WHERE Id = '" + Id + "'"))
             {
-                FillObject(dr);
+                if (dr.Read())
+                {
+                    FillObject(dr);
+                }
             }
 
             SubscribeEvents();
