@@ -1191,7 +1191,7 @@ namespace Proracuni.ToplinskiGubici
 
         public float GetProsjecnaTemperatura(Zone.Zona zona)
         {
-            return GradjevniDioCollection.Instance.IzracunajProsjecnuTemperaturu(Zona);
+            return GradjevniDioCollection.Instance.IzracunajProsjecnuTemperaturu(zona);
         }
         /// <summary>
         /// The sum of all 12 monthly heating coefficients, in W/K, not a loss in energy.
