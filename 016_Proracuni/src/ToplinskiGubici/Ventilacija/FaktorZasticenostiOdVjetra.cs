@@ -34,15 +34,16 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         public FaktorZasticenostiOdVjetra()
         {
             SetupFields();
+            // The shared collection is loaded before the insert, so the new row is not read into it.
+            var kolekcija = FaktorZasticenostiOdVjetraCollection.Instance;
             // insert new into collection:
             string sql = DataBase.ManageDB.CreateSQLInsert(this);
             DataBase.ManageDB.ExecuteNonQuery(sql);
             // The id must be read right after the insert, before anything else writes to the
             // database, or another row's id would be taken.
             this._id = DataBase.ManageDB.GetLastInsertedId();
-            // Calling Instance here may first load the whole table, which already contains the row
-            // just inserted, so this object can end up beside a second copy of it.
-            FaktorZasticenostiOdVjetraCollection.Instance.Add(this);
+            // The collection was loaded before the insert, so this object is its only copy of the row.
+            kolekcija.Add(this);
         }
 
         /// <summary>
@@ -55,9 +56,16 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // Ucitati objekt:
             DbDataReader dr = DataBase.ManageDB.GetDataReader
                 ("SELECT * FROM " + this.CorrespondingTable + " WHERE Id = '" + Id + "'");
-            if (dr.Read() == true)
+            try
             {
-                this.FillObject(dr);
+                if (dr.Read() == true)
+                {
+                    this.FillObject(dr);
+                }
+            }
+            finally
+            {
+                dr.Close();
             }
         }
 
