@@ -55,9 +55,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         public override void Add()
         {
-            // The new object already adds itself to Instance in its constructor, so it is added
-            // here a second time.
-            Add(new FaktorZasticenostiOdVjetra());
+            // The new object already adds itself to Instance in its constructor.
+            new FaktorZasticenostiOdVjetra();
         }
 
         #region Functions
