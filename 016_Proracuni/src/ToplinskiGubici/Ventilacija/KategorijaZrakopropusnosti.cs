@@ -348,7 +348,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public override void Add()
         {
-            Add(new KategorijaZrakopropusnosti());
+            new KategorijaZrakopropusnosti();
         }
 
         /// <summary>
