@@ -77,6 +77,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // During project loading, the five columns are read explicitly through LoadData.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.LoadingProject)
             {
+                SetupFields();
+
                 LoadData(dr);
 
                 return;
@@ -391,9 +393,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public override void Add()
         {
-            // The new object's constructor already adds itself to Instance, so this Add call puts
-            // the same object into the collection a second time.
-            Add(new KlasaIzlozenosti());
+            // The new object's constructor adds itself to Instance.
+            new KlasaIzlozenosti();
         }
 
         /// <summary>
