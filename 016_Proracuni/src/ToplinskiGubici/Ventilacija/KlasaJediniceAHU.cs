@@ -335,7 +335,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public override void Add()
         {
-            Add(new KlasaJediniceAHU());
+            new KlasaJediniceAHU();
         }
 
         /// <summary>
