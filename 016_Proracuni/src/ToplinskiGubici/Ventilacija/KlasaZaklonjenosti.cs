@@ -198,8 +198,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         }
 
         /// <summary>
-        /// Leaves fields at their SetupFields defaults when no row has this Id; the reader is never
-        /// closed here.
+        /// Leaves fields at their SetupFields defaults when no row has this Id; the reader is
+        /// closed afterwards.
         /// </summary>
         public KlasaZaklonjenosti(int Id)
         {
@@ -211,6 +211,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 // Napuni objekt podacima iz dr-a
                 FillObject(dr);
             }
+            dr.Close();
 
         }
 
@@ -363,9 +364,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         public override void Add()
         {
             // Goes through the parameterless constructor, which already adds itself to this
-            // collection; the outer Add then adds it a second time unless the base Add rejects
-            // duplicates.
-            Add(new KlasaZaklonjenosti());
+            // collection.
+            new KlasaZaklonjenosti();
         }
 
         public KlasaZaklonjenosti this[int index]
