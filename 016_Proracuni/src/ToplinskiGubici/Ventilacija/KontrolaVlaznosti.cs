@@ -107,6 +107,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             // Inicijalizira varijable
             SetupFields();
+            // Ucitaj kolekciju prije upisa kako novi redak ne bi bio ucitan dvaput
+            KontrolaVlaznostiCollection kolekcija = KontrolaVlaznostiCollection.Instance;
             // SQLite:: Upisi objekt u bazu
             string strSql = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(strSql);
@@ -117,7 +119,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             _id = ManageDB.GetLastInsertedId();
 
             // Dodaj objekt u pripadajuću kolekciju
-            KontrolaVlaznostiCollection.Instance.Add(this);
+            kolekcija.Add(this);
         }
 
         /// <summary>
