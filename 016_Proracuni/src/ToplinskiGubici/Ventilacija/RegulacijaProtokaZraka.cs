@@ -58,6 +58,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // initialization is skipped.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.LoadingData)
             {
+                SetupFields();
                 LoadData(dr);
             }
             else
