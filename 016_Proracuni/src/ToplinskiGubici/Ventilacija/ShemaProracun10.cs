@@ -1381,11 +1381,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             float h_cool_out = 0;
 
             // Supply enthalpy after the cooling coil when outdoor air is more humid than the
-            // target. Both n / m and n / (1 - n / m) divide by a value that can be zero: m == 0
+            // target. Both n / m and the division by (1 - n / m) divide by a value that can be zero: m == 0
             // (which Izracunaj_M_Satni also returns when x_e == x_s_min) or m == n == 2676 gives
             // infinity or NaN, and the result then falls back to 0. Example: n = 2676, m = 5000
-            // gives n / m = 0.5352 and n / (1 - 0.5352) ≈ 5757.
-            h_cool_out = h_need - (n / m) * h_s_min + (n / (1 - (n / m))) * (x_s_min - x_mech_sup_C);
+            // gives n / m = 0.5352 and 1 - n / m = 0.4648.
+            h_cool_out = (h_need - (n / m) * h_s_min + n * (x_s_min - x_mech_sup_C)) / (1 - (n / m));
 
             if (!SharedGlobals.NumberIsValid(h_cool_out)) h_cool_out = 0;
 
