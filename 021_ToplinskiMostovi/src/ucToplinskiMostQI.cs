@@ -27,7 +27,7 @@ namespace ToplinskiMostovi
         private void OnDuljinaChanged()
         {
             UcToplinskiMostSlikaEventArgs e = new UcToplinskiMostSlikaEventArgs();
-            e.Duljina = float.Parse(txtDuljina.Text);
+            float.TryParse(txtDuljina.Text, out e.Duljina);
 
             // Every change event is suppressed while the application is in the Reporting state, so
             // filling the panel for a report does not reach the host.
@@ -259,6 +259,8 @@ namespace ToplinskiMostovi
 
         private void cmbTipVeze_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((sender as ComboBox).SelectedItem == null)
+                return;
             PopulateImageList(((sender as ComboBox).SelectedItem as ComboBoxItem<TipVeze>).Item.Id);
 
             // Borders are reset and the host is told only when the chosen type differs from the
