@@ -42,6 +42,7 @@ namespace TransmisijskiGubici
         /// </summary>
         public override void DisposeSingleton()
         {
+            SharedEvents.FormEditorClick -= Events_FormEditorClick;
             Instance = null;
             GC.Collect();
         }
