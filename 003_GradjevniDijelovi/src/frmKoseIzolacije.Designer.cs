@@ -10,6 +10,13 @@ namespace GradjevniDijelovi
             {
                 components.Dispose();
             }
+            if (disposing && _selectedSloj != null)
+            {
+                _selectedSloj.KoseIzolacije.ObjectAdded -= KoseIzolacije_ObjectAdded;
+                _selectedSloj.KoseIzolacije.ObjectRemoved -= KoseIzolacije_ObjectRemoved;
+                _selectedSloj.KoseIzolacije.ErrorsListChanged -= KoseIzolacije_ErrorsListChanged;
+                _selectedSloj.ErrorsListChanged -= SelectedSloj_ErrorsListChanged;
+            }
             base.Dispose(disposing);
         }
 
