@@ -454,7 +454,12 @@ namespace EnergetskiCertifikator
                     }
                 }
 
-                ManageDocs.CloseOpenedProject(currentDBPath, save);
+                // A save that was asked for and did not happen (its file dialog cancelled, or the
+                // copy failed) keeps the project open, as Cancel does: the working copy is kept.
+                if (!ManageDocs.CloseOpenedProject(currentDBPath, save) && save)
+                {
+                    return -1;
+                }
             }
 
             return 0;
