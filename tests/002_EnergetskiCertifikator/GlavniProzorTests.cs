@@ -260,6 +260,13 @@ namespace GlavniProzorTests
             Assert.Empty(_prozor.Dijalozi);
             Assert.False(ProjectManager.Instance.IsNewProjectSaved);
 
+            // Closing with the save asked for ("Da" to the project manager's question) and the file
+            // dialog cancelled: nothing is closed, and the working copy with the project stays.
+            Assert.False(ProjectManager.Instance.ManageDocs.CloseOpenedProject(ProjectManager.Instance.ManageDocs.CurrentProjectPath, true));
+            Assert.True(File.Exists(ManageDB.DataBasePath));
+            Assert.Equal((long)VrsetProjekta.EnergetskiCertifikat, Convert.ToInt64(ManageDB.GetScalar("SELECT IdVrsteProjekta FROM Projekt")));
+            Assert.Empty(_prozor.Dijalozi);
+
             // Spremi: a new project asks where to go, and is saved there with its basic data.
             string datoteka = Path.Combine(Path.GetTempPath(), "ec-" + Guid.NewGuid().ToString("N") + ".ecp");
             _prozor.Datoteka = datoteka;
