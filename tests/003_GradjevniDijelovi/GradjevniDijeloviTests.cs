@@ -466,5 +466,32 @@ namespace GradjevniDijeloviTests
             Assert.Equal(1, hetero.HeterogeniSlojevi.Count);
             Assert.Equal((long)hetero.HeterogeniSlojevi.Count, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM HeterogeniSlojevi WHERE IdSlojevi = " + hetero.Id)));
         }
+
+        private static byte[] Png(System.Drawing.Image slika)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                slika.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        [Fact]
+        public void ProracunDifuzije_OdabraniMjesec_GrafNakonPromjeneRazredaVlaznosti()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            Odaberi(gd);
+            frmProracunDifuzije frm = uiGradjevniDijelovi.Instance.FrmProracunDifuzije;
+            WhileShown(frm, () =>
+            {
+                // July chosen, then another humidity class: the temperature graph is still July's.
+                Find<RadioButton>(frm, "radioMjesec7").Checked = true;
+                ComboBox razred = Find<ComboBox>(frm, "cmbTipPovrsinskeVlaznosti");
+                razred.SelectedIndex = (razred.SelectedIndex + 1) % razred.Items.Count;
+                PictureBox graf = Find<PictureBox>(frm, "pboxTemperature");
+                Assert.Equal(Png(gd.LogProracunDifuzije.Drawing_Slojevi2D(graf.Width, graf.Height, 7)), Png(graf.Image));
+                Assert.NotEqual(Png(gd.LogProracunDifuzije.Drawing_Slojevi2D(graf.Width, graf.Height, 1)), Png(graf.Image));
+            });
+        }
     }
 }
