@@ -363,6 +363,14 @@ namespace EnergetskiCertifikator
                 // so the derived working path.
                 string workingFilePath = ManageDocs.GetWorkingFilePath();
                 FileInfo projekt = ManageDocs.SaveProjectAs(fileName);
+                // A copy that failed leaves CurrentProjectPath as it was: the project stays open
+                // where it is and unsaved, and nothing is reopened from the missing file.
+                if (ManageDocs.CurrentProjectPath != fileName)
+                {
+                    Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.ExecutablePath));
+                    new BasicLibrary.DialogOk().ShowDialog("Spremi kao...", "Došlo je do iznimke kod spremanja projekta i projekt nije spremljen!", DialogIcons.Warning);
+                    return;
+                }
 
                 string path = ManageDocs.openProject(projekt);
                 bool greska = true;
