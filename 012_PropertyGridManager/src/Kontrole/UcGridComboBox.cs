@@ -494,7 +494,7 @@ namespace PropertyGridManager.Kontrole
                 // compared; e.g. item "3: Red" matches value "Red".
                 if (Svojstvo is StringSvojstvo)
                 {
-                    string list_item = (ComboBoxPodaci.Items[i] as ComboboxItem).Value.ToString();
+                    string list_item = Convert.ToString((ComboBoxPodaci.Items[i] as ComboboxItem).Value);
                     string[] list_item_split = null;
 
                     if (list_item.Contains(":"))
@@ -508,7 +508,7 @@ namespace PropertyGridManager.Kontrole
                         }
                     }
 
-                    if (list_item == Svojstvo.Vrijednost.ToString())
+                    if (Svojstvo.Vrijednost != null && list_item == Svojstvo.Vrijednost.ToString())
                     {
                         // Selecting here fires SelectedIndexChanged, which writes the item's Value
                         // back unless read-only; with no match the selection is left as it was.
