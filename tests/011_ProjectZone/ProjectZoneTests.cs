@@ -98,5 +98,44 @@ namespace Tests.ProjectZone
                 etaza.StrAk = "100";
             }
         }
+
+        /// <summary>
+        /// The zone's quick entry shows the first zone with an extension of 50 m² or more; then the
+        /// second zone, without reconstruction, is selected in the zone form.
+        /// </summary>
+        [Fact]
+        public void BrziUnos_OdabirDrugeZone_NeMijenjaNjezinuNadogradnju()
+        {
+            frmZone frm = uiNewProject.Instance.FrmZone;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            Zona odabrana = frm.SelectedZona;
+            ZonaCollection.Instance.Add();
+            Zona druga = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            ucBrziUnosZonaQi unos = null;
+            try
+            {
+                SharedUI.CommonFormElementsAbstract.CurrentForm = frm;
+                frm.SelectedZona = _p.Zona;
+                unos = new ucBrziUnosZonaQi(frm);
+                ((CheckBox)unos.Controls.Find("chkRekonstrukcija", true).Single()).Checked = true;
+                ((CheckBox)unos.Controls.Find("chkRekonstrukcijaViseOd50", true).Single()).Checked = true;
+                Assert.True(_p.Zona.ChkRekonstrukcijaViseOd50);
+
+                frm.SelectedZona = druga;
+
+                Assert.False(druga.ChkRekonstrukcija);
+                Assert.False(druga.ChkRekonstrukcijaViseOd50);
+                Assert.True(_p.Zona.ChkRekonstrukcijaViseOd50);
+            }
+            finally
+            {
+                unos?.DisposeUserControl();
+                frm.SelectedZona = odabrana;
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+                _p.Zona.ChkRekonstrukcijaViseOd50 = false;
+                _p.Zona.ChkRekonstrukcija = false;
+                ZonaCollection.Instance.Remove(druga);
+            }
+        }
     }
 }
