@@ -80,6 +80,25 @@ namespace Tests.PotrebnaEnergija
         }
 
         [Fact]
+        public void Hourly_TextTypedOverTheMonth_LeavesTheGridEmpty()
+        {
+            Tab(0);
+            typeof(global::PotrebnaEnergija.FrmPotrebnaEnergija).GetMethod("btnOsvjeziSatniProracun_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Forma, new object[] { null, EventArgs.Empty });
+            ComboBox mjeseci = (ComboBox)typeof(global::PotrebnaEnergija.FrmPotrebnaEnergija).GetField("cmbMjeseci", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Forma);
+            try
+            {
+                // Text typed over the month name leaves no month selected.
+                mjeseci.SelectedIndex = -1;
+                Tab(0);
+                Assert.Empty(Tablica("dgvSatniProracun").Rows);
+            }
+            finally
+            {
+                mjeseci.SelectedIndex = 0;
+            }
+        }
+
+        [Fact]
         public void Ptv_ResidentialZone_AreaMethodByBuildingType()
         {
             VrstaZone(true);
