@@ -66,6 +66,12 @@ namespace Otvori
             OtvorCollection.Instance.ObjectRemoved += new EventHandler(OtvorCollection_ObjectRemoved);
             OtvorCollection.Instance.ProracunChanged += new EventHandler(OtvorCollection_ProracunChanged);
             UcOdabirPredloska.UgUwChanged += new EventHandler(frmSelectedOkvir_Changed);
+
+            if (_selectedOtvor != null)
+            {
+                _selectedOtvor.ErrorsListChanged -= new EventHandler(SelectedOtvor_ErrorsListChanged);
+                _selectedOtvor.ErrorsListChanged += new EventHandler(SelectedOtvor_ErrorsListChanged);
+            }
         }
 
         protected override void UnSubscribeEvents()
@@ -78,6 +84,9 @@ namespace Otvori
             OtvorCollection.Instance.ObjectRemoved -= new EventHandler(OtvorCollection_ObjectRemoved);
             OtvorCollection.Instance.ProracunChanged -= new EventHandler(OtvorCollection_ProracunChanged);
             UcOdabirPredloska.UgUwChanged -= new EventHandler(frmSelectedOkvir_Changed);
+
+            if (_selectedOtvor != null)
+                _selectedOtvor.ErrorsListChanged -= new EventHandler(SelectedOtvor_ErrorsListChanged);
         }
 
 		#endregion Constructors and Destructors
