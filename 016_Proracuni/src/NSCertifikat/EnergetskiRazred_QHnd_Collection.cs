@@ -13,8 +13,7 @@ namespace Proracuni.NSCertifikat
         EnergetskiRazred_QHnd_Collection ()
         {
             ChildObject = this;
-            // A+ is the only entry flagged Default, so GetDefault and the band-lookup fallback
-            // return it.
+            // A+ is the only entry flagged Default, so GetDefault returns it.
             Add(new EnergetskiRazred_QHnd(1, "A+", true));
             Add(new EnergetskiRazred_QHnd(2, "A", false));
             Add(new EnergetskiRazred_QHnd(3, "B", false));
