@@ -371,6 +371,7 @@ namespace Proracuni.Zone
             {
                 FillObject(dr);               
             }
+            dr.Close();
         }
 
         public KorekcijaToplinskihMostova(DbDataReader dr)
