@@ -36,6 +36,7 @@ namespace Proracuni.Zone
 			DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM NaciniGrijanjaPTV WHERE Id = '" + Id + "'");
 			if (dr.Read())
 				FillObject(dr);
+			dr.Close();
 		}
 		public NacinGrijanjaPTV(DbDataReader dr)
 		{
