@@ -37,6 +37,7 @@ namespace Proracuni.Zone
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM NaciniHladjenja WHERE Id = '" + Id + "'");
             if (dr.Read())
                 FillObject(dr);
+            dr.Close();
         }
         public NacinHladjenja(DbDataReader dr)
         {
