@@ -42,6 +42,7 @@ namespace Proracuni.Zone
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + CorrespondingTable + " WHERE Id = '" + Id + "'");
             if (dr.Read())
                 FillObject(dr);
+            dr.Close();
         }
         public NamjenaZgrade(DbDataReader dr)
         {
