@@ -50,6 +50,7 @@ namespace Proracuni.Zone
 
 			if (dr.Read()) 
 				this.FillObject(dr);
+			dr.Close();
 		}
 
 		
@@ -411,6 +412,7 @@ namespace Proracuni.Zone
             // rather than failing.
             if (dr.Read())
                 this.FillObject(dr);
+            dr.Close();
         }
 
         public VrstaZona(DbDataReader dr)
