@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Windows.Forms;
 using Basics;
 using DataBase;
@@ -111,6 +112,27 @@ namespace Tests.SustavRasvjete013
 
             Assert.Equal(5f, fs.P_pk);
             Assert.Equal(fs.E_sol * 5 * fs.NacinUgradnjePVModula.f_perf / fs.I_ref, fs.E_el_pv_out, 1);
+        }
+
+        [Fact]
+        public void ReopenedLighting_KeepsTheControlChosenForComputedF_D()
+        {
+            // With presence detection and F_D computed the user picks manual control; read back as
+            // a project is opened, the lighting keeps it instead of the detection's default (auto).
+            LENI leni = RasvjetaCollection.Instance.AddRasvjeta(_p.Zona).LENI;
+            leni.SlozenaMetodaBool = true;
+            leni.DetekcijaPrisutnostiOdsutnosti = DetekcijaPrisutnostiOdsutnosti_Collection.Instance.Find((int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.SaDetekcijom);
+            leni.Izracun_F_D_Bool = true;
+            leni.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
+
+            LENI ucitan;
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM V3_LENI WHERE Id = " + leni.Id))
+            {
+                dr.Read();
+                ucitan = new LENI(dr);
+            }
+            Assert.Equal((int)KontrolaRadaRasvjete_Collection.Enums.Manual, ucitan.KontrolaRadaRasvjete.Id);
+            Assert.Equal((int)KontrolaRadaRasvjete_Collection.Enums.Manual, Convert.ToInt32(ManageDB.GetScalar("SELECT IdKontrolaRadaRasvjete FROM V3_LENI WHERE Id = " + leni.Id)));
         }
     }
 }
