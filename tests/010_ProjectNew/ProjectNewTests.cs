@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -192,6 +193,33 @@ namespace ProjectNewTests
             Assert.Equal(brojZona, ZonaCollection.Instance.Count);
             Assert.Empty(EtazaCollection.Instance.GetListByZone(zona));
             Assert.Equal(redaka, Convert.ToInt32(ManageDB.GetScalar("SELECT COUNT(*) FROM Zone")));
+        }
+
+        [Fact]
+        public void Postavke_NeispravnaDatotekaAzuriranja_SpremljenePostavkeOstaju()
+        {
+            // The saved default project name is kept when the one-off update file cannot be read.
+            string mapa = Settings.Path_Settings;
+            bool imaMapu = Directory.Exists(mapa);
+            string postavke = Path.Combine(mapa, Settings.Settings_FileName);
+            string azuriranje = Path.Combine(mapa, Settings.SettingsUpdate_FileName);
+            Assert.False(File.Exists(postavke) || File.Exists(azuriranje));
+            Directory.CreateDirectory(mapa);
+            try
+            {
+                File.WriteAllText(postavke, "<?xml version=\"1.0\"?><Settings><Default_ProjectName>Kuća Horvat</Default_ProjectName></Settings>");
+                File.WriteAllText(azuriranje, "<Settings><Default_ProjectName>");
+                Settings ucitane = Settings.LoadSettings();
+                Assert.NotNull(ucitane);
+                Assert.Equal("Kuća Horvat", ucitane.Default_ProjectName);
+            }
+            finally
+            {
+                File.Delete(postavke);
+                File.Delete(azuriranje);
+                if (!imaMapu)
+                    Directory.Delete(mapa);
+            }
         }
     }
 }
