@@ -53,12 +53,11 @@ namespace Proracuni.GradjevniDijelovi
             Instance = null;
         }
         /// <summary>
-        /// Adds a freshly inserted row; the parameterless constructor already adds itself to
-        /// Instance, so the item may be added twice.
+        /// Adds a freshly inserted row; the parameterless constructor adds itself to Instance.
         /// </summary>
         public override void Add()
         {
-            Add(new AlfaKoeficijentNosaca());
+            new AlfaKoeficijentNosaca();
         }
 
         #region Properties
