@@ -64,7 +64,7 @@ namespace Proracuni.GradjevniDijelovi
         public override void Add()
         {
             // The parameterless HroVrijednost constructor already inserts a database row.
-            this.Add(new HroVrijednost());
+            new HroVrijednost();
 
         }
 
