@@ -47,9 +47,8 @@ namespace Proracuni.GradjevniDijelovi
         #region Override
         public override void Add()
         {
-            // The SlojZraka constructor already adds itself to Instance, so this adds the same
-            // object a second time.
-            this.Add(new SlojZraka());
+            // The SlojZraka constructor adds itself to Instance.
+            new SlojZraka();
         }
 
         public SlojZraka this[int index]
