@@ -58,7 +58,7 @@ namespace Proracuni.GradjevniDijelovi
         {
             // This overload inserts a new row, because the parameterless element constructor
             // writes to the database.
-            Add(new VrstaGradjevnogDijela());
+            new VrstaGradjevnogDijela();
         }
 		//<= kraj standardnog dijela
 
