@@ -55,7 +55,7 @@ namespace Proracuni.GradjevniDijelovi
         public override void Add()
         {
             // This inserts a new row, and the new picture adds itself to Instance.
-            Add(new ZracnaSupljinaSlika());
+            new ZracnaSupljinaSlika();
         }
 		//<= kraj standardnog dijela
 
