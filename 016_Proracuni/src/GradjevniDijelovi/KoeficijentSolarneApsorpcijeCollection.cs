@@ -64,7 +64,7 @@ namespace Proracuni.GradjevniDijelovi
         public override void Add()
         {
             // The parameterless constructor already inserts a database row.
-            this.Add(new KoeficijentSolarneApsorpcije());
+            new KoeficijentSolarneApsorpcije();
         }
 
         /// <summary>
