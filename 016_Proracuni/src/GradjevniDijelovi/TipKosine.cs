@@ -270,7 +270,7 @@ namespace Proracuni.GradjevniDijelovi
         #endregion Methods
         public override void Add()
         {
-            Add(new TipKosine());
+            new TipKosine();
         }
         #region Overriden methods
         public TipKosine this[int index]
