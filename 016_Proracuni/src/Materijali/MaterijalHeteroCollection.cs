@@ -62,9 +62,8 @@ namespace Proracuni.Materijali
 
         public override void Add()
         {
-            // The parameterless MaterijalHetero constructor already adds itself to Instance, so
-            // this call adds the same object a second time.
-            Add(new MaterijalHetero());
+            // The parameterless MaterijalHetero constructor adds itself to Instance.
+            new MaterijalHetero();
         }
 
         public MaterijalHetero this[int index]{
