@@ -19,7 +19,7 @@ namespace Proracuni.Materijali
 
         public override void Add()
         {
-            Add(new GrupaMaterijala());
+            new GrupaMaterijala();
         }
 
         #region Constructors
