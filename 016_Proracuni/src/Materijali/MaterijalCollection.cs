@@ -72,7 +72,7 @@ namespace Proracuni.Materijali
 
         public override void Add()
         {
-            Add(new Materijal(false, true));
+            new Materijal(false, true);
         }
 
         public override void Add(object o)
