@@ -147,9 +147,16 @@ namespace Proracuni.GraniceIzmedjuZona
             set
             {
                 // The value must start with a numeric Id followed by ":", as produced by cmbOtvor
-                // ("12 : Prozor"); with no colon IndexOf returns -1 and Substring throws, and a
-                // non-numeric prefix makes Convert.ToInt32 throw.
-                int OtvorId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                // ("12 : Prozor"); a non-numeric prefix makes Convert.ToInt32 throw. An empty value
+                // clears the Otvor, and the displayed name (no colon) leaves it as it is.
+                int colon = value.IndexOf(":");
+                if (colon < 0)
+                {
+                    if (value.Length == 0)
+                        Otvor = null;
+                    return;
+                }
+                int OtvorId = Convert.ToInt32(value.Substring(0, colon));
                 // Find returning null clears the reference, which then goes through the same
                 // notifications and database update as any other change.
                 Otvor = OtvorCollection.Instance.Find(OtvorId);
