@@ -243,6 +243,8 @@ namespace Proracuni.GraniceIzmedjuZona
                 {
                     _gradjevniDio = value;
                     OnGradjevniDioChanged();
+                    // The derived A and U follow the element, so the heat gain changes too.
+                    OnToplinskiDobitakChanged();
                     Logika.OnPropertyValueChanged();
                     OnOtvorGradjevniDioChanged();
                     OnErrorsListChange();
