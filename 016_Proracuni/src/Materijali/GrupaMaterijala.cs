@@ -57,6 +57,7 @@ namespace Proracuni.Materijali
             // the object from the attributed properties.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Repository)
             {
+                SetupFields();
                 LoadData(dr);
                 return;
             }
