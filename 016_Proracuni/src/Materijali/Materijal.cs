@@ -1783,7 +1783,8 @@ namespace Proracuni.Materijali
 
             if (dr.Read())
             {
-                result = new Materijal(dr);
+                // Filled straight from the row, so reading it does not write to any database.
+                result = new Materijal(dr, true);
             }
 
             dr.Close();
