@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -366,6 +367,37 @@ namespace GradjevniDijeloviTests
                 Assert.True(Find<DataGridView>(frm, "dgvDifuzija").Rows.Count >= 12);
                 Assert.NotNull(Find<PictureBox>(frm, "pboxTemperature").Image);
             });
+        }
+
+        [Fact]
+        public void ProracunDifuzije_TlakIzmedjuDvijeKondenzacijeNaPravcu()
+        {
+            // From the inside: plaster 2 cm, mineral wool 20 cm, concrete 1 cm, mineral wool 2 cm,
+            // bitumen sheet 1 cm. In January vapour condenses at the concrete and at the bitumen,
+            // and between the two the pressure falls along a straight line in s_d.
+            GradjevniDio gd = DodajIzPredloska(1);
+            Odaberi(gd);
+            Call(new ucGradjevniDijeloviMenu(), "dodajItem_Click");
+            int[] materijali = { 2, 6, 1, 6, 10 };
+            float[] debljine = { 2f, 20f, 1f, 2f, 1f };
+            for (int i = 0; i < 5; i++)
+            {
+                gd.Slojevi[i].Materijal = MaterijalCollection.Instance.Find(materijali[i]);
+                gd.Slojevi[i].Debljina = debljine[i];
+            }
+
+            // Rows from the outside: outside air, Rse, bitumen, the two 1 cm parts of the outer
+            // wool, concrete; each with the pressure at its inner face.
+            DataTable ic = gd.LogProracunDifuzije.DohvatiICTableByMonth(MjesecCollection.Instance.Find(1));
+            Func<int, string, double> v = (red, stupac) => Convert.ToDouble(ic.Rows[red][stupac]);
+            Assert.Equal("Bitumenska traka", ic.Rows[2]["NazivMaterijala"]);
+            Assert.Equal("Armirani beton", ic.Rows[5]["NazivMaterijala"]);
+            Assert.Equal(v(2, "Psat"), v(2, "P"), 3);
+            Assert.Equal(v(5, "Psat"), v(5, "P"), 3);
+            double sd = v(3, "Sdc") + v(4, "Sdc") + v(5, "Sdc");
+            double nagib = (v(5, "P") - v(2, "P")) / sd;
+            Assert.Equal(v(2, "P") + nagib * v(3, "Sdc"), v(3, "P"), 0.05);
+            Assert.Equal(v(2, "P") + nagib * (v(3, "Sdc") + v(4, "Sdc")), v(4, "P"), 0.05);
         }
 
         [Fact]
