@@ -177,6 +177,7 @@ namespace Proracuni.KlimatskiPodaci
             {
                 LoadData(dr);
             }
+            dr.Close();
 
             SetUpOther();
             _updateTemplate = true;
