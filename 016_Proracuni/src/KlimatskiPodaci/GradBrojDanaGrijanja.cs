@@ -40,19 +40,19 @@ namespace Proracuni.KlimatskiPodaci
             // The fields are zeroed before the insert is built, so the new row starts with 0 for
             // all three figures.
             SetupFields();
+            GradBrojDanaGrijanjaCollection collection = GradBrojDanaGrijanjaCollection.Instance;
             string sql = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(sql);
             ManageDB.ExecuteNonQuery(sql, ManageDB.TemplateDB, false);
-            // Reading Instance here can first load every existing row from the table, including
-            // the row that was just inserted.
-            GradBrojDanaGrijanjaCollection.Instance.Add(this);
+            // The collection was loaded before the insert, so this new row is added to it only once.
+            collection.Add(this);
             
             
         }
 
         /// <summary>
         /// Loads one city's row by Id. If no row matches, CorrespondingTable is set and the figures
-        /// stay 0, but IdGradovi is not set. The reader is not closed here.
+        /// stay 0, but IdGradovi is not set. The reader is closed once the row has been read.
         /// </summary>
         public GradBrojDanaGrijanja(int id)
         {
@@ -60,6 +60,7 @@ namespace Proracuni.KlimatskiPodaci
             SetupFields();
             System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviBrojDanaGrijanja WHERE IdGradovi = '" + id + "'");
             if (dr.Read()) { FillObject(dr); }
+            dr.Close();
             _updateTemplate = true;
         }
 
