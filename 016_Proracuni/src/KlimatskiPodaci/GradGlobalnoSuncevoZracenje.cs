@@ -1419,8 +1419,8 @@ namespace Proracuni.KlimatskiPodaci
         {
             _updateTemplate = false;
             SetupFields();
-            // The ids are embedded as quoted text in the SQL string. The reader is not closed
-            // here.
+            // The ids are embedded as quoted text in the SQL string. The reader is closed once the
+            // row has been read.
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviGlobalnoSuncevoZracenje WHERE IdGradovi = '" + idGrada + "' AND IdMjeseci= '" + idMjeseca + "'");
 
             // Only the first matching row is read. Any further rows with the same key are ignored.
@@ -1428,6 +1428,7 @@ namespace Proracuni.KlimatskiPodaci
             {
                 FillObject(dr);
             }
+            dr.Close();
             _updateTemplate = true;
         }
 
