@@ -110,6 +110,7 @@ namespace Proracuni.KlimatskiPodaci
             // If no row matches, nothing is filled. The object then keeps default keys of 0, a
             // null orientation and all hours at 0.
             if (reader.Read()) { FillObject(reader); }
+            reader.Close();
             _updateTemplate = true;
         }
 
