@@ -98,6 +98,7 @@ namespace Proracuni.KlimatskiPodaci
             // Only the first matching row is used.
             if (dr.Read())
                 this.LoadData(dr);
+            dr.Close();
             // Restored only when the read completes normally.
             _updateTemplate = true;
         }
