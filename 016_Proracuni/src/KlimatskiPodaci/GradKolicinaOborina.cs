@@ -20,13 +20,14 @@ namespace Proracuni.KlimatskiPodaci
         {
             idGradovi = grad.Id;
             SetupFields();
+            GradKolicinaOborinaCollection collection = GradKolicinaOborinaCollection.Instance;
             // A new record is inserted into both the working and the template database, then
             // registered in the shared collection so later lookups by city find it.
             string sql = ManageDB.CreateSQLInsert(this);
 
             ManageDB.ExecuteNonQuery(sql);
             ManageDB.ExecuteNonQuery(sql, ManageDB.TemplateDB, false);
-            GradKolicinaOborinaCollection.Instance.Add(this);
+            collection.Add(this);
         }
 
         // Constructor if we are getting record by id, mainly for single records (not lists of col/rows)
