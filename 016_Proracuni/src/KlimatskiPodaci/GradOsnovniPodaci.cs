@@ -2365,12 +2365,13 @@ namespace Proracuni.KlimatskiPodaci
 			// CorrespondingTable must be set before the SQL builders run, since they target that
 			// table.
 			SetupFields();
+			GradOsnovniPodaciCollection collection = GradOsnovniPodaciCollection.Instance;
 			string sql = ManageDB.CreateSQLInsert(this);
 			ManageDB.ExecuteNonQuery(sql);
 			// Unlike the setters, this template insert does not check the static template flag. It
 			// runs on every call.
 			ManageDB.ExecuteNonQuery(sql, ManageDB.TemplateDB, false);
-			GradOsnovniPodaciCollection.Instance.Add(this);
+			collection.Add(this);
 		}
 
 		/// <summary>
