@@ -23,6 +23,7 @@ namespace Proracuni.KlimatskiPodaci
 		{
 			idGradovi = grad.Id;
 			SetupFields();
+			GradOstaleTemperatureCollection collection = GradOstaleTemperatureCollection.Instance;
 
 			// insert sql
 			string query = DataBase.ManageDB.CreateSQLInsert(this as object);
@@ -31,7 +32,7 @@ namespace Proracuni.KlimatskiPodaci
 			// The same insert text is run against the template database so both stay in step.
 			DataBase.ManageDB.ExecuteNonQuery(query, DataBase.ManageDB.TemplateDB, false);
 
-			GradOstaleTemperatureCollection.Instance.Add(this as object);
+			collection.Add(this as object);
 		}
 		/// <summary>
 		/// Loads by city id; if no row matches, all temperatures stay at zero.
