@@ -35,12 +35,13 @@ namespace Proracuni.KlimatskiPodaci
             idGradovi = grad.Id;
 
             SetupFields();
+            GradStupanjDanGrijanjaCollection collection = GradStupanjDanGrijanjaCollection.Instance;
 
             string insert = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(insert);
             ManageDB.ExecuteNonQuery(insert, ManageDB.TemplateDB, false);
 
-            GradStupanjDanGrijanjaCollection.Instance.Add(this);
+            collection.Add(this);
         }
 
         /// <summary>
