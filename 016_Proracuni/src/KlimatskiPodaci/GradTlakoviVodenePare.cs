@@ -45,12 +45,13 @@ namespace Proracuni.KlimatskiPodaci
             idGradovi = grad.Id;
 
             SetupFields();
+            GradTlakoviVodenePareCollection collection = GradTlakoviVodenePareCollection.Instance;
 
             string insert = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(insert);
             ManageDB.ExecuteNonQuery(insert, ManageDB.TemplateDB, false);
 
-            GradTlakoviVodenePareCollection.Instance.Add(this);
+            collection.Add(this);
         }
 
         /// <summary>
