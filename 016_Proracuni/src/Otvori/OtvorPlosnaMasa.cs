@@ -49,6 +49,7 @@ namespace Proracuni.Otvori
             DbDataReader dr = DataBase.ManageDB.GetDataReader(sql);
             if (dr.Read())
                 FillObject(dr);
+            dr.Close();
         }
 
         public OtvorPlosnaMasa(DbDataReader dr)
