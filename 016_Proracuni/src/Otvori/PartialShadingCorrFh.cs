@@ -45,6 +45,7 @@ namespace Proracuni.Otvori
             DbDataReader dr = DataBase.ManageDB.GetDataReader(sql);
             if (dr.Read())
                 FillObject(dr);
+            dr.Close();
         }
 
         public PartialShadingCorrFh(DbDataReader dr)
