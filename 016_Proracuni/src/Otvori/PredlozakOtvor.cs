@@ -118,6 +118,7 @@ namespace Proracuni.Otvori
             // A record with the given Id that does not exist leaves the object at its defaults.
             DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM PredlozakOtvori WHERE Id = '" + Id + "'");
 			if (dr.Read()) FillObject(dr);			
+			dr.Close();
         }
 
         /// <summary>
