@@ -21,7 +21,7 @@ namespace Proracuni.Otvori
         
         /// <summary>
         /// Creating an instance immediately inserts a row and takes the new Id from the last
-        /// inserted id. The object is then added to TipOkviraCollection.
+        /// inserted id. The object is then added to PredlozakTablicaOtvoraCollection.
         /// </summary>
         public PredlozakTablicaOtvora()
         {
@@ -29,7 +29,7 @@ namespace Proracuni.Otvori
             string query = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(query);
             _id = ManageDB.GetLastInsertedId();
-            TipOkviraCollection.Instance.Add(this);
+            PredlozakTablicaOtvoraCollection.Instance.Add(this);
         }
 
         /// <summary>
@@ -43,6 +43,7 @@ namespace Proracuni.Otvori
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
