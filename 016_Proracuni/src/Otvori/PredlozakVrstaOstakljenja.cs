@@ -67,6 +67,7 @@ namespace Proracuni.Otvori
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
