@@ -84,6 +84,7 @@ namespace Proracuni.Otvori
 			{
 				FillObject(dr);
 			}
+			dr.Close();
 		}
 
 		/// <summary>
