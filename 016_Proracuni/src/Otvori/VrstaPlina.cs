@@ -47,6 +47,7 @@ namespace Proracuni.Otvori
             SetupFields();
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrstePlinova WHERE Id = '" + Id + "'");
             if (dr.Read()) this.FillObject(dr);
+            dr.Close();
         }
 
         public VrstaPlina(DbDataReader dr)
