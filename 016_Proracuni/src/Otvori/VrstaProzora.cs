@@ -44,6 +44,7 @@ namespace Proracuni.Otvori
             {
                 FillObject(reader);
             }
+            reader.Close();
         }
 
         /// <summary>
