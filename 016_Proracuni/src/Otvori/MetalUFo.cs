@@ -28,8 +28,7 @@ namespace Proracuni.Otvori
             string sqlStatement = DataBase.ManageDB.CreateSQLInsert(this);
             DataBase.ManageDB.ExecuteNonQuery(sqlStatement);
             _id = DataBase.ManageDB.GetLastInsertedId(); //returns last created Id
-            // The new record is added to TipOkviraCollection, not a MetalUFo collection.
-            TipOkviraCollection.Instance.Add(this);
+            MetalUFoCollection.Instance.Add(this);
         }
 
         public MetalUFo(int Id)
