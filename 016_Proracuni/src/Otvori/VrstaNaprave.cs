@@ -46,7 +46,7 @@ namespace Proracuni.Otvori
 
             _id = ManageDB.GetLastInsertedId();
 
-            ((Basics.Collection)OrijentacijaCollection.Instance).Add(this);
+            VrstaNapraveCollection.Instance.Add(this);
         }
 
         /// <summary>
