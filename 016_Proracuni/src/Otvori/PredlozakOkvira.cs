@@ -30,7 +30,7 @@ namespace Proracuni.Otvori
 			ManageDB.ExecuteNonQuery(SQLInsert);
 
 			_id = ManageDB.GetLastInsertedId();
-			TipOkviraCollection.Instance.Add(this);
+			PredlozakOkviraCollection.Instance.Add(this);
 		}
 
 		public PredlozakOkvira(int Id)
