@@ -133,6 +133,22 @@ namespace OtvoriTests
         }
 
         [Fact]
+        public void ProracunOtvor_DvostrukoOstakljenje_SlojeviSpremljeni()
+        {
+            ProracunOtvor otvor = Assert.IsType<ProracunOtvor>(Klikni("rbtnDodajProracun").SelectedOtvor);
+            PojedinacnaProzirnaPovrsina staklo = otvor.PojedinacneProzirnePovrsine[0];
+
+            // Double glazing in the property grid: the layers go to 4-6-4.
+            staklo.strOstakljenje = "Dvostruko";
+            Assert.Equal("4-6-4", staklo.GlazingDebljine);
+
+            // The surface read back as the project is opened again keeps them.
+            PojedinacnaProzirnaPovrsina spremljeno = new PojedinacnaProzirnaPovrsinaCollection(otvor)[0];
+            Assert.Equal(2, spremljeno.Ostakljenje);
+            Assert.Equal("4-6-4", spremljeno.GlazingDebljine);
+        }
+
+        [Fact]
         public void DeklariraniOtvor_UwPredlozak_OdabireSvojePredloske()
         {
             DeklariraniOtvor otvor = Assert.IsType<DeklariraniOtvor>(Klikni("rbtnDodajDeklarirani").SelectedOtvor);
