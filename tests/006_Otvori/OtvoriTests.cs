@@ -149,6 +149,27 @@ namespace OtvoriTests
         }
 
         [Fact]
+        public void ProracunOtvor_SpojenaKrila_LgMijenjaUw()
+        {
+            frmOtvoriMain frm = Klikni("rbtnDodajProracun");
+            ProracunOtvor otvor = Assert.IsType<ProracunOtvor>(frm.SelectedOtvor);
+            frm.UcOdabirVrsteOkvira.SelectedOtvor = otvor;
+            Find<ListBox>(frm.UcOdabirVrsteOkvira, "lbTipOkvira").SelectedItem = TipOkviraCollection.Instance.Find(1);
+            otvor.d1 = 68;
+            otvor.d2 = 68;
+            // Two panes in one unit: Uw takes lg of the glass edge times Psi.
+            otvor.VrstaProzora = VrstaProzoraCollection.Instance.Find(3);
+            Unesi(Find<TextBox>(frm.UcOtvorQI, "txtPovrsina"), Broj(1.82f));
+
+            // lg typed in the property grid is in Uw at once, as a full recalculation gives it.
+            otvor.Ppp1.strLg = Broj(5f);
+            float uw = otvor.Uw;
+            otvor.RefreshProracun();
+            Assert.True(uw > 0);
+            Assert.Equal(otvor.Uw, uw, 3);
+        }
+
+        [Fact]
         public void DeklariraniOtvor_UwPredlozak_OdabireSvojePredloske()
         {
             DeklariraniOtvor otvor = Assert.IsType<DeklariraniOtvor>(Klikni("rbtnDodajDeklarirani").SelectedOtvor);
