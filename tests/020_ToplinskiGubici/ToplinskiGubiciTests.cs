@@ -144,5 +144,49 @@ namespace Tests.ToplinskiGubici020
             mv.ChkPrisutnaBool = false;
             v.AzurirajProracun();
         }
+
+        [Fact]
+        public void MehanickaVentilacija_Scheme10_TheCoilDriesHumidAirNoFurtherThanSaturation()
+        {
+            Zona zona = _p.Zona;
+            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(zona);
+            MehanickaVentilacija mv = v.MehanickaVentilacija;
+            int shema = mv.IdShemeVentilacije;
+            float aDuct = mv.A_duct, aIndoorDuct = mv.A_indoorduct;
+            mv.ChkPrisutnaBool = true;
+            mv.IdShemeVentilacije = 10;
+            mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = true;
+            mv.ProtokZraka.V_mech_des_C = 300f;
+            mv.A_duct = 40f;
+            mv.A_indoorduct = 20f;
+            mv.ChkKorisnickiUnos_K_v_C = true;
+            mv.K_v_C = 1f;
+            try
+            {
+                v.AzurirajProracun();
+
+                // A humid July afternoon with 1 kWh of cooling need, as the hourly method hands it on.
+                mv.AzurirajProracun(6, 14, 0f, 1f, false);
+                ShemaProracun10 s = (ShemaProracun10)mv.ShemaProracun;
+                Assert.True(s.X_e_Satni[6][14] > s.X_mech_sup_C);
+                Assert.True(s.H_contr_Satni[6][14] > s.H_need_Satni[6][14]);
+
+                // The coil leaves the air on its line to the saturation point, then steam brings
+                // it to the supply humidity and the needed enthalpy.
+                float x = s.X_cool_out_Satni[6][14];
+                Assert.True(x >= s.X_s_min && x <= s.X_mech_sup_C);
+                Assert.Equal(s.H_s_min + s.M_Satni[6][14] * (x - s.X_s_min), s.H_cool_out_Satni[6][14], 2);
+            }
+            finally
+            {
+                mv.ChkKorisnickiUnos_K_v_C = false;
+                mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = false;
+                mv.A_duct = aDuct;
+                mv.A_indoorduct = aIndoorDuct;
+                mv.IdShemeVentilacije = shema;
+                mv.ChkPrisutnaBool = false;
+                v.AzurirajProracun();
+            }
+        }
     }
 }
