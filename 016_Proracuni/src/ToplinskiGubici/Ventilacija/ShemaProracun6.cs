@@ -1356,7 +1356,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 			float ret = 0;
 			// M appears in two divisions. A zero M makes the result invalid and it becomes 0, as
 			// does M equal to N.
-			ret = h_need - n / m * h_s_min + n / (1 - n / m) * (x_s_min - x_mech_sup_C);
+			ret = (h_need - n / m * h_s_min + n * (x_s_min - x_mech_sup_C)) / (1 - n / m);
 
 			if (!SharedGlobals.NumberIsValid(ret))
 			{
