@@ -1594,7 +1594,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float H_cool_out_Satni = 0;
 
-            H_cool_out_Satni = h_need - (n / m * h_s_min) + n / (1 - (n / m)) * (x_s_min - x_mech_sup_C);
+            H_cool_out_Satni = (h_need - (n / m * h_s_min) + n * (x_s_min - x_mech_sup_C)) / (1 - (n / m));
 
             if (!SharedGlobals.NumberIsValid(H_cool_out_Satni))
             {
