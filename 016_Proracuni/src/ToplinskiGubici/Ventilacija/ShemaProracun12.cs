@@ -1415,7 +1415,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 // m is 0, n / m is infinite and the result is rejected and set to 0. If m equals
                 // n, the divisor 1 - n / m is 0 and the result is also set to 0. Callers therefore
                 // get 0, not an exception, for these degenerate inputs.
-                rezultat = h_need - n / m * h_s_min + (n / (1f - (n / m))) * (x_s_min - x_mech_sup_C);
+                rezultat = (h_need - n / m * h_s_min + n * (x_s_min - x_mech_sup_C)) / (1f - (n / m));
 
                 if (!Basics.SharedGlobals.NumberIsValid(rezultat)) rezultat = 0f;
                 return rezultat;
