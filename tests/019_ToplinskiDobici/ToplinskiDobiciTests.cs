@@ -261,5 +261,32 @@ namespace Tests.ToplinskiDobici
                 forma.OdjaviDogadjaje();
             }
         }
+
+        [Fact]
+        public void Staklenici_AnotherZonesAbsorbingSurfaceAddsNothingToThisZone()
+        {
+            Izracunaj();
+            float[] prije = Td.LogProracunStaklenici.ListaProracunaStaklenika.Select(sp => sp.SumaAps).ToArray();
+
+            // A second zone gets a sunlit absorbing surface, made as the menu makes it there.
+            ZonaCollection.Instance.Add();
+            Zona druga = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            SharedGlobals.Instance.ActiveZona = druga;
+            PregradniZidGradjevniDio pod = new PregradniZidGradjevniDio(true);
+            SharedGlobals.Instance.ActiveZona = _p.Zona;
+            try
+            {
+                pod.ChkApKorisnickiUnos = true;
+                pod.Ap = 20f;
+                Assert.Same(druga, pod.Zona);
+
+                Izracunaj();
+                Assert.Equal(prije, Td.LogProracunStaklenici.ListaProracunaStaklenika.Select(sp => sp.SumaAps).ToArray());
+            }
+            finally
+            {
+                PregradniZidGradjevniDioCollection.Instance.Remove(pod);
+            }
+        }
     }
 }
