@@ -10,6 +10,7 @@ using Proracuni.TermotehnickiSustav;
 using Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje;
+using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogeneracija;
 using Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi;
@@ -292,6 +293,34 @@ namespace Tests.TermotehnickiSustav
             Assert.Equal(0, klima.Q_H_AHU_tr_ls[5]);
             Assert.Equal(0, klima.Q_H_AHU_rbl[0]);
         }
+
+        [Fact]
+        public void SustavHladenja_WithoutEmissionSubsystemIsBuiltAndComputed()
+        {
+            var forma = global::TermotehnickiSustav.uiSustavHladjenja.Instance.FrmDefiniranjeKonfiguracijeHladenje;
+            KonfiguracijaSustavaHladenja konfiguracija = forma.Konfiguracija;
+            int gvik = konfiguracija.BrojPodsustavaGViKa;
+            string greska;
+            // A chiller with an air handling unit and a water distribution, but no water emission.
+            konfiguracija.BrojPodsustavaPredajeHladenja = 0;
+            konfiguracija.BrojPodsustavaRazvodaHladenja = 1;
+            konfiguracija.BrojPodsustavaGViKa = 1;
+            try
+            {
+                Assert.True(forma.DefinirajSustav(out greska));
+            }
+            finally
+            {
+                konfiguracija.BrojPodsustavaPredajeHladenja = 1;
+                konfiguracija.BrojPodsustavaRazvodaHladenja = 1;
+                konfiguracija.BrojPodsustavaGViKa = gvik;
+            }
+            SustavHladenja sustav = SustavHladenjaCollection.Instance.GetListBy(_sustav).Last();
+            PodsustavProizvodnjeHladenja proizvodnja = PodsustavProizvodnjeHladenjaCollection.Instance.GetList<PodsustavProizvodnjeHladenja>().Find(p => p.SustavHladenja == sustav);
+            sustav.AzurirajProracun();
+            // No emission subsystem, so the condenser has no operating time.
+            Assert.Equal(0, proizvodnja.ElektricniGeneratori[0].W_C_aux_cond_m.Sum());
+        }
     }
 
     /// <summary>
@@ -394,6 +423,37 @@ namespace Tests.TermotehnickiSustav
                 forma.Hide();
                 SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
             }
+        }
+    }
+
+    /// <summary>
+    /// The zone with a heat need, a system of its own made from the district heating
+    /// configuration.
+    /// </summary>
+    public class DaljinskoGrijanjeTests : IClassFixture<ProjektZonaFixture>
+    {
+        private readonly ProjektZonaFixture _p;
+
+        public DaljinskoGrijanjeTests(ProjektZonaFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        [Fact]
+        public void ToplinskaPodstanica_ChosenTypeGivesItsCoefficientAndChosenDistributionIsStored()
+        {
+            Ts sustav = KogeneracijaTests.DefinirajKonfiguraciju(_p, "SG-4");
+            SustavGrijanja sustavGrijanja = SustavGrijanjaCollection.Instance.GetListBy(sustav).Last();
+            ToplinskaPodstanica podstanica = PodsustavProizvodnjeCollection.Instance.GetList().Find(p => p.SustavGrijanja == sustavGrijanja).DaljinskaGrijanja[0].ToplinskaPodstanica;
+
+            podstanica.strFi_dh_gen = "27";
+            // High-pressure steam with the default insulation class: B = 2.6, H = 2.6 × 27^(1/3).
+            podstanica.strTipToplinskeStranice = "4: Parna, visoki tlak";
+            Assert.Equal(2.6 * 3, podstanica.H_dh_gen, 6);
+
+            podstanica.strTipRazvoda = "3: Visokotemperaturni razvod";
+            Assert.Equal(3, Convert.ToInt32(ManageDB.GetScalar("SELECT IdTipRazvoda FROM V3_ToplinskePodstanice WHERE Id = " + podstanica.Id)));
         }
     }
 
