@@ -59,9 +59,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
         public override void Add()
         {
-            // The new F_rad_Record inserts its row and registers itself in Instance, so this extra
-            // Add can leave a duplicate entry.
-            Add(new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record());
+            // The new F_rad_Record inserts its row and registers itself in Instance, so it is only
+            // constructed here.
+            new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record();
         }
         #endregion //Add Methods
 
