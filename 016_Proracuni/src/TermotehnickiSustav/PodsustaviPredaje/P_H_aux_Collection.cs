@@ -57,7 +57,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
 		public override void Add()
 		{
-			this.Add(new P_H_aux_Record());
+			new P_H_aux_Record();
 		}
 		public  P_H_aux_Record this[int index] 
 		{
