@@ -63,7 +63,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
 		public override void Add()
 		{
-			this.Add(new P_ctr_Record());
+			new P_ctr_Record();
 		}
 		public  P_ctr_Record this[int index] 
 		{
