@@ -60,7 +60,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
 		public override void Add()
 		{
-			this.Add(new P_em_aux_Record());
+			new P_em_aux_Record();
 		}
 		public  P_em_aux_Record this[int index] 
 		{
