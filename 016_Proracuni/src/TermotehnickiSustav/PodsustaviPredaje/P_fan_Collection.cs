@@ -59,7 +59,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
 		public override void Add()
 		{
-			this.Add(new P_fan_Record());
+			new P_fan_Record();
 		}
 		public  P_fan_Record this[int index] 
 		{
