@@ -238,6 +238,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			// initializer.
 			if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.CollectionOK)
 			{
+				SetupFields();
 				LoadData(dr);
 			}
 			else { FillObject(dr); }
