@@ -211,6 +211,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			// the generic initializer.
 			if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.CollectionOK)
 			{
+				SetupFields();
 				LoadData(dr);
 			}
 			else { FillObject(dr); }
