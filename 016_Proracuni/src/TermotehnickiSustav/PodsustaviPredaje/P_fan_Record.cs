@@ -156,6 +156,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			{
 				FillObject(dr);
 			}
+			dr.Close();
 		}
 
 		/// <summary>
@@ -168,6 +169,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 			// initializer maps the row.
 			if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.CollectionOK)
 			{
+				SetupFields();
 				LoadData(dr);
 			}
 			else { FillObject(dr); }
