@@ -2507,6 +2507,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
             {
                 FillObject(drSustavi);
             }
+            drSustavi.Close();
 
             SubscribeEvents();
 
