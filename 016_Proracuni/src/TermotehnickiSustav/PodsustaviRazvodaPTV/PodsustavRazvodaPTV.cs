@@ -2723,7 +2723,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
         /// <param name="objectToDispose">Objekt koji se briše</param>
         public void Dispose(object objectToDispose)
         {
-            _dioniceCjevovoda.IskljuciSveDogadjaje();
+            DioniceCjevovoda.IskljuciSveDogadjaje();
             // Sections are removed from the last index down so that indices still to be visited
             // stay valid. Events are off so that each removal does not start a recalculation.
             for (int i = _dioniceCjevovoda.Count - 1; i >= 0; i--)
