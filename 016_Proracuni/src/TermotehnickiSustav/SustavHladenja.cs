@@ -1160,7 +1160,7 @@ namespace Proracuni.TermotehnickiSustav
                 {
                     // Same cooling-hours weighting as the generation losses. For example, 40 × 0.6
                     // × (15 / 30) = 12 kWh.
-                    Q_W_gen_aux_rbl_m_kor = podsustavProizvodnje.Q_W_gen_aux_rbl_m[i] * (T_d_C[i] / (T_d_H[i] + T_d_C[i])) * (L_C_m[i] / D_C_m);
+                    Q_W_gen_aux_rbl_m_kor = podsustavProizvodnje.Q_W_gen_aux_rbl_m[i] * (T_d_H[i] + T_d_C[i] > 0 ? T_d_C[i] / (T_d_H[i] + T_d_C[i]) : 0f) * (L_C_m[i] / D_C_m);
                     returnValue[i] += Q_W_gen_aux_rbl_m_kor;
                 }
             }
