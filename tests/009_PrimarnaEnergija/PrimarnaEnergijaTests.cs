@@ -1,4 +1,5 @@
 using System.IO;
+using Basics;
 using System.Linq;
 using System.Windows.Forms;
 using NSCertifikat;
@@ -6,6 +7,7 @@ using PrimarnaEnergija;
 using Proracuni.NSCertifikat;
 using Proracuni.RezultatProracuna;
 using Proracuni.XMLExport3;
+using Proracuni.Zone;
 using Tests.Shared;
 using Xunit;
 
@@ -73,6 +75,41 @@ namespace PrimarnaEnergijaTests
             certifikat.strVrstaZgrade = "3:Uredske zgrade";
             Assert.Equal("EC-29", dgv.Rows[0].Cells[1].Value);
             Assert.Equal("Uredske zgrade", dgv.Rows[1].Cells[1].Value);
+        }
+    }
+
+    /// <summary>
+    /// The zone with a heat pump system of its own, and a second zone of the project with no
+    /// system.
+    /// </summary>
+    public class UdioObnovljiveEnergijeTests : IClassFixture<ProjektZonaFixture>
+    {
+        private readonly ProjektZonaFixture _p;
+
+        public UdioObnovljiveEnergijeTests(ProjektZonaFixture p)
+        {
+            _p = p;
+            SharedGlobals.Instance.ActiveZona = p.Zona;
+        }
+
+        [Fact]
+        public void UdioObnovljive_ZonesShareIsTheSameWhicheverZoneIsActive()
+        {
+            Zona prva = _p.Zona;
+            Tests.TermotehnickiSustav.KogeneracijaTests.DefinirajKonfiguraciju(_p, "SG-3");
+            ZonaCollection.Instance.Add();
+            Zona druga = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            FrmPrimarnaEnergija frm = uiPrimarnaEnergija.Instance.FrmPrimarnaEnergija;
+
+            SharedGlobals.Instance.ActiveZona = prva;
+            frm.AzurirajPrimarnuEnergiju();
+            double udio = prva.Zona_R_ren_1_Izracun;
+            Assert.InRange(udio, 1, 99);
+
+            // With the second zone active, the first zone's share is still its own.
+            SharedGlobals.Instance.ActiveZona = druga;
+            frm.AzurirajPrimarnuEnergiju();
+            Assert.Equal(udio, prva.Zona_R_ren_1_Izracun, 6);
         }
     }
 }
