@@ -845,7 +845,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
                 }
                 else
                 {
-                    return null;
+                    return new double[12];
                 }
             }
         }
@@ -2631,8 +2631,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             // Beta uses Q_C_gen_out_m, which is supplied from outside through its setter, and
             // T_uk_C, which needs a non-null SustavHladenja.
             this.Azuriraj_Beta_C_dis();
-            // Q_C_em_out_m is null when no PodsustavPredajeHladenja is linked, so this step needs
-            // that link to be set.
+            // Q_C_em_out_m is 0 in every month when no PodsustavPredajeHladenja is linked.
             this.Azuriraj_Q_C_dis_ls();
             this.Azuriraj_Q_C_dis_rbl();
 
