@@ -340,6 +340,17 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
+        public void ProracunU_EpsilonUkljucen_PlosniOtporiIzTablice()
+        {
+            GradjevniDio gd = DodajIzPredloska(1);
+            // With ε the surface resistances come from hro at the inside and the monthly outside
+            // temperatures, each looked up by its whole degree.
+            gd.strChkEpsilon = "Da";
+            float u = gd.LogProracunU.U;
+            Assert.True(u > 0 && SharedGlobals.NumberIsValid(u));
+        }
+
+        [Fact]
         public void DinamickeKarakteristike_PlosnaMasa()
         {
             GradjevniDio gd = DodajIzPredloska(1);
