@@ -86,7 +86,7 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
 		#region Collection overrides
 		public override void Add()
 		{
-			this.Add(new PregradniZidGradjevniDio());
+			new PregradniZidGradjevniDio();
 		}
 		
 		/// <summary>
