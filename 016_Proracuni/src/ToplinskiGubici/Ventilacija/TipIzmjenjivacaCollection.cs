@@ -16,12 +16,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         }
 
         /// <summary>
-        /// The entity constructor already adds itself to Instance, so this adds the same object a
-        /// second time.
+        /// The entity constructor adds itself to Instance.
         /// </summary>
         public override void Add()
         {
-            base.Add(new TipIzmjenjivaca());
+            new TipIzmjenjivaca();
         }
 
         /// <summary>
