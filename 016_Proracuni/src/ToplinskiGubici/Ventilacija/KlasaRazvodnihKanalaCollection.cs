@@ -64,7 +64,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         public override void Add()
         {
-            Add(new KlasaRazvodnihKanala());
+            new KlasaRazvodnihKanala();
         }
 
         public KlasaRazvodnihKanala this[int index]
