@@ -16,12 +16,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         }
 
         /// <summary>
-        /// The new scheme's constructor already inserts the row and adds itself to Instance, so
-        /// this call adds it again.
+        /// The new scheme's constructor inserts the row and adds itself to Instance.
         /// </summary>
         public override void Add()
         {
-            base.Add(new ShemaVentilacije());
+            new ShemaVentilacije();
         }
 
         /// <summary>
