@@ -57,9 +57,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         public override void Add()
         {
-            // The constructor already adds the new object to Instance, so this also being Instance
-            // means the same object is added twice.
-            this.Add(new VrstaGeneratoraVlage());
+            // The constructor adds the new object to Instance.
+            new VrstaGeneratoraVlage();
         }
 
         public new VrstaGeneratoraVlage this[int index]
