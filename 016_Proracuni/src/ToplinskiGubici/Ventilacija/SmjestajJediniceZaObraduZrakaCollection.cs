@@ -16,12 +16,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         }
 
         /// <summary>
-        /// The entity constructor already adds the new object to Instance, so this call adds a
-        /// second reference.
+        /// The entity constructor adds the new object to Instance.
         /// </summary>
         public override void Add()
         {
-            base.Add(new SmjestajJediniceZaObraduZraka());
+            new SmjestajJediniceZaObraduZraka();
         }
 
         /// <summary>
