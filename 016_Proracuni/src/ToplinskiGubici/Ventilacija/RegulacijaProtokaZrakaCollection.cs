@@ -50,12 +50,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         }
 
         /// <summary>
-        /// Adds the object twice, because the parameterless RegulacijaProtokaZraka constructor
-        /// already adds itself to Instance.
+        /// The parameterless RegulacijaProtokaZraka constructor adds itself to Instance.
         /// </summary>
         public override void Add()
         {
-            Add(new RegulacijaProtokaZraka());
+            new RegulacijaProtokaZraka();
         }
 
         public RegulacijaProtokaZraka this[int index]
