@@ -135,6 +135,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 // Napuni objekt podacima iz dr-a
                 FillObject(dr);
             }
+            dr.Close();
 
         }
 
@@ -271,9 +272,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         public override void Add()
         {
-            // The new object has already added itself to this collection in its constructor, so
-            // this adds the same object again unless the base Add rejects duplicates.
-            Add(new KontrolaVlaznosti());
+            // The new object adds itself to this collection in its constructor.
+            new KontrolaVlaznosti();
         }
 
         public KontrolaVlaznosti this[int index]
