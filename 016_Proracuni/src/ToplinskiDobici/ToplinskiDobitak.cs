@@ -165,6 +165,7 @@ namespace Proracuni.ToplinskiDobici
             System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM ToplinskiDobici WHERE Id = '" + Id + "'");
             if (dr.Read())
                 FillObject(dr);
+            dr.Close();
 
 
             SubscribeEvents();
