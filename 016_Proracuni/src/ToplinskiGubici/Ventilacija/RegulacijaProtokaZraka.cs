@@ -50,6 +50,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         public RegulacijaProtokaZraka(DbDataReader dr)
