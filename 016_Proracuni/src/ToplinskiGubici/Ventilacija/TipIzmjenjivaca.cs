@@ -51,12 +51,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         public TipIzmjenjivaca(int Id)
         {
             this.SetupFields();
-            // When no row matches, Eta_hru stays 0 and Id stays 0. The reader is not closed.
+            // When no row matches, Eta_hru stays 0 and Id stays 0.
             DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM " + base.CorrespondingTable + " WHERE Id = '" + Id + "'");
             if (reader.Read())
             {
                 this.FillObject(reader);
             }
+            reader.Close();
         }
 
         /// <summary>
