@@ -55,12 +55,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             this.SetupFields();
             // If no row has this Id, the object keeps the defaults from SetupFields and Id stays
-            // 0. This reader is not closed here.
+            // 0.
             DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM " + base.CorrespondingTable + " WHERE Id = '" + Id + "'");
             if (reader.Read())
             {
                 this.FillObject(reader);
             }
+            reader.Close();
         }
 
         /// <summary>
