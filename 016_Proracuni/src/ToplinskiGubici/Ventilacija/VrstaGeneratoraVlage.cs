@@ -32,14 +32,12 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             _id = DataBase.ManageDB.GetLastInsertedId();
 
             // Touching Instance here can first load the whole table, and this object is then added
-            // on top of it; the collection's own Add() adds the same object again, so it ends up
-            // listed twice.
+            // on top of it, so it can end up listed twice.
             VrstaGeneratoraVlageCollection.Instance.Add(this);
         }
 
         /// <summary>
         /// If no row matches, Read returns false and the object keeps its empty defaults with Id 0.
-        /// The reader is not closed here.
         /// </summary>
         public VrstaGeneratoraVlage(int Id)
         {
@@ -52,6 +50,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             {
                 FillObject(reader);
             }
+            reader.Close();
         }
 
         /// <summary>
