@@ -67,6 +67,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
