@@ -52,13 +52,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         public SmjestajJediniceZaObraduZraka(int Id)
         {
             this.SetupFields();
-            // If no row matches, the object keeps its defaults, including Id 0. The reader is left
-            // open.
+            // If no row matches, the object keeps its defaults, including Id 0.
             DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM " + base.CorrespondingTable + " WHERE Id = '" + Id + "'");
             if (reader.Read())
             {
                 this.FillObject(reader);
             }
+            reader.Close();
         }
 
         /// <summary>
