@@ -68,6 +68,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
@@ -79,6 +80,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // the generic InitializeObject.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.LoadingProject)
             {
+                SetupFields();
+
                 LoadData(dr);
 
                 return;
