@@ -63,6 +63,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
@@ -72,6 +73,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.LoadingProject)
             {
+                SetupFields();
+
                 LoadData(dr);
 
                 return;
