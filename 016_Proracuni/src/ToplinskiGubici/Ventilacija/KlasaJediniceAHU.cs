@@ -62,6 +62,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             {
                 FillObject(dr);
             }
+            dr.Close();
         }
 
         /// <summary>
@@ -73,6 +74,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // InitializeObject.
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.LoadingProject)
             {
+                SetupFields();
+
                 LoadData(dr);
 
                 return;
