@@ -679,6 +679,9 @@ namespace GradjevniDijelovi
       {
         dgvGradjevniDijelovi.SuspendLayout();
         List<GradjevniDio> localList = GradjevniDioCollection.Instance.GetListByZone(SharedGlobals.Instance.ActiveZona as Zona);
+        // For Mono: the removed part's layers, still bound here, were emptied without a reset, and
+        // moving the layer list off its old position below would throw.
+        slojeviCollectionBindingSource.ResetBindings(false);
         // For Mono: it keeps the old position over the shorter list swapped in below.
         gradjevniDijeloviCollectionBindingSource.MoveFirst();
         gradjevniDijeloviCollectionBindingSource.DataSource = localList;
