@@ -227,6 +227,30 @@ namespace GradjevniDijeloviTests
         }
 
         [Fact]
+        public void ObrisiDio_SOdabranimSlojem()
+        {
+            frmPopisGradjevnihDijelova popis = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova;
+            // Subscribed before the part is picked, as on the shown form, so the layer grid shows its layers.
+            popis.PrijaviDogadjaje();
+            try
+            {
+                DodajIzPredloska(1);
+                GradjevniDio gd = DodajIzPredloska(2);
+                Odaberi(gd);
+                // The user clicks the roof's last layer, then "Obriši građ. dio".
+                popis.SlojCollectionBindingSource.Position = 4;
+                Call(new ucGradjevniDijeloviMenu(), "obrišiDioItem_Click");
+                Assert.DoesNotContain(gd, GradjevniDioCollection.Instance.GetListByZone(_projekt.Zona));
+                Assert.NotSame(gd, popis.SelectedGradjevniDio);
+                Assert.Same(popis.SelectedGradjevniDio.Slojevi, popis.SlojCollectionBindingSource.DataSource);
+            }
+            finally
+            {
+                ProjektFixture.ZatvoriSucelja();
+            }
+        }
+
+        [Fact]
         public void KosaIzolacija_DodanaUFormiUlaziUU()
         {
             GradjevniDio gd = DodajIzPredloska(2);
