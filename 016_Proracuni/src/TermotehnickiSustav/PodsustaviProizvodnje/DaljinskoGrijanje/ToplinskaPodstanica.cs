@@ -704,11 +704,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
             set
             {
                 int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                // Sets the id before the record so that the update written by the record setter
-                // carries the new id; the second Find gives the same record, so the record setter
-                // does not change anything.
+                // The id setter sets the record too, after the id, so the update written by the
+                // record setter carries the new id.
                 this.IdTipRazvoda = id;
-                this.TipRazvoda = TipRazvodaPodstanice_Collection.Instance.Find(id);
             }
         }
 
