@@ -672,11 +672,9 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 				this.Theta_mech_sup_C_Satni[mjesec][sat] = Izracunaj_Theta_mech_sup_C_Satni(this.H_need_Satni[mjesec][sat], this.X_mech_sup_C);
 				
 				
-				// Both flags are read here, before H_contr is computed for this hour.
-				// Provjeri_H_contr_H_need therefore compares the H_contr value left in the array
-				// from an earlier pass over the same slot, not this hour's value.
+				// The humidity flag is read here. The enthalpy flag is read after H_contr is
+				// computed for this hour.
 				bool shemaGrijanja1 = Provjeri_X_reg_out_X_mech_sup(mjesec, sat);
-				bool shemaHladjenja = Provjeri_H_contr_H_need(mjesec, sat);
 
 
 				// If the air after recovery is no wetter than the cooling supply target, no
@@ -705,6 +703,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 					// H_contr is the enthalpy on the line through the recovery outlet state with
 					// slope M, taken at the target humidity X_mech_sup_C.
 					this.H_contr_Satni[mjesec][sat] = Izracunaj_H_contr_Satni(this.H_reg_out_C_Satni[mjesec][sat], this.M_Satni[mjesec][sat], this.X_reg_out_C_Satni[mjesec][sat], this.X_mech_sup_C);
+
+					bool shemaHladjenja = Provjeri_H_contr_H_need(mjesec, sat);
 
 					if (shemaHladjenja == true)
 					{
@@ -1686,15 +1686,18 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		}
 
 		/// <summary>
-		/// The result is clamped at 0. Whether the fan runs is not checked in this overload.
+		/// The result is clamped at 0. It is 0 when the fan is off.
 		/// </summary>
 		private float Izracunaj_Q_cool_Satni(float ro_a, float v_mech_sup_C, float h_cool_out, float h_cool_in, float t, bool radiMehanickaVentilacija)
 		{
 			float result = 0f;
 
-			result = ro_a * v_mech_sup_C * (h_cool_out - h_cool_in) * t / 3600f;
+			if (radiMehanickaVentilacija == true)
+			{
+				result = ro_a * v_mech_sup_C * (h_cool_in - h_cool_out) * t / 3600f;
 
-			result = Math.Max(0, result);
+				result = Math.Max(0, result);
+			}
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 			return result;
