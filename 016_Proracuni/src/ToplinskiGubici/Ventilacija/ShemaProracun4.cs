@@ -575,6 +575,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
                         X_mech_sup_C_Satni[mjesec][sat] = Izracunaj_X_mech_sup_C_Satni(Theta_int_C, M_Satni[mjesec][sat], X_s_min, H_s_min_C_Satni[mjesec][sat], Delta_h_opt_C_Satni[mjesec][sat]);
 
+                        H_pom_C_Satni[mjesec][sat] = Izracunaj_H_pom_C_Satni(Theta_int_C, X_mech_sup_C_Satni[mjesec][sat]);
+
                         H_cool_out_Satni[mjesec][sat] = Izracunaj_H_mech_sup_C_Satni(M_Satni[mjesec][sat], X_mech_sup_C_Satni[mjesec][sat], X_s_min, H_s_min_C_Satni[mjesec][sat]);
 
                         H_mech_sup_C_Satni[mjesec][sat] = H_cool_out_Satni[mjesec][sat];
