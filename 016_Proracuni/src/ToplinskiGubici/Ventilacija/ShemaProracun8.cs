@@ -459,7 +459,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                         this.H_s_min_Satni[mjesec][sat] = this.Izracunaj_H_s_min_Satni(this.Theta_rv, this.X_s_min);
                         this.M_Satni[mjesec][sat] = this.Izracunaj_M_Satni(this.H_cool_in_Satni[mjesec][sat], this.H_s_min_Satni[mjesec][sat], this.X_e_Satni[mjesec][sat], this.X_s_min);
                         this.X_mech_sup_C_Satni[mjesec][sat] = this.Izracunaj_X_mech_sup_C_Satni(Theta_int_C, this.M_Satni[mjesec][sat], this.X_s_min, this.H_s_min_Satni[mjesec][sat], this.Delta_h_opt_C_Satni[mjesec][sat]);
-
+                        this.H_pom_C_Satni[mjesec][sat] = this.Izracunaj_H_pom_C_Satni(Theta_int_C, this.X_mech_sup_C_Satni[mjesec][sat]);
                         this.H_mech_sup_C_Satni[mjesec][sat] = this.Izracunaj_H_mech_sup_C_Satni(this.M_Satni[mjesec][sat], this.X_mech_sup_C_Satni[mjesec][sat], this.X_s_min, this.H_s_min_Satni[mjesec][sat]);
                         this.H_cool_out_Satni[mjesec][sat] = this.H_mech_sup_C_Satni[mjesec][sat];
                     }
