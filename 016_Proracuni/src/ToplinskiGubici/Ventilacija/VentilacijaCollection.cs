@@ -48,8 +48,9 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     if (instance.Count == 0)
                     {
                         // The state is switched to Default while the rows are created and restored
-                        // afterwards. The collection code shown sets it back to
-                        // DatabaseInitialization in every case, whatever the state was before.
+                        // afterwards. The collection code shown sets it back to the state it had
+                        // before.
+                        SharedGlobals.AppState previousState = SharedGlobals.Instance.ApplicationState;
                         SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Default;
                         SharedGlobals.Instance.SpecialLoadingFlag = false;
                         foreach (Zona zona in ZonaCollection.Instance)
@@ -57,7 +58,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                             instance.Add(new Ventilacija(zona));
                         }
                         SharedGlobals.Instance.SpecialLoadingFlag = true;
-                        SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.DatabaseInitialization;
+                        SharedGlobals.Instance.ApplicationState = previousState;
                     }
                 }
                 return instance;
