@@ -102,14 +102,12 @@ namespace Proracuni.TransmisijskiGubici
             base.Add(o);
             GubitakSusjedni.ProracunChange += GubitakSusjedniCollection_ProracunChange;
             GubitakSusjedni.ErrorsListChanged += GubitakSusjedniCollection_ErrorsListChanged;
-            CollectionChanged += GubitakSusjedniCollection_CollectionChanged;
         }
 
         public override void Remove(object o)
         {
             (o as GubitakSusjedni).ProracunChange -= GubitakSusjedniCollection_ProracunChange;
             (o as GubitakSusjedni).ErrorsListChanged -= GubitakSusjedniCollection_ErrorsListChanged;
-            CollectionChanged -= GubitakSusjedniCollection_CollectionChanged;
 
             base.Remove(o);
         }
