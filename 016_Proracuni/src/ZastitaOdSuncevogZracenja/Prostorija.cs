@@ -858,7 +858,7 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
         {
             // If the removed wall is this room's wall, the room drops it. That also writes a 0 Id
             // to the database.
-            if (this.GradjevniDio == gradjevniDio)
+            if (_gradjevniDio == gradjevniDio)
                 this.GradjevniDio = null;
         }
 
