@@ -45,9 +45,10 @@ namespace Proracuni.Zone
                     instance = new EtazaCollection();
                     // An empty table gets one storey per existing zone. The state is switched to
                     // Running so the inserts and events go through, then set back to
-                    // Deserializing, not to the state held before.
+                    // the state held before.
                     if (instance.Count == 0)
                     {
+                        SharedGlobals.AppState prethodnoStanje = SharedGlobals.Instance.ApplicationState;
                         SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Running;
                         SharedGlobals.Instance.SpecialLoadingFlag = false;
                         foreach (Zona z in ZonaCollection.Instance)
@@ -57,7 +58,7 @@ namespace Proracuni.Zone
                             Instance.Add(new Etaza(z));
                         }
                         SharedGlobals.Instance.SpecialLoadingFlag = true;
-                        SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Deserializing;
+                        SharedGlobals.Instance.ApplicationState = prethodnoStanje;
                     }
                 }
                 return instance;
