@@ -40,6 +40,7 @@ namespace Proracuni.Zone
 		}
 		public NacinGrijanjaPTV(DbDataReader dr)
 		{
+			SetupFields();
 			// In the Posting state fields are read column by column through the property setters;
 			// otherwise the shared InitializeObject maps the row.
 			if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Posting)
