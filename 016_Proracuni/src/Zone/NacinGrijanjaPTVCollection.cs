@@ -69,9 +69,8 @@ namespace Proracuni.Zone
 
         public override void Add()
         {
-            // The new entry's constructor adds itself to this collection, and Add then adds it
-            // again here.
-            this.Add(new NacinGrijanjaPTV());
+            // The new entry's constructor adds itself to this collection.
+            new NacinGrijanjaPTV();
         }
 
         public NacinGrijanjaPTV this[int index]
