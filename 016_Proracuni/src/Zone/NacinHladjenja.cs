@@ -43,6 +43,7 @@ namespace Proracuni.Zone
         {
             // In the Posting state properties are set one by one, so the Nacin setter also issues
             // a database update.
+            SetupFields();
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Posting)
                 LoadData(dr);
             else
