@@ -174,14 +174,15 @@ namespace Proracuni.Zone
         public float MaxPlosnaMasa
         {
             get { return _maxPlosnaMasa; }
-            // Unlike the other setters, this one issues no UPDATE, so the value changes only in
-            // memory.
+            // Like the other setters, this one issues an UPDATE, so the value is stored
+            // immediately.
             set
             {
                 if (_maxPlosnaMasa != value)
                 {
                     _maxPlosnaMasa = value;
                     OnPropertyValueChanged();
+                    ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "MaxPlosnaMasa"));
                 }
             }
         }
