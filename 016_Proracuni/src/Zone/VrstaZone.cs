@@ -27,9 +27,9 @@ namespace Proracuni.Zone
 		{
 			SetupFields();
 			
-            // The row is inserted first so the database assigns the Id; the object is then added
-            // to the shared collection, which builds that collection from the table if it is not
-            // loaded yet.
+            // The shared collection is loaded before the row is inserted, so the new row is not
+            // read back from the table; the object is then added to it once the database assigns the Id.
+            VrstaObjektaTemperatureCollection collection = VrstaObjektaTemperatureCollection.Instance;
             string SQL = ManageDB.CreateSQLInsert(this);
 			ManageDB.ExecuteNonQuery(SQL);
             // Reads back the identity of the row just inserted; no other insert may run in between
@@ -326,12 +326,11 @@ namespace Proracuni.Zone
 		}
 
 		/// <summary>
-		/// Creating the object inserts its row and adds it to the shared collection, and then this
-		/// Add stores it once more.
+		/// Creating the object inserts its row and adds it to the shared collection.
 		/// </summary>
 		public override void Add()
 		{
-			Add(new VrstaObjektaTemperature());
+			new VrstaObjektaTemperature();
 		}
 
 		//indexer
@@ -691,12 +690,11 @@ namespace Proracuni.Zone
         }
 
         /// <summary>
-        /// Creating the object inserts its row and adds it to the shared collection, and then this
-        /// Add stores it once more.
+        /// Creating the object inserts its row and adds it to the shared collection.
         /// </summary>
         public override void Add()
         {
-            Add(new VrstaZona());
+            new VrstaZona();
         }
 
         //indexer
