@@ -145,8 +145,6 @@ namespace Proracuni.Zone
 			{
 				FillObject(dr);
 			}
-			else
-				new Zona();
 
 			dr.Close();
 
@@ -176,7 +174,7 @@ namespace Proracuni.Zone
 			}
 			catch (Exception)
 			{
-				new Zona();
+				throw;
 			}
 		}
 
