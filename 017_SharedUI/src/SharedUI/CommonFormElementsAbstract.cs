@@ -21,7 +21,7 @@ namespace SharedUI
         /// Zero-based position of this screen in the wizard; SetCommonElements_Buttons compares it
         /// with formCount - 1.
         /// </summary>
-        protected int formIndex = 1;
+        protected int formIndex = 0;
         /// <summary>
         /// Number of screens in the wizard; the last screen's index is formCount - 1.
         /// </summary>
