@@ -21,8 +21,11 @@ namespace SharedUI {
         public static void PaintDataGridView<T>(DataGridView dgv, T minValue, T maxValue) {
             foreach (DataGridViewRow row in dgv.Rows) {
                 foreach (DataGridViewCell dvgCell in row.Cells) {
-                    // Each cell value is converted to T, so a null or non-convertible value in any
-                    // cell throws and stops the painting part way.
+                    // Empty cells are left unpainted; other values are converted to T, so a
+                    // non-convertible value in any cell throws and stops the painting part way.
+                    if (dvgCell.Value == null || dvgCell.Value == DBNull.Value) {
+                        continue;
+                    }
                     T cellValue = (T)Convert.ChangeType(dvgCell.Value, typeof(T));
                     // Overwrites any earlier background, so calling the zebra striping after this
                     // replaces the value colors.
