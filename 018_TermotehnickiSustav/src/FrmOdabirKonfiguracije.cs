@@ -246,7 +246,7 @@ namespace TermotehnickiSustav
         {
             // Compares against the binding source's current item so that rebinding or restoring
             // the same row does not reassign the selection.
-            if (dgvKonfiguracijeSustava.SelectedRows.Count > 0 && SelectedKonfiguracijaSustava != konfiguracijaSustavaCollectionBindingSource.Current as KonfiguracijaSustava)
+            if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.EditMode && dgvKonfiguracijeSustava.SelectedRows.Count > 0 && SelectedKonfiguracijaSustava != konfiguracijaSustavaCollectionBindingSource.Current as KonfiguracijaSustava)
             {
                 SelectedKonfiguracijaSustava = konfiguracijaSustavaCollectionBindingSource.Current as KonfiguracijaSustava;
             }
