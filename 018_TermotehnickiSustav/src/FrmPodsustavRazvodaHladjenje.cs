@@ -267,6 +267,10 @@ namespace TermotehnickiSustav
                 {
                     // The last row is the yearly total of the last listed subsystem. Selecting it
                     // moves the property grid there after an add.
+                    if (dgvPodsustaviRazvoda.CurrentCell != null)
+                    {
+                        dgvPodsustaviRazvoda.CurrentCell = dgvPodsustaviRazvoda.Rows[dgvPodsustaviRazvoda.Rows.Count - 1].Cells[dgvPodsustaviRazvoda.CurrentCell.ColumnIndex];
+                    }
                     dgvPodsustaviRazvoda.Rows[dgvPodsustaviRazvoda.Rows.Count - 1].Selected = true;
                 }
                 RefreshPropertyGrid();
