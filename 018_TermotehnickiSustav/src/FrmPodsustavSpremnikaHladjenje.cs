@@ -184,10 +184,10 @@ namespace TermotehnickiSustav
         private void dgvPodsustaviSpremnika_SelectionChanged(object sender, EventArgs e)
         {
             // SelectedPodsustav is not changed while the form is loading; outside loading it
-            // follows the binding source's current item.
-            if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && SelectedPodsustav != (this.PodsustavSpremnikaCollectionBindingSource.Current as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineGeneric))
+            // follows the tank of the grid's current row.
+            if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading)
             {
-                SelectedPodsustav = this.PodsustavSpremnikaCollectionBindingSource.Current as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineGeneric;
+                RefreshPropertyGrid();
             }
         }
 
@@ -197,9 +197,8 @@ namespace TermotehnickiSustav
             {
                 if (dgvPodsustaviSpremnika.SelectedRows.Count > 0)
                 {
-                    // DataBoundItem is null for rows added through Rows.Add, so this sets
-                    // SelectedPodsustav to null for the rows filled by RefreshData.
-                    SelectedPodsustav = dgvPodsustaviSpremnika.SelectedRows[0].DataBoundItem as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineGeneric;
+                    // The rows are added by hand, so the tank is read from the row's Tag.
+                    SelectedPodsustav = dgvPodsustaviSpremnika.SelectedRows[0].Tag as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineGeneric;
                 }
             }
         }
