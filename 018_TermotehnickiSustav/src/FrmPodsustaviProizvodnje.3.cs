@@ -412,7 +412,7 @@ namespace TermotehnickiSustav
                             }
 
                             // OK
-                            break;
+                            continue;
                         }
                     }
                 }
