@@ -623,7 +623,7 @@ namespace TermotehnickiSustav
             if (CommonFormElements.CurrentForm == this)
             {
                 this.ReloadData();
-                if (this.tabControlRazvod.SelectedIndex == TAB_GRIJANJE)
+                if (this.tabControlRazvod.SelectedIndex == TAB_GRIJANJE && this.dgvRazvodGrijanje.Rows.Count > 0)
                 {
                     // ReloadData has just rebuilt the grid, so the last row is the total row of
                     // the last subsystem in the list. Selecting it moves the selection to that
