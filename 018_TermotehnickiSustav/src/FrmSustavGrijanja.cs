@@ -101,14 +101,15 @@ namespace TermotehnickiSustav
             var lstSustaviGrijanja = SustavGrijanjaCollection.Instance.GetListBy(aktivniTs);
             sustavGrijanjaCollectionBindingSource.DataSource = lstSustaviGrijanja;
 
-            // With no systems for the active thermal system, the selection is dropped. The Current
-            // fallback below is then also empty, so the grids show nothing.
-            if (lstSustaviGrijanja.Count == 0)
+            // With no systems for the active thermal system, or when the selected system is not in
+            // the new list, the selection is dropped. With an empty list the Current fallback
+            // below is then also empty, so the grids show nothing.
+            if (lstSustaviGrijanja.Count == 0 || sustavGrijanjaCollectionBindingSource.IndexOf(SelectedSustavGrijanja) < 0)
             {
                 SelectedSustavGrijanja = null;
             }
-            // Keeps the previous selection across reloads. The first row of the list is taken only
-            // when nothing is selected.
+            // Keeps the previous selection across reloads while it is still in the list. The first
+            // row of the list is taken only when nothing is selected.
             if (SelectedSustavGrijanja == null)
             {
                 SelectedSustavGrijanja = sustavGrijanjaCollectionBindingSource.Current as SustavGrijanja;
@@ -304,6 +305,8 @@ namespace TermotehnickiSustav
                 SelectedSustavGrijanja != sustavGrijanjaCollectionBindingSource.Current as SustavGrijanja)
             {
                 SelectedSustavGrijanja = sustavGrijanjaCollectionBindingSource.Current as SustavGrijanja;
+                HandleColumnsVisibility();
+                PrikaziIterativniProracun();
             }
         }
 
