@@ -110,15 +110,15 @@ namespace TermotehnickiSustav
 
             sustavHladenjaCollectionBindingSource.DataSource = sustavi;
 
-            // An empty list clears the selection so the next step takes the binding source's
-            // current item, which is null here, instead of keeping a system from another thermal
-            // system.
-            if (sustavi.Count == 0)
+            // An empty list, or a selection missing from the new list, clears the selection so the
+            // next step takes the binding source's current item instead of keeping a system from
+            // another thermal system.
+            if (sustavi.Count == 0 || !sustavi.Contains(SelectedSustavHladenja))
             {
                 SelectedSustavHladenja = null;
             }
 
-            // A selection that survives is kept as it is, even if it is not in the new list.
+            // A selection that survives is kept as it is.
             if (SelectedSustavHladenja == null)
             {
                 SelectedSustavHladenja = sustavHladenjaCollectionBindingSource.Current as SustavHladenja;
