@@ -121,9 +121,9 @@ namespace TermotehnickiSustav
 
             //puni data listu
             sustavPripremePTVCollectionBindingSource.DataSource = lista;
-            // With no systems for the active system, the old selection is dropped so no stale
-            // details stay visible.
-            if (lista.Count == 0)
+            // With no systems for the active system, or when the old selection is not among them,
+            // the old selection is dropped so no stale details stay visible.
+            if (lista.Count == 0 || !lista.Contains(SelectedSustavPripremePTV))
             {
                 SelectedSustavPripremePTV = null;
             }
