@@ -220,9 +220,9 @@ namespace TermotehnickiSustav
 
         /// <summary>
         /// Rewrites cell values in place instead of rebuilding rows, so the grid's rows and
-        /// selection stay as they are. The row counter picks the month: i % 12 gives the month
-        /// index, and i == 12 is the total row. Only the first thirteen rows, the first subsystem's
-        /// block, are rewritten here. A full rebuild goes through ReloadData.
+        /// selection stay as they are. The row counter picks the month: i % 13 gives the month
+        /// index within each subsystem's thirteen-row block, and index 12 is that block's total
+        /// row. A full rebuild goes through ReloadData.
         /// </summary>
         private void RefreshData()
         {
@@ -230,9 +230,9 @@ namespace TermotehnickiSustav
             foreach (DataGridViewRow row in dgvPodsustaviRazvodaPTV.Rows)
             {
                 PodsustavRazvodaPTV podsustav = row.Tag as PodsustavRazvodaPTV;
-                int mjIndeks = i % 12;
+                int mjIndeks = i % 13;
 
-                if (i < 12)
+                if (mjIndeks < 12)
                 {
                     row.Cells[1].Value = podsustav.Q_W_m[mjIndeks];
                     row.Cells[2].Value = podsustav.Q_W_dis_ls_nc_m[mjIndeks];
@@ -251,7 +251,7 @@ namespace TermotehnickiSustav
                     row.Cells[15].Value = podsustav.Q_W_dis_aux_rbl_m[mjIndeks];
                     row.Cells[16].Value = podsustav.Q_W_dis_in_m[mjIndeks];
                 }
-                else if (i == 12)
+                else if (mjIndeks == 12)
                 {
                     row.Cells[1].Value = SharedGlobals.IzracunajGodisnjuVrijednost(podsustav.Q_W_m, true);
                     row.Cells[2].Value = SharedGlobals.IzracunajGodisnjuVrijednost(podsustav.Q_W_dis_ls_nc_m, true);
