@@ -24,6 +24,7 @@ namespace ToplinskiDobici
     private PregradniZidGradjevniDio _selectedApsorpcijskaPovrsina;
     private Proracuni.Otvori.Otvor _selectedPlastStaklenika;
     private PregradniZidOtvor _selectedPregradniZidOtvor;
+    private LogProracunStaklenici _subscribedLogProracunStaklenici;
     #endregion
 
     #region Events
@@ -111,7 +112,8 @@ namespace ToplinskiDobici
       SelectedPlastStaklenikaChanged += FrmDobiciPrekoStaklenika_SelectedPlastStaklenikaChanged;
       SelectedPregradniZidOtvorChanged += frmDobiciPrekoStaklenika_SelectedPregradniZidOtvorChanged;
       SelectedApsorpcijskaPovrsinaChanged += frmDobiciPrekoStaklenika_SelectedApsorpcijskaPovrsinaChanged;
-      ToplinskiDobitak.LogProracunStaklenici.ProracunChanged += LogProracunStaklenici_ProracunChanged;
+      _subscribedLogProracunStaklenici = ToplinskiDobitak.LogProracunStaklenici;
+      _subscribedLogProracunStaklenici.ProracunChanged += LogProracunStaklenici_ProracunChanged;
     }
 
     protected override void UnSubscribeEvents()
@@ -126,7 +128,9 @@ namespace ToplinskiDobici
       SelectedPlastStaklenikaChanged -= FrmDobiciPrekoStaklenika_SelectedPlastStaklenikaChanged;
       SelectedPregradniZidOtvorChanged -= frmDobiciPrekoStaklenika_SelectedPregradniZidOtvorChanged;
       SelectedApsorpcijskaPovrsinaChanged -= frmDobiciPrekoStaklenika_SelectedApsorpcijskaPovrsinaChanged;
-      ToplinskiDobitak.LogProracunStaklenici.ProracunChanged -= LogProracunStaklenici_ProracunChanged;
+      if (_subscribedLogProracunStaklenici != null)
+        _subscribedLogProracunStaklenici.ProracunChanged -= LogProracunStaklenici_ProracunChanged;
+      _subscribedLogProracunStaklenici = null;
     }
     #endregion
 
@@ -490,6 +494,10 @@ namespace ToplinskiDobici
 
     private void Events_ActiveZonaChanged(object sender, EventArgs e)
     {
+      if (_subscribedLogProracunStaklenici != null)
+        _subscribedLogProracunStaklenici.ProracunChanged -= LogProracunStaklenici_ProracunChanged;
+      _subscribedLogProracunStaklenici = ToplinskiDobitak.LogProracunStaklenici;
+      _subscribedLogProracunStaklenici.ProracunChanged += LogProracunStaklenici_ProracunChanged;
       RefreshData();
       PaintDgvPregradniZidovi();
       PaintDgvApsorcijskaPovrsina();
