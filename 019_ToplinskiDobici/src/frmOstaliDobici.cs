@@ -43,16 +43,33 @@ namespace ToplinskiDobici
         {
             base.SubscribeEvents();
             SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
-            SelectedToplinskiDobitak.Mjeseci.KoeficijentChanged += Mjeseci_KoeficijentChanged;
-            SelectedToplinskiDobitak.NacinIzracunaStaklenikaChanged += SelectedToplinskiDobitak_NacinIzracunaStaklenikaChanged;
+            SubscribeDobitakEvents();
         }
 
         protected override void UnSubscribeEvents()
         {
             base.UnSubscribeEvents();
             SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
-            SelectedToplinskiDobitak.Mjeseci.KoeficijentChanged -= Mjeseci_KoeficijentChanged;
-            SelectedToplinskiDobitak.NacinIzracunaStaklenikaChanged -= SelectedToplinskiDobitak_NacinIzracunaStaklenikaChanged;
+            UnSubscribeDobitakEvents();
+        }
+
+        private ToplinskiDobitak subscribedDobitak;
+
+        private void SubscribeDobitakEvents()
+        {
+            subscribedDobitak = SelectedToplinskiDobitak;
+            subscribedDobitak.Mjeseci.KoeficijentChanged += Mjeseci_KoeficijentChanged;
+            subscribedDobitak.NacinIzracunaStaklenikaChanged += SelectedToplinskiDobitak_NacinIzracunaStaklenikaChanged;
+        }
+
+        private void UnSubscribeDobitakEvents()
+        {
+            if (subscribedDobitak != null)
+            {
+                subscribedDobitak.Mjeseci.KoeficijentChanged -= Mjeseci_KoeficijentChanged;
+                subscribedDobitak.NacinIzracunaStaklenikaChanged -= SelectedToplinskiDobitak_NacinIzracunaStaklenikaChanged;
+            }
+            subscribedDobitak = null;
         }
 
         public ToplinskiDobitak SelectedToplinskiDobitak
@@ -60,8 +77,8 @@ namespace ToplinskiDobici
             get
             {
                 // Resolved anew on every access from the active zone, so after a zone change it
-                // points to another object. Handlers subscribed through this property in
-                // SubscribeEvents stay on the object that was current at subscription time.
+                // points to another object. Handlers subscribed in SubscribeEvents are moved to
+                // the new object when the active zone changes.
                 return ToplinskiDobitakCollection.Instance.GetObjectByZone(SharedGlobals.Instance.ActiveZona as Zona);
             }
         }
@@ -74,6 +91,8 @@ namespace ToplinskiDobici
 
         private void Events_ActiveZonaChanged(object sender, EventArgs e)
         {
+            UnSubscribeDobitakEvents();
+            SubscribeDobitakEvents();
             // Only the page on screen rebinds; hidden pages refresh on FormSelected or
             // VisibleChanged instead.
             if (CurrentForm == this)
