@@ -299,6 +299,10 @@ namespace ToplinskiDobici
         private void RefreshPanels()
         {
             ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak as ToplinskiDobitak;
+            if (toplinskiDobitak == null)
+            {
+                return;
+            }
 
             this.RefreshGradjevniDijelovi();
             this.RefreshOtvori();
