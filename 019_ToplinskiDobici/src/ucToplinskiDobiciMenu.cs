@@ -66,7 +66,9 @@ namespace ToplinskiDobici
                 ||
                 uiToplinskiDobici.Instance.FrmSolarniDobici.Visible 
                 ||
-                uiToplinskiDobici.Instance.FrmUkupniDobici.Visible;
+                uiToplinskiDobici.Instance.FrmUkupniDobici.Visible
+                ||
+                uiToplinskiDobici.Instance.FrmUnutarnjiDobici.Visible;
 
             izuzmiOtvorIzSolarnihDobitakaToolStripMenuItem.Enabled = CommonFormElementsAbstract.CurrentForm is frmSolarniDobici;
             izuzmiGradDioIzSolarnihDobitakaToolStripMenuItem.Enabled = CommonFormElementsAbstract.CurrentForm is frmSolarniDobici;
