@@ -159,8 +159,9 @@ namespace ToplinskiDobici
         {
             get
             {
-                if (_frmDirektniDobici == null)
+                if (_frmDirektniDobici == null || _frmDirektniDobici.IsDisposed)
                 {
+                    _frmDirektniDobici = null;
                     _frmDirektniDobici = new frmDobiciPrekoStaklenika(this);
                 }
                 return _frmDirektniDobici;
