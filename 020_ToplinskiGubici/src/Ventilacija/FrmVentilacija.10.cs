@@ -255,7 +255,7 @@ namespace ToplinskiGubici.Ventilacija
                  string.Format("{0:0.00}",ShemaProracun11.H_pom_C), //28
                  string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaProracun11.H_need_Satni[indexMjesec],false)), //29
                  string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaProracun11.H_out_Satni[indexMjesec],false)), //30
-                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaProracun11.Q_h_c_Satni[indexMjesec],false)), //31
+                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajUkupnuVrijednost(ShemaProracun11.Q_h_c_Satni[indexMjesec],true)), //31
                  string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajUkupnuVrijednost(ShemaProracunGeneric.Q_cool_Satni[indexMjesec],true)), //32
                  string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaProracun11.H_contr_Satni[indexMjesec],false)), //33
                  string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaProracun11.H_cool_out_Satni[indexMjesec],false))   //34
