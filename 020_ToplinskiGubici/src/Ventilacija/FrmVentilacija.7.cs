@@ -106,7 +106,7 @@ namespace ToplinskiGubici.Ventilacija
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_pom_H_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.Delta_h_opt_H_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_heater_out_Satni[indexMjesec])),
-                string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.Q_heater_Satni[indexMjesec])),
+                string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajUkupnuVrijednost(ShemaP.Q_heater_Satni[indexMjesec], true)),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.H_M_H_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_mech_sup_H_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[indexMjesec])),
@@ -126,7 +126,7 @@ namespace ToplinskiGubici.Ventilacija
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_pom_C_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_s_min_C_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_cool_out_Satni[indexMjesec])),
-                string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.Q_cool_Satni[indexMjesec])),
+                string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajUkupnuVrijednost(ShemaP.Q_cool_Satni[indexMjesec], true)),
                 string.Format("{0:0.0000000}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.X_e_Satni[indexMjesec])),
                 string.Format("{0:0.00}",Basics.SharedGlobals.IzracunajProsjecnuVrijednost(ShemaP.H_e_Satni[indexMjesec])),
             };
