@@ -162,9 +162,9 @@ namespace ToplinskiGubici
             switch (_args.Tag)
             {
                 case "Shema sustava ventilacije":
-                    // This reads the field rather than the property, so a disposed ventilation
-                    // form is not rebuilt here.
-                    ShowUcInFormDialog(_frmVentilacija.UcShemaVentilacije, "Sheme sustava ventilacije", -1, -1);
+                    // This reads the property rather than the field, so a disposed ventilation
+                    // form is rebuilt here.
+                    ShowUcInFormDialog(FrmVentilacija.UcShemaVentilacije, "Sheme sustava ventilacije", -1, -1);
                     break;
                 default:
                     break;
