@@ -135,7 +135,7 @@ namespace TransmisijskiGubici
 
         private void FrmTransmisijskiGubici_FormSelected(object sender, EventArgs e)
         {
-            SelectedTransmisijskiGubitak.RefreshPropertiesVisibility();
+            SelectedTransmisijskiGubitak?.RefreshPropertiesVisibility();
             Properties = SelectedTransmisijskiGubitak;
             // The name must match the property-grid category text exactly.
             BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("01. Osnovni podaci", null);
@@ -146,7 +146,7 @@ namespace TransmisijskiGubici
         {
             if (Visible)
             {
-                SelectedTransmisijskiGubitak.RefreshPropertiesVisibility();
+                SelectedTransmisijskiGubitak?.RefreshPropertiesVisibility();
                 Properties = SelectedTransmisijskiGubitak;
                 BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("01. Osnovni podaci", null);
                 FillDgvMjesecniPodaci(cmbMjeseci.SelectedIndex);
@@ -159,7 +159,7 @@ namespace TransmisijskiGubici
         {
             if (Visible && CommonFormElementsAbstract.CurrentForm == this)
             {
-                SelectedTransmisijskiGubitak.RefreshPropertiesVisibility();
+                SelectedTransmisijskiGubitak?.RefreshPropertiesVisibility();
                 Properties = SelectedTransmisijskiGubitak;
                 FillDgvMjesecniPodaci(cmbMjeseci.SelectedIndex);
             }
