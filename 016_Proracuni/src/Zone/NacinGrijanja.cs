@@ -43,6 +43,7 @@ namespace Proracuni.Zone
         {
             // The Posting state takes the LoadData path through the property setters; other states
             // map the row via InitializeObject.
+            SetupFields();
             if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Posting)
                 LoadData(dr);
             else
