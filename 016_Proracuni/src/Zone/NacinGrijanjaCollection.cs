@@ -69,9 +69,8 @@ namespace Proracuni.Zone
 
         public override void Add()
         {
-            // The new NacinGrijanja registers itself in this collection in its constructor, then
-            // is added here too.
-            this.Add(new NacinGrijanja());
+            // The new NacinGrijanja registers itself in this collection in its constructor.
+            new NacinGrijanja();
         }
 
         public NacinGrijanja this[int index]
