@@ -71,9 +71,8 @@ namespace Proracuni.Zone
 
         public override void Add()
         {
-            // The NacinHladjenja constructor already adds itself to this collection before this
-            // Add runs.
-            this.Add(new NacinHladjenja());
+            // The NacinHladjenja constructor adds itself to this collection.
+            new NacinHladjenja();
         }
 
         public NacinHladjenja this[int index]
