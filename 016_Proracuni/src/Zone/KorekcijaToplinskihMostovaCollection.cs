@@ -56,7 +56,7 @@ namespace Proracuni.Zone
 
         public override void Add()
         {
-            this.Add(new KorekcijaToplinskihMostova());
+            new KorekcijaToplinskihMostova();
         }
 
         public KorekcijaToplinskihMostova this[int index]
