@@ -61,7 +61,7 @@ namespace Proracuni.Zone
 
         public override void Add()
         {
-            Add(new VrijemeRada());
+            new VrijemeRada();
         }
        
         #endregion
