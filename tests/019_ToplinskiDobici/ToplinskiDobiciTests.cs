@@ -176,6 +176,55 @@ namespace Tests.ToplinskiDobici
         }
 
         [Fact]
+        public void ZoneChanged_StakleniciAndOstaliDobiciFollowTheNewZone()
+        {
+            var ui = global::ToplinskiDobici.uiToplinskiDobici.Instance;
+            ZonaCollection.Instance.Add();
+            Zona druga = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            ToplinskiDobitak drugi = ToplinskiDobitakCollection.Instance.GetObjectByZone(druga);
+            Td.StrNacinIzracunaStaklenika = "1 : Ručni unos dobitaka preko staklenika";
+            drugi.StrNacinIzracunaStaklenika = "1 : Ručni unos dobitaka preko staklenika";
+            DataGridView rezultati = Forme.PrikaziGrid(ui.FrmDirektniDobici, "dgvRezultatiProracuna");
+            DataGridView mjeseci = Forme.PrikaziGrid(ui.FrmOstaliDobici, "dgvMjeseci");
+            PregradniZidGradjevniDio zid = null;
+            try
+            {
+                // The user picks the second zone in the menu and works there.
+                SharedGlobals.Instance.ActiveZona = druga;
+                zid = new PregradniZidGradjevniDio(false);
+                Assert.Same(drugi.LogProracunStaklenici.RezultatiProracuna, rezultati.DataSource);
+                drugi.StrNacinIzracunaStaklenika = "2 : Računanje dobitaka preko staklenika";
+                Assert.True(mjeseci.Columns[2].ReadOnly);
+            }
+            finally
+            {
+                if (zid != null) PregradniZidGradjevniDioCollection.Instance.Remove(zid);
+                SharedGlobals.Instance.ActiveZona = _p.Zona;
+                ui.FrmDirektniDobici.Hide();
+                ui.FrmDirektniDobici.OdjaviDogadjaje();
+                ui.FrmOstaliDobici.Hide();
+                ui.FrmOstaliDobici.OdjaviDogadjaje();
+            }
+        }
+
+        [Fact]
+        public void Meni_CloseIsOfferedOnTheInternalGainsScreen()
+        {
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmUnutarnjiDobici;
+            var meni = new global::ToplinskiDobici.ucToplinskiDobiciMenu();
+            forma.Show();
+            try
+            {
+                Pozovi(meni, "toplinskiDobiciToolStripMenuItem_DropDownOpening");
+                Assert.True(Polje<ToolStripMenuItem>(meni, "rbtnZatvori").Enabled);
+            }
+            finally
+            {
+                forma.Hide();
+            }
+        }
+
+        [Fact]
         public void Staklenici_TheZonesWallAndFloorAreOfferedAsPartitionWallAndAbsorbingSurface()
         {
             Proracuni.GradjevniDijelovi.GradjevniDio zid = new Proracuni.GradjevniDijelovi.GradjevniDio();
