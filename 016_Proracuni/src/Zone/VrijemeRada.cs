@@ -26,8 +26,6 @@ namespace Proracuni.Zone
             ManageDB.ExecuteNonQuery(cmd);
             _id = ManageDB.GetLastInsertedId();
 
-            // Adding to the collection here means the collection's own Add() adds the object a
-            // second time.
             VrijemeRadaCollection.Instance.Add(this);
 
         }
