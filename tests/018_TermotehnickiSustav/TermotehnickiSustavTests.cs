@@ -262,6 +262,32 @@ namespace Tests.TermotehnickiSustav
         }
 
         [Fact]
+        public void PodsustavRazvodaHladjenje_AddedSubsystemIsShownInTheProperties()
+        {
+            Ts sustav = new Ts(_p.Zona);
+            TermotehnickiSustavCollection.Instance.Add(sustav);
+            SharedGlobals.Instance.ActiveTermotehnickiSustav = sustav;
+            var ui = global::TermotehnickiSustav.uiSustavHladjenja.Instance;
+            string greska;
+            Assert.True(ui.FrmDefiniranjeKonfiguracijeHladenje.DefinirajSustav(out greska));
+            var forma = ui.FrmPodsustavRazvodaHladjenje;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+            try
+            {
+                Forme.PrikaziGrid(forma, "dgvPodsustaviRazvoda");
+                Assert.True(ui.FrmDefiniranjeKonfiguracijeHladenje.DefinirajSustav(out greska));
+                SustavHladenja drugi = SustavHladenjaCollection.Instance.GetListBy(sustav).Last();
+                Assert.Same(drugi, forma.SelectedPodsustavRazvoda.SustavHladenja);
+            }
+            finally
+            {
+                forma.Hide();
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+            }
+        }
+
+        [Fact]
         public void Kogeneracija_LoadProfileCoversHeatUpToItsFullLoadHours()
         {
             PodsustavProizvodnje proizvodnja = PodsustavProizvodnjeCollection.Instance.GetList().First();
