@@ -1678,7 +1678,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = h_need - (n / m) * h_s_min + (n / (1f - n / m)) * (x_s_min - x_mech_sup_C);
+			result = (h_need - (n / m) * h_s_min + n * (x_s_min - x_mech_sup_C)) / (1f - n / m);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 
