@@ -218,7 +218,7 @@ namespace ToplinskiGubici.Ventilacija
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.H_pom_H_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost((shemaProracun3 as ShemaProracun4).Delta_h_opt_H_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost((shemaProracun3 as ShemaProracun4).H_heater_out_Satni[indexMjesec], false)),
-                string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.Q_heater_Satni[indexMjesec], false)),
+                string.Format("{0:0.00}", SharedGlobals.IzracunajUkupnuVrijednost(shemaProracun3.Q_heater_Satni[indexMjesec], true)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(this.SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.H_M_H_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.H_mech_sup_H_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(this.SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[indexMjesec], false)),
@@ -238,7 +238,7 @@ namespace ToplinskiGubici.Ventilacija
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.H_pom_C_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost((shemaProracun3 as ShemaProracun4).H_s_min_C_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost((shemaProracun3 as ShemaProracun4).H_cool_out_Satni[indexMjesec], false)),
-                string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.Q_cool_Satni[indexMjesec], false)),
+                string.Format("{0:0.00}", SharedGlobals.IzracunajUkupnuVrijednost(shemaProracun3.Q_cool_Satni[indexMjesec], true)),
                 string.Format("{0:0.0000000}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.X_e_Satni[indexMjesec], false)),
                 string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun3.H_e_Satni[indexMjesec], false))
             };
