@@ -188,5 +188,93 @@ namespace Tests.ToplinskiGubici020
                 v.AzurirajProracun();
             }
         }
+
+        [Fact]
+        public void MehanickaVentilacija_Scheme11_TheCoilCoolsHumidAirOnItsLineAndCountsTheEnergy()
+        {
+            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(_p.Zona);
+            MehanickaVentilacija mv = v.MehanickaVentilacija;
+            int shema = mv.IdShemeVentilacije;
+            float aDuct = mv.A_duct, aIndoorDuct = mv.A_indoorduct;
+            mv.ChkPrisutnaBool = true;
+            mv.IdShemeVentilacije = 11;
+            mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = true;
+            mv.ProtokZraka.V_mech_des_C = 300f;
+            mv.A_duct = 40f;
+            mv.A_indoorduct = 20f;
+            mv.ChkKorisnickiUnos_K_v_C = true;
+            mv.K_v_C = 1f;
+            try
+            {
+                v.AzurirajProracun();
+                mv.AzurirajProracun(6, 14, 0f, 1f, false);
+                ShemaProracun11 s = (ShemaProracun11)mv.ShemaProracun;
+                Assert.True(s.X_reg_out_C_Satni[6][14] > s.X_mech_sup_C);
+                Assert.True(s.H_contr_Satni[6][14] > s.H_need_Satni[6][14]);
+
+                // The coil outlet lies on the line to the saturation point, and steam brings it
+                // to the supply humidity and the needed enthalpy.
+                float hOut = s.H_cool_out_Satni[6][14];
+                float x = s.X_s_min + (hOut - s.H_s_min) / s.M_Satni[6][14];
+                Assert.Equal(s.H_need_Satni[6][14], hOut + s.N * (s.X_mech_sup_C - x), 2);
+                Assert.True(s.Q_cool_Satni[6][14] > 0);
+                Assert.Equal(s.Ro_a * s.V_mech_sup_C * (s.H_cool_in_Satni[6][14] - hOut) / 3600f, s.Q_cool_Satni[6][14], 2);
+            }
+            finally
+            {
+                mv.ChkKorisnickiUnos_K_v_C = false;
+                mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = false;
+                mv.A_duct = aDuct;
+                mv.A_indoorduct = aIndoorDuct;
+                mv.IdShemeVentilacije = shema;
+                mv.ChkPrisutnaBool = false;
+                v.AzurirajProracun();
+            }
+        }
+
+        [Fact]
+        public void MehanickaVentilacija_Scheme4_TheDayTableShowsTheRoomEnthalpyAndTheDailyCoolingEnergy()
+        {
+            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(_p.Zona);
+            MehanickaVentilacija mv = v.MehanickaVentilacija;
+            int shema = mv.IdShemeVentilacije;
+            float aDuct = mv.A_duct, aIndoorDuct = mv.A_indoorduct;
+            mv.ChkPrisutnaBool = true;
+            mv.IdShemeVentilacije = 4;
+            mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = true;
+            mv.ProtokZraka.V_mech_des_C = 300f;
+            mv.A_duct = 40f;
+            mv.A_indoorduct = 20f;
+            try
+            {
+                v.AzurirajProracun();
+                var frm = uiToplinskiGubici.Instance.FrmVentilacija;
+                frm.SelectedVentilacija = v;
+                string[][] dan = frm.GetKarakteristicanDan_Shema4(6);
+                ShemaProracun4 s = (ShemaProracun4)mv.ShemaProracun;
+
+                // A humid July afternoon is dried on the coil; the room state enthalpy at the
+                // supply humidity is h = 1,01 θ + x (2501 + 1,86 θ).
+                float x = s.X_mech_sup_C_Satni[6][14];
+                Assert.True(s.X_e_Satni[6][14] > x);
+                float h = 1.01f * s.Theta_int_C + x * (2501f + 1.86f * s.Theta_int_C);
+                Assert.Equal(string.Format("{0:0.00}", h), dan[14][27]);
+
+                // The footer holds the day's cooling energy, the sum of the hours.
+                float suma = 0;
+                foreach (float q in s.Q_cool_Satni[6]) { suma += q; }
+                Assert.True(suma > 0);
+                Assert.Equal(string.Format("{0:0.00}", suma), dan[24][30]);
+            }
+            finally
+            {
+                mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = false;
+                mv.A_duct = aDuct;
+                mv.A_indoorduct = aIndoorDuct;
+                mv.IdShemeVentilacije = shema;
+                mv.ChkPrisutnaBool = false;
+                v.AzurirajProracun();
+            }
+        }
     }
 }
