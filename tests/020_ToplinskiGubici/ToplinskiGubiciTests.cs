@@ -145,16 +145,18 @@ namespace Tests.ToplinskiGubici020
             v.AzurirajProracun();
         }
 
-        [Fact]
-        public void MehanickaVentilacija_Scheme10_TheCoilDriesHumidAirNoFurtherThanSaturation()
+        /// <summary>
+        /// Runs a check with the zone's mechanical ventilation on the given scheme, a design cooling
+        /// flow of 300 m³/h and K_v,C = 1 entered by hand, then puts the zone back as it was.
+        /// </summary>
+        private void SaShemom(int idSheme, Action<Ventilacija, MehanickaVentilacija> provjera)
         {
-            Zona zona = _p.Zona;
-            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(zona);
+            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(_p.Zona);
             MehanickaVentilacija mv = v.MehanickaVentilacija;
             int shema = mv.IdShemeVentilacije;
             float aDuct = mv.A_duct, aIndoorDuct = mv.A_indoorduct;
             mv.ChkPrisutnaBool = true;
-            mv.IdShemeVentilacije = 10;
+            mv.IdShemeVentilacije = idSheme;
             mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = true;
             mv.ProtokZraka.V_mech_des_C = 300f;
             mv.A_duct = 40f;
@@ -164,18 +166,7 @@ namespace Tests.ToplinskiGubici020
             try
             {
                 v.AzurirajProracun();
-
-                // A humid July afternoon with 1 kWh of cooling need, as the hourly method hands it on.
-                mv.AzurirajProracun(6, 14, 0f, 1f, false);
-                ShemaProracun10 s = (ShemaProracun10)mv.ShemaProracun;
-                Assert.True(s.X_e_Satni[6][14] > s.X_mech_sup_C);
-                Assert.True(s.H_contr_Satni[6][14] > s.H_need_Satni[6][14]);
-
-                // The coil leaves the air on its line to the saturation point, then steam brings
-                // it to the supply humidity and the needed enthalpy.
-                float x = s.X_cool_out_Satni[6][14];
-                Assert.True(x >= s.X_s_min && x <= s.X_mech_sup_C);
-                Assert.Equal(s.H_s_min + s.M_Satni[6][14] * (x - s.X_s_min), s.H_cool_out_Satni[6][14], 2);
+                provjera(v, mv);
             }
             finally
             {
@@ -190,23 +181,29 @@ namespace Tests.ToplinskiGubici020
         }
 
         [Fact]
+        public void MehanickaVentilacija_Scheme10_TheCoilDriesHumidAirNoFurtherThanSaturation()
+        {
+            SaShemom(10, (v, mv) =>
+            {
+                // A humid July afternoon with 1 kWh of cooling need, as the hourly method hands it on.
+                mv.AzurirajProracun(6, 14, 0f, 1f, false);
+                ShemaProracun10 s = (ShemaProracun10)mv.ShemaProracun;
+                Assert.True(s.X_e_Satni[6][14] > s.X_mech_sup_C);
+                Assert.True(s.H_contr_Satni[6][14] > s.H_need_Satni[6][14]);
+
+                // The coil leaves the air on its line to the saturation point, then steam brings
+                // it to the supply humidity and the needed enthalpy.
+                float x = s.X_cool_out_Satni[6][14];
+                Assert.True(x >= s.X_s_min && x <= s.X_mech_sup_C);
+                Assert.Equal(s.H_s_min + s.M_Satni[6][14] * (x - s.X_s_min), s.H_cool_out_Satni[6][14], 2);
+            });
+        }
+
+        [Fact]
         public void MehanickaVentilacija_Scheme11_TheCoilCoolsHumidAirOnItsLineAndCountsTheEnergy()
         {
-            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(_p.Zona);
-            MehanickaVentilacija mv = v.MehanickaVentilacija;
-            int shema = mv.IdShemeVentilacije;
-            float aDuct = mv.A_duct, aIndoorDuct = mv.A_indoorduct;
-            mv.ChkPrisutnaBool = true;
-            mv.IdShemeVentilacije = 11;
-            mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = true;
-            mv.ProtokZraka.V_mech_des_C = 300f;
-            mv.A_duct = 40f;
-            mv.A_indoorduct = 20f;
-            mv.ChkKorisnickiUnos_K_v_C = true;
-            mv.K_v_C = 1f;
-            try
+            SaShemom(11, (v, mv) =>
             {
-                v.AzurirajProracun();
                 mv.AzurirajProracun(6, 14, 0f, 1f, false);
                 ShemaProracun11 s = (ShemaProracun11)mv.ShemaProracun;
                 Assert.True(s.X_reg_out_C_Satni[6][14] > s.X_mech_sup_C);
@@ -219,35 +216,14 @@ namespace Tests.ToplinskiGubici020
                 Assert.Equal(s.H_need_Satni[6][14], hOut + s.N * (s.X_mech_sup_C - x), 2);
                 Assert.True(s.Q_cool_Satni[6][14] > 0);
                 Assert.Equal(s.Ro_a * s.V_mech_sup_C * (s.H_cool_in_Satni[6][14] - hOut) / 3600f, s.Q_cool_Satni[6][14], 2);
-            }
-            finally
-            {
-                mv.ChkKorisnickiUnos_K_v_C = false;
-                mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = false;
-                mv.A_duct = aDuct;
-                mv.A_indoorduct = aIndoorDuct;
-                mv.IdShemeVentilacije = shema;
-                mv.ChkPrisutnaBool = false;
-                v.AzurirajProracun();
-            }
+            });
         }
 
         [Fact]
         public void MehanickaVentilacija_Scheme4_TheDayTableShowsTheRoomEnthalpyAndTheDailyCoolingEnergy()
         {
-            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(_p.Zona);
-            MehanickaVentilacija mv = v.MehanickaVentilacija;
-            int shema = mv.IdShemeVentilacije;
-            float aDuct = mv.A_duct, aIndoorDuct = mv.A_indoorduct;
-            mv.ChkPrisutnaBool = true;
-            mv.IdShemeVentilacije = 4;
-            mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = true;
-            mv.ProtokZraka.V_mech_des_C = 300f;
-            mv.A_duct = 40f;
-            mv.A_indoorduct = 20f;
-            try
+            SaShemom(4, (v, mv) =>
             {
-                v.AzurirajProracun();
                 var frm = uiToplinskiGubici.Instance.FrmVentilacija;
                 frm.SelectedVentilacija = v;
                 string[][] dan = frm.GetKarakteristicanDan_Shema4(6);
@@ -265,16 +241,7 @@ namespace Tests.ToplinskiGubici020
                 foreach (float q in s.Q_cool_Satni[6]) { suma += q; }
                 Assert.True(suma > 0);
                 Assert.Equal(string.Format("{0:0.00}", suma), dan[24][30]);
-            }
-            finally
-            {
-                mv.ProtokZraka.ChkKorisnickiUnos_V_mech_des_CBool = false;
-                mv.A_duct = aDuct;
-                mv.A_indoorduct = aIndoorDuct;
-                mv.IdShemeVentilacije = shema;
-                mv.ChkPrisutnaBool = false;
-                v.AzurirajProracun();
-            }
+            });
         }
     }
 }
