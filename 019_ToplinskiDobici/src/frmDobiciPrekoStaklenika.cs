@@ -112,6 +112,15 @@ namespace ToplinskiDobici
       SelectedPlastStaklenikaChanged += FrmDobiciPrekoStaklenika_SelectedPlastStaklenikaChanged;
       SelectedPregradniZidOtvorChanged += frmDobiciPrekoStaklenika_SelectedPregradniZidOtvorChanged;
       SelectedApsorpcijskaPovrsinaChanged += frmDobiciPrekoStaklenika_SelectedApsorpcijskaPovrsinaChanged;
+      SubscribeLogProracunStaklenici();
+    }
+
+    /// <summary>
+    /// The results handler goes on the active zone's log, which is remembered so that it is taken
+    /// off that same log after a zone change.
+    /// </summary>
+    private void SubscribeLogProracunStaklenici()
+    {
       _subscribedLogProracunStaklenici = ToplinskiDobitak.LogProracunStaklenici;
       _subscribedLogProracunStaklenici.ProracunChanged += LogProracunStaklenici_ProracunChanged;
     }
@@ -128,6 +137,11 @@ namespace ToplinskiDobici
       SelectedPlastStaklenikaChanged -= FrmDobiciPrekoStaklenika_SelectedPlastStaklenikaChanged;
       SelectedPregradniZidOtvorChanged -= frmDobiciPrekoStaklenika_SelectedPregradniZidOtvorChanged;
       SelectedApsorpcijskaPovrsinaChanged -= frmDobiciPrekoStaklenika_SelectedApsorpcijskaPovrsinaChanged;
+      UnSubscribeLogProracunStaklenici();
+    }
+
+    private void UnSubscribeLogProracunStaklenici()
+    {
       if (_subscribedLogProracunStaklenici != null)
         _subscribedLogProracunStaklenici.ProracunChanged -= LogProracunStaklenici_ProracunChanged;
       _subscribedLogProracunStaklenici = null;
@@ -494,10 +508,8 @@ namespace ToplinskiDobici
 
     private void Events_ActiveZonaChanged(object sender, EventArgs e)
     {
-      if (_subscribedLogProracunStaklenici != null)
-        _subscribedLogProracunStaklenici.ProracunChanged -= LogProracunStaklenici_ProracunChanged;
-      _subscribedLogProracunStaklenici = ToplinskiDobitak.LogProracunStaklenici;
-      _subscribedLogProracunStaklenici.ProracunChanged += LogProracunStaklenici_ProracunChanged;
+      UnSubscribeLogProracunStaklenici();
+      SubscribeLogProracunStaklenici();
       RefreshData();
       PaintDgvPregradniZidovi();
       PaintDgvApsorcijskaPovrsina();
