@@ -28,7 +28,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
                     {
                         while (dr.Read())
                         {
-                            TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record rec = new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record(dr);
+                            F_rad_Record rec = new F_rad_Record(dr);
                             instance.Add(rec);
                         }
                     }
@@ -61,15 +61,15 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         {
             // The new F_rad_Record inserts its row and registers itself in Instance, so it is only
             // constructed here.
-            new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record();
+            new F_rad_Record();
         }
         #endregion //Add Methods
 
         #region Collection operator
 
-        public new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record this[int index]
+        public new F_rad_Record this[int index]
         {
-            get { return (TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record)base[index]; }
+            get { return (F_rad_Record)base[index]; }
         }
 
         #endregion //collection operator
@@ -81,9 +81,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         /// </summary>
         /// <param name="PrimaryKeyValue"></param>
         /// <returns></returns>
-        public new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record Find(object PrimaryKeyValue)
+        public new F_rad_Record Find(object PrimaryKeyValue)
         {
-            return (TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record)base.Find(PrimaryKeyValue);
+            return (F_rad_Record)base.Find(PrimaryKeyValue);
         }
 
         /// <summary>
@@ -92,9 +92,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         /// <param name="ColumnName">Name of the column to search</param>
         /// <param name="ColumnValue">Column value</param>
         /// <returns>Entity</returns>
-        public new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record Find(string ColumnName, object ColumnValue)
+        public new F_rad_Record Find(string ColumnName, object ColumnValue)
         {
-            return (TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record)base.Find(ColumnName, ColumnValue);
+            return (F_rad_Record)base.Find(ColumnName, ColumnValue);
         }
 
         /// <summary>
@@ -104,17 +104,17 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         /// <param name="ColumnNames"></param>
         /// <param name="ColumnValues"></param>
         /// <returns></returns>
-        public new TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record Find(string[] ColumnNames, object[] ColumnValues)
+        public new F_rad_Record Find(string[] ColumnNames, object[] ColumnValues)
         {
-            return (TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record)base.Find(ColumnNames, ColumnValues);
+            return (F_rad_Record)base.Find(ColumnNames, ColumnValues);
         }
 
         /// <summary>
         /// Searches only the cached records and returns null when the Id is absent.
         /// </summary>
-        public TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record Find(int Id)
+        public F_rad_Record Find(int Id)
         {
-            foreach (TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record rec in this)
+            foreach (F_rad_Record rec in this)
             {
                 if (rec.Id == Id) return rec;
             }
@@ -127,11 +127,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         /// The first record with a non-zero Default wins, or null if none has one. It iterates the
         /// static instance, not this object.
         /// </summary>
-        public TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record GetDefault()
+        public F_rad_Record GetDefault()
         {
-            TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record defaultKorekcijskiFaktor_rad = null;
+            F_rad_Record defaultKorekcijskiFaktor_rad = null;
 
-            foreach (TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record f_rad in instance)
+            foreach (F_rad_Record f_rad in instance)
             {
                 if (f_rad.ChkDefault)
                 {

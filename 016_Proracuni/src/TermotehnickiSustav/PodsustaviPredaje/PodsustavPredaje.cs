@@ -6,7 +6,6 @@ using Basics;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Data.Common;
-using F_rad_Record = TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje.F_rad_Record;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 {

@@ -1,9 +1,8 @@
 using DataBase;
-using Proracuni.TermotehnickiSustav.PodsustaviPredaje;
 using System;
 using System.ComponentModel;
 using System.Data.Common;
-namespace TermotehniProracuni.TermotehnickiSustavckiSustav.PodsustaviPredaje
+namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 {
     /// <summary>
     /// One radiation influence factor row from V3_FaktoriUtjecajaZracenja, with its properties
