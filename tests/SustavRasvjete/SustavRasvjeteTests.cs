@@ -11,7 +11,7 @@ using SustavRasvjete;
 using Tests.Shared;
 using Xunit;
 
-namespace Tests.SustavRasvjete013
+namespace Tests.SustavRasvjete
 {
     public class SustavRasvjeteTests : IClassFixture<ProjektZonaFixture>
     {

@@ -12,7 +12,7 @@ using Tests.Shared;
 using Xunit;
 using uiToplinskiGubici = ToplinskiGubici.uiToplinskiGubici;
 
-namespace Tests.ToplinskiGubici020
+namespace Tests.ToplinskiGubici
 {
     public class ToplinskiGubiciTests : IClassFixture<ProjektZonaFixture>
     {
