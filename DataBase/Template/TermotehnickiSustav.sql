@@ -1,4 +1,4 @@
--- 018_TermotehnickiSustav: the tables of the thermotechnical systems (016 TermotehnickiSustav:
+-- TermotehnickiSustav: the tables of the thermotechnical systems (Proracuni/TermotehnickiSustav:
 -- systems, their emission, distribution, storage and generation sub-systems, generators, air
 -- handling) that their classes read and write, and the catalogue rows the jobs need.
 -- Columns follow the [DataBase(true)] properties of the classes (same names); booleans are stored
@@ -674,7 +674,7 @@ CREATE TABLE IF NOT EXISTS V3_COP (
     Iznos REAL DEFAULT 0
 );
 -- Catalogue: kinds of energy carrier of the generators, numbered as EnumsPodsProiz.Energent;
--- F_p_id is the carrier of PrimarnaEnergijaEnergenti (009/016 RezultatProracuna) with the same number.
+-- F_p_id is the carrier of PrimarnaEnergijaEnergenti (Proracuni/RezultatProracuna) with the same number.
 INSERT OR IGNORE INTO V3_VrsteEnergenata (Id, Naziv, F_p_id) VALUES
     (2, 'Ekstra lako i lako loživo ulje', 2),
     (3, 'Srednje i teško loživo ulje', 3),
@@ -767,7 +767,7 @@ INSERT OR IGNORE INTO V3_NazivneSnagaIndirektnimGrijanjem (Id, Opis, P_em_aux, Q
     (2, 'Zračni grijač s ventilatorom, topla voda (po kW toplinske snage)', 8, 1, 0);
 
 -- Valorised meteorological data of the heat pump bin method (HRN EN 15316-4-2): set 1 from the
--- continental, set 2 from the coastal reference station (005's Gradovi). Each row is a 1 K band of
+-- continental, set 2 from the coastal reference station (KlimatskiPodaci's Gradovi). Each row is a 1 K band of
 -- outdoor temperature [Donja, Gornja): N_j the hours of the year in it, N_k the hours up to its upper
 -- bound, DH_H_j / DH_H_k the heating degree-hours (20 °C - θe) in it / up to its upper bound. The hours
 -- come from the stations' hourly temperatures of the representative day of each month
