@@ -149,7 +149,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             List<double> theta_sk_list = StdRadnaTocka.GetTheta_sk_list(DizalicaTopline.ChkKorisnickiUnos_Ucinak_COP);
             foreach (double theta_sk in theta_sk_list)
             {
-                double definirajucaVrijednost = (double)theta_sk;
+                double definirajucaVrijednost = theta_sk;
                 this.RetkovniPodaci.DodajDefinirajucuVrijednost(definirajucaVrijednost);
             }
         }

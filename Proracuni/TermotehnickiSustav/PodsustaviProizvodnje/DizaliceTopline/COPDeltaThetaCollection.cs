@@ -45,7 +45,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 
             foreach (double temp in dizalicaTopline.StandardnaRadnaTocka.Theta_sc)
             {
-                theta_sc = (double)temp;
+                theta_sc = temp;
                 StupovniPodatak novi = new COPDeltaTheta(dizalicaTopline, theta_sc);
                 this.Add(novi);
                 // Each column is added before its values are computed. The COP column reads the Δθ

@@ -43,7 +43,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // Builds one column for each standard-point θsc, in the order they appear there.
             foreach (double temp in dizalicaTopline.StandardnaRadnaTocka.Theta_sc)
             {
-                theta_sc = (double)temp;
+                theta_sc = temp;
                 // Each new column fills its rows and computes their values right away.
                 StupovniPodatak novi = new DeltaThetaOpr(dizalicaTopline, theta_sc);
                 this.Add(novi);

@@ -63,7 +63,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             double tempStandardneTocke;
             foreach (var tempObj in standardnaTocka.Theta_sc)
             {
-                tempStandardneTocke = (double)tempObj;
+                tempStandardneTocke = tempObj;
                 var deltaThetaSc = new DeltaThetaStandard(dizalicaTopline, tempStandardneTocke);
                 this.Add(deltaThetaSc);
                 // Values are computed only after the column is in the collection.
