@@ -408,10 +408,10 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             bool prikaziUProracunu = true;
             // With prikaziUProracunu true, heat pump losses are included. This sum is used only
             // for the displayed monthly Q_HW_gen_ls_m.
-            var test = this.Izracunaj_Q_HW_gen_ls_PoEnergentima(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.SolarniSustavi, this.Kogeneracije, prikaziUProracunu);
+            var q_HW_gen_ls_PoEnergentimaZaPrikaz = this.Izracunaj_Q_HW_gen_ls_PoEnergentima(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.SolarniSustavi, this.Kogeneracije, prikaziUProracunu);
             for (int i = 0; i < 12; i++)
             {
-                Q_HW_gen_ls_m[i] = this.IzracunajMjesecneVrijednostiZaEnergente(test, i);
+                Q_HW_gen_ls_m[i] = this.IzracunajMjesecneVrijednostiZaEnergente(q_HW_gen_ls_PoEnergentimaZaPrikaz, i);
             }
 #endregion
 
@@ -424,10 +424,10 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
 #region Povratna pomoćna energija svih generatora
             // As with losses, the displayed recovered auxiliary energy includes heat pumps. The
             // list at the next call leaves heat pump months at zero.
-            var test3 = IzracunajQ_HW_gen_aux_rvdZaSveEnergente(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.Kogeneracije, prikaziUProracunu);
+            var q_HW_gen_aux_rvdZaPrikaz = IzracunajQ_HW_gen_aux_rvdZaSveEnergente(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.Kogeneracije, prikaziUProracunu);
             for (int i = 0; i < 12; i++)
             {
-                Q_HW_gen_aux_rvd_m[i] = IzracunajMjesecneVrijednostiZaEnergente(test3, i);
+                Q_HW_gen_aux_rvd_m[i] = IzracunajMjesecneVrijednostiZaEnergente(q_HW_gen_aux_rvdZaPrikaz, i);
             }
 #endregion
 
@@ -443,17 +443,17 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             this.Azuriraj_Q_HW_gen_ls_rbl();
             
             // The delivered energy per carrier, counting only hot water (SLUZI_ZA_PTV).
-            var test4 = IzracunajQ_gen_inZaSveEnergente(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.Kogeneracije,this.ElektricniProtocniZagrijaciVode, q_HW_gen_aux_rvdZaSveEnergente, q_HW_gen_ls_PoEnergentimaSviGeneratori, SLUZI_ZA_PTV);
+            var q_W_gen_in_PoEnergentima = IzracunajQ_gen_inZaSveEnergente(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.Kogeneracije,this.ElektricniProtocniZagrijaciVode, q_HW_gen_aux_rvdZaSveEnergente, q_HW_gen_ls_PoEnergentimaSviGeneratori, SLUZI_ZA_PTV);
             for (int i = 0; i < 12; i++)
             {
-                this.Q_W_gen_in_m[i] = IzracunajMjesecneVrijednostiZaEnergente(test4, i);
+                this.Q_W_gen_in_m[i] = IzracunajMjesecneVrijednostiZaEnergente(q_W_gen_in_PoEnergentima, i);
             }
 
             // The delivered energy per carrier for heating and hot water together.
-            var test5 = IzracunajQ_gen_inZaSveEnergente(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.Kogeneracije, this.ElektricniProtocniZagrijaciVode, q_HW_gen_aux_rvdZaSveEnergente, q_HW_gen_ls_PoEnergentimaSviGeneratori, SLUZI_ZA_GRIJANJE_I_PTV);
+            var q_HW_gen_in_PoEnergentima = IzracunajQ_gen_inZaSveEnergente(this.DGASpremnici, this.Kotlovi, this.DizaliceTopline, this.DaljinskaGrijanja, this.Kogeneracije, this.ElektricniProtocniZagrijaciVode, q_HW_gen_aux_rvdZaSveEnergente, q_HW_gen_ls_PoEnergentimaSviGeneratori, SLUZI_ZA_GRIJANJE_I_PTV);
             for (int i = 0; i < 12; i++)
             {
-                this.Q_HW_gen_in_m[i] = IzracunajMjesecneVrijednostiZaEnergente(test5, i);
+                this.Q_HW_gen_in_m[i] = IzracunajMjesecneVrijednostiZaEnergente(q_HW_gen_in_PoEnergentima, i);
             }
             
         }
