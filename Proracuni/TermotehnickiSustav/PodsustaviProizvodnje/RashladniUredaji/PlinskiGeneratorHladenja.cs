@@ -294,11 +294,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             get { return String.Format("{0:0.00}", EER); }
             set
             {
-                // An unparsable entry leaves fff at 0, so EER becomes 0. The parse uses the
+                // An unparsable entry leaves noviEER at 0, so EER becomes 0. The parse uses the
                 // current culture.
-                float fff;
-                float.TryParse(value, out fff);
-                EER = fff;
+                float noviEER;
+                float.TryParse(value, out noviEER);
+                EER = noviEER;
             }
         }
 
@@ -419,9 +419,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             get { return String.Format("{0:0.00}", PLV_AV); }
             set
             {
-                float fff;
-                float.TryParse(value, out fff);
-                PLV_AV = fff;
+                float noviPLV_AV;
+                float.TryParse(value, out noviPLV_AV);
+                PLV_AV = noviPLV_AV;
             }
         }
 
