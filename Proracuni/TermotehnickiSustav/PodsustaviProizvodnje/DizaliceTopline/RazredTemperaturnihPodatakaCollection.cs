@@ -538,15 +538,15 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         /// </summary>
         public int GetNextRedniBroj()
         {
-            int veciOdSvihWithCurrentTopline = 0;
+            int najveciRedniBroj = 0;
             foreach (RazredTemperaturnihPodataka x in this)
             {
-                if (x.RedniBroj > veciOdSvihWithCurrentTopline)
+                if (x.RedniBroj > najveciRedniBroj)
                 {
-                    veciOdSvihWithCurrentTopline = x.RedniBroj;
+                    najveciRedniBroj = x.RedniBroj;
                 }
             }
-            return veciOdSvihWithCurrentTopline + 1;
+            return najveciRedniBroj + 1;
         }
 
         public void RemoveRedniBroj(RazredTemperaturnihPodataka razred)
