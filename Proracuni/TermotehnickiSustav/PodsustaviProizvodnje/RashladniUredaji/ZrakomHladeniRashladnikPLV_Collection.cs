@@ -40,10 +40,10 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
         {
             ChildObject = this;
 
-            // withoutRegulation holds Djelomicna (1), not Nema.
-            int withoutRegulation = (int)RegulacijaTemperatureIVlage.Djelomicna;
+            // partialRegulation holds Djelomicna (1), not Nema.
+            int partialRegulation = (int)RegulacijaTemperatureIVlage.Djelomicna;
             int fullRegulation = (int)RegulacijaTemperatureIVlage.Potpuna;
-            int salon = (int)VrstaSustava.Sobni;
+            int sobni = (int)VrstaSustava.Sobni;
             int klimakomora = (int)VrstaSustava.Klimakomora;
             // NAPH is passed for regulation as well as heat recovery on room rows. This works only
             // while both Nema values stay 0.
@@ -52,33 +52,33 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             int Heat = (int)PovratTopline.PovratTopline;
             int Back = (int)PovratTopline.PovratLatentneIOsjetneTopline;
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 1, OznakaKompresora: "(A)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.32, Default: true));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 1, OznakaKompresora: "(A)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.32, Default: true));
 
             // Air-handling rows pair Djelomicna with WithoutHeat and Heat, and Potpuna with
             // WithoutHeat and Back. Any other pair returns null.
-            Add(new ZrakomHladeniRashladnikPLV(Id: 2, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.37));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 2, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.37));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 3, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: Heat, Efikasnost: 1.35));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 3, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.35));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 4, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.36));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 5, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: Back, Efikasnost: 1.34));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 6, OznakaKompresora: "(B)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.43));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 6, OznakaKompresora: "(B)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.43));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 7, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.5));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 7, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.5));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 8, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: Heat, Efikasnost: 1.48));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 8, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.48));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 9, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.49));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 10, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: Back, Efikasnost: 1.46));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 11, OznakaKompresora: "(C)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.14));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 11, OznakaKompresora: "(C)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.14));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 12, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.09));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 12, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.09));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 13, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: Heat, Efikasnost: 1.1));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 13, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.1));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 14, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.09));
 
@@ -86,17 +86,17 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
 
             // Compressors "(D)", "(E)" and "(F)" have only room rows. An air-handling lookup for
             // them returns null, because the fallback applies to room systems only.
-            Add(new ZrakomHladeniRashladnikPLV(Id: 16, OznakaKompresora: "(D)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.24));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 16, OznakaKompresora: "(D)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.24));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 17, OznakaKompresora: "(E)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 0.85));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 17, OznakaKompresora: "(E)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 0.85));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 18, OznakaKompresora: "(F)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.37));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 18, OznakaKompresora: "(F)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.37));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 19, OznakaKompresora: "(G)", VrstaSustava: salon, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.33));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 19, OznakaKompresora: "(G)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.33));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 20, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.21));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 20, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.21));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 21, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: withoutRegulation, PovratTopline: Heat, Efikasnost: 1.23));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 21, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.23));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 22, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.23));
 
