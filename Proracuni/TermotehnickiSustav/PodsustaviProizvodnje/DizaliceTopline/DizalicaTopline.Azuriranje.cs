@@ -359,7 +359,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // Both end values must be refreshed before the interpolation below reads them. The
             // list must not be empty, or Last and First throw.
             AzurirajPhi_H_hp_sngl_theta_sk_prva();
-            AzurairajPhi_H_hp_sngl_theta_sk_zadnja(Theta_sk_list);
+            AzurirajPhi_H_hp_sngl_theta_sk_zadnja(Theta_sk_list);
             Phi_H_hp_sngl_theta_sk_out = Interpoliraj(Phi_H_hp_sngl_theta_sk_zadnja, Phi_H_hp_sngl_theta_sk_prva, Theta_sk_list.Last(),
                                                     Theta_sk_list.First(), Theta_s_des);
 
@@ -372,7 +372,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             Phi_H_hp_sngl_theta_sk_prva = IzracunajPhi_H_hp_sngl_theta_sk(0);
         }
 
-        private void AzurairajPhi_H_hp_sngl_theta_sk_zadnja(List<double> Theta_sk_list)
+        private void AzurirajPhi_H_hp_sngl_theta_sk_zadnja(List<double> Theta_sk_list)
         {
             // The last index follows the length of the same list that supplies
             // Theta_sk_list.Last(), so value and temperature stay paired.

@@ -17,12 +17,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
         public GodisnjeSuncevoOzracenje(){
             _fatkorFTilt_Collection = new FaktorFTilt_Collection();
         }
-        public GodisnjeSuncevoOzracenje(int id, string naziv, float e_sol_hor, bool _defautl = false)
+        public GodisnjeSuncevoOzracenje(int id, string naziv, float e_sol_hor, bool __default = false)
         {
             _id = id;
             _naziv = naziv;
             _E_sol_hor = e_sol_hor;
-            _default = _defautl;
+            _default = __default;
             _fatkorFTilt_Collection = new FaktorFTilt_Collection();
 
         }

@@ -1790,9 +1790,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
                 // The list is narrowed to chiller types that match the edited object's
                 // compressor/room setting, cooling medium and system type.
                 int idKompresorIliSobni = ((ElektricniGeneratorHladenja)context.Instance).IdKompresorIliSobni;
-                int idNacinHladenaj = ((ElektricniGeneratorHladenja)context.Instance).IdNacinHladenja;
+                int idNacinHladenja = ((ElektricniGeneratorHladenja)context.Instance).IdNacinHladenja;
                 bool gvikSustav = ((((ElektricniGeneratorHladenja)context.Instance).IdGViKIliSobni == 1) ? true : false);
-                List<VrstaRashladnika> vrsteRashladnika = VrstaRashladnika_Collection.Instance.GetListByNacinHladenja(idKompresorIliSobni, idNacinHladenaj, gvikSustav);
+                List<VrstaRashladnika> vrsteRashladnika = VrstaRashladnika_Collection.Instance.GetListByNacinHladenja(idKompresorIliSobni, idNacinHladenja, gvikSustav);
                 string[] collection = VrstaRashladnika_Collection.Instance.GetIdentifiedColumn<VrstaRashladnika>("Naziv", vrsteRashladnika, "Id");
                 return new StandardValuesCollection(collection);
             }

@@ -86,7 +86,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.P
         /// Djelomicna regulacija (Id=1) omogucava i izbor povrata topline
         /// Potpuna regulacija (Id=2) omogucava i izbor povrata latentne i osjetne topline
         /// </summary>
-        public List<PovratTopline> GetListByRegulacija(int IdRgulacija)
+        public List<PovratTopline> GetListByRegulacija(int IdRegulacija)
         {
             List<PovratTopline> lista = new List<PovratTopline>();
             // Every result starts with Id 1. Example: regulation Id 2 gives [Id 1, Id 3], Id 1
@@ -95,11 +95,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.P
 
             // The regulation Ids are compared with another collection's enum, so renumbering that
             // enum changes which entry is added here.
-            if (IdRgulacija == (int)RegulacijaTemperatureIVlage_Collection.Enumeracija.Djelomicna)
+            if (IdRegulacija == (int)RegulacijaTemperatureIVlage_Collection.Enumeracija.Djelomicna)
             {
                 lista.Add(Find((int)Enumeracija.PotvratTopline));
             }
-            else if(IdRgulacija == (int)RegulacijaTemperatureIVlage_Collection.Enumeracija.Potpuna)
+            else if(IdRegulacija == (int)RegulacijaTemperatureIVlage_Collection.Enumeracija.Potpuna)
             {
                 lista.Add(Find((int)Enumeracija.PovratLatente));
             }
