@@ -174,7 +174,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         [Category("02. Postavke dizalice")]
         [DisplayName("t co")]
         [Description("Broj sati u danu u kojima dizalica topline nije u pogonu t<sub>co</sub> [h]. Sati su podijeljeni u postotke. Primjerice, 13:15 se zapisuje kao 13,25, 13:30 se zapisuje kao 13,50, a 13:45 se zapisuje kao 13,75.")]
-        [DefaultValue(3.0)]    
+        [DefaultValue(PREPORUCENI_T_CO)]    
         [Browsable(true)]
         public string StrT_co 
         { 
@@ -234,7 +234,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         [Category("02. Postavke dizalice")]
         [DisplayName("t gr")]
         [Description("Temperatura do koje se grije prostor, temperatura granice grijanja t<sub>gr</sub> (ponekad se označava sa θ<sub>lim</sub>) [°C].")]
-        [DefaultValue(15.0)]   
+        [DefaultValue(PREPORUCNI_T_GR)]   
         [Browsable(true)]
         public string StrGornjaGranicnaTempGrijanjaRecord 
         { 
@@ -580,7 +580,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         [Category("02. Postavke dizalice")]
         [DisplayName("θ hp,opr")]
         [Description("Najveća temperatura na izlazu iz kondenzatora θ<sub>hp,opr</sub> [°C].")]
-        [DefaultValue(55.0)] 
+        [DefaultValue(PREPORUCNI_THETA_HP_OPR)] 
         [Browsable(true)]
         public string StrTheta_hp_opr 
         { 
@@ -612,7 +612,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         [Category("02. Postavke dizalice")]
         [DisplayName("θ w,out")]
         [Description("Željena temperatura PTV θ<sub>w,out</sub>[°C].")]
-        [DefaultValue(60.0)] 
+        [DefaultValue(PREPORUCNI_THETA_W_OUT)] 
         [Browsable(true)]
         public string StrTheta_w_out 
         { 
@@ -643,7 +643,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         [Category("02. Postavke dizalice")]
         [DisplayName("θ w,in")]
         [Description("Temperatura napojne hladne vode (iz vodovoda) θ<sub>w,in</sub> [°C].")]
-        [DefaultValue(13.5 )] 
+        [DefaultValue(PREPORUCNI_THETA_W_IN)] 
         [Browsable(true)]
         public string StrTheta_w_in 
         { 
@@ -701,7 +701,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         [Category("02. Postavke dizalice")]
         [DisplayName("θ bal")]
         [Description("Balansna temperatura θ<sub>bal</sub>[°C].")]
-        [DefaultValue(3.0)] 
+        [DefaultValue(PREPORUCNI_THETA_BAL)] 
         public string StrTheta_bal
         { 
             get { return String.Format("{0:0.00}", Theta_bal); }
