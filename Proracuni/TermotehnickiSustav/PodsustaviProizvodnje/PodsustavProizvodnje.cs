@@ -1753,13 +1753,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
                     switch (namjenaEnergije)
                     {
                         // namjenaEnergije values: 1 is heating, 2 is hot water, and 3 is both.
-                        case 1:
+                        case SLUZI_ZA_GRIJANJE:
                             rezultat += kotao.Q_H_gnr_out_m[indexMjesec];
                             break;
-                        case 2:
+                        case SLUZI_ZA_PTV:
                             rezultat += kotao.Q_W_gnr_out_m[indexMjesec];
                             break;
-                        case 3:
+                        case SLUZI_ZA_GRIJANJE_I_PTV:
                             rezultat += kotao.Q_H_gnr_out_m[indexMjesec];
                             rezultat += kotao.Q_W_gnr_out_m[indexMjesec];
                             break;
@@ -1781,13 +1781,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
                 {
                     switch (namjenaEnergije)
                     {
-                        case 1:   
+                        case SLUZI_ZA_GRIJANJE:   
                             rezultat += this.IzracunajMjesecnuVrijednost(dizalica.Q_H_hp_ukupno, 0.0, indexMjesec);
                             break;
-                        case 2:
+                        case SLUZI_ZA_PTV:
                             rezultat += this.IzracunajMjesecnuVrijednost(0.0, dizalica.Q_W_hp_ukupno, indexMjesec);
                             break;
-                        case 3:
+                        case SLUZI_ZA_GRIJANJE_I_PTV:
                             // For both uses, the pump's backup energy E_H_bu and E_W_bu is added
                             // to its heat, each part with its own weight.
                             rezultat += this.IzracunajMjesecnuVrijednost(dizalica.Q_H_hp_ukupno + dizalica.E_H_bu, 0.0, indexMjesec);
@@ -1810,13 +1810,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
                 {
                     switch (namjenaEnergije)
                     {
-                        case 1:
+                        case SLUZI_ZA_GRIJANJE:
                             rezultat += dg.Q_H_dh_out_m[indexMjesec];
                             break;
-                        case 2:
+                        case SLUZI_ZA_PTV:
                             rezultat += dg.Q_W_dh_out_m[indexMjesec];
                             break;
-                        case 3:
+                        case SLUZI_ZA_GRIJANJE_I_PTV:
                             rezultat += dg.Q_H_dh_out_m[indexMjesec];
                             rezultat += dg.Q_W_dh_out_m[indexMjesec];
                             break;
@@ -1837,15 +1837,15 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
                 {
                     switch (namjenaEnergije)
                     {
-                        case 1:
+                        case SLUZI_ZA_GRIJANJE:
                             rezultat += this.IzracunajMjesecnuVrijednost(kog.Q_chp_gen_out, 0.0, indexMjesec);
                             break;
-                        case 2:
+                        case SLUZI_ZA_PTV:
                             rezultat += this.IzracunajMjesecnuVrijednost(0.0, kog.Q_chp_gen_out, indexMjesec);
                             break;
                         // For both uses, cogeneration output is weighted only with the hot water
-                        // factor, the same as in case 2.
-                        case 3:
+                        // factor, the same as in case SLUZI_ZA_PTV.
+                        case SLUZI_ZA_GRIJANJE_I_PTV:
                             rezultat += this.IzracunajMjesecnuVrijednost(0.0, kog.Q_chp_gen_out, indexMjesec);
                             break;
                     }
@@ -1881,7 +1881,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             double rezultat = 0.0;
             // Direct-fired tanks count only toward hot water. They contribute the hot water outlet
             // energy of the production subsystem they belong to.
-            if (namjenaEnergije == 2 || namjenaEnergije == 3)
+            if (namjenaEnergije == SLUZI_ZA_PTV || namjenaEnergije == SLUZI_ZA_GRIJANJE_I_PTV)
             {
                 foreach (Gen.DGASpremnik.DirektnoGrijaniSpremnikGeneric dgs in dgaSpremnici)
                 {
@@ -1898,7 +1898,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
         {
             double rezultat = 0.0;
             // Flow heaters count only for hot water or for both uses.
-            if (namjenaEnergije == 2 || namjenaEnergije == 3)
+            if (namjenaEnergije == SLUZI_ZA_PTV || namjenaEnergije == SLUZI_ZA_GRIJANJE_I_PTV)
             {
                 foreach (Gen.Kotlovi.ElektricniProtocniZagrijacVode zagrijac in zagrijaci)
                 {
