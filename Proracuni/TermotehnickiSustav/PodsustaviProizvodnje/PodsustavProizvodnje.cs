@@ -741,12 +741,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
         {
             var spremniciGrijanje = Spremnici.AkumulacijskiSpremnikToplineGeneric_Collection.Instance.GetList<Spremnici.AkumulacijskiSpremnikToplineGeneric>().FindAll(delegate (Spremnici.AkumulacijskiSpremnikToplineGeneric s)
             {
-                return s.SustavGrijanja != null && s.SustavGrijanja == this.SustavGrijanja && s.TipPodsustavaSpremnika == 0; //0 - grijanje
+                return s.SustavGrijanja != null && s.SustavGrijanja == this.SustavGrijanja && s.TipPodsustavaSpremnika == Spremnici.AkumulacijskiSpremnikToplineGeneric.TIP_SPREMNIKA_GRIJANJE; //0 - grijanje
             });
 
             var spremniciPTV = Spremnici.AkumulacijskiSpremnikToplineGeneric_Collection.Instance.GetList<Spremnici.AkumulacijskiSpremnikToplineGeneric>().FindAll(delegate (Spremnici.AkumulacijskiSpremnikToplineGeneric s)
             {
-                return (s.SustavGrijanja != null && s.SustavGrijanja == this.SustavGrijanja || s.SustavPripremePTV != null && s.SustavPripremePTV == this.SustavPripremePTV) && s.TipPodsustavaSpremnika == 1; //1 - PTV
+                return (s.SustavGrijanja != null && s.SustavGrijanja == this.SustavGrijanja || s.SustavPripremePTV != null && s.SustavPripremePTV == this.SustavPripremePTV) && s.TipPodsustavaSpremnika == Spremnici.AkumulacijskiSpremnikToplineGeneric.TIP_SPREMNIKA_PTV; //1 - PTV
             });
 
             for (int i = 0; i < 12; i++)

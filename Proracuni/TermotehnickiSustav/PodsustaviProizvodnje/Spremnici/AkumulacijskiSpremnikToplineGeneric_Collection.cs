@@ -281,7 +281,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
             {
                 // Type code 0 is the same code the constructor uses to create
                 // AkumulacijskiSpremnikToplineGrijanje, so the as cast matches these items.
-                if (item.SustavGrijanja == sustavGrijanja && item.TipPodsustavaSpremnika == 0)
+                if (item.SustavGrijanja == sustavGrijanja && item.TipPodsustavaSpremnika == AkumulacijskiSpremnikToplineGeneric.TIP_SPREMNIKA_GRIJANJE)
                 {
                     lista.Add(item as AkumulacijskiSpremnikToplineGrijanje);
                 }
@@ -298,7 +298,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
             {
                 // Type code 1 is the same code the constructor uses to create
                 // AkumulacijskiSpremnikToplinePTV.
-                if (item.SustavGrijanja == sustavGrijanja && item.TipPodsustavaSpremnika == 1)
+                if (item.SustavGrijanja == sustavGrijanja && item.TipPodsustavaSpremnika == AkumulacijskiSpremnikToplineGeneric.TIP_SPREMNIKA_PTV)
                 {
                     lista.Add(item as AkumulacijskiSpremnikToplinePTV);
                 }
