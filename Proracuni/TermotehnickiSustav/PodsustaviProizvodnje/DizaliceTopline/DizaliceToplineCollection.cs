@@ -154,8 +154,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         /// </summary>
         public static DizalicaTopline CreateDizalicaTopline(PodsustavProizvodnje podsustavProizvodnje)
         {
-            DizalicaTopline dizalicaTopline = new DizalicaTopline(podsustavProizvodnje);
-            return dizalicaTopline;
+            return new DizalicaTopline(podsustavProizvodnje);
         }
 
         private void DizaliceTopline_ProracunChanged(object sender, EventArgs e)

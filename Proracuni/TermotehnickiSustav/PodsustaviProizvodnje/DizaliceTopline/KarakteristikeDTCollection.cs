@@ -147,8 +147,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             {
                 get
                 {
-                    AttributeCollection attrColl = new AttributeCollection(null);
-                    return attrColl;
+                    return new AttributeCollection(null);
                 }
             }
 

@@ -127,8 +127,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kogener
         {
             // The new unit is returned without being added, so it raises no collection events
             // until Add is called.
-            Kogeneracija kog = new Kogeneracija(podsustavProizvodnje);
-            return kog;
+            return new Kogeneracija(podsustavProizvodnje);
         }
 
         #region Events

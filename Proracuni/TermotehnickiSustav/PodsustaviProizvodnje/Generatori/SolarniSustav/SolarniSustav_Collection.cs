@@ -175,8 +175,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
 
         public SolarniSustavMjesecno CreateSolarniSustav(PodsustavProizvodnje podsustavProizvodnje, NamjenaSolarnogSustava namjenaSolarnogSustava)
         {
-            SolarniSustavMjesecno solarniSustav = new SolarniSustavMjesecno(podsustavProizvodnje, namjenaSolarnogSustava);
-            return solarniSustav;
+            return new SolarniSustavMjesecno(podsustavProizvodnje, namjenaSolarnogSustava);
         }
 
         private NamjenaSolarnogSustava GetNamjenaSolarnogSustava(KonfiguracijaSustava konfiguracija)

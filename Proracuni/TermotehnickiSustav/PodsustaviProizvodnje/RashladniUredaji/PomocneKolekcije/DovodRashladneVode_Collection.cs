@@ -86,14 +86,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji.P
 
         public DovodRashladneVode GetKonstantan()
         {
-            DovodRashladneVode model = Find((int)DovodEnum.Konstantan);
-            return model;
+            return Find((int)DovodEnum.Konstantan);
         }
 
         public DovodRashladneVode GetPromjeniv()
         {
-            DovodRashladneVode model = Find((int)DovodEnum.Promjenjiv);
-            return model;
+            return Find((int)DovodEnum.Promjenjiv);
         }
 
         public enum DovodEnum
