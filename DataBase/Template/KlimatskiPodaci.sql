@@ -1,5 +1,5 @@
--- 005_KlimatskiPodaci: climate data of the cities (Gradovi and its child tables), the months, the
--- climatological zones, and the catalogues of 016/ProjectNew and 016/Zone that the project's zones use.
+-- KlimatskiPodaci: climate data of the cities (Gradovi and its child tables), the months, the
+-- climatological zones, and the catalogues of Proracuni/ProjectNew and Proracuni/Zone that the project's zones use.
 -- Cities: Zagreb-Grič and Split-Marjan (the continental and coastal reference stations) and Osijek.
 -- Monthly air temperature, relative humidity, wind speed and global irradiation on the horizontal plane
 -- are rounded climate normals of these stations; the vapour pressure follows from temperature and
@@ -1966,10 +1966,10 @@ INSERT INTO GradoviSatni_GlobalnoSuncevoZracenje (IdGradovi, IdMjeseci, Beta, Or
 (3, 12, 90, 'SE', 0, 0, 0, 0, 0, 0, 0, 0, 0.3888, 0.6336, 0.7596, 0.756, 0.6372, 0.4428, 0.234, 0.072, 0, 0, 0, 0, 0, 0, 0, 0),
 (3, 12, 90, 'SW', 0, 0, 0, 0, 0, 0, 0, 0, 0.072, 0.234, 0.4428, 0.6372, 0.756, 0.7596, 0.6336, 0.3888, 0, 0, 0, 0, 0, 0, 0, 0);
 
--- Catalogues of 016/ProjectNew (kinds of project and of building) and of 016/Zone (zone kinds,
+-- Catalogues of Proracuni/ProjectNew (kinds of project and of building) and of Proracuni/Zone (zone kinds,
 -- building purposes, heating and cooling modes, thermal bridge corrections, operating times,
--- set-point temperatures, wall mass classes), and the project tables of 016/Zone: a zone's floors
--- and settings. The Projekt and Zone tables are the foundation's (015_DataBase.sql).
+-- set-point temperatures, wall mass classes), and the project tables of Proracuni/Zone: a zone's floors
+-- and settings. The Projekt and Zone tables are the foundation's (DataBase.sql).
 
 CREATE TABLE IF NOT EXISTS VrsteProjekta (Id INTEGER PRIMARY KEY AUTOINCREMENT, Vrsta TEXT, Glavni INTEGER DEFAULT 0, Idejni INTEGER DEFAULT 0, Certifikat INTEGER DEFAULT 0);
 INSERT INTO VrsteProjekta (Id, Vrsta, Glavni, Idejni, Certifikat) VALUES

@@ -1,4 +1,4 @@
--- Windows and doors (006_Otvori, 016 Otvori): the project's openings tables and the catalogues
+-- Windows and doors (Otvori, Proracuni/Otvori): the project's openings tables and the catalogues
 -- of frames, glazing, gases, window and opening types and shading devices, with the EN ISO 10077-1
 -- tables (Rs of air gaps, Ug of glazing, Uf of frames, Psi, Uw for 30 % and 20 % frame area) and the
 -- EN ISO 13790 partial shading factors (45 deg N) that the Uw and shading calculations read.

@@ -1,4 +1,4 @@
--- Protection from the sun (023_ZastitaOdSuncevogZracenja, 016 ZastitaOdSuncevogZracenja): the
+-- Protection from the sun (ZastitaOdSuncevogZracenja, Proracuni/ZastitaOdSuncevogZracenja): the
 -- project's rooms and their openings, from which the summer protection result is computed.
 
 CREATE TABLE IF NOT EXISTS Prostorije (
