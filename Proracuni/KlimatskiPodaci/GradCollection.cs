@@ -276,8 +276,7 @@ namespace Proracuni.KlimatskiPodaci
                 get
                 {
                     Grad g = collection[index];
-                    string s = "Pregled i promjena podataka o gradu '" + g.NazivGrada + "'";
-                    return s;
+                    return "Pregled i promjena podataka o gradu '" + g.NazivGrada + "'";
                 }
             }
 

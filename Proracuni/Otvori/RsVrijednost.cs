@@ -196,8 +196,7 @@ namespace Proracuni.Otvori
                 Single f = this.a;
                 // The grid shows two decimals, so 1.236 appears as "1.24" while the stored value
                 // keeps full precision.
-                String strA = f.ToString("0.00");
-                return strA;
+                return f.ToString("0.00");
             }
             set
             {
@@ -230,8 +229,7 @@ namespace Proracuni.Otvori
             get
             {
                 Single f = this.b;
-                String strB = f.ToString("0.00");
-                return strB;
+                return f.ToString("0.00");
             }
             set
             {
@@ -261,8 +259,7 @@ namespace Proracuni.Otvori
             get
             {
                 Single f = this.c;
-                String strC = f.ToString("0.00");
-                return strC;
+                return f.ToString("0.00");
             }
             set
             {
@@ -294,8 +291,7 @@ namespace Proracuni.Otvori
             get
             {
                 Single f = this.d;
-                String strD = f.ToString("0.00");
-                return strD;
+                return f.ToString("0.00");
             }
             set
             {
@@ -325,8 +321,7 @@ namespace Proracuni.Otvori
             get
             {
                 Single f = this.e;
-                String strE = f.ToString("0.00");
-                return strE;
+                return f.ToString("0.00");
             }
             set
             {
