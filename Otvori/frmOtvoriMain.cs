@@ -268,7 +268,7 @@ namespace Otvori
 			"n",
             "Uw [W/m² K]"};	
 		
-		    ResizeComponents.ResizeDataGridView((DataGridView)dgvOtvori,
+		    ResizeComponents.ResizeDataGridView(dgvOtvori,
 												dgvColumnName,
 												dgvColumnHeaderText,
 												dgvColumnHeaderTextEng);

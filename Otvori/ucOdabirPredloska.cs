@@ -587,7 +587,7 @@ namespace Otvori
 			// This assumes a row is selected. Because MultiSelect is off, index 0 is the only
 			// possible selection.
 			TipOkvira to = TipOkviraCollection.Instance.
-							Find(int.Parse(lvMaterijalOkvira.SelectedItems[0].Text)) as TipOkvira;
+							Find(int.Parse(lvMaterijalOkvira.SelectedItems[0].Text));
 			if (to != SelectedTipOkvira)
 				{
 				SelectedTipOkvira = to;

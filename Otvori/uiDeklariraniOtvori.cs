@@ -136,7 +136,7 @@ namespace Otvori
                             case "Kut obzora":
                             case "Kut nadstrešnice":
                             case "Kut otklona b.z.":
-                                ShowUcInFormDialog((UserControl)this.UcOtvorKutovi, "Skice sjenila", -1, -1);
+                                ShowUcInFormDialog(this.UcOtvorKutovi, "Skice sjenila", -1, -1);
                                 break;
                             default:
                                 break;

@@ -167,7 +167,7 @@ namespace ZastitaOdSuncevogZracenja
         private void rbtnObrisiOtvor_Click(object sender, EventArgs e)
         {
             Prostorija prostorija = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija.SelectedProstorija;
-            ProstorijaOtvor prostorijaOtvor = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija.SelectedProstorijaOtvor as ProstorijaOtvor;
+            ProstorijaOtvor prostorijaOtvor = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija.SelectedProstorijaOtvor;
 
             if (prostorijaOtvor != null && prostorija != null)
             {

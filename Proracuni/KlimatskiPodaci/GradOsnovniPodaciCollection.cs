@@ -13,7 +13,7 @@ namespace Proracuni.KlimatskiPodaci
 		static GradOsnovniPodaciCollection instance;
 		GradOsnovniPodaciCollection()
 		{
-			ChildObject = this as object;
+			ChildObject = this;
 		}
 		public static GradOsnovniPodaciCollection Instance
 		{
@@ -36,7 +36,7 @@ namespace Proracuni.KlimatskiPodaci
 					while (dbReader.Read())
 					{
 						Proracuni.KlimatskiPodaci.GradOsnovniPodaci childObject = new Proracuni.KlimatskiPodaci.GradOsnovniPodaci(dbReader);
-						instance.Add(childObject as object);
+						instance.Add(childObject);
 					}
 					dbReader.Close();
 					}

@@ -26,13 +26,13 @@ namespace Proracuni.KlimatskiPodaci
 			GradOstaleTemperatureCollection collection = GradOstaleTemperatureCollection.Instance;
 
 			// insert sql
-			string query = DataBase.ManageDB.CreateSQLInsert(this as object);
+			string query = DataBase.ManageDB.CreateSQLInsert(this);
 			DataBase.ManageDB.ExecuteNonQuery(query);
 
 			// The same insert text is run against the template database so both stay in step.
 			DataBase.ManageDB.ExecuteNonQuery(query, DataBase.ManageDB.TemplateDB, false);
 
-			collection.Add(this as object);
+			collection.Add(this);
 		}
 		/// <summary>
 		/// Loads by city id; if no row matches, all temperatures stay at zero.

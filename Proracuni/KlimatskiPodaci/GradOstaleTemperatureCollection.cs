@@ -12,7 +12,7 @@ namespace Proracuni.KlimatskiPodaci
 		static GradOstaleTemperatureCollection instance;
 		GradOstaleTemperatureCollection()
 		{
-			ChildObject = this as object;
+			ChildObject = this;
 		}
 		public static GradOstaleTemperatureCollection Instance
 		{
@@ -35,7 +35,7 @@ namespace Proracuni.KlimatskiPodaci
 						// Each row is built while the reader is positioned on it, so the reader
 						// must not be advanced inside the constructor.
 						Proracuni.KlimatskiPodaci.GradOstaleTemperature childObject = new Proracuni.KlimatskiPodaci.GradOstaleTemperature(dbReader);
-						instance.Add(childObject as object);
+						instance.Add(childObject);
 					}
 					dbReader.Close();
 				}

@@ -142,7 +142,7 @@ namespace Proracuni.Otvori
                 }
                 else
                 {
-                    id = Convert.ToInt32(((Catalog)TipoviOkvira.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                    id = Convert.ToInt32(TipoviOkvira.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 }
                 TipOkvira = TipOkviraCollection.Instance.Find(id);
             }

@@ -307,7 +307,7 @@ namespace Proracuni.Otvori
                 // catalog is looked up to get the real Id, so "3: ..." reads row 2. A value
                 // without a colon is taken as the Id itself, and Int32.Parse throws if it is not
                 // numeric.
-                value1 = Convert.ToInt32(((Catalog)TipoviOtvoraCatalog.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                value1 = Convert.ToInt32(TipoviOtvoraCatalog.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 }
 
                 TipOtvora = TipOtvoraCollection.Instance.Find(value1);				
@@ -377,7 +377,7 @@ namespace Proracuni.Otvori
                 {
                 // This uses the same "n: text" convention as strTipOtvora, resolved against the
                 // glazing type catalog.
-                value1 = Convert.ToInt32(((Catalog)TipoviOstakljenjaCatalog.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                value1 = Convert.ToInt32(TipoviOstakljenjaCatalog.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 }
 
                 TipOstakljenja = TipOstakljenjaCollection.Instance.Find(value1);
@@ -1944,7 +1944,7 @@ namespace Proracuni.Otvori
                 {
                     // This uses the same "n: text" row-number convention, resolved against the
                     // humidity method catalog.
-                    value1 = Convert.ToInt32(((Catalog)NaciniPovrsinskeVlaznostiCatalog.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                    value1 = Convert.ToInt32(NaciniPovrsinskeVlaznostiCatalog.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 }
 
                 NacinPovrsinskeVlaznosti = NacinPovrsinskeVlaznostiCollection.Instance.Find(value1);				
@@ -1976,7 +1976,7 @@ namespace Proracuni.Otvori
                 {
                 // This uses the same "n: text" row-number convention, resolved against the
                 // humidity type catalog.
-                value1 = Convert.ToInt32(((Catalog)TipoviPovrsinskeVlaznostiCatalog.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                value1 = Convert.ToInt32(TipoviPovrsinskeVlaznostiCatalog.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 }
 
 				TipPovrsinskeVlaznosti = TipPovrsinskeVlaznostiCollection.Instance.Find(value1);
@@ -2155,7 +2155,7 @@ namespace Proracuni.Otvori
                 {
                 	// This uses the same "n: text" row-number convention, resolved against the
                 	// shading device catalog.
-                	value1 = Convert.ToInt32(((Catalog)VrsteNapravaCatalog.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                	value1 = Convert.ToInt32(VrsteNapravaCatalog.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 }
 
                 VrstaNaprave = VrstaNapraveCollection.Instance.Find(value1);

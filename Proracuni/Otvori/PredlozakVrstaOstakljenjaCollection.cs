@@ -40,7 +40,7 @@ namespace Proracuni.Otvori
                     // Dispose clears the cache.
                     instance = new PredlozakVrstaOstakljenjaCollection();
                 }
-                return (PredlozakVrstaOstakljenjaCollection)instance;
+                return instance;
             }
             private set { instance = value; }
         }

@@ -62,7 +62,7 @@ namespace Proracuni.Otvori
 			_id = DataBase.ManageDB.GetLastInsertedId();
 
 			// Add the object to the global collection
-			((Collection)UgGlazingCollection.Instance).Add(this);
+			UgGlazingCollection.Instance.Add(this);
 		}
 
 		/// <summary>
