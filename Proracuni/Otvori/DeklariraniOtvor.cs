@@ -267,14 +267,14 @@ namespace Proracuni.Otvori
 
         private void NazivMaterijalaOtvoriReadOnlyAttributeChanges()
         {
-            bool bla;
+            bool nijeProzor;
             if (_tipOtvora.ChkProzor == 1)
-                bla = false;
+                nijeProzor = false;
             else
-                bla = true;
+                nijeProzor = true;
             // The double negation leaves infill editable only for non-window types, matching the
             // visibility rule above.
-            EditAttribute<bool>("NazivMaterijalaOtvori","isReadOnly" , !(bla));
+            EditAttribute<bool>("NazivMaterijalaOtvori","isReadOnly" , !(nijeProzor));
         }
 
         public event EventHandler UsePredlozakU;

@@ -336,7 +336,7 @@ namespace Proracuni.Otvori
             {
                 TipZaPsi = 1;
                 float sumD = 0.0F;
-                float mid2Cd = 0.0F;
+                float halfD = 0.0F;
                 switch (Otvor.VrstaOkvira.BrojDebljina)
                 {
                     case 2:
@@ -355,16 +355,16 @@ namespace Proracuni.Otvori
                 // Half the summed thickness is clamped to the table's first and last df. This
                 // keeps the value inside the table so an exact match or a bracketing pair always
                 // exists. Example: d1=30 and d2=40 give 35.
-                mid2Cd = sumD / 2.0F;
-                if (mid2Cd < DrvoUFCollection.Instance[0].df)
-                    mid2Cd = DrvoUFCollection.Instance[0].df;
-                if (mid2Cd > DrvoUFCollection.Instance[DrvoUFCollection.Instance.Count - 1].df)
-                    mid2Cd = DrvoUFCollection.Instance[DrvoUFCollection.Instance.Count - 1].df;
+                halfD = sumD / 2.0F;
+                if (halfD < DrvoUFCollection.Instance[0].df)
+                    halfD = DrvoUFCollection.Instance[0].df;
+                if (halfD > DrvoUFCollection.Instance[DrvoUFCollection.Instance.Count - 1].df)
+                    halfD = DrvoUFCollection.Instance[DrvoUFCollection.Instance.Count - 1].df;
                 foreach (DrvoUF entry in DrvoUFCollection.Instance)
                 {
                     // An exact df match returns uf1 for TvrdocaDrva 0 and uf2 for any other
                     // hardness.
-                    if (entry.df == mid2Cd)
+                    if (entry.df == halfD)
                     {
                         if (Otvor.TvrdocaDrva == 0)
                             uf = entry.uf1;
@@ -375,18 +375,18 @@ namespace Proracuni.Otvori
                 }
                 for (int i = 0; i < DrvoUFCollection.Instance.Count; i++)
                 {
-                    // Linear interpolation between neighbouring rows. Because of the clamp, mid2Cd
+                    // Linear interpolation between neighbouring rows. Because of the clamp, halfD
                     // never exceeds the last df, so i+1 stays in range once a match is found. This
                     // branch assigns the Uf property rather than the local variable, so it raises
                     // a change notification before returning.
-                    if (mid2Cd > DrvoUFCollection.Instance[i].df && mid2Cd < DrvoUFCollection.Instance[i + 1].df)
+                    if (halfD > DrvoUFCollection.Instance[i].df && halfD < DrvoUFCollection.Instance[i + 1].df)
                     {
                         DrvoUF upper = DrvoUFCollection.Instance[i];
                         DrvoUF lower = DrvoUFCollection.Instance[i + 1];
                         if (Otvor.TvrdocaDrva == 0)
-                            Uf = upper.uf1 + (mid2Cd - upper.df) * (lower.uf1 - upper.uf1) / (lower.df - upper.df);
+                            Uf = upper.uf1 + (halfD - upper.df) * (lower.uf1 - upper.uf1) / (lower.df - upper.df);
                         else
-                            Uf = upper.uf2 + (mid2Cd - upper.df) * (lower.uf2 - upper.uf2) / (lower.df - upper.df);
+                            Uf = upper.uf2 + (halfD - upper.df) * (lower.uf2 - upper.uf2) / (lower.df - upper.df);
                         return Uf;
                     }
                 }
