@@ -103,7 +103,7 @@ namespace Proracuni.Otvori
         /// </summary>
         public List<float> GetEpsilons()
         {
-            List<float> lfllEpsilons = new List<float>();
+            List<float> epsilons = new List<float>();
 
             // Iterates the shared instance rather than this. Only rows with build-up 4-6-4 are
             // taken, one value per row in table order, so emissivities repeated across such rows
@@ -113,11 +113,11 @@ namespace Proracuni.Otvori
 
                 if (ugg.Debljine == "4-6-4")
                 {
-                    lfllEpsilons.Add(ugg.Epsilon);
+                    epsilons.Add(ugg.Epsilon);
                 }
             }
 
-            return lfllEpsilons;
+            return epsilons;
         }
 
         /// <summary>
