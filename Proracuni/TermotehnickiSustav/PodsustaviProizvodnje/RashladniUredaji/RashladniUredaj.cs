@@ -1,3 +1,4 @@
+using System.Data.Common;
 
 namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
 {

@@ -1,5 +1,0 @@
-using System.Data.Common;
-    
-namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
-{
-}
