@@ -1396,7 +1396,7 @@ namespace Proracuni.TermotehnickiSustav
             if (ChkSadrziPodsustavProizvodnje)
             {
                 var podsustav = PodsustavProizvodnjeCollection.Instance.GetList<PodsustavProizvodnje>().Find(_podsustav => _podsustav.SustavGrijanja == this);
-                if (ChkIsSustavGrijanja && podsustav.Kotlovi.Count >= 2)
+                if (ChkIsSustavGrijanja && podsustav.Kotlovi.Count >= MAKSIMALNI_BROJ_KOTLOVA_SUSTAVA_GRIJANJA)
                     result = false;
             }
             else
@@ -1412,7 +1412,7 @@ namespace Proracuni.TermotehnickiSustav
             if (ChkSadrziPodsustavProizvodnje)
             {
                 var podsustav = PodsustavProizvodnjeCollection.Instance.GetList<PodsustavProizvodnje>().Find(_podsustav => _podsustav.SustavGrijanja == this);
-                if (ChkIsSustavGrijanja && podsustav.SolarniSustavi.Count >= 1)
+                if (ChkIsSustavGrijanja && podsustav.SolarniSustavi.Count >= MAKSIMALNI_BROJ_SOLARNIH_SUSTAVA_GRIJANJA)
                     result = false;
             }
             else
@@ -1428,7 +1428,7 @@ namespace Proracuni.TermotehnickiSustav
             if (ChkSadrziPodsustavProizvodnje)
             {
                 var podsustav = PodsustavProizvodnjeCollection.Instance.GetList<PodsustavProizvodnje>().Find(_podsustav => _podsustav.SustavGrijanja == this);
-                if (ChkIsSustavGrijanja && podsustav.DizaliceTopline.Count >= 1)
+                if (ChkIsSustavGrijanja && podsustav.DizaliceTopline.Count >= MAKSIMALNI_BROJ_DIZALICA_TOPLINE_SUSTAVA_GRIJANJA)
                     result = false;
             }
             else
