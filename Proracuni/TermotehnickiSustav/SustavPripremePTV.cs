@@ -713,8 +713,7 @@ namespace Proracuni.TermotehnickiSustav
                         return podsustav.SustavPripremePTV == this;
                     }
                     );
-                // The Decimal round trip leaves the integer limit unchanged.
-                if (proizvodnja.Kotlovi.Count < (int)(((Decimal)Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_KOTLOVA_SUSTAVA_PTV)))
+                if (proizvodnja.Kotlovi.Count < Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_KOTLOVA_SUSTAVA_PTV)
                 {
                     x = true;
                 }
@@ -745,7 +744,7 @@ namespace Proracuni.TermotehnickiSustav
                         return podsustav.SustavPripremePTV == this;
                     }
                     );
-                if (proizvodnja.SolarniSustavi.Count < (int)(((Decimal)Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_SOLARNIH_SUSTAVA_PTV)))
+                if (proizvodnja.SolarniSustavi.Count < Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_SOLARNIH_SUSTAVA_PTV)
                 {
                     x = true;
                 }
@@ -776,7 +775,7 @@ namespace Proracuni.TermotehnickiSustav
                         return podsustav.SustavPripremePTV == this;
                     }
                     );
-                if (proizvodnja.DizaliceTopline.Count < (int)(((Decimal)Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_DIZALICA_TOPLINE_SUSTAVA_PTV)))
+                if (proizvodnja.DizaliceTopline.Count < Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_DIZALICA_TOPLINE_SUSTAVA_PTV)
                 {
                     x = true;
                 }
