@@ -18,10 +18,10 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         {
             ChildObject = this;
 
-            // Tlo and Tq are each true on exactly one row. Balanced systems carry Tlo with 1.0,
-            // and unbalanced systems carry Tq with 1.25.
-            Add(new F_Abgl_Record(Id: 1, Naziv: "Uravnoteženi sustavi", Tlo: true, Tq: false, Iznos: 1.0, Default: true));
-            Add(new F_Abgl_Record(Id: 2, Naziv: "Neuravnoteženi sustavi", Tlo: false, Tq: true, Iznos: 1.25, Default: false));
+            // UravnotezeniSustavi and NeuravnotezeniSustavi are each true on exactly one row. Balanced systems carry UravnotezeniSustavi with 1.0,
+            // and unbalanced systems carry NeuravnotezeniSustavi with 1.25.
+            Add(new F_Abgl_Record(Id: 1, Naziv: "Uravnoteženi sustavi", UravnotezeniSustavi: true, NeuravnotezeniSustavi: false, Iznos: 1.0, Default: true));
+            Add(new F_Abgl_Record(Id: 2, Naziv: "Neuravnoteženi sustavi", UravnotezeniSustavi: false, NeuravnotezeniSustavi: true, Iznos: 1.25, Default: false));
         }
 
         #endregion Constructors

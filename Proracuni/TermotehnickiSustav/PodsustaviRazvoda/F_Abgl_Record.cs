@@ -39,12 +39,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
         /// The two flags are stored independently. Nothing stops both, or neither, from being true.
         /// f_Abgl is kept unchecked, and Default is false unless passed.
         /// </summary>
-        public F_Abgl_Record(int Id, string Naziv, bool Tlo, bool Tq, double Iznos, bool Default=false)
+        public F_Abgl_Record(int Id, string Naziv, bool UravnotezeniSustavi, bool NeuravnotezeniSustavi, double Iznos, bool Default=false)
         {
             _id = Id;
             _naziv = Naziv;
-            _uravnotezeniSustavi = Tlo;
-            _neuravnotezeniSustavi = Tq;
+            _uravnotezeniSustavi = UravnotezeniSustavi;
+            _neuravnotezeniSustavi = NeuravnotezeniSustavi;
             _f_Abgl = Iznos;
             this._default = Default;
         }
