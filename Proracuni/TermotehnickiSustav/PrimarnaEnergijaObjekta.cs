@@ -1944,8 +1944,8 @@ namespace Proracuni.TermotehnickiSustav
             Projekt_E_sol = 0;
             Projekt_E_del_aux = 0;
             Projekt_E_L = 0;
-            Double roben1_summa = 0;
-            Double roben2_summa = 0;
+            Double r_ren_1_suma = 0;
+            Double r_ren_2_suma = 0;
             foreach (Zona zona in ZonaCollection.Instance)
             {
                 Projekt_E_ren = Projekt_E_ren + zona.Zona_E_ren;
@@ -1979,19 +1979,19 @@ namespace Proracuni.TermotehnickiSustav
                 // The project share is weighted by each zone's base. It uses Zona_R_ren_1, which
                 // can be the user-entered value, rather than the computed Zona_R_ren_1_Izracun.
                 // Example: 30 % of a 10000 base contributes 3000 kWh.
-                roben1_summa = roben1_summa + ((zona.Zona_R_ren_1 / 100) * osnova1);
-                roben2_summa = roben2_summa + ((zona.Zona_R_ren_2 / 100) * osnova2);
+                r_ren_1_suma = r_ren_1_suma + ((zona.Zona_R_ren_1 / 100) * osnova1);
+                r_ren_2_suma = r_ren_2_suma + ((zona.Zona_R_ren_2 / 100) * osnova2);
             }
             // Dividing the weighted renewable kWh by the project base (E_ren + all delivered)
             // gives a percentage. It is reset to 0 when invalid and clamped to 0–100 like the zone
             // values.
-            Projekt_R_ren_1 = (roben1_summa / (Projekt_E_ren + this.Dohvati_E_del_Projekta())) * 100;
+            Projekt_R_ren_1 = (r_ren_1_suma / (Projekt_E_ren + this.Dohvati_E_del_Projekta())) * 100;
             if (!SharedGlobals.NumberIsValid(Projekt_R_ren_1)) { Projekt_R_ren_1 = 0; }
             Projekt_R_ren_1 = Math.Min(Projekt_R_ren_1, 100);
             Projekt_R_ren_1 = Math.Max(Projekt_R_ren_1, 0);
             // The project thermotechnical share removes the total lighting energy from its base,
             // mirroring the zone formula.
-            Projekt_R_ren_2 = (roben2_summa / (Projekt_E_ren + this.Dohvati_E_del_Projekta() - Projekt_E_L)) * 100;
+            Projekt_R_ren_2 = (r_ren_2_suma / (Projekt_E_ren + this.Dohvati_E_del_Projekta() - Projekt_E_L)) * 100;
             if (!SharedGlobals.NumberIsValid(Projekt_R_ren_2)) { Projekt_R_ren_2 = 0; }
             Projekt_R_ren_2 = Math.Min(Projekt_R_ren_2, 100);
             Projekt_R_ren_2 = Math.Max(Projekt_R_ren_2, 0);
