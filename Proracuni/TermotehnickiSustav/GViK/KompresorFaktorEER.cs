@@ -11,7 +11,7 @@ namespace Proracuni.TermotehnickiSustav.GViK
 		private int _id;
         private string _radnaTvar;
         private string _temperaturaRashladneVodeNaKondenzatoru;
-        private double _temperatiraRashladneVode;
+        private double _temperaturaRashladneVode;
         private double _srednjaTemperaturaIsparavanja;
         private double _stapniISpiralniKompresori;
         private double _vijcaniKompresori;
@@ -19,17 +19,16 @@ namespace Proracuni.TermotehnickiSustav.GViK
         private int _nacinHlađenja;
         private bool _default;
 		/// <summary>
-		/// The fourth argument goes into the cooling water temperature field, whatever its name
-		/// says.
+		/// The fourth argument goes into the cooling water temperature field.
 		/// </summary>
 		public KompresorFaktorEER(int id, string radnaTvar, string temperaturaRashladneVodeNaKondenzatoru
-			, double temperaturaRashladneTemperature, double srednjaTemperaturaIsparavanja, double stapniISpiralni
+			, double temperaturaRashladneVode, double srednjaTemperaturaIsparavanja, double stapniISpiralni
 			, double vijcaniKompresori, double turbokompresori, int nacinHladjenja, bool __default=false)
 		{
 			_id = id;
             _radnaTvar = radnaTvar;
             _temperaturaRashladneVodeNaKondenzatoru = temperaturaRashladneVodeNaKondenzatoru;
-            _temperatiraRashladneVode = temperaturaRashladneTemperature;
+            _temperaturaRashladneVode = temperaturaRashladneVode;
             _srednjaTemperaturaIsparavanja = srednjaTemperaturaIsparavanja;
             _stapniISpiralniKompresori = stapniISpiralni;
             _vijcaniKompresori = vijcaniKompresori;
@@ -41,7 +40,7 @@ namespace Proracuni.TermotehnickiSustav.GViK
 		public int Id { get { return _id; } set { _id = value; } }
         public string RadnaTvar { get { return _radnaTvar; } set { _radnaTvar = value; } }
         public string TemperaturaRashladneVodeNaKOndenzatoru { get { return _temperaturaRashladneVodeNaKondenzatoru; } set { _temperaturaRashladneVodeNaKondenzatoru = value; } }
-        public double TemperaturaRashladneVode { get { return _temperatiraRashladneVode; } set { _temperatiraRashladneVode = value; } }
+        public double TemperaturaRashladneVode { get { return _temperaturaRashladneVode; } set { _temperaturaRashladneVode = value; } }
         public double SrednjaTemperaturaIsparavanja { get { return _srednjaTemperaturaIsparavanja; } set { _srednjaTemperaturaIsparavanja = value; } }
         public double StapniISpiralniKompresori_EER { get { return _stapniISpiralniKompresori; } set { _stapniISpiralniKompresori = value; } }
         public double VijcaniKompresori_EER { get { return _vijcaniKompresori; } set { _vijcaniKompresori = value; } }
