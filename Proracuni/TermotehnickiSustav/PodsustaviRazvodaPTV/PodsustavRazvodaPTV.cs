@@ -3574,8 +3574,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = VrstaSustavaPTV_Collection.Instance.GetIdentifiedColumn<VrstaSustavaPTV_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3617,8 +3616,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = IzoliranostCirkulacijskePetlje_Collection.Instance.GetIdentifiedColumn<IzoliranostCirkulacijskePetlje_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3660,8 +3658,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = RadCirkulacijskePetlje_Collection.Instance.GetIdentifiedColumn<RadCirkulacijskePetlje_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3703,8 +3700,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = PadTlakaGeneratora_Collection.Instance.GetIdentifiedColumn<PadTlakaGeneratora_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3747,8 +3743,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 string[] oznake = new string[2] { "1", "2" };
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3790,8 +3785,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = FaktorRegulacijePumpe_Collection.Instance.GetIdentifiedColumn<FaktorRegulacijePumpe_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3833,8 +3827,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = SmjestajCirkulacijskeCrpke_Collection.Instance.GetIdentifiedColumn<SmjestajCirkulacijskeCrpke_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3876,8 +3869,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = NacinZadavanjaDuljineCjevovoda_Collection.Instance.GetIdentifiedColumn<NacinZadavanjaDuljineCjevovoda_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3919,8 +3911,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = SmjestajCjevovoda_Collection.Instance.GetIdentifiedColumn<SmjestajCjevovoda_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -3962,8 +3953,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 var oznake = VrstaDecentraliziranogRazvoda_Collection.Instance.GetIdentifiedColumn<VrstaDecentraliziranogRazvoda_Record>("Naziv", "Id");
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
@@ -4006,8 +3996,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             {
                 //Prikazuje popis svih podtipova 
                 string[] oznake = new string[2] { "Da", "Ne" };
-                var popisOznaka = new TypeConverter.StandardValuesCollection(oznake);
-                return popisOznaka;
+                return new TypeConverter.StandardValuesCollection(oznake);
             }
 
             /// <summary>
