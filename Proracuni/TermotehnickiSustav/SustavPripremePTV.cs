@@ -39,8 +39,8 @@ namespace Proracuni.TermotehnickiSustav
         public const int MAKSIMALNI_BROJ_KOTLOVA_SUSTAVA_PTV = 2;
         public const int MAKSIMALNI_BROJ_DIZALICA_TOPLINE_SUSTAVA_PTV = 1;
         public const int MAKSIMALNI_BROJ_SOLARNIH_SUSTAVA_PTV = 1;
-        public const int MAKSIMALNI_BROJ_DGA_PLINSKIH_SPREMNIKA_SUSTAVA_PTV = -1;
-        public const int MAKSIMALNI_BROJ_DGA_ELEKTRICNIH_SPREMNIKA_SUSTAVA_PTV = -1;
+        public const int MAKSIMALNI_BROJ_DGA_PLINSKIH_SPREMNIKA_SUSTAVA_PTV = OZNAKA_NEOGRANICENOG_BROJA;
+        public const int MAKSIMALNI_BROJ_DGA_ELEKTRICNIH_SPREMNIKA_SUSTAVA_PTV = OZNAKA_NEOGRANICENOG_BROJA;
        
 
         [IdejniProjektVisible(false)]
