@@ -1407,8 +1407,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         {
             get
             {
-                // The record member is named Eta_crt. It supplies the control efficiency.
-                return RegulacijaTemperature_Record.Eta_crt;
+                // The record member supplies the control efficiency.
+                return RegulacijaTemperature_Record.Eta_ctr;
             }
         }
 

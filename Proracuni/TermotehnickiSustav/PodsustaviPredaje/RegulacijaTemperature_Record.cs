@@ -123,10 +123,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
         /// Udio regulacije
         /// </summary>
         [Browsable(false)]
-        public float Eta_crt
+        public float Eta_ctr
         {
-            // This property exposes the _eta_ctr field under the name Eta_crt, so callers must use
-            // that spelling. It is read-only and hidden from the property grid.
+            // This property exposes the _eta_ctr field. It is read-only and hidden from the property grid.
             get { return _eta_ctr; }
         }
         /// <summary>
