@@ -53,15 +53,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
 
 		#region Constructors
         /// <summary>
-        /// The fourth argument sets NebalansiraneMreze even though the parameter is named
-        /// nabalansiraneMreze.
+        /// The fourth argument sets NebalansiraneMreze.
         /// </summary>
-        public F_HB_Record(int id, string naziv, bool balansiraneMreze, bool nabalansiraneMreze, double f_HB, bool _default = false)
+        public F_HB_Record(int id, string naziv, bool balansiraneMreze, bool nebalansiraneMreze, double f_HB, bool _default = false)
         {
 			_id = id;
 			_naziv = naziv;
 			_balansiraneMreze = balansiraneMreze;
-			_nebalansiraneMreze = nabalansiraneMreze;
+			_nebalansiraneMreze = nebalansiraneMreze;
 			_f_HB = f_HB;
 			this._default = _default;
 		}
