@@ -1745,8 +1745,8 @@ namespace Proracuni.TermotehnickiSustav
 
         private void KlimakomoraCollection_ProracunChanged(object sender, EventArgs e)
         {
-            Klimakomora prz = (sender as Klimakomora);
-            if (sender != null && prz.SustavHladenja != null && prz.SustavHladenja == this)
+            Klimakomora klimakomora = (sender as Klimakomora);
+            if (sender != null && klimakomora.SustavHladenja != null && klimakomora.SustavHladenja == this)
             {
                 AzurirajProracun();
             }
