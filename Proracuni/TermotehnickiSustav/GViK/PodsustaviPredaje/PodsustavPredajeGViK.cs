@@ -944,7 +944,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
             }
         }
 
-        #region Svi_VT_Sustavi_VT_Sustavi_Q_C_em_in
+        #region Svi_VT_Sustavi_Q_C_em_in
 
         private double Izracunaj_Q_C_em_in(double q_C_em_out, double q_C_em_ls, double q_C_em_aux_rvd)
         {
@@ -978,7 +978,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
             }
         }
 
-        #region Svi_VT_Sustavi_VT_Sustavi_Q_C_em_l
+        #region Svi_VT_Sustavi_Q_C_em_ls
 
         private double Izracunaj_Q_C_em_ls(double eta_C_em, double eta_C_em_sens, double q_C_em_out)
         {
@@ -1012,7 +1012,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
             }
         }
 
-        #region Svi_VT_Sustavi_VT_Sustavi_W_C_em_aux_fan
+        #region Svi_VT_Sustavi_W_C_em_aux_fan
 
         protected double Izracunaj_W_C_em_aux_fan(double f_C_aux_fan, double t_C_op, double q_C_gen_out)
         {
@@ -1044,7 +1044,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
 
         #endregion
 
-        #region Svi_VT_Sustavi_VT_Sustavi_Q_C_em_aux_rvd
+        #region Svi_VT_Sustavi_Q_C_em_aux_rvd
 
         protected double Izracunaj_Q_C_em_aux_rvd(double w_C_em_aux)
         {
@@ -1080,7 +1080,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
             }
     	}
 
-        #region Svi_VT_Sustavi_VT_Sustavi_T_C_op
+        #region Svi_VT_Sustavi_T_C_op
 
         private double Izracunaj_T_C_op(double t_C_uk, double beta_C_dis)
         {
@@ -1105,7 +1105,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
 
         #endregion
 
-        #region Svi_VT_Sustavi_VT_Sustavi_Beta_C_dis
+        #region Svi_VT_Sustavi_Beta_C_dis
 
         private double Izracunaj_Beta_C_dis(double q_C_gen_out, double fi_C_gen, double t_C_uk)
         {
