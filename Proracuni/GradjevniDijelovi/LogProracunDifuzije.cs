@@ -1396,7 +1396,7 @@ namespace Proracuni.GradjevniDijelovi
 
 		#endregion
 
-		#region Issue #605
+		#region Osvježavanje internih tablica
 
 		//Osvježavanje svih internih tablica
 		//Ovo služi za html izvještaj
@@ -1468,9 +1468,9 @@ namespace Proracuni.GradjevniDijelovi
 				new DataColumn("YPositionTemp") };
 		}
 
-		#endregion Issue #605
+		#endregion Osvježavanje internih tablica
 
-		#region Issue #472 preuređivanje izvještaja
+		#region Preuređivanje izvještaja
 
 		private DataTable GetKarakteristikeMaterijalaTable()
 		{
@@ -1665,9 +1665,9 @@ namespace Proracuni.GradjevniDijelovi
 			return sdn;
 		}
 
-		#endregion Issue #472 preuređivanje izvještaja
+		#endregion Preuređivanje izvještaja
 
-		#region Issue #810 preuređivanje pomoćnog proračuna
+		#region Preuređivanje pomoćnog proračuna
 
 		private DataColumn[] GetLstICColumns()
 		{
@@ -3199,7 +3199,7 @@ namespace Proracuni.GradjevniDijelovi
 			this.PopisRazloga = razlozi;
 		}
 
-		#endregion Issue #810 usmeni proračun crateža
+		#endregion Usmeni proračun crateža
 
 		#region Inicijalizacija i validacija protoka u nekim situacijama
 
