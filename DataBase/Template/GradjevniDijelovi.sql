@@ -1,4 +1,5 @@
--- Building parts and materials (003_GradjevniDijelovi, 016 GradjevniDijelovi and Materijali):
+-- Building parts and materials (GradjevniDijelovi, Materijali, Proracuni/GradjevniDijelovi and
+-- Proracuni/Materijali):
 -- the tables their classes read and write, and the catalogue rows the jobs need.
 CREATE TABLE IF NOT EXISTS GradjevniDijelovi (
     Id INTEGER PRIMARY KEY,
