@@ -179,9 +179,9 @@ namespace Proracuni.GradjevniDijelovi
                     for (int j = 0; j < inGradjevniDio.Slojevi[i].HeterogeniSlojevi.Count; j++)
                     {
                         PredlozakHeterogeniSloj outPredlozakHeterogeniSloj = new PredlozakHeterogeniSloj(outPredlozakSloj);
-                        HeterogeniSloj inHetroingSloj = inGradjevniDio.Slojevi[i].HeterogeniSlojevi[j];
+                        HeterogeniSloj inHeterogeniSloj = inGradjevniDio.Slojevi[i].HeterogeniSlojevi[j];
                         string[] predlozakHeteroSlojIgnoreProperties = new string[] { "Id", "IdSlojevi" };
-                        PopulateObject(inHetroingSloj, outPredlozakHeterogeniSloj, predlozakHeteroSlojIgnoreProperties, creatingCsv);
+                        PopulateObject(inHeterogeniSloj, outPredlozakHeterogeniSloj, predlozakHeteroSlojIgnoreProperties, creatingCsv);
                         outPredlozakHeterogeniSloj.Id = nextPredlozakHeterogeniSlojId++;
                         outPredlozakSloj.PredlozakHeterogeniSlojevi.Add(outPredlozakHeterogeniSloj);
 
