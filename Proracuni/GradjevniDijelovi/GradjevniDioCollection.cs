@@ -577,9 +577,9 @@ namespace Proracuni.GradjevniDijelovi
         public float OdrediOplosjeZone(Zona zona)
         {
             float oplosjeZone = 0;
-            List<GradjevniDio> listaOplosjaProrstora = GetOplosjeListChecked(zona);
+            List<GradjevniDio> listaOplosjaProstora = GetOplosjeListChecked(zona);
 
-            foreach (GradjevniDio gd in listaOplosjaProrstora)
+            foreach (GradjevniDio gd in listaOplosjaProstora)
             {
                 oplosjeZone += gd.Agd;
             }
