@@ -849,9 +849,9 @@ namespace GradjevniDijelovi
             dgvDifuzija.Columns["Theta_min"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             string[] razmaknica = new string[] { "", "", "", "" };
-            string[] otvorGormenjaHeader = new string[] { "Otvori građevnog dijela", "", "", "" };
+            string[] otvoriGradjevnogDijelaHeader = new string[] { "Otvori građevnog dijela", "", "", "" };
             string[] nemaOtvoraPodaci = new string[] { "-", "-", "-", "-" };
-            dgvDifuzija.Rows.Add(otvorGormenjaHeader);
+            dgvDifuzija.Rows.Add(otvoriGradjevnogDijelaHeader);
             // Only the first cell of the heading row is bold. The remaining cells of that row are
             // empty.
             dgvDifuzija.Rows[dgvDifuzija.RowCount - 1].Cells[0].Style.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
