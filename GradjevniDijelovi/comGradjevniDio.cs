@@ -536,7 +536,7 @@ namespace GradjevniDijelovi
                 // infinity, which is capped at 1 px per unit.
                 if (omjer < 0) omjer = OmjerPrednjeGornje;
                 if (omjer > 99999) omjer = 1;
-                int frmDueb = 0;
+                int frmDebljinaSloja = 0;
                 int y2;
                 int xExtra = 0;
                 int yExtra = 0;
@@ -583,7 +583,7 @@ namespace GradjevniDijelovi
                     }
                     // The layer width is rounded to whole pixels per layer, so the rounding adds
                     // up across layers and the block can end a few pixels away from frmW.
-                    frmDueb = (int)Math.Round(s.Debljina * omjer, 0);
+                    frmDebljinaSloja = (int)Math.Round(s.Debljina * omjer, 0);
                     SlojKocke sk;
                     if (!Okomito)
                     {
@@ -591,20 +591,20 @@ namespace GradjevniDijelovi
                         // horizontal one, so every Point is built as (y, x). y2 is the height of
                         // the layer's right front edge. With Kosina2 0.1 and a 50 px layer it lies
                         // 5 px below x.
-                        y2 = (int)Math.Round(x + Kosina2 * frmDueb, 0);
-                        sk = new SlojKocke(new Point(y + xExtra, x + yExtra), new Point(y + frmDueb + xExtra, y2 + yExtra), new Point(y + frmDueb, y2 + VisinaKocke), new Point(y, x + VisinaKocke), new Point(y + frmDueb + Kosina + xExtra, y2 - VisinaGore + yExtra), new Point(y + Kosina + xExtra, x - VisinaGore + yExtra), new Point(y + frmDueb + Kosina, y2 - VisinaGore + VisinaKocke), Color.FromName(s.Materijal.Boja), ControlPaint.Light(Color.FromName(s.Materijal.Boja)));
+                        y2 = (int)Math.Round(x + Kosina2 * frmDebljinaSloja, 0);
+                        sk = new SlojKocke(new Point(y + xExtra, x + yExtra), new Point(y + frmDebljinaSloja + xExtra, y2 + yExtra), new Point(y + frmDebljinaSloja, y2 + VisinaKocke), new Point(y, x + VisinaKocke), new Point(y + frmDebljinaSloja + Kosina + xExtra, y2 - VisinaGore + yExtra), new Point(y + Kosina + xExtra, x - VisinaGore + yExtra), new Point(y + frmDebljinaSloja + Kosina, y2 - VisinaGore + VisinaKocke), Color.FromName(s.Materijal.Boja), ControlPaint.Light(Color.FromName(s.Materijal.Boja)));
                         // The next layer begins at this layer's right edge and at the lower height
                         // y2.
-                        y = y + frmDueb;
+                        y = y + frmDebljinaSloja;
                         x = y2;
                     }
                     else
                     {
                         y2 = (int)Math.Round(x + Kosina2 * VisinaKocke, 0);
-                        sk = new SlojKocke(new Point(y, x - frmDueb), new Point(y + VisinaKocke + xExtra, y2 - frmDueb + yExtra), new Point(y + VisinaKocke + xExtra, y2 + yExtra), new Point(y, x), new Point(y + VisinaKocke + Kosina + xExtra, y2 - VisinaGore - frmDueb + yExtra), new Point(y + Kosina, x - VisinaGore - frmDueb), new Point(y + VisinaKocke + Kosina + xExtra, y2 - VisinaGore + yExtra), Color.FromName(s.Materijal.Boja), ControlPaint.Light(Color.FromName(s.Materijal.Boja)));
+                        sk = new SlojKocke(new Point(y, x - frmDebljinaSloja), new Point(y + VisinaKocke + xExtra, y2 - frmDebljinaSloja + yExtra), new Point(y + VisinaKocke + xExtra, y2 + yExtra), new Point(y, x), new Point(y + VisinaKocke + Kosina + xExtra, y2 - VisinaGore - frmDebljinaSloja + yExtra), new Point(y + Kosina, x - VisinaGore - frmDebljinaSloja), new Point(y + VisinaKocke + Kosina + xExtra, y2 - VisinaGore + yExtra), Color.FromName(s.Materijal.Boja), ControlPaint.Light(Color.FromName(s.Materijal.Boja)));
                         // Vertical layers stack upward, so the next layer starts at this layer's
                         // top edge.
-                        x = x - frmDueb;
+                        x = x - frmDebljinaSloja;
                     }
                     Slojevi.Add(sk);
                     Brush sbPrednja = new SolidBrush(sk.colPrednja);
