@@ -2454,7 +2454,7 @@ namespace Proracuni.GradjevniDijelovi
 			int width = pictureBox.Width * 15;
 			int height = pictureBox.Height * 15;
 
-			float visinaPjesme = 0F;
+			float ukupniSd = 0F;
 			float xetaFull = 0F;
 			float xstaFull = 0F;
 			float xTrazeni1 = 0F;
@@ -2468,7 +2468,7 @@ namespace Proracuni.GradjevniDijelovi
 			foreach (DataRow row in tableKarakteristikeMaterijala.Rows)
 			{
 				xDebljine = float.Parse(row["Sd"].ToString());
-				visinaPjesme += xDebljine;
+				ukupniSd += xDebljine;
 				if (xDebljine >= 0.1F && xDebljine <= 5F)
 				{
 					xetaFull += xDebljine;
@@ -2486,11 +2486,11 @@ namespace Proracuni.GradjevniDijelovi
 					}
 				}
 			}
-			if (visinaPjesme != 0)
+			if (ukupniSd != 0)
 			{
 				// 250 units of margin are left on each side. The remaining width is shared in
 				// proportion to each layer's Sd.
-				xTrazeni1 = (width - 500) / visinaPjesme;
+				xTrazeni1 = (width - 500) / ukupniSd;
 				xstaFull = (width - 500) / xetaFull;
 			}
 			else
