@@ -2500,12 +2500,12 @@ namespace Proracuni.GradjevniDijelovi
 			}
 
 			float xTrazeni2 = 250F;
-			float inator = 250F;
+			float yTrazeni2 = 250F;
 			//odmak od ploce sa dna
 			int maxy = height - 300;
 
 			float xstaTrenutni = xTrazeni2;
-			float ysaTrenutni = inator;
+			float ysaTrenutni = yTrazeni2;
 
 			//xk je lista x koordinata okomitih linija slojeva pomoću kojih se crta kondenzacija
 			List<float> xk = new List<float>();
@@ -2521,24 +2521,24 @@ namespace Proracuni.GradjevniDijelovi
 				xTrazeni2 = xDebljine * xTrazeni1 + xstaTrenutni;
 				if (xDebljine >= 0.1F && xDebljine <= 5F)
 				{
-					inator = xDebljine * xstaFull + ysaTrenutni;
+					yTrazeni2 = xDebljine * xstaFull + ysaTrenutni;
 				}
 				else
 				{
 					if (xDebljine < 0.1F)
 					{
-						inator = 0.1F * xstaFull + ysaTrenutni;
+						yTrazeni2 = 0.1F * xstaFull + ysaTrenutni;
 					}
 					if (xDebljine > 5F)
 					{
-						inator = 5F * xstaFull + ysaTrenutni;
+						yTrazeni2 = 5F * xstaFull + ysaTrenutni;
 					}
 				}
 
 				graphics.DrawLine(pen, xTrazeni2 / 15, 20,
 						xTrazeni2 / 15, maxy / 15);
 				xstaTrenutni = xTrazeni2;
-				ysaTrenutni = inator;
+				ysaTrenutni = yTrazeni2;
 				xk.Add(xstaTrenutni);
 			}
 
