@@ -1841,7 +1841,7 @@ namespace Proracuni.GradjevniDijelovi
 			DataTable dt = this.ThetaNTable;
 			float b = 0;
 			float visinaProsireneKoordinate = 45F;
-			float convertuj = 0;
+			float donjaGranica = 0;
 			foreach (DataRow row in dt.Rows)
 			{
 				if (int.Parse(row["Mjesec"].ToString()) == mjesec)
@@ -1850,9 +1850,9 @@ namespace Proracuni.GradjevniDijelovi
 					// Temperatures are shifted by +10 and capped to 0..45, mapping −10..35 °C onto
 					// the image height, with higher temperatures drawn higher.
 					b = b + 10;
-					if (b < convertuj)
+					if (b < donjaGranica)
 					{
-						b = convertuj;
+						b = donjaGranica;
 					}
 					if (b > visinaProsireneKoordinate)
 					{
