@@ -2278,7 +2278,7 @@ namespace Proracuni.GradjevniDijelovi
 		// Funkcija za računanje otpora standardnog sloja
 		private float IzracunOtporaSlojaStandardni()
 		{
-			float debljinaSloja = (float)(Debljina / 100); // u [m]
+			float debljinaSloja = Debljina / 100; // u [m]
 			float lambda = Lambda;
 			float r = 0f;
 

@@ -650,7 +650,7 @@ namespace Proracuni.GradjevniDijelovi
                         ChkHidroBool = sloj.ChkHidroBool,
                         ChkZrakBool = sloj.ChkZrakBool,
                         Materijal = sloj.Materijal,
-                        Debljina = sloj.Debljina / (float)broj,
+                        Debljina = sloj.Debljina / broj,
                         R = sloj.R / broj,
                         HeterogeniSlojevi = sloj.HeterogeniSlojevi
                     };

@@ -761,7 +761,7 @@ namespace Proracuni.GradjevniDijelovi
                 epsilon = GradjevniDio.EpsilonVanjski;
                 // Convective part 4 + 4 * v from the monthly wind value, e.g. wind 2 gives 12
                 // before the radiative term is added.
-                vrijednostPremaTablici = (float)(4 + 4 * bezdimenzijskiBetaKoecijent);
+                vrijednostPremaTablici = 4 + 4 * bezdimenzijskiBetaKoecijent;
                 float tvzv = vanjskaTemperatura;
                 hro = HroVrijednostCollection.Instance.GetByTemperature(tvzv).Hro;
                 float produkt = epsilon * hro;
@@ -1787,7 +1787,7 @@ namespace Proracuni.GradjevniDijelovi
             float rezultat = 0;
             if (sloj != null)
             {
-                float d_1 = (float)sloj.Debljina / 100;
+                float d_1 = sloj.Debljina / 100;
                 float lambda = sloj.Lambda;
                 if (sloj.ChkAirGapsBool)
                 {
