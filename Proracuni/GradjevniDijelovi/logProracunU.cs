@@ -751,17 +751,17 @@ namespace Proracuni.GradjevniDijelovi
             {
                     grad = SharedGlobals.Instance.ActiveGrad as Grad;
                 
-                float bezdimenzijskiBetaKoecijent = 0.0f;
+                float vjetar = 0.0f;
                 float vanjskaTemperatura = 0.0f;
                 float epsilon = 0.0f;
                 float vrijednostPremaTablici = 0.0f;
                 float hro = 0.0f;
-                bezdimenzijskiBetaKoecijent = grad.GetVjetarByMjesec(mjesec);
+                vjetar = grad.GetVjetarByMjesec(mjesec);
                 vanjskaTemperatura = grad.GetTempByMjesec(mjesec);
                 epsilon = GradjevniDio.EpsilonVanjski;
                 // Convective part 4 + 4 * v from the monthly wind value, e.g. wind 2 gives 12
                 // before the radiative term is added.
-                vrijednostPremaTablici = 4 + 4 * bezdimenzijskiBetaKoecijent;
+                vrijednostPremaTablici = 4 + 4 * vjetar;
                 float tvzv = vanjskaTemperatura;
                 hro = HroVrijednostCollection.Instance.GetByTemperature(tvzv).Hro;
                 float produkt = epsilon * hro;
