@@ -703,7 +703,6 @@ namespace Proracuni.GradjevniDijelovi
             float temperaturaVanjskiZrak = 0.0f;
             float ti = 0.0f;
             float hci = 0.0f;
-            float hrv = 0.0f;
             float hro = 0.0f;
             float rsi = 0.0f;
             
@@ -721,8 +720,7 @@ namespace Proracuni.GradjevniDijelovi
                 ti = GradjevniDio.Ti;
                 float epsilon = GradjevniDio.EpsilonUnutarnji;
                 hci = GradjevniDio.VrstaGradjevnogDijela.Hci; ;
-                hrv = ti;
-                hro = HroVrijednostCollection.Instance.GetByTemperature(hrv).Hro;
+                hro = HroVrijednostCollection.Instance.GetByTemperature(ti).Hro;
 
                 float produkt = epsilon * hro;
                 if (produkt + hci != 0)
@@ -762,8 +760,7 @@ namespace Proracuni.GradjevniDijelovi
                 // Convective part 4 + 4 * v from the monthly wind value, e.g. wind 2 gives 12
                 // before the radiative term is added.
                 vrijednostPremaTablici = 4 + 4 * vjetar;
-                float tvzv = vanjskaTemperatura;
-                hro = HroVrijednostCollection.Instance.GetByTemperature(tvzv).Hro;
+                hro = HroVrijednostCollection.Instance.GetByTemperature(vanjskaTemperatura).Hro;
                 float produkt = epsilon * hro;
 
                 if (produkt + vrijednostPremaTablici != 0)
