@@ -1686,8 +1686,7 @@ namespace Proracuni.GradjevniDijelovi
 		public List<SlojDifuzija> GetListSlojDifuzijaIspis()
 		{
 			List<Sloj> slojevi = this.GradjevniDio.LogProracunU.DohvatiSlojeveZaIzracun();
-			List<SlojDifuzija> listaSlojevaDifuzije = this.GradjevniDio.Slojevi.GetListSlojDifuzija(slojevi);
-			return listaSlojevaDifuzije;
+			return this.GradjevniDio.Slojevi.GetListSlojDifuzija(slojevi);
 		}
 
 		public DataTable IzracunajICTable(Mjesec mjesec)

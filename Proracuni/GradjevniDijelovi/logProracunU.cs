@@ -676,14 +676,12 @@ namespace Proracuni.GradjevniDijelovi
         private float IzracunRtu(float ukupanOtporSlojeva)
         {
             //PTV9 rev C Stranica 66
-            float rtu = ukupanOtporSlojeva;
-            return rtu;
+            return ukupanOtporSlojeva;
         }
 
         private float IzracunRtv(float ukupanOtporSlojeva, float otporSlojevaPoslijeZraka)
         {
-            float rtv = ukupanOtporSlojeva - otporSlojevaPoslijeZraka;
-            return rtv;
+            return ukupanOtporSlojeva - otporSlojevaPoslijeZraka;
         }
 
         public float DohvatiRsi()
