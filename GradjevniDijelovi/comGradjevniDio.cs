@@ -476,7 +476,7 @@ namespace GradjevniDijelovi
                     // space (15 + 15), the drop of the sloped front edge and 40 px for the
                     // dimension below. For the 340 x 191 box in 3D this is 191 - 20 - 12 - 30 - 30
                     // - 40 = 59.
-                    frmH = pbGraficki.Height - 2 * Margina - VisinaKvadratica - 15 - 15 - (int)((frmW + Kosina) * Kosina2) - 40;
+                    frmH = pbGraficki.Height - 2 * Margina - VisinaKvadratica - DuzinaLinije - 15 - (int)((frmW + Kosina) * Kosina2) - UdaljenostOznakeDebljine;
                     // The front face gets 1/1.1 of the height and the top face the rest: 59 gives
                     // 53 and 6.
                     VisinaKocke = (int)(frmH / (1 + OmjerPrednjeGornje));
@@ -487,7 +487,7 @@ namespace GradjevniDijelovi
                     // The block starts low enough to leave room above it for the top face, the 12
                     // px number box, its 15 px leader and 15 px spare. With the 3D values above
                     // this is 10 + 6 + 12 + 15 + 15 = 58.
-                    x = Margina + VisinaGore + VisinaKvadratica + 15 + 15;
+                    x = Margina + VisinaGore + VisinaKvadratica + DuzinaLinije + 15;
                     y = Margina;
                     // Pixels per thickness unit along the width. 275 px over a total thickness of
                     // 27.5 gives 10, so a layer 5 thick is drawn 50 px wide.
