@@ -782,7 +782,7 @@ namespace Proracuni.GradjevniDijelovi
 
         #endregion
 
-        #region IstakaIstaka
+        #region Istaka
 
         /// <summary>
         /// Accepts a new value for A only if it differs from the current one. When A and Ap are
