@@ -11,7 +11,6 @@ using Proracuni.KlimatskiPodaci;
 using Proracuni.ProjectNew;
 using Proracuni.Zone;
 
-using Converter = System.Convert;
 using Math = System.Math;
 
 namespace Proracuni.GradjevniDijelovi
@@ -259,7 +258,7 @@ namespace Proracuni.GradjevniDijelovi
 				if (value.IndexOf(":") == -1)
 					id = int.Parse(value);
 				else
-					id = Converter.ToInt32(value.Substring(0, value.IndexOf(":")));
+					id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
 				this.NacinPovrsinskeVlaznosti = NacinPovrsinskeVlaznostiCollection.Instance.Find(id);
 			}
 		}
@@ -284,8 +283,8 @@ namespace Proracuni.GradjevniDijelovi
 				if (value.IndexOf(":") == -1)
 					id = int.Parse(value);
 				else
-					id = Converter.ToInt32(DataBase.Catalogs.TipoviPovrsinskeVlaznosti.Instance.GetValue(
-						Converter.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+					id = Convert.ToInt32(DataBase.Catalogs.TipoviPovrsinskeVlaznosti.Instance.GetValue(
+						Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
 				this.TipPovrsinskeVlaznosti = TipPovrsinskeVlaznostiCollection.Instance.Find(id);
 			}
 		}
@@ -1311,7 +1310,7 @@ namespace Proracuni.GradjevniDijelovi
 				float tmpF = 0F;
 				for (int i = 0; i <= fRsiTable.Rows.Count - 1; i++)
 				{
-					tmpF = (float)Converter.ToDouble(fRsiTable.Rows[i]["fRsi"]);
+					tmpF = (float)Convert.ToDouble(fRsiTable.Rows[i]["fRsi"]);
 					//ukoliko je veći od prošlog
 					if (odgovor < tmpF)
 					{
