@@ -1,4 +1,4 @@
--- Borders between zones (004_GraniceIzmedjuZona, 016 GraniceIzmedjuZona): the borders, their
+-- Borders between zones (GraniceIzmedjuZona, Proracuni/GraniceIzmedjuZona): the borders, their
 -- interface entries (building parts or openings) and the catalogue of interface types.
 CREATE TABLE IF NOT EXISTS GraniceIzmedjuZona (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -1,4 +1,4 @@
--- Ground heat transfer (008_PrijenosToplinePrekoTla, 016 PrijenosToplinePrekoTla, HRN EN ISO 13370):
+-- Ground heat transfer (PrijenosToplinePrekoTla, Proracuni/PrijenosToplinePrekoTla, HRN EN ISO 13370):
 -- the ground losses of slab, suspended floor and basement (one table, Tip 0, 1, 2), and the
 -- catalogues of soil types, wind shielding and the monthly phase shifts.
 CREATE TABLE IF NOT EXISTS GubiciTlo (

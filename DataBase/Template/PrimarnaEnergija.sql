@@ -1,4 +1,4 @@
--- Primary energy, calculation results and the certificate (016 RezultatProracuna, Certifikat, NSCertifikat).
+-- Primary energy, calculation results and the certificate (Proracuni/RezultatProracuna, Proracuni/Certifikat, Proracuni/NSCertifikat).
 
 CREATE TABLE IF NOT EXISTS RezultatiProracuna (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -1,4 +1,4 @@
--- Thermal bridges (021_ToplinskiMostovi, 016 ToplinskiMostovi): the zone's bridges and the
+-- Thermal bridges (ToplinskiMostovi, Proracuni/ToplinskiMostovi): the zone's bridges and the
 -- catalogue of junction types and details with their linear transmittances ψe, ψoi, ψi [W/mK]
 -- (HRN EN ISO 14683). Slab / Suspended mark the details offered for ground losses.
 CREATE TABLE IF NOT EXISTS ToplinskiMostovi (

@@ -1,4 +1,4 @@
--- Transmission losses (022_TransmisijskiGubici, 016 TransmisijskiGubici): the tables their
+-- Transmission losses (TransmisijskiGubici, Proracuni/TransmisijskiGubici): the tables their
 -- classes read and write, and the air-tightness catalogue of unheated spaces (HRN EN ISO 13789).
 CREATE TABLE IF NOT EXISTS TransmisijskiGubici (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
