@@ -75,7 +75,7 @@ public class TermotehnickiCertifikat : Basics.Logika, Basics.IDatabaseObject
         private string _strDrugiHladjenje = "";
         private int _nemaIzvorHladjenje;
         private int _prisilnaBezPovrata;
-        private int _prisilnasaPovratom;
+        private int _prisilnaSaPovratom;
         private int _prirodna;
         private int _dizalicaTopline;
         private int _solarni;
@@ -3083,7 +3083,7 @@ public class TermotehnickiCertifikat : Basics.Logika, Basics.IDatabaseObject
             {
                 if (CheckKorisnickiUnos)
                 {
-                    return _prisilnasaPovratom;
+                    return _prisilnaSaPovratom;
                 }
                 else
                 {
@@ -3110,9 +3110,9 @@ public class TermotehnickiCertifikat : Basics.Logika, Basics.IDatabaseObject
             }
             set
             {
-                if (_prisilnasaPovratom != value)
+                if (_prisilnaSaPovratom != value)
                 {
-                    _prisilnasaPovratom = value;
+                    _prisilnaSaPovratom = value;
 
                     string strUpdate = ManageDB.CreateSQLUpdate(this, "PrisilnaSaPovratom");
 

@@ -17,7 +17,7 @@ namespace Proracuni.GraniceIzmedjuZona
         protected float _u; //Koeficijent prolaska topline      
         protected int _chkOplosje;
         protected int _korisnickiUnosU;
-        protected int _korisniskiUnosA;
+        protected int _korisnickiUnosA;
 
         #endregion
 
@@ -109,7 +109,7 @@ namespace Proracuni.GraniceIzmedjuZona
             _u = 0;
             _chkOplosje = 0;
             _korisnickiUnosU = 0;
-            _korisniskiUnosA = 0;
+            _korisnickiUnosA = 0;
         }
 
         /// <summary>
@@ -167,13 +167,13 @@ namespace Proracuni.GraniceIzmedjuZona
         {
             get
             {
-                return _korisniskiUnosA;
+                return _korisnickiUnosA;
             }
             set
             {
-                if (_korisniskiUnosA != value)
+                if (_korisnickiUnosA != value)
                 {
-                    _korisniskiUnosA = value;
+                    _korisnickiUnosA = value;
                     // Runs before the change is announced so the grid already shows strA with its
                     // new read-only state when it refreshes.
                     RefreshPropertiesAttributes();

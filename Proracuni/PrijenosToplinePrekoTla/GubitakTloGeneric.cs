@@ -140,7 +140,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 			/// <summary>
 			/// Toplinski tokovi izmjene topline s tlom po mjesecima [W].
 			/// </summary>
-			private MjesecniFim _mjesecnFim;
+			private MjesecniFim _mjesecniFim;
 
 		#endregion
 
@@ -1059,9 +1059,9 @@ namespace Proracuni.PrijenosToplinePrekoTla
 				{ 
 					// The monthly wrapper objects are created on first access and keep a reference
 					// to this object, so they show the current arrays.
-					if (_mjesecnFim == null)
-						_mjesecnFim = new MjesecniFim(this);
-					return _mjesecnFim; 
+					if (_mjesecniFim == null)
+						_mjesecniFim = new MjesecniFim(this);
+					return _mjesecniFim; 
 				}
 			}
 

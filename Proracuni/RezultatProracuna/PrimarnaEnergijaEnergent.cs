@@ -618,17 +618,17 @@ public class PrimarnaEnergijaEnergent : Logika, IDatabaseObject
     /// <summary>
     /// This flag is not a database field, is never persisted, and starts false from SetupFields.
     /// </summary>
-    private bool _diableFaktorCommit;
+    private bool _disableFaktorCommit;
     [Browsable(false)]
     public bool DisableFaktorCommit
         {
         get
             {
-            return _diableFaktorCommit;
+            return _disableFaktorCommit;
             }
         set
             {
-            _diableFaktorCommit = value;
+            _disableFaktorCommit = value;
             }
         }
     #endregion DATABASE FIELDS
@@ -657,7 +657,7 @@ public class PrimarnaEnergijaEnergent : Logika, IDatabaseObject
         // Naziv starts as an empty string rather than null, matching its DefaultValue.
         this._naziv = "";
         this._faktor = 0;
-        this._diableFaktorCommit = false;
+        this._disableFaktorCommit = false;
         }
     }
 }

@@ -403,12 +403,12 @@ namespace Proracuni.RezultatProracuna
         {
             // Delivered energy [kWh] times the carrier's CO2 factor, for example 10000 kWh × 0.2
             // gives 2000 kg per year.
-            double fEmusijaCO2 = this.IsporucenaEnergijaEnergenta * EmisijaCO2;
+            double fEmisijaCO2 = this.IsporucenaEnergijaEnergenta * EmisijaCO2;
             // A result that is not a valid number is stored as 0, so a bad factor cannot carry
             // through to the certificate.
-            if (!SharedGlobals.NumberIsValid(fEmusijaCO2))
-                fEmusijaCO2 = 0;
-            return fEmusijaCO2;
+            if (!SharedGlobals.NumberIsValid(fEmisijaCO2))
+                fEmisijaCO2 = 0;
+            return fEmisijaCO2;
         }   
 
         public void HandlePropertiesVisibility()
