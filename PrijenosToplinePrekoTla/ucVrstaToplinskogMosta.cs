@@ -127,13 +127,13 @@ namespace PrijenosToplinePrekoTla
                 switch (SelectedGubitakTlo.Tip)
                 {
                     case Proracuni.PrijenosToplinePrekoTla.GubitakTloGeneric.TipGubitka.Slab:
-                        vrste = Proracuni.ToplinskiMostovi.ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSLikaSlab();
+                        vrste = Proracuni.ToplinskiMostovi.ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSlab();
                         break;
                     case Proracuni.PrijenosToplinePrekoTla.GubitakTloGeneric.TipGubitka.Suspended:
                         vrste = Proracuni.ToplinskiMostovi.ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSuspended();
                         break;
                     case Proracuni.PrijenosToplinePrekoTla.GubitakTloGeneric.TipGubitka.Crawl:
-                        vrste = Proracuni.ToplinskiMostovi.ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSLikaSlab();
+                        vrste = Proracuni.ToplinskiMostovi.ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSlab();
                         break;
                 }
 

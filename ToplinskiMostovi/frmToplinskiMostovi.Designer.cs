@@ -98,7 +98,7 @@ namespace ToplinskiMostovi
             this.dgvToplinskiMostovi.Size = new System.Drawing.Size(745, 268);
             this.dgvToplinskiMostovi.TabIndex = 119;
             this.dgvToplinskiMostovi.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvToplinskiMostovi_CellDoubleClick);
-            this.dgvToplinskiMostovi.SelectionChanged += new System.EventHandler(this.dgvTolinskiMostovi_SelectionChanged);
+            this.dgvToplinskiMostovi.SelectionChanged += new System.EventHandler(this.dgvToplinskiMostovi_SelectionChanged);
             // 
             // Id
             // 

@@ -517,7 +517,7 @@ namespace ToplinskiMostovi
             ui.OnNewFormClosed(this);
         }
 
-        private void dgvTolinskiMostovi_SelectionChanged(object sender, EventArgs e)
+        private void dgvToplinskiMostovi_SelectionChanged(object sender, EventArgs e)
         {
             // Guarded because the setter always raises the change event. Without the check every
             // grid selection notification would re-push the properties and the quick input.

@@ -1534,7 +1534,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 					{						
 						case 0:
 						{
-							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSLikaSlab();
+							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSlab();
 							break;
 						}
 						case 1:
@@ -1546,7 +1546,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 						{
 							// Type 2 (basements) uses the same slab-on-ground bridge list as type
 							// 0. Any other Tip leaves slike null.
-							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSLikaSlab();
+							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSlab();
 							break;
 						}
 					}

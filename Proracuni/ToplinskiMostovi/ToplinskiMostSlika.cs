@@ -485,7 +485,7 @@ namespace Proracuni.ToplinskiMostovi
             return null;
         }
 
-        public List<ToplinskiMostSlika> GetToplinskiMostSLikaSlab()
+        public List<ToplinskiMostSlika> GetToplinskiMostSlikaSlab()
         {
             List<ToplinskiMostSlika> list = new List<ToplinskiMostSlika>();
             foreach (ToplinskiMostSlika toplinskiMostSlika in Instance)
