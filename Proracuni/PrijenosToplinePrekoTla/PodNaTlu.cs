@@ -811,7 +811,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
             float hpe = 0;
             // Constant factor of the external periodic coefficient, applied per metre of perimeter
             // P.
-            float bBroj = 0.37f;
+            float a = 0.37f;
             float p = P;
             float lambda = 0;
             float delta = 0;
@@ -825,7 +825,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
             float dt = IzracunDt();
 
             // Example: P = 20, λ = 2, Delta = 3.2, dt = 3.64 gives 0.37·20·2·ln(1.88) ≈ 9.3.
-            hpe = bBroj * p * lambda * (float)Math.Log(delta / dt + 1);
+            hpe = a * p * lambda * (float)Math.Log(delta / dt + 1);
 
             if (!SharedGlobals.NumberIsValid(hpe))
             {

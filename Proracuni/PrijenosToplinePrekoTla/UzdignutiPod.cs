@@ -720,7 +720,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
             float hpe = 0;
             // Fixed 0.37 factor applied to the perimeter term of the periodic external
             // coefficient.
-            float wapp = 0.37f;
+            float a = 0.37f;
             float uf = Uf;
             float P = this.P;
             float lambda = 0;
@@ -736,7 +736,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
             float ux = Ux;
             float A = this.A;
 
-            hpe = uf * ((wapp * P * lambda * (float)Math.Log(delta / dg + 1) + ux * A) / (lambda / delta + ux + uf));
+            hpe = uf * ((a * P * lambda * (float)Math.Log(delta / dg + 1) + ux * A) / (lambda / delta + ux + uf));
 
 
             if (!SharedGlobals.NumberIsValid(hpe))
