@@ -762,7 +762,7 @@ namespace Proracuni.RezultatProracuna
             string strVal = "";
             if (items.Length > 0)
             {
-                int vej = Convert.ToInt32(items[0].Substring(0, items[0].IndexOf(":")));
+                int idEnergenta = Convert.ToInt32(items[0].Substring(0, items[0].IndexOf(":")));
                 // The first allowed fuel becomes the new heating fuel. It is assigned through the
                 // string property, which parses the Id prefix.
                 strVal = items[0];

@@ -1068,7 +1068,7 @@ namespace Proracuni.XMLExport3
             List<EP_TSZ_MS_NaciniPripremeTopleVode> nptvList = StvoriEP_TSZ_MS_NaciniPripremeTopleVodeList();
 
             //EP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade
-            List<EP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade> izvoreStvaraneEnergiu = StvoriEP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgradeList();
+            List<EP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade> izvoriEnergijeZaGrijanjeZgradeList = StvoriEP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgradeList();
 
             //EP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode
             List<EP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode> izvorPTVList = StvoriEP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVodeList();
@@ -1084,7 +1084,7 @@ namespace Proracuni.XMLExport3
 
             // EP_TermotehnickiSustavZgrade
             EP_TermotehnickiSustavZgrade tst = StvoriEP_TermotehnickiSustavZgrade(idList, godina, ngzList, nptvList,
-                                                                                izvoreStvaraneEnergiu, izvorPTVList, 
+                                                                                izvoriEnergijeZaGrijanjeZgradeList, izvorPTVList, 
                                                                                 nhzList, izvoriEnergijeZaHladjenjeZgradeList, vrsteVentilacijeLst);
 
             lst.Add(tst);
