@@ -101,7 +101,7 @@ namespace Proracuni.NSCertifikat
             return null;
         }
 
-        public ECertifikat AddCetrifikat(Zona zona)
+        public ECertifikat AddCertifikat(Zona zona)
         {
             ECertifikat c = new ECertifikat(zona);
             this.Add(c);
@@ -127,7 +127,7 @@ namespace Proracuni.NSCertifikat
                     cert = c;
             }
             if (cert == null)
-                cert = AddCetrifikat(zona);
+                cert = AddCertifikat(zona);
             return cert;
         }
         
@@ -150,7 +150,7 @@ namespace Proracuni.NSCertifikat
         private void ZonaCollection_ObjectAdded(object sender, EventArgs e)
         {
             Zona zona = (e as CollectionEventArgs).o as Zona;
-            AddCetrifikat(zona);
+            AddCertifikat(zona);
         }
     }
 }

@@ -113,7 +113,7 @@ namespace Proracuni.RezultatProracuna
             return rez;
         }
 
-        public List<PrimarnaEnergijaEnergent> GetListForAbsporpcijskiRashladniUredaj()
+        public List<PrimarnaEnergijaEnergent> GetListForApsorpcijskiRashladniUredaj()
         {
             List<PrimarnaEnergijaEnergent> lst = new List<PrimarnaEnergijaEnergent>();
 
@@ -129,7 +129,7 @@ namespace Proracuni.RezultatProracuna
             return lst;
         }
         /// <summary>
-        /// Uses the same filter as GetListForAbsporpcijskiRashladniUredaj, so the default is that
+        /// Uses the same filter as GetListForApsorpcijskiRashladniUredaj, so the default is that
         /// list's first item. Returns null when no carrier qualifies.
         /// </summary>
         public PrimarnaEnergijaEnergent GetDefaultEnergentForARU()

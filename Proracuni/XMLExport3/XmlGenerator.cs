@@ -1707,7 +1707,7 @@ namespace Proracuni.XMLExport3
             return rez;
         }
 
-        private static string OdredIzvorEnergijeZaHladenjeId(TermotehnickiCertifikat termotehnickiCertifikat)
+        private static string OdrediIzvorEnergijeZaHladenjeId(TermotehnickiCertifikat termotehnickiCertifikat)
         {
             string tip;
             if (termotehnickiCertifikat.CheckDrugiHladjenje)
@@ -1747,7 +1747,7 @@ namespace Proracuni.XMLExport3
         /// Returns the position, counted from 1, of the first ticked box. If none is ticked, it
         /// returns an empty string. In this array "other" comes before "none", so they get 8 and 9.
         /// </summary>
-        private static string OdredIzvorEnergijeZaPTVId(TermotehnickiCertifikat termotehnickiCertifikat)
+        private static string OdrediIzvorEnergijeZaPTVId(TermotehnickiCertifikat termotehnickiCertifikat)
         {
             string tip = "";
             bool[] tipovi = {termotehnickiCertifikat.CheckPlinPTV, 
@@ -1774,7 +1774,7 @@ namespace Proracuni.XMLExport3
         /// Returns the position, counted from 1, of the first ticked heating source, or an empty
         /// string if none is ticked.
         /// </summary>
-        private static string OdredIzvorEnergijeZaGrijanjeId(TermotehnickiCertifikat termotehnickiCertifikat)
+        private static string OdrediIzvorEnergijeZaGrijanjeId(TermotehnickiCertifikat termotehnickiCertifikat)
         {
             string tip = "";
             bool[] tipovi = {termotehnickiCertifikat.CheckPlinGrijanje, 

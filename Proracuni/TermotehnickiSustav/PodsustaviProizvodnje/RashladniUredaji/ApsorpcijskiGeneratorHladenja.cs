@@ -1356,7 +1356,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
 
             public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                List<PrimarnaEnergijaEnergent> list = PrimarnaEnergijaEnergentCollection.Instance.GetListForAbsporpcijskiRashladniUredaj();
+                List<PrimarnaEnergijaEnergent> list = PrimarnaEnergijaEnergentCollection.Instance.GetListForApsorpcijskiRashladniUredaj();
                 string[] collection = PrimarnaEnergijaEnergentCollection.Instance.GetIdentifiedColumn<PrimarnaEnergijaEnergent>("Naziv", list, "Id");
                 return new TypeConverter.StandardValuesCollection(collection);
             }
