@@ -2084,8 +2084,8 @@ namespace Proracuni.NSCertifikat {
         [Browsable( false )]
         public float Theta_int_H {
             get {
-                // Narrowed to float. This value drives UnutarnjaProjektnaTemp.
-                return (float)Zona.Ti;
+                // This value drives UnutarnjaProjektnaTemp.
+                return Zona.Ti;
             }
         }
 
@@ -2102,7 +2102,7 @@ namespace Proracuni.NSCertifikat {
         [Browsable( false )]
         public float Theta_int_C {
             get {
-                return (float)Zona.Ti_C;
+                return Zona.Ti_C;
             }
         }
 

@@ -1181,9 +1181,9 @@ namespace Proracuni.PrijenosToplinePrekoTla
 				float hpe = Hpe;
 				float tima = 0;
 				if (mjesec.ChkLjetni)
-					tima = (float)Zona.Ti_C;
+					tima = Zona.Ti_C;
 				else
-					tima = (float)Zona.Ti;
+					tima = Zona.Ti;
 				float tetam = grad.TemperatureSatni[mjesec.Id - 1].Theta_e_m;
 
 				// Heat flow for one month: Hg*(θint - θe,y) - Hpi*(θint - θi) + Hpe*(θe,y - θe,m).
@@ -1221,9 +1221,9 @@ namespace Proracuni.PrijenosToplinePrekoTla
 				float tetam = grad.GetTempByMjesec(mjesec);
 				float tintm = 0;
 				if (zaGrijanje)
-					tintm = (float) Zona.Ti;
+					tintm = Zona.Ti;
 				else
-					tintm = (float) Zona.Ti_C;
+					tintm = Zona.Ti_C;
 
 				// Monthly coefficient Hg,m = Φm / (θint,m - θe,m). Example: Φm=530 W, Ti=20,
 				// θe,m=0 gives 26.5 W/K. When the setpoint equals the monthly outside temperature
