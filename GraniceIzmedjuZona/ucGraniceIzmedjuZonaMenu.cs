@@ -127,14 +127,12 @@ namespace GraniceIzmedjuZona
 
         private GranicaIzmedjuZona GetSelectedGranicaIzmedjuZone()
         {
-            GranicaIzmedjuZona granicaIzmedjuZona = uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaIzmedjuZona;
-            return granicaIzmedjuZona;
+            return uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaIzmedjuZona;
         }
 
         private GranicaGeneric GetSelectedGranicaSucelja()
         {
-            GranicaGeneric granicaSucelja = uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaSucelja;
-            return granicaSucelja;
+            return uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaSucelja;
         }
 
         private void PostaviSucelje()

@@ -841,8 +841,7 @@ namespace Proracuni.GraniceIzmedjuZona
       public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
       {
         string[] ss = ZonaCollection.Instance.GetIndexedColumn("NazivZone");
-        StandardValuesCollection values = new StandardValuesCollection(ss);
-        return values;
+        return new StandardValuesCollection(ss);
       }
 
       public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
@@ -899,8 +898,7 @@ namespace Proracuni.GraniceIzmedjuZona
           s[i] = lstZona[i].Id.ToString() + " : " + lstZona[i].NazivZone;
         }
 
-        StandardValuesCollection values = new StandardValuesCollection(s);
-        return values;
+        return new StandardValuesCollection(s);
       }
 
       public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
@@ -923,8 +921,7 @@ namespace Proracuni.GraniceIzmedjuZona
       public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
       {
         string[] ss = TipSuceljaCollection.Instance.GetIndexedColumn("Naziv");
-        StandardValuesCollection values = new StandardValuesCollection(ss);
-        return values;
+        return new StandardValuesCollection(ss);
       }
 
       public override bool GetStandardValuesSupported(ITypeDescriptorContext context)

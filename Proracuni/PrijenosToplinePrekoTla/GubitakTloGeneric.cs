@@ -1595,8 +1595,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 					}
 					else
 					{
-						string[] values = new string[] {};
-						return values;
+						return new string[] {};
 					}
 				}
 
