@@ -108,9 +108,7 @@ namespace Proracuni.RezultatProracuna
                 i++;
             }
 
-            string[] rez = lista.ToArray();
-
-            return rez;
+            return lista.ToArray();
         }
 
         public List<PrimarnaEnergijaEnergent> GetListForApsorpcijskiRashladniUredaj()

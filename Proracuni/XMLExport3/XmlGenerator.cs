@@ -100,9 +100,7 @@ namespace Proracuni.XMLExport3
         {
             List<EnergetskiPregled> epr = StvoriEnergetskiPregledList();
 
-            ZgradaDioZgrade gdz = StvoriGradjevniDioZgrade(epr);
-
-            return gdz;
+            return StvoriGradjevniDioZgrade(epr);
         }
 
         /// <summary>
@@ -545,10 +543,7 @@ namespace Proracuni.XMLExport3
             oieVsu.Value = drugo;
             obnovljiviIzvorEnrgijeId.Value = tip.ToString();
 
-            EP_OBN_MS_ObnovljiviIzvoriEnergije oiep = StvoriEP_OBN_MS_ObnovljiviIzvoriEnergije(strId, itemId, oieVsu, obnovljiviIzvorEnrgijeId);
-
-
-            return oiep;
+            return StvoriEP_OBN_MS_ObnovljiviIzvoriEnergije(strId, itemId, oieVsu, obnovljiviIzvorEnrgijeId);
         }
 
         private static EP_OBN_MS_ObnovljiviIzvoriEnergije StvoriEP_OBN_MS_ObnovljiviIzvoriEnergije(EP_OBN_MS_ObnovljiviIzvoriEnergijeid strId,
@@ -1218,10 +1213,7 @@ namespace Proracuni.XMLExport3
             itemId.Value = "1";
             nacinGrijanjaZgradeId.Value = tip.ToString();
 
-            EP_TSZ_MS_NaciniGrijanjaZgrade nzg = StvoriEP_TSZ_MS_NaciniGrijanjaZgrade(strId, itemId, nacinGrijanjaZgradeId);
-
-
-            return nzg;
+            return StvoriEP_TSZ_MS_NaciniGrijanjaZgrade(strId, itemId, nacinGrijanjaZgradeId);
         }
 
         private static EP_TSZ_MS_NaciniGrijanjaZgrade StvoriEP_TSZ_MS_NaciniGrijanjaZgrade(EP_TSZ_MS_NaciniGrijanjaZgradeid strId,
@@ -1287,10 +1279,7 @@ namespace Proracuni.XMLExport3
             itemId.Value = "1";
             nacinPripremeTopleVodeId.Value = tip.ToString();
 
-            EP_TSZ_MS_NaciniPripremeTopleVode nptv = StvoriEP_TSZ_MS_NaciniPripremeTopleVode(strId, itemId, nacinPripremeTopleVodeId);
-
-
-            return nptv;
+            return StvoriEP_TSZ_MS_NaciniPripremeTopleVode(strId, itemId, nacinPripremeTopleVodeId);
         }
 
         private static EP_TSZ_MS_NaciniPripremeTopleVode StvoriEP_TSZ_MS_NaciniPripremeTopleVode(EP_TSZ_MS_NaciniPripremeTopleVodeid id,
@@ -1384,10 +1373,7 @@ namespace Proracuni.XMLExport3
 
             slobodanUnos.Value = ostalo ? aktivniCertifikat.TermotehnickiCertifikat.strDrugiGrijanje : "";
 
-            EP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade nzg = StvoriEP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade(strId, itemId, izvorEnergijeZaGrijanjeZgradeId, slobodanUnos);
-
-
-            return nzg;
+            return StvoriEP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade(strId, itemId, izvorEnergijeZaGrijanjeZgradeId, slobodanUnos);
         }
 
         private static EP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade StvoriEP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgrade(EP_TSZ_MS_IzvoriEnergijeZaGrijanjeZgradeid id,
@@ -1482,10 +1468,7 @@ namespace Proracuni.XMLExport3
             izvorEnergijeZaPripremuPotrosneTopleVodeId.Value = tip.ToString();
             slobodanUnos.Value = ostalo ? aktivniCertifikat.TermotehnickiCertifikat.strDrugiPTV : "";
 
-            EP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode nzg = StvoriEP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode(strId, itemId, izvorEnergijeZaPripremuPotrosneTopleVodeId, slobodanUnos);
-
-
-            return nzg;
+            return StvoriEP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode(strId, itemId, izvorEnergijeZaPripremuPotrosneTopleVodeId, slobodanUnos);
         }
 
         private static EP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode StvoriEP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVode(EP_TSZ_MS_IzvoriEnergijeZaPripremuPotrosneTopleVodeid id,
@@ -1547,10 +1530,7 @@ namespace Proracuni.XMLExport3
             itemId.Value = "1";
             nacinHladjenjaZgradeId.Value = tip.ToString();
 
-            EP_TSZ_MS_NaciniHladjenjaZgrade nhz = StvoriEP_TSZ_MS_NaciniHladjenjaZgrade(strId, itemId, nacinHladjenjaZgradeId);
-
-
-            return nhz;
+            return StvoriEP_TSZ_MS_NaciniHladjenjaZgrade(strId, itemId, nacinHladjenjaZgradeId);
         }
 
         private static EP_TSZ_MS_NaciniHladjenjaZgrade StvoriEP_TSZ_MS_NaciniHladjenjaZgrade(EP_TSZ_MS_NaciniHladjenjaZgradeid id,
@@ -1608,10 +1588,7 @@ namespace Proracuni.XMLExport3
             izvorEnergijeZaHladjenjeZgradeId.Value = tip.ToString();
             slobodanUnos.Value = ostalo ? aktivniCertifikat.TermotehnickiCertifikat.strDrugiHladjenje : "";
 
-            EP_TSZ_MS_IzvoriEnergijeZaHladjenjeZgrade nzg = StvoriEP_TSZ_MS_IzvoriEnergijeZaHladjenjeZgrade(strId, itemId, izvorEnergijeZaHladjenjeZgradeId, slobodanUnos);
-
-
-            return nzg;
+            return StvoriEP_TSZ_MS_IzvoriEnergijeZaHladjenjeZgrade(strId, itemId, izvorEnergijeZaHladjenjeZgradeId, slobodanUnos);
         }
 
         private static EP_TSZ_MS_IzvoriEnergijeZaHladjenjeZgrade StvoriEP_TSZ_MS_IzvoriEnergijeZaHladjenjeZgrade(EP_TSZ_MS_IzvoriEnergijeZaHladjenjeZgradeid id,
@@ -1669,10 +1646,7 @@ namespace Proracuni.XMLExport3
             itemId.Value = "1";
             vrstaVentilacijeId.Value = tip.ToString();
 
-            EP_TSZ_MS_VrsteVentilacije nzg = StvoriEP_TSZ_MS_VrsteVentilacije(strId, itemId, vrstaVentilacijeId);
-
-
-            return nzg;
+            return StvoriEP_TSZ_MS_VrsteVentilacije(strId, itemId, vrstaVentilacijeId);
         }
 
         private static EP_TSZ_MS_VrsteVentilacije StvoriEP_TSZ_MS_VrsteVentilacije(EP_TSZ_MS_VrsteVentilacijeid id,
