@@ -903,7 +903,7 @@ namespace Proracuni.XMLExport3
 
             int proceljeId;
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(1) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.SJEVERNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -911,7 +911,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "1";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 1;
+                proceljeId = Procelja.SJEVERNO_PROCELJE;
                 gdzo.proceljeId = (1).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -921,7 +921,7 @@ namespace Proracuni.XMLExport3
                 
             }
             
-            if (Procelja.Instance.GetIzvedbaOstakljenja(2) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.JUZNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -929,7 +929,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "2";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 2;
+                proceljeId = Procelja.JUZNO_PROCELJE;
                 gdzo.proceljeId = (2).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -938,7 +938,7 @@ namespace Proracuni.XMLExport3
                 gdzo.koeficjent = Procelja.Instance.GetKoeficjent(proceljeId);
             }
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(4) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.ISTOCNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -946,7 +946,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "3";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 4;
+                proceljeId = Procelja.ISTOCNO_PROCELJE;
                 gdzo.proceljeId = (3).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -955,7 +955,7 @@ namespace Proracuni.XMLExport3
                 gdzo.koeficjent = Procelja.Instance.GetKoeficjent(proceljeId);
             }
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(3) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.ZAPADNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -963,7 +963,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "4";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 3;
+                proceljeId = Procelja.ZAPADNO_PROCELJE;
                 gdzo.proceljeId = 4.ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -972,7 +972,7 @@ namespace Proracuni.XMLExport3
                 gdzo.koeficjent = Procelja.Instance.GetKoeficjent(proceljeId);
             }
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(6) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.SJEVEROISTOCNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -980,7 +980,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "5";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 6;
+                proceljeId = Procelja.SJEVEROISTOCNO_PROCELJE;
                 gdzo.proceljeId = (6).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -989,7 +989,7 @@ namespace Proracuni.XMLExport3
                 gdzo.koeficjent = Procelja.Instance.GetKoeficjent(proceljeId);
             }
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(7) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.JUGOISTOCNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -997,7 +997,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "6";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 7;
+                proceljeId = Procelja.JUGOISTOCNO_PROCELJE;
                 gdzo.proceljeId = (7).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -1006,7 +1006,7 @@ namespace Proracuni.XMLExport3
                 gdzo.koeficjent = Procelja.Instance.GetKoeficjent(proceljeId);
             }
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(8) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.JUGOZAPADNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -1014,7 +1014,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "7";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 8;
+                proceljeId = Procelja.JUGOZAPADNO_PROCELJE;
                 gdzo.proceljeId = (8).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
@@ -1023,7 +1023,7 @@ namespace Proracuni.XMLExport3
                 gdzo.koeficjent = Procelja.Instance.GetKoeficjent(proceljeId);
             }
 
-            if (Procelja.Instance.GetIzvedbaOstakljenja(9) != "")
+            if (Procelja.Instance.GetIzvedbaOstakljenja(Procelja.SJEVEROZAPADNO_PROCELJE) != "")
             {
                 GradjevinskiDijeloviZgradeOstakljenje gdzo = new GradjevinskiDijeloviZgradeOstakljenje();
                 osHlList.Add(gdzo);
@@ -1031,7 +1031,7 @@ namespace Proracuni.XMLExport3
                 gdzo.id = "8";
                 gdzo.energetskiPregledId = "1";
 
-                proceljeId = 9;
+                proceljeId = Procelja.SJEVEROZAPADNO_PROCELJE;
                 gdzo.proceljeId = (9).ToString();
 
                 gdzo.izvedbaOstakljenja = Procelja.Instance.GetIzvedbaOstakljenja(proceljeId);
