@@ -419,7 +419,7 @@ namespace Proracuni.TransmisijskiGubici
             float sum = 0;
             foreach (GranicniGradjevniDio gd in GranicniGradjevniDijeloviCollection)
             {
-                if (gd.Tip == 0)
+                if (gd.Tip == GranicniGradjevniDio.TIP_GRIJANI_NEGRIJANI)
                 {
                     // When thermal bridges are calculated separately, U is used as it is.
                     // Otherwise the zone's flat bridge correction is added to U for each square
@@ -449,7 +449,7 @@ namespace Proracuni.TransmisijskiGubici
             float sum = 0;
             foreach (GranicniOtvor go in GranicniOtvoriCollection)
             {
-                if (go.Tip == 0)
+                if (go.Tip == (int)Tip.GrijaniNegrijani)
                 {
                     sum += go.Otvor.Uw * go.Otvor.PlostinaW * go.Otvor.ZbrojOtvora;
                 }
@@ -477,7 +477,7 @@ namespace Proracuni.TransmisijskiGubici
             float ls = 0f;
             foreach (GranicniGradjevniDio gd in GranicniGradjevniDijeloviCollection)
             {
-                if (gd.Tip == 1)
+                if (gd.Tip == GranicniGradjevniDio.TIP_NEGRIJANI_VANJSKI)
                 {
                     if (gd.GradjevniDio.VrstaGradjevnogDijela.ChkTraziLs)
                     {
@@ -517,7 +517,7 @@ namespace Proracuni.TransmisijskiGubici
             float sum = 0;
             foreach (GranicniOtvor go in GranicniOtvoriCollection)
             {
-                if (go.Tip == 1)
+                if (go.Tip == (int)Tip.NegrijaniVanjski)
                 {
                     sum += go.Otvor.Uw * go.Otvor.PlostinaW * go.Otvor.ZbrojOtvora;
                 }
