@@ -410,17 +410,17 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
 					switch(Tip)
 					{
-						case 0:
+						case (int)TipoviGubitkaTlo.PodNaTlu:
 						{
 							retVal = "Podovi na tlu";
 							break;
 						}
-						case 1:
+						case (int)TipoviGubitkaTlo.UzdignutiPod:
 						{
 							retVal = "Uzdignuti podovi";
 							break;
 						}
-						case 2:
+						case (int)TipoviGubitkaTlo.Podrum:
 						{
 							retVal = "Grijani i negrijani podrumi";
 							break;
@@ -1532,17 +1532,17 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
 					switch (Tip)
 					{						
-						case 0:
+						case TipGubitka.Slab:
 						{
 							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSlab();
 							break;
 						}
-						case 1:
+						case TipGubitka.Suspended:
 						{
 							slike = ToplinskiMostSlikaCollection.Instance.GetToplinskiMostSlikaSuspended();
 							break;
 						}
-						case 2:
+						case TipGubitka.Crawl:
 						{
 							// Type 2 (basements) uses the same slab-on-ground bridge list as type
 							// 0. Any other Tip leaves slike null.

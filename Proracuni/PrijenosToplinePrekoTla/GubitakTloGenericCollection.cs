@@ -228,7 +228,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
                 foreach (GubitakTloGeneric o in Instance)
                 {
-                    if (o.Zona == zona && o.Tip == 0)
+                    if (o.Zona == zona && o.Tip == (int)TipoviGubitkaTlo.PodNaTlu)
                     {
                         list.Add(o as PodNaTlu);
                     }
@@ -242,7 +242,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
                 foreach (GubitakTloGeneric o in Instance)
                 {
-                    if (o.Zona == zona && o.Tip == 1)
+                    if (o.Zona == zona && o.Tip == (int)TipoviGubitkaTlo.UzdignutiPod)
                     {
                         list.Add(o as UzdignutiPod);
                     }
@@ -256,7 +256,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
                 foreach (GubitakTloGeneric o in Instance)
                 {
-                    if (o.Zona == zona && o.Tip == 2)
+                    if (o.Zona == zona && o.Tip == (int)TipoviGubitkaTlo.Podrum)
                     {
                         list.Add(o as Podrum);
                     }
