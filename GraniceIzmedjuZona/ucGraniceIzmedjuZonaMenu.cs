@@ -44,7 +44,7 @@ namespace GraniceIzmedjuZona
         private void rbtnDodajGranicuGradjevniDio_Click(object sender, EventArgs e)
         {
             // Type 1 is the construction element kind, as the cast to GranicaGradjevniDio shows.
-            TipSucelja tipSucelja = TipSuceljaCollection.Instance.Find(1);
+            TipSucelja tipSucelja = TipSuceljaCollection.Instance.Find((int)SharedEnumsList.TipSucelja.GradjevniDio);
             GranicaIzmedjuZona granicaIZmedjuZona = new GranicaIzmedjuZona(tipSucelja);
             // Properties must be set before OnPropertiesChanged, which reacts to the new boundary.
             uiGraniceIzmedjuZona.Instance.Properties = granicaIZmedjuZona;
@@ -53,7 +53,7 @@ namespace GraniceIzmedjuZona
 
         private void rbtnDodajGranicuOtvor_Click(object sender, EventArgs e)
         {
-            TipSucelja tipSucelja = TipSuceljaCollection.Instance.Find(2);
+            TipSucelja tipSucelja = TipSuceljaCollection.Instance.Find((int)SharedEnumsList.TipSucelja.Otvor);
             GranicaIzmedjuZona granicaIZmedjuZona = new GranicaIzmedjuZona(tipSucelja);
             uiGraniceIzmedjuZona.Instance.Properties = granicaIZmedjuZona;
             uiGraniceIzmedjuZona.Instance.OnPropertiesChanged();
@@ -104,12 +104,12 @@ namespace GraniceIzmedjuZona
                 {
                     GranicaGeneric granicaGeneric = uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.GraniceGenericCollectionBindingSource.Current as GranicaGeneric;
                     // Type 1 maps to GranicaGradjevniDio and type 2 to GranicaOtvor, matching the
-                    // Find(1) and Find(2) calls in the add handlers; any other value leaves
+                    // Find calls in the add handlers; any other value leaves
                     // SelectedGranicaSucelja unchanged.
-                    if (granicaGeneric.GranicaIzmedjuZona.IdTipoviSucelja == 1)
+                    if (granicaGeneric.GranicaIzmedjuZona.IdTipoviSucelja == (int)SharedEnumsList.TipSucelja.GradjevniDio)
                         uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaSucelja = uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.GraniceGenericCollectionBindingSource.Current as GranicaGradjevniDio;
                     else
-                        if (granicaGeneric.GranicaIzmedjuZona.IdTipoviSucelja == 2)
+                        if (granicaGeneric.GranicaIzmedjuZona.IdTipoviSucelja == (int)SharedEnumsList.TipSucelja.Otvor)
                             uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.SelectedGranicaSucelja = uiGraniceIzmedjuZona.Instance.FrmGraniceIzmedjuZona.GraniceGenericCollectionBindingSource.Current as GranicaOtvor;
                 }
             }

@@ -497,12 +497,12 @@ namespace Proracuni.GraniceIzmedjuZona
     /// </summary>
     public void AddGranicaSucelja()
     {
-      if (this.IdTipoviSucelja == 1)
+      if (this.IdTipoviSucelja == (int)SharedEnumsList.TipSucelja.GradjevniDio)
       {
         GranicaGradjevniDio gr = new GranicaGradjevniDio(this);
         this.GraniceSucelja.Add(gr);
       }
-      else if (this.IdTipoviSucelja == 2)
+      else if (this.IdTipoviSucelja == (int)SharedEnumsList.TipSucelja.Otvor)
       {
         GranicaOtvor gr = new GranicaOtvor(this);
         this.GraniceSucelja.Add(gr);
