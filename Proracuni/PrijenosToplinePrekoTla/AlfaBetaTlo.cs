@@ -308,7 +308,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
                 case 2:     //Podrum
                     // Podrum: VrstaPodruma 0 gives 0 and any other value gives 1.
-                    if ((gubitakTlo as Podrum).VrstaPodruma == 0) vrsta = 0;
+                    if ((gubitakTlo as Podrum).VrstaPodruma == (int)VrsteGubitakaTloPodrum.GrijaniPodrum) vrsta = 0;
                     else vrsta = 1;
                     break;
 

@@ -36,7 +36,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
             // Resets the edge insulation fields to "none". Setting _materijal to null lets the
             // Materijal getter pick a default the first time it is read.
             _materijal = null;
-            _tip = 0;
+            _tip = (int)TipoviGubitkaTlo.PodNaTlu;
             _tipRubneIzolacije = 0;
             _rubnaIzolacija = 0;
             _dn = 0;

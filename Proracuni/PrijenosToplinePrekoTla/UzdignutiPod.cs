@@ -56,7 +56,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
             _gradjevniDioTlo = null;
             _fwVrijednost = null;
-            _tip = 1;
+            _tip = (int)TipoviGubitkaTlo.UzdignutiPod;
             _rg = 0;
             _h = 0;
             // Default vent ratio of 0.002 m²/m matches the DefaultValue shown on strE.
