@@ -1,4 +1,4 @@
--- Heat gains (019_ToplinskiDobici, 016 ToplinskiDobici with ProracunStaklenika): the tables their
+-- Heat gains (ToplinskiDobici, Proracuni/ToplinskiDobici with ProracunStaklenika): the tables their
 -- classes read and write, and the catalogue rows the jobs need.
 CREATE TABLE IF NOT EXISTS ToplinskiDobici (
     Id INTEGER PRIMARY KEY,

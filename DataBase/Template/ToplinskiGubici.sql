@@ -1,4 +1,4 @@
--- 020_ToplinskiGubici: heat losses and ventilation (Proracuni.ToplinskiGubici, Proracuni.ToplinskiGubici.Ventilacija).
+-- ToplinskiGubici: heat losses and ventilation (Proracuni.ToplinskiGubici, Proracuni.ToplinskiGubici.Ventilacija).
 -- Column names are the [DataBase(true)] properties of the classes that read and write each table.
 
 -- Project data -------------------------------------------------------------------------------
