@@ -77,15 +77,15 @@ namespace ToplinskiDobici
         /// </summary>
         public void LoadDataToInterface()
         {
-            int eisInch = 5;
+            int formCount = 5;
 
             // These go through the property setters, so later reads return these same instances
             // unless they are null or disposed.
-            FrmUkupniDobici = new frmUkupniDobici(this, 0, eisInch);
-            FrmUnutarnjiDobici = new FrmUnutarnjiDobici(this, 1, eisInch);
-            FrmSolarniDobici = new frmSolarniDobici(this, 2, eisInch);
-            FrmDirektniDobici = new frmDobiciPrekoStaklenika(this, 3, eisInch);
-            FrmOstaliDobici = new frmOstaliDobici(this, 4, eisInch);
+            FrmUkupniDobici = new frmUkupniDobici(this, 0, formCount);
+            FrmUnutarnjiDobici = new FrmUnutarnjiDobici(this, 1, formCount);
+            FrmSolarniDobici = new frmSolarniDobici(this, 2, formCount);
+            FrmDirektniDobici = new frmDobiciPrekoStaklenika(this, 3, formCount);
+            FrmOstaliDobici = new frmOstaliDobici(this, 4, formCount);
 
             ChildForms.Add(FrmUkupniDobici);
             ChildForms.Add(FrmUnutarnjiDobici);
@@ -115,7 +115,7 @@ namespace ToplinskiDobici
             get
             {
                 // A closed form is disposed, so it is replaced here. The replacement uses the
-                // one-argument constructor, without the index and eisInch passed in
+                // one-argument constructor, without the index and formCount passed in
                 // LoadDataToInterface.
                 if (_frmSolarniDobici == null || _frmSolarniDobici.IsDisposed)
                 {
