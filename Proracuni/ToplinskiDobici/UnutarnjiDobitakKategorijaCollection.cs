@@ -23,8 +23,8 @@ namespace Proracuni.ToplinskiDobici
 			
 			while (reader.Read())
 			{
-				UnutarnjiDobitakKategorija dobtiak = new UnutarnjiDobitakKategorija(reader);
-				Add(dobtiak);	
+				UnutarnjiDobitakKategorija dobitak = new UnutarnjiDobitakKategorija(reader);
+				Add(dobitak);	
 			}
 			reader.Close();	
 		}

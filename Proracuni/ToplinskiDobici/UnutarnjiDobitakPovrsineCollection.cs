@@ -23,8 +23,8 @@ namespace Proracuni.ToplinskiDobici
 			
 			while (reader.Read())
 			{
-				UnutarnjiDobitakPovrsine dobtiak = new UnutarnjiDobitakPovrsine(reader);
-				Add(dobtiak);	
+				UnutarnjiDobitakPovrsine dobitak = new UnutarnjiDobitakPovrsine(reader);
+				Add(dobitak);	
 			}
 			reader.Close();	
 		}
