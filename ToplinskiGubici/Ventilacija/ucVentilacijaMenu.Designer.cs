@@ -33,7 +33,7 @@ namespace ToplinskiGubici.Ventilacija
             this.rbtnVentilacija = new System.Windows.Forms.ToolStripMenuItem();
             this.rbtnInfiltracija = new System.Windows.Forms.ToolStripMenuItem();
             this.rbtnProzracivanje = new System.Windows.Forms.ToolStripMenuItem();
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija = new System.Windows.Forms.ToolStripMenuItem();
+            this.rbtnMehanickaVentilacija = new System.Windows.Forms.ToolStripMenuItem();
             this.provediProracunToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -54,7 +54,7 @@ namespace ToplinskiGubici.Ventilacija
             this.rbtnVentilacija,
             this.rbtnInfiltracija,
             this.rbtnProzracivanje,
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija});
+            this.rbtnMehanickaVentilacija});
             this.ventilacijaToolStripMenuItem.Name = "ventilacijaToolStripMenuItem";
             this.ventilacijaToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
             this.ventilacijaToolStripMenuItem.Text = "Ventilacija";
@@ -80,14 +80,14 @@ namespace ToplinskiGubici.Ventilacija
             this.rbtnProzracivanje.Text = "Prozračivanje";
             this.rbtnProzracivanje.Click += new System.EventHandler(this.rbtnProzracivanje_Click);
             // 
-            // rbtnMehanickaVentilacijarbtnMehanickaVentilacija
+            // rbtnMehanickaVentilacija
             // 
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.rbtnMehanickaVentilacija.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.provediProracunToolStripMenuItem});
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija.Name = "rbtnMehanickaVentilacijarbtnMehanickaVentilacija";
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija.Size = new System.Drawing.Size(188, 22);
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija.Text = "Mehanička ventilacija";
-            this.rbtnMehanickaVentilacijarbtnMehanickaVentilacija.Click += new System.EventHandler(this.rbtnMehanickaVentilacija_Click);
+            this.rbtnMehanickaVentilacija.Name = "rbtnMehanickaVentilacija";
+            this.rbtnMehanickaVentilacija.Size = new System.Drawing.Size(188, 22);
+            this.rbtnMehanickaVentilacija.Text = "Mehanička ventilacija";
+            this.rbtnMehanickaVentilacija.Click += new System.EventHandler(this.rbtnMehanickaVentilacija_Click);
             // 
             // provediProracunToolStripMenuItem
             // 
@@ -115,7 +115,7 @@ namespace ToplinskiGubici.Ventilacija
         private System.Windows.Forms.ToolStripMenuItem ventilacijaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rbtnInfiltracija;
         private System.Windows.Forms.ToolStripMenuItem rbtnProzracivanje;
-        private System.Windows.Forms.ToolStripMenuItem rbtnMehanickaVentilacijarbtnMehanickaVentilacija;
+        private System.Windows.Forms.ToolStripMenuItem rbtnMehanickaVentilacija;
         private System.Windows.Forms.ToolStripMenuItem rbtnVentilacija;
         private System.Windows.Forms.ToolStripMenuItem provediProracunToolStripMenuItem;
     }
