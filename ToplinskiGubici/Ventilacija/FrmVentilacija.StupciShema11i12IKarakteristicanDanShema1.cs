@@ -154,8 +154,8 @@ namespace ToplinskiGubici.Ventilacija
             ShemaProracun1 shemaProracun = SelectedVentilacija.MehanickaVentilacija.ShemaProracun as ShemaProracun1;
             DovedeniZrak dovedeniZrak = (DovedeniZrak)SelectedVentilacija.MehanickaVentilacija.DovedeniZrak;
 
-            int pocetniSatSki = SelectedVentilacija.Zona.DohvatiPocetniSatRadaSustava();
-            int zavrsniSatSki = SelectedVentilacija.Zona.DohvatiZavrsniSatRadaSustava();
+            int pocetniSatRada = SelectedVentilacija.Zona.DohvatiPocetniSatRadaSustava();
+            int zavrsniSatRada = SelectedVentilacija.Zona.DohvatiZavrsniSatRadaSustava();
 
             for (int i = 0; i < 24; i++)
             {
@@ -191,7 +191,7 @@ namespace ToplinskiGubici.Ventilacija
             podaci[k] = new string[] {
            "",
            string.Format("{0:0.00}", SharedGlobals.IzracunajUkupnuVrijednost(shemaProracun.Q_H_Ve_mech_Satni[indexMjesec], true)),
-           string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun.Theta_mech_sup_H_Satni[indexMjesec], pocetniSatSki, zavrsniSatSki, true)),
+           string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun.Theta_mech_sup_H_Satni[indexMjesec], pocetniSatRada, zavrsniSatRada, true)),
            string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(dovedeniZrak.V_mech_sup_tot_H_Satni[indexMjesec]) ),
            string.Format("{0:0.00}", shemaProracun.Theta_int_H),
            string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(Proracuni.ProjectNew.logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature, true)),
@@ -201,7 +201,7 @@ namespace ToplinskiGubici.Ventilacija
            string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[indexMjesec]) ),
            "",
            string.Format("{0:0.00}", SharedGlobals.IzracunajUkupnuVrijednost(shemaProracun.Q_C_Ve_mech_Satni[indexMjesec], true)),
-           string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun.Theta_mech_sup_C_Satni[indexMjesec], pocetniSatSki, zavrsniSatSki, true)),
+           string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(shemaProracun.Theta_mech_sup_C_Satni[indexMjesec], pocetniSatRada, zavrsniSatRada, true)),
            string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(dovedeniZrak.V_mech_sup_tot_C_Satni[indexMjesec])),
            string.Format("{0:0.00}", shemaProracun.Theta_int_C),
            string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(Proracuni.ProjectNew.logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature, true)),
