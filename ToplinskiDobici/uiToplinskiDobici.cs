@@ -187,7 +187,7 @@ namespace ToplinskiDobici
         {
             // The openings are looked up by the label of the newly selected grid item; when no
             // opening has that name, nothing is refreshed.
-            Otvor otvor = (Otvor)OtvorCollection.Instance.Find("NazivOtvora", e.NewSelection.Label);
+            Otvor otvor = OtvorCollection.Instance.Find("NazivOtvora", e.NewSelection.Label);
             if (otvor != null)
             {
                 otvor.RefreshPropertiesReadOnlyAttribute();

@@ -745,7 +745,7 @@ namespace Proracuni.ToplinskiDobici
                 if (value.IndexOf(":") == -1)
                     id = int.Parse(value);
                 else
-                    id = Convert.ToInt32(((Catalog)UnutarnjiDobiciPovrsine.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                    id = Convert.ToInt32(UnutarnjiDobiciPovrsine.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 UnutarnjiDobitakPovrsina = UnutarnjiDobitakPovrsineCollection.Instance.Find(id);
             }
         }
@@ -777,7 +777,7 @@ namespace Proracuni.ToplinskiDobici
                 if (value.IndexOf(":") == -1)
                     id = int.Parse(value);
                 else
-                    id = Convert.ToInt32(((Catalog)UnutarnjiDobiciKategorija.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                    id = Convert.ToInt32(UnutarnjiDobiciKategorija.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 UnutarnjiDobitakKategorija_m = UnutarnjiDobitakKategorijaCollection.Instance.Find(id);
             }
         }
@@ -838,7 +838,7 @@ namespace Proracuni.ToplinskiDobici
                 if (value.IndexOf(":") == -1)
                     id = int.Parse(value);
                 else
-                    id = Convert.ToInt32(((Catalog)UnutarnjiDobiciKategorija.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
+                    id = Convert.ToInt32(UnutarnjiDobiciKategorija.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(":"))) - 1, "Id"));
                 UnutarnjiDobitakKategorija_u = UnutarnjiDobitakKategorijaCollection.Instance.Find(id);
             }
         }

@@ -152,7 +152,7 @@ namespace ToplinskiGubici.Ventilacija
             float theta;
             string[][] podaci = new string[25][];
             ShemaProracun1 shemaProracun = SelectedVentilacija.MehanickaVentilacija.ShemaProracun as ShemaProracun1;
-            DovedeniZrak dovedeniZrak = (DovedeniZrak)SelectedVentilacija.MehanickaVentilacija.DovedeniZrak;
+            DovedeniZrak dovedeniZrak = SelectedVentilacija.MehanickaVentilacija.DovedeniZrak;
 
             int pocetniSatRada = SelectedVentilacija.Zona.DohvatiPocetniSatRadaSustava();
             int zavrsniSatRada = SelectedVentilacija.Zona.DohvatiZavrsniSatRadaSustava();

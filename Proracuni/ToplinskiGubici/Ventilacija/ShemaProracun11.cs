@@ -1411,7 +1411,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = (float)Math.Pow(Math.E, 23.621000289916992 - 4065d / ((double)theta_rv + 236.2506));
+			result = (float)Math.Pow(Math.E, 23.621000289916992 - 4065d / (theta_rv + 236.2506));
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 

@@ -866,7 +866,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 q_heater = ro_a * v_mech_sup * (h_heater_out - h_heater_in) * t / 3600;
                 // Negative values (the outdoor air already warmer than the heater outlet) are
                 // clamped to zero.
-                q_heater = (float)Math.Max(0.0f, q_heater);
+                q_heater = Math.Max(0.0f, q_heater);
             }
 
             if (!SharedGlobals.NumberIsValid(q_heater)) { q_heater = 0.0f; }
@@ -1158,7 +1158,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             if (radiMehanickaVentilacija)
             {
                 q_cool = ro_a * v_mech_sup_C * (h_cool_in - h_cool_out) * t / 3600;
-                q_cool = (float)Math.Max(0.0f, q_cool);
+                q_cool = Math.Max(0.0f, q_cool);
             }
 
             if (!SharedGlobals.NumberIsValid(q_cool)) { q_cool = 0.0f; }
