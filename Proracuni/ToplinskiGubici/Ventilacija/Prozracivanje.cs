@@ -1213,8 +1213,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
          float result = 0;
          foreach (var sat in karakteristicniDan)
          {
-            var dSat = (double)sat;
-            result += (float)dSat * mjesec.BrojDana;
+            result += (float)sat * mjesec.BrojDana;
          }
          if (!SharedGlobals.NumberIsValid(result))
             result = 0;
