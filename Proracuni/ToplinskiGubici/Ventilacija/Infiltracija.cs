@@ -1368,7 +1368,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         #region "Additional_classes"
         [NonSerialized]
-        private EventHandler rx;
+        private EventHandler _proracunChange;
         /// <summary>
         /// The add and remove accessors use a compare-and-swap loop. Concurrent subscribe and
         /// unsubscribe calls then never lose a handler.
@@ -1377,24 +1377,24 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             add
             {
-                EventHandler preHandler = this.rx;
+                EventHandler preHandler = this._proracunChange;
                 EventHandler assumedValue;
                 do
                 {
                     assumedValue = preHandler;
                     EventHandler newHandler = (EventHandler)Delegate.Combine(assumedValue, value);
-                    preHandler = System.Threading.Interlocked.CompareExchange(ref this.rx, newHandler, assumedValue);
+                    preHandler = System.Threading.Interlocked.CompareExchange(ref this._proracunChange, newHandler, assumedValue);
                 } while (preHandler != assumedValue);
             }
             remove
             {
-                EventHandler preHandler = this.rx;
+                EventHandler preHandler = this._proracunChange;
                 EventHandler assumedValue;
                 do
                 {
                     assumedValue = preHandler;
                     EventHandler newHandler = (EventHandler)Delegate.Remove(assumedValue, value);
-                    preHandler = System.Threading.Interlocked.CompareExchange(ref this.rx, newHandler, assumedValue);
+                    preHandler = System.Threading.Interlocked.CompareExchange(ref this._proracunChange, newHandler, assumedValue);
                 } while (preHandler != assumedValue);
             }
         }
@@ -1404,78 +1404,78 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         private void OnProracunChange()
         {
-            if (rx != null && SharedGlobals.Instance.GlobalEventsFlag == true && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.NoEvents)
+            if (_proracunChange != null && SharedGlobals.Instance.GlobalEventsFlag == true && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.NoEvents)
             {
-                this.rx(this, null);
+                this._proracunChange(this, null);
             }
         }
 
         [NonSerialized]
-        private EventHandler ry;
+        private EventHandler _proracunChanged;
         public event EventHandler ProracunChanged
         {
             add
             {
-                EventHandler preHandler = this.ry;
+                EventHandler preHandler = this._proracunChanged;
                 EventHandler assumedValue;
                 do
                 {
                     assumedValue = preHandler;
                     EventHandler newHandler = (EventHandler)Delegate.Combine(assumedValue, value);
-                    preHandler = System.Threading.Interlocked.CompareExchange(ref this.ry, newHandler, assumedValue);
+                    preHandler = System.Threading.Interlocked.CompareExchange(ref this._proracunChanged, newHandler, assumedValue);
                 } while (preHandler != assumedValue);
             }
             remove
             {
-                EventHandler preHandler = this.ry;
+                EventHandler preHandler = this._proracunChanged;
                 EventHandler assumedValue;
                 do
                 {
                     assumedValue = preHandler;
                     EventHandler newHandler = (EventHandler)Delegate.Remove(assumedValue, value);
-                    preHandler = System.Threading.Interlocked.CompareExchange(ref this.ry, newHandler, assumedValue);
+                    preHandler = System.Threading.Interlocked.CompareExchange(ref this._proracunChanged, newHandler, assumedValue);
                 } while (preHandler != assumedValue);
             }
         }
         private void OnProracunChanged()
         {
-            if (ry != null && SharedGlobals.Instance.GlobalEventsFlag == true && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.NoEvents)
+            if (_proracunChanged != null && SharedGlobals.Instance.GlobalEventsFlag == true && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.NoEvents)
             {
-                this.ry(this, null);
+                this._proracunChanged(this, null);
             }
         }
         [NonSerialized]
-        private EventHandler rz;
+        private EventHandler _korisnickiUnosN50Changed;
         private event EventHandler KorisnickiUnosN50Changed
         {
             add
             {
-                EventHandler preHandler = this.rz;
+                EventHandler preHandler = this._korisnickiUnosN50Changed;
                 EventHandler assumedValue;
                 do
                 {
                     assumedValue = preHandler;
                     EventHandler newHandler = (EventHandler)Delegate.Combine(assumedValue, value);
-                    preHandler = System.Threading.Interlocked.CompareExchange(ref this.rz, newHandler, assumedValue);
+                    preHandler = System.Threading.Interlocked.CompareExchange(ref this._korisnickiUnosN50Changed, newHandler, assumedValue);
                 } while (preHandler != assumedValue);
             }
             remove
             {
-                EventHandler preHandler = this.rz;
+                EventHandler preHandler = this._korisnickiUnosN50Changed;
                 EventHandler assumedValue;
                 do
                 {
                     assumedValue = preHandler;
                     EventHandler newHandler = (EventHandler)Delegate.Remove(assumedValue, value);
-                    preHandler = System.Threading.Interlocked.CompareExchange(ref this.rz, newHandler, assumedValue);
+                    preHandler = System.Threading.Interlocked.CompareExchange(ref this._korisnickiUnosN50Changed, newHandler, assumedValue);
                 } while (preHandler != assumedValue);
             }
         }
         private void OnKorisnickiUnosN50Changed()
         {
-            if (rz != null && SharedGlobals.Instance.GlobalEventsFlag == true && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.NoEvents)
+            if (_korisnickiUnosN50Changed != null && SharedGlobals.Instance.GlobalEventsFlag == true && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.NoEvents)
             {
-                rz(this, null);
+                _korisnickiUnosN50Changed(this, null);
             }
         }
 
