@@ -592,22 +592,22 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
         {
             get
             {
-                float qslce = 0;
+                float brojOtvora = 0;
 
                 if (ChkKorisnickiUnosN)
                 {
-                    qslce = _n;
+                    brojOtvora = _n;
                 }
                 else
                 {
                     if (Otvor != null)
                     {
-                        qslce = Otvor.GetBrojOtvoraByOrijentacija(Orijentacija);
+                        brojOtvora = Otvor.GetBrojOtvoraByOrijentacija(Orijentacija);
                     }
                     
                 }
 
-                return qslce;
+                return brojOtvora;
             }
             set
             {
