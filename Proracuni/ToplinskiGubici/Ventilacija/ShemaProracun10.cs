@@ -663,7 +663,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Same moist-air enthalpy formula at the room state. Example: theta_int_H = 20, x =
             // 0.006 gives 20.2 + 15.23 ≈ 35.43 kJ/kg.
-            h_pom = 1.01f * theta_int_H + x_mech_sup_H * (2501 + 1.86f * theta_int_H);
+            h_pom = C_pa * theta_int_H + x_mech_sup_H * (2501 + 1.86f * theta_int_H);
 
             if (!SharedGlobals.NumberIsValid(h_pom)) h_pom = 0;
 
@@ -904,7 +904,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Inverse of the moist-air enthalpy formula, giving temperature from enthalpy at fixed
             // humidity. The denominator stays positive for any non-negative x.
-            theta_mech_sup = (h_need - 2501 * x_mech_sup) / (1.01f + 1.86f * x_mech_sup);
+            theta_mech_sup = (h_need - 2501 * x_mech_sup) / (C_pa + 1.86f * x_mech_sup);
 
             if (!SharedGlobals.NumberIsValid(theta_mech_sup)) theta_mech_sup = 0;
 
@@ -1082,7 +1082,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Moist-air enthalpy in kJ/kg: 1.01·theta + x·(2501 + 1.86·theta). Example: theta =
             // 14, x = 0.0101 gives 14.14 + 25.52 ≈ 39.66.
-            h_s_min = 1.01f * theta_rv + x_s_min * (2501 + 1.86f * theta_rv);
+            h_s_min = C_pa * theta_rv + x_s_min * (2501 + 1.86f * theta_rv);
 
             if (!SharedGlobals.NumberIsValid(h_s_min)) h_s_min = 0;
 
@@ -1140,7 +1140,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_pom_C = 0;
 
-            h_pom_C = 1.01f * theta_int_C + x_mech_sup_C * (2501 + 1.86f * theta_int_C);
+            h_pom_C = C_pa * theta_int_C + x_mech_sup_C * (2501 + 1.86f * theta_int_C);
 
             if (!SharedGlobals.NumberIsValid(h_pom_C)) h_pom_C = 0;
 
@@ -1193,7 +1193,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Inverse enthalpy formula for the cooling side; must stay consistent with
             // Izracunaj_H_pom_C, so that h_need == h_pom returns Theta_int_C.
-            theta_mech_sup_C = (h_need - 2501 * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+            theta_mech_sup_C = (h_need - 2501 * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 
             if (!SharedGlobals.NumberIsValid(theta_mech_sup_C)) theta_mech_sup_C = 0;
 

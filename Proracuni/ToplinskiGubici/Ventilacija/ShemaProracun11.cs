@@ -1071,7 +1071,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = 1.01f * theta_s_max + x_max * (2501f + 1.86f * theta_s_max);
+			result = C_pa * theta_s_max + x_max * (2501f + 1.86f * theta_s_max);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 
@@ -1148,7 +1148,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = 1.01f * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
+			result = C_pa * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 
@@ -1344,7 +1344,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = (h_heater2_out - 2501f * x_mech_sup) / (1.01f + 1.86f * x_mech_sup);
+			result = (h_heater2_out - 2501f * x_mech_sup) / (C_pa + 1.86f * x_mech_sup);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 
@@ -1477,7 +1477,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = 1.01f * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
+			result = C_pa * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 
@@ -1519,7 +1519,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = 1.01f * theta_int_C + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
+			result = C_pa * theta_int_C + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 
@@ -1555,7 +1555,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float result = 0f;
 
-			result = (h_need_C - 2501f * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+			result = (h_need_C - 2501f * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 
 			if ((Basics.SharedGlobals.NumberIsValid(result) == false)) result = 0f;
 

@@ -767,7 +767,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // Moist-air enthalpy in kJ/kg from temperature and humidity ratio, with dry air 1.01,
             // vapour 1.86 and latent heat 2501. Example: 20 °C and 0.008 gives 20.2 + 0.008 *
             // 2538.2 ≈ 40.51 kJ/kg.
-            rezultat = 1.01f * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
+            rezultat = C_pa * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
 
             if (!Basics.SharedGlobals.NumberIsValid(rezultat)) rezultat = 0f;
             return rezultat;
@@ -957,7 +957,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Inverse of the enthalpy formula in Izracunaj_H_pom_H, so the constants must match
             // there. Example: (40.51 - 2501 * 0.008) / (1.01 + 0.01488) ≈ 20.5 / 1.0249 ≈ 20.0 °C.
-            rezultat = (h_mech_sup - 2501f * x_mech_sup) / (1.01f + 1.86f * x_mech_sup);
+            rezultat = (h_mech_sup - 2501f * x_mech_sup) / (C_pa + 1.86f * x_mech_sup);
 
             if (!Basics.SharedGlobals.NumberIsValid(rezultat)) rezultat = 0f;
             return rezultat;
@@ -1123,7 +1123,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // Moist-air enthalpy at the dew point, the lowest state the coil can reach on the
             // saturation line. Example: 1.01 * 10 + 0.00773 * (2501 + 18.6) ≈ 10.1 + 19.48 = 29.58
             // kJ/kg.
-            rezultat = 1.01f * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
+            rezultat = C_pa * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
 
             if (!Basics.SharedGlobals.NumberIsValid(rezultat)) rezultat = 0f;
             return rezultat;
@@ -1177,7 +1177,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float rezultat = 0f;
 
-            rezultat = 1.01f * theta_int_C + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
+            rezultat = C_pa * theta_int_C + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
 
             if (!Basics.SharedGlobals.NumberIsValid(rezultat)) rezultat = 0f;
             return rezultat;
@@ -1227,7 +1227,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Same inverse enthalpy formula as for heating, applied to H_need. The constants must
             // match Izracunaj_H_pom_C.
-            rezultat = (h_need_C - 2501f * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+            rezultat = (h_need_C - 2501f * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 
             if (!Basics.SharedGlobals.NumberIsValid(rezultat)) rezultat = 0f;
             return rezultat;

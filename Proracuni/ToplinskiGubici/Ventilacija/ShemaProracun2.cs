@@ -136,7 +136,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_pom_H_satni = 0;
 
-            h_pom_H_satni = 1.01f * theta_int_H + x_e * (2501 + 1.86f * theta_int_H);
+            h_pom_H_satni = C_pa * theta_int_H + x_e * (2501 + 1.86f * theta_int_H);
             // NaN or infinite results fall back to 0 so one bad input hour does not propagate into
             // totals.
             if (SharedGlobals.NumberIsValid(h_pom_H_satni) == false) { h_pom_H_satni = 0; }
@@ -148,7 +148,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_pom_C_satni = 0;
 
-            h_pom_C_satni = 1.01f * theta_int_C + x_e * (2501 + 1.86f * theta_int_C);
+            h_pom_C_satni = C_pa * theta_int_C + x_e * (2501 + 1.86f * theta_int_C);
             if (SharedGlobals.NumberIsValid(h_pom_C_satni) == false) { h_pom_C_satni = 0; }
 
             return h_pom_C_satni;
@@ -308,7 +308,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float theta_mech_sup_H_satni = 0;
 
-            theta_mech_sup_H_satni = (h_mech_sup_H - 2501 * x_e) / (1.01f + 1.86f * x_e);
+            theta_mech_sup_H_satni = (h_mech_sup_H - 2501 * x_e) / (C_pa + 1.86f * x_e);
 
             if (SharedGlobals.NumberIsValid(theta_mech_sup_H_satni) == false) { theta_mech_sup_H_satni = 0; }
 
@@ -319,7 +319,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float theta_mech_sup_C_satni = 0;
 
-            theta_mech_sup_C_satni = (h_mech_sup_C - 2501 * x_e) / (1.01f + 1.86f * x_e);
+            theta_mech_sup_C_satni = (h_mech_sup_C - 2501 * x_e) / (C_pa + 1.86f * x_e);
 
             if (SharedGlobals.NumberIsValid(theta_mech_sup_C_satni) == false) { theta_mech_sup_C_satni = 0; }
 

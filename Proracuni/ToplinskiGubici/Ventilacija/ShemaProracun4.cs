@@ -696,7 +696,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Moist-air enthalpy: 1.01 for dry air, 2501 latent heat and 1.86 for vapour. Example:
             // θ=-5 °C, x=0.002 gives -5.05+0.002*(2501-9.3)=-0.07 kJ/kg.
-            h_heater_in = 1.01f * theta_e + x_e * (2501 + 1.86f * theta_e);
+            h_heater_in = C_pa * theta_e + x_e * (2501 + 1.86f * theta_e);
 
             // NaN or infinite results become 0 instead of propagating; the same fallback is used
             // in every formula below.
@@ -738,7 +738,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Same enthalpy formula, but at the winter design indoor temperature and outdoor
             // humidity: the reference state the heater output is added to.
-            h_pom_H = 1.01f * theta_int_H + x_e * (2501 + 1.86f * theta_int_H);
+            h_pom_H = C_pa * theta_int_H + x_e * (2501 + 1.86f * theta_int_H);
 
             if (!SharedGlobals.NumberIsValid(h_pom_H)) { h_pom_H = 0.0f; }
 
@@ -931,7 +931,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Inverse of the enthalpy formula for temperature: θ=(h-2501x)/(1.01+1.86x). Example:
             // h=35, x=0.002 gives (35-5.002)/1.01372≈29.6 °C.
-            theta_mech_sup_H = (h_heater_out - 2501 * x_e) / (1.01f + 1.86f * x_e);
+            theta_mech_sup_H = (h_heater_out - 2501 * x_e) / (C_pa + 1.86f * x_e);
 
             if (!SharedGlobals.NumberIsValid(theta_mech_sup_H)) { theta_mech_sup_H = 0.0f; }
 
@@ -970,7 +970,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_cool_in = 0.0f;
 
-            h_cool_in = 1.01f * theta_e + x_e * (2501 + 1.86f * theta_e);
+            h_cool_in = C_pa * theta_e + x_e * (2501 + 1.86f * theta_e);
 
             if (!SharedGlobals.NumberIsValid(h_cool_in)) { h_cool_in = 0.0f; }
 
@@ -1094,7 +1094,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_pom_C = 0.0f;
 
-            h_pom_C = 1.01f * theta_int_C + x_mech_sup_C * (2501 + 1.86f * theta_int_C);
+            h_pom_C = C_pa * theta_int_C + x_mech_sup_C * (2501 + 1.86f * theta_int_C);
 
             if (!SharedGlobals.NumberIsValid(h_pom_C)) { h_pom_C = 0.0f; }
 
@@ -1110,7 +1110,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_s_min_C = 0.0f;
 
-            h_s_min_C = 1.01f * theta + x_mech_sup_C * (2501 + 1.86f * theta);
+            h_s_min_C = C_pa * theta + x_mech_sup_C * (2501 + 1.86f * theta);
 
             if (!SharedGlobals.NumberIsValid(h_s_min_C)) { h_s_min_C = 0.0f; }
 
@@ -1127,7 +1127,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_s_min_C = 0.0f;
 
-            h_s_min_C = 1.01f * theta + x_s_min * (2501 + 1.86f * theta);
+            h_s_min_C = C_pa * theta + x_s_min * (2501 + 1.86f * theta);
 
             if (!SharedGlobals.NumberIsValid(h_s_min_C)) { h_s_min_C = 0.0f; }
 
@@ -1182,7 +1182,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float theta_mech_sup_C = 0.0f;
 
-            theta_mech_sup_C = (h_cool_out - 2501 * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+            theta_mech_sup_C = (h_cool_out - 2501 * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 
             if (!SharedGlobals.NumberIsValid(theta_mech_sup_C)) { theta_mech_sup_C = 0.0f; }
 
@@ -1209,7 +1209,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Intersection of the dehumidification line with the enthalpy at Theta_int_C shifted
             // down by Δh_opt; the denominator is zero when m equals 2501+1.86·Theta_int_C.
-            x_mech_sup_C = (1.01f * theta_int_C + m * x_s_min - h_s_min_C - delta_h_opt_C) / (m - (2501 + 1.86f * theta_int_C));
+            x_mech_sup_C = (C_pa * theta_int_C + m * x_s_min - h_s_min_C - delta_h_opt_C) / (m - (2501 + 1.86f * theta_int_C));
 
             if (!SharedGlobals.NumberIsValid(x_mech_sup_C)) { x_mech_sup_C = 0.0f; }
 

@@ -592,7 +592,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_max_Satni(float theta_s_max, float x_max)
         {
             float H_max_Satni = 0;
-            H_max_Satni = 1.01f * theta_s_max + x_max * (2501f + 1.86f * theta_s_max);
+            H_max_Satni = C_pa * theta_s_max + x_max * (2501f + 1.86f * theta_s_max);
             if (!SharedGlobals.NumberIsValid(H_max_Satni)) { H_max_Satni = 0; }
             return H_max_Satni;
         }
@@ -613,7 +613,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_heater1_in_Satni(float theta_e, float x_e)
         {
             float H_heater1_in_Satni = 0;
-            H_heater1_in_Satni = 1.01f * theta_e + x_e * (2501f + 1.86f * theta_e);
+            H_heater1_in_Satni = C_pa * theta_e + x_e * (2501f + 1.86f * theta_e);
             if (!SharedGlobals.NumberIsValid(H_heater1_in_Satni)) { H_heater1_in_Satni = 0; }
             return H_heater1_in_Satni;
         }
@@ -678,7 +678,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_pom_H(float theta_int_H, float x_mech_sup_H)
         {
             float H_pom_H = 0;
-            H_pom_H = 1.01f * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
+            H_pom_H = C_pa * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
             if (!SharedGlobals.NumberIsValid(H_pom_H)) { H_pom_H = 0; }
             return H_pom_H;
         }
@@ -847,7 +847,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_Theta_mech_sup_H_Satni(float h_heater2_out, float x_mech_sup)
         {
             float Theta_mech_sup_H_Satni = 0;
-            Theta_mech_sup_H_Satni = (h_heater2_out - 2501f * x_mech_sup) / (1.01f + 1.86f * x_mech_sup);
+            Theta_mech_sup_H_Satni = (h_heater2_out - 2501f * x_mech_sup) / (C_pa + 1.86f * x_mech_sup);
             if (!SharedGlobals.NumberIsValid(Theta_mech_sup_H_Satni)) { Theta_mech_sup_H_Satni = 0; }
             return Theta_mech_sup_H_Satni;
         }
@@ -960,7 +960,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_cool_in_Satni(float theta_e, float x_e)
         {
             float H_cool_in_Satni = 0;
-            H_cool_in_Satni = 1.01f * theta_e + x_e * (2501f + 1.86f * theta_e);
+            H_cool_in_Satni = C_pa * theta_e + x_e * (2501f + 1.86f * theta_e);
             if (!SharedGlobals.NumberIsValid(H_cool_in_Satni)) { H_cool_in_Satni = 0; }
             return H_cool_in_Satni;
         }
@@ -1037,7 +1037,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_s_min(float theta_rv, float x_s_min)
         {
             float H_s_min = 0;
-            H_s_min = 1.01f * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
+            H_s_min = C_pa * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
             if (!SharedGlobals.NumberIsValid(H_s_min)) { H_s_min = 0; }
             return H_s_min;
         }
@@ -1070,7 +1070,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_pom_C(float theta_int_C, float x_mech_sup_C)
         {
             float H_pom_C = 0;
-            H_pom_C = 1.01f * theta_int_C + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
+            H_pom_C = C_pa * theta_int_C + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
             if (!SharedGlobals.NumberIsValid(H_pom_C)) { H_pom_C = 0; }
             return H_pom_C;
         }
@@ -1102,7 +1102,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_Theta_mech_sup_C_Satni(float h_need, float x_mech_sup_C)
         {
             float Theta_mech_sup_C_Satni = 0;
-            Theta_mech_sup_C_Satni = (h_need - 2501f * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+            Theta_mech_sup_C_Satni = (h_need - 2501f * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
             if (!SharedGlobals.NumberIsValid(Theta_mech_sup_C_Satni)) { Theta_mech_sup_C_Satni = 0; }
             return Theta_mech_sup_C_Satni;
         }

@@ -653,7 +653,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 			// This is the moist-air enthalpy at the heating set point and supply moisture, the
 			// same relation used for H_cool_in, H_s_min and H_pom_C. Example: 20 °C and x 0.008
 			// give 20.2 + 0.008*(2501+37.2) = 40.5056.
-			ret = 1.01f * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
+			ret = C_pa * theta_int_H + x_mech_sup_H * (2501f + 1.86f * theta_int_H);
 			
 			if (!SharedGlobals.NumberIsValid(ret))
 			{
@@ -903,7 +903,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 			float ret = 0;
 			// This inverts the enthalpy relation of Izracunaj_H_pom_H to give temperature.
 			// Example: h 40 and x 0.008 give (40-20.008)/(1.02488) ≈ 19.51 °C.
-			ret = (h_mech_sup - 2501f * x_mech_sup) / (1.01f + 1.86f * x_mech_sup);
+			ret = (h_mech_sup - 2501f * x_mech_sup) / (C_pa + 1.86f * x_mech_sup);
 			
 			if (!SharedGlobals.NumberIsValid(ret))
 			{
@@ -938,7 +938,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		private float Izracunaj_H_cool_in_Satni(float theta_e, float x_e)
 		{
 			float ret = 0;
-			ret = 1.01f * theta_e + x_e * (2501f + 1.86f * theta_e);
+			ret = C_pa * theta_e + x_e * (2501f + 1.86f * theta_e);
 			
 			if (!SharedGlobals.NumberIsValid(ret))
 			{
@@ -1066,7 +1066,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		{
 			float ret = 0;
 
-			ret = 1.01f * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
+			ret = C_pa * theta_rv + x_s_min * (2501f + 1.86f * theta_rv);
 			
 			if (!SharedGlobals.NumberIsValid(ret))
 			{
@@ -1124,7 +1124,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		private float Izracunaj_H_pom_C(float theta_int_C, float x_mech_sup_C)
 		{
 			float ret = 0;
-			ret = 1.01f  * theta_int_C  + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
+			ret = C_pa  * theta_int_C  + x_mech_sup_C * (2501f + 1.86f * theta_int_C);
 			
 			if (!SharedGlobals.NumberIsValid(ret))
 			{
@@ -1182,7 +1182,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 		private float Izracunaj_Theta_mech_sup_C_Satni(float h_need, float x_mech_sup_C)
 		{
 			float ret = 0;
-			ret = (h_need - 2501f * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+			ret = (h_need - 2501f * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 			
 			if (!SharedGlobals.NumberIsValid(ret))
 			{

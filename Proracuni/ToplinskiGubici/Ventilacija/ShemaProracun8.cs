@@ -533,7 +533,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Moist air enthalpy in kJ/kg at the indoor setpoint, using outdoor humidity. Example:
             // 20 °C and x = 0.005 give 20.2 + 0.005*2538.2, which is about 32.9.
-            h_pom_H = 1.01f * theta_int_H + x_e * (2501.0f + 1.86f * theta_int_H);
+            h_pom_H = C_pa * theta_int_H + x_e * (2501.0f + 1.86f * theta_int_H);
 
             if (SharedGlobals.NumberIsValid(h_pom_H) == false)
             {
@@ -712,7 +712,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             // Inverts the moist air enthalpy relation to get temperature. Example: h = 32.9 and x
             // = 0.005 give 20.2/1.0193, which is about 19.8 °C.
-            theta_mech_sup_H = (h_heater_out - 2501.0f * x_e) / (1.01f + 1.86f * x_e);
+            theta_mech_sup_H = (h_heater_out - 2501.0f * x_e) / (C_pa + 1.86f * x_e);
 
             if (SharedGlobals.NumberIsValid(theta_mech_sup_H) == false)
             {
@@ -890,7 +890,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_pom_C = 0.0f;
 
-            h_pom_C = 1.01f * theta_int_C + x_mech_sup_C * (2501.0f + 1.86f * theta_int_C);
+            h_pom_C = C_pa * theta_int_C + x_mech_sup_C * (2501.0f + 1.86f * theta_int_C);
 
             if (SharedGlobals.NumberIsValid(h_pom_C) == false)
             {
@@ -912,7 +912,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_s_min = 0.0f;
 
-            h_s_min = 1.01f * theta_rv + x_mech_sup_C * (2501.0f + 1.86f * theta_rv);
+            h_s_min = C_pa * theta_rv + x_mech_sup_C * (2501.0f + 1.86f * theta_rv);
 
             if (SharedGlobals.NumberIsValid(h_s_min) == false)
             {
@@ -1000,7 +1000,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float theta_mech_sup_C = 0.0f;
 
-            theta_mech_sup_C = (h_cool_out - 2501.0f * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+            theta_mech_sup_C = (h_cool_out - 2501.0f * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 
             if (SharedGlobals.NumberIsValid(theta_mech_sup_C) == false)
             {
@@ -1053,7 +1053,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float omega = 0.0f;
             
-            omega = (1.01f*theta_int_C + m * x_s_min - h_s_min - delta_h_opt) / (m - (2501.0f+1.86f*theta_int_C));
+            omega = (C_pa*theta_int_C + m * x_s_min - h_s_min - delta_h_opt) / (m - (2501.0f+1.86f*theta_int_C));
 
             if (SharedGlobals.NumberIsValid(omega) == false)
             {

@@ -824,7 +824,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float H_max_Satni = 0;
 
-            H_max_Satni = 1.01f * theta_s_max + x_max * (2501 + 1.86f * theta_s_max);
+            H_max_Satni = C_pa * theta_s_max + x_max * (2501 + 1.86f * theta_s_max);
             
             if (!SharedGlobals.NumberIsValid(H_max_Satni))
             {
@@ -924,7 +924,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_pom_H(float theta_int_H, float x_mech_sup_H)
         {
             float H_pom_H = 0;
-            H_pom_H = 1.01f * theta_int_H + x_mech_sup_H *(2501 + 1.86f * theta_int_H);
+            H_pom_H = C_pa * theta_int_H + x_mech_sup_H *(2501 + 1.86f * theta_int_H);
 
             if (!SharedGlobals.NumberIsValid(H_pom_H))
             {
@@ -1174,7 +1174,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float theta_mech_sup_H_Satni = 0;
 
-            theta_mech_sup_H_Satni = (h_heater2_out - 2501*x_mech_sup) / (1.01f + 1.86f*x_mech_sup);
+            theta_mech_sup_H_Satni = (h_heater2_out - 2501*x_mech_sup) / (C_pa + 1.86f*x_mech_sup);
 
             if (!SharedGlobals.NumberIsValid(theta_mech_sup_H_Satni))
             {
@@ -1323,7 +1323,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float h_s_min = 0;
 
-            h_s_min = 1.01f * theta_rv + x * (2501 + 1.86f * theta_rv);
+            h_s_min = C_pa * theta_rv + x * (2501 + 1.86f * theta_rv);
 
             if (!SharedGlobals.NumberIsValid(h_s_min))
             {
@@ -1372,7 +1372,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         private float Izracunaj_H_pom_C(float theta_int_C, float x_mech_sup_C)
         {
             float h_pom_C = 0;
-            h_pom_C = 1.01f * theta_int_C + x_mech_sup_C * (2501 + 1.86f * theta_int_C);
+            h_pom_C = C_pa * theta_int_C + x_mech_sup_C * (2501 + 1.86f * theta_int_C);
 
             if (!SharedGlobals.NumberIsValid(h_pom_C))
             {
@@ -1418,7 +1418,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             float theta_mech_sup_C_Satni = 0;
 
-            theta_mech_sup_C_Satni = (h_need - 2501 * x_mech_sup_C) / (1.01f + 1.86f * x_mech_sup_C);
+            theta_mech_sup_C_Satni = (h_need - 2501 * x_mech_sup_C) / (C_pa + 1.86f * x_mech_sup_C);
 
             if (!SharedGlobals.NumberIsValid(theta_mech_sup_C_Satni))
             {
