@@ -24,13 +24,13 @@ namespace ToplinskiGubici.Ventilacija
 			if(SelectedVentilacija != null)
 			{
 				// karakterističan dan za određeni mjesec
-				string[][] l_KarKarDan = GetKarakteristicanDanProzracivanje(indexMjesec);
+				string[][] l_KarakteristicanDan = GetKarakteristicanDanProzracivanje(indexMjesec);
 
 				// The day array holds 25 rows, so the bound is inclusive: indices 0 to 23 are the
 				// hours and index 24 is the daily summary row that the next step sets in bold.
 				for(int k = 0; k <= 24; k++)
 				{
-					string[] l_redak = l_KarKarDan[k];
+					string[] l_redak = l_KarakteristicanDan[k];
 					// dodavanje retka u tablicu
 					dgvProzracivanja.Rows.Add(l_redak);
 				}
@@ -99,32 +99,32 @@ namespace ToplinskiGubici.Ventilacija
 				// month index and each month must hold at least 24 hourly temperatures.
 				float l_theta_e = Proracuni.ProjectNew.logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature[i];
 
-				string[] l_ant = new string[14];
+				string[] l_redak = new string[14];
 				// This gives hour labels such as "0-1" up to "23-24".
-				l_ant[0] =   i.ToString() + "-" + (i + 1).ToString();
+				l_redak[0] =   i.ToString() + "-" + (i + 1).ToString();
 				// The "0.00" format rounds to two decimals and uses the current culture's decimal
 				// separator. For example, 3.456 is shown as "3.46" or "3,46".
-				l_ant[1] = string.Format("{0:0.00}", l_theta_e);						 // vanjska temperatura
-				l_ant[2] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Theta_int_H);	 // unutarnja temperatura
+				l_redak[1] = string.Format("{0:0.00}", l_theta_e);						 // vanjska temperatura
+				l_redak[2] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Theta_int_H);	 // unutarnja temperatura
 				// Every hourly series here is read as [month][hour], with the same indices as the
 				// outside temperature above.
-				l_ant[3] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.N_win_H_Satni[indexMjesec][i]); // izmjena zraka razine najveće potrebne izmjene zraka preko prozora
-				l_ant[4] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Delta_n_win_H_Satni[indexMjesec][i]);// razlika izmjene zraka ostvarene prozračivanjem i najveće potrebne izmjene zraka
-				l_ant[5] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.H_Ve_win_H_Satni[indexMjesec][i]);	 // specifičan gubitak topline uslijed prozračivanja	
-				l_ant[6] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Q_Ve_win_H_Satni[indexMjesec][i]);	 // satni iznos gubitak topline uslijed prozračivanja
+				l_redak[3] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.N_win_H_Satni[indexMjesec][i]); // izmjena zraka razine najveće potrebne izmjene zraka preko prozora
+				l_redak[4] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Delta_n_win_H_Satni[indexMjesec][i]);// razlika izmjene zraka ostvarene prozračivanjem i najveće potrebne izmjene zraka
+				l_redak[5] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.H_Ve_win_H_Satni[indexMjesec][i]);	 // specifičan gubitak topline uslijed prozračivanja	
+				l_redak[6] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Q_Ve_win_H_Satni[indexMjesec][i]);	 // satni iznos gubitak topline uslijed prozračivanja
 
 				// The hour label and outside temperature are repeated so that the cooling column
 				// group can be read by itself.
-				l_ant[7] =   i.ToString() + "-" + (i + 1).ToString();
-				l_ant[8] = string.Format("{0:0.00}", l_theta_e);						 // vanjska temperatura
-				l_ant[9] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Theta_int_C);	 // unutarnja temperatura
-				l_ant[10] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.N_win_C_Satni[indexMjesec][i]); // izmjena zraka razine najveće potrebne izmjene zraka preko prozora
-				l_ant[11] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Delta_n_win_C_Satni[indexMjesec][i]);// razlika izmjene zraka ostvarene prozračivanjem i najveće potrebne izmjene zraka
-				l_ant[12] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.H_Ve_win_C_Satni[indexMjesec][i]);	 // specifičan gubitak topline uslijed prozračivanja	
-				l_ant[13] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Q_Ve_win_C_Satni[indexMjesec][i]);	 // satni iznos gubitak topline uslijed prozračivanja
+				l_redak[7] =   i.ToString() + "-" + (i + 1).ToString();
+				l_redak[8] = string.Format("{0:0.00}", l_theta_e);						 // vanjska temperatura
+				l_redak[9] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Theta_int_C);	 // unutarnja temperatura
+				l_redak[10] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.N_win_C_Satni[indexMjesec][i]); // izmjena zraka razine najveće potrebne izmjene zraka preko prozora
+				l_redak[11] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Delta_n_win_C_Satni[indexMjesec][i]);// razlika izmjene zraka ostvarene prozračivanjem i najveće potrebne izmjene zraka
+				l_redak[12] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.H_Ve_win_C_Satni[indexMjesec][i]);	 // specifičan gubitak topline uslijed prozračivanja	
+				l_redak[13] = string.Format("{0:0.00}", SelectedVentilacija.Prozracivanje.Q_Ve_win_C_Satni[indexMjesec][i]);	 // satni iznos gubitak topline uslijed prozračivanja
 		
 				// Each hour gets its own new array, so the rows share no cell storage.
-				l_KarakteristicanDan[i] = l_ant;
+				l_KarakteristicanDan[i] = l_redak;
 			}
 
 			// ukupne dnevne vrijednosti za mjesec
@@ -190,53 +190,53 @@ namespace ToplinskiGubici.Ventilacija
 			// selected. Otherwise the table shows headers only.
 			if(SatniProracunAzuriran && SelectedVentilacija != null)
 			{
-				string[][] l_KarKarDan;
+				string[][] l_KarakteristicanDan;
 
 				// Each scheme id from 1 to 13 has its own day builder, even where schemes share a
 				// column layout. Any other id takes the scheme 1 builder.
 				switch(shemaVentilacije.Id)
 				{
 					case 1:
-						l_KarKarDan = GetKarakteristicanDan_Shema1(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema1(indexMjeseca);
 						break;
 					case 2:
-						l_KarKarDan = GetKarakteristicanDan_Shema2(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema2(indexMjeseca);
 						break;
 					case 3:
-						l_KarKarDan = GetKarakteristicanDan_Shema3(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema3(indexMjeseca);
 						break;
 					case 4:
-						l_KarKarDan = GetKarakteristicanDan_Shema4(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema4(indexMjeseca);
 						break;
 					case 5:
-						l_KarKarDan = GetKarakteristicanDan_Shema5(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema5(indexMjeseca);
 						break;
 					case 6:
-						l_KarKarDan = GetKarakteristicanDan_Shema6(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema6(indexMjeseca);
 						break;
 					case 7:
-						l_KarKarDan = GetKarakteristicanDan_Shema7(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema7(indexMjeseca);
 						break;
 					case 8:
-						l_KarKarDan = GetKarakteristicanDan_Shema8(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema8(indexMjeseca);
 						break;
 					case 9:
-						l_KarKarDan = GetKarakteristicanDan_Shema9(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema9(indexMjeseca);
 						break;
 					case 10:
-						l_KarKarDan = GetKarakteristicanDan_Shema10(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema10(indexMjeseca);
 						break;
 					case 11:
-						l_KarKarDan = GetKarakteristicanDan_Shema11(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema11(indexMjeseca);
 						break;
 					case 12:
-						l_KarKarDan = GetKarakteristicanDan_Shema12(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema12(indexMjeseca);
 						break;
 					case 13:
-						l_KarKarDan = GetKarakteristicanDan_Shema13(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema13(indexMjeseca);
 						break;
 					default:
-						l_KarKarDan = GetKarakteristicanDan_Shema1(indexMjeseca);
+						l_KarakteristicanDan = GetKarakteristicanDan_Shema1(indexMjeseca);
 						break;
 				}
 
@@ -244,7 +244,7 @@ namespace ToplinskiGubici.Ventilacija
 				// rows: 24 hours plus the summary at index 24, which is set in bold below.
 				for(int k = 0; k <= 24; k++)
 				{
-					string[] l_redak = l_KarKarDan[k];
+					string[] l_redak = l_KarakteristicanDan[k];
 					// dodavanje retka u tablicu
 					dgvMehanickaVentilacija.Rows.Add(l_redak);
 				}
