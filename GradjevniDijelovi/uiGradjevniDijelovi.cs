@@ -88,8 +88,8 @@ namespace GradjevniDijelovi
         {
             ucGradjevniDijeloviMenu ucMenu = new ucGradjevniDijeloviMenu();
             this.UserMenuItem = ucMenu.MenuItem;
-            int val = 1;
-            FrmPopisGradjevnihDijelova = new frmPopisGradjevnihDijelova(this, 0, val);
+            int formCount = 1;
+            FrmPopisGradjevnihDijelova = new frmPopisGradjevnihDijelova(this, 0, formCount);
             // FormGroup is built from ChildForms, so the list form has to be added first.
             this.ChildForms.Add(FrmPopisGradjevnihDijelova);
 

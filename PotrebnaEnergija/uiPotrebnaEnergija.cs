@@ -96,8 +96,8 @@ namespace PotrebnaEnergija
 
         private void LoadDataToInterface()
         {
-            int g_indx = 1;
-            FrmPotrebnaEnergija = new FrmPotrebnaEnergija(this, 0, g_indx);
+            int formCount = 1;
+            FrmPotrebnaEnergija = new FrmPotrebnaEnergija(this, 0, formCount);
             // The form goes into ChildForms before FormGroup is built from that list.
             ChildForms.Add(FrmPotrebnaEnergija);
 

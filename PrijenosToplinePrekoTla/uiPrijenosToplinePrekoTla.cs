@@ -62,9 +62,9 @@ namespace PrijenosToplinePrekoTla
             
             // A form that the getter recreates later uses the one-argument constructor, not these
             // values.
-            int GodinaIzradeProracuna = 1;
+            int formCount = 1;
             
-            this.FrmPrijenosToplinePrekoTla = new frmPrijenosToplinePrekoTla(this, 0, GodinaIzradeProracuna);
+            this.FrmPrijenosToplinePrekoTla = new frmPrijenosToplinePrekoTla(this, 0, formCount);
             //Forms.
             ChildForms.Add(FrmPrijenosToplinePrekoTla);
 

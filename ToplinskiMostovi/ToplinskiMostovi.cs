@@ -50,9 +50,9 @@ namespace ToplinskiMostovi
 
         private void LoadDataToInterface()
         {
-            int idGrupa = 1;
+            int formCount = 1;
             // Set through the property, so the getter returns this form until it is disposed.
-            frmToplinskiMostovi = new frmToplinskiMostovi(this, 0, idGrupa);
+            frmToplinskiMostovi = new frmToplinskiMostovi(this, 0, formCount);
             ChildForms.Add(frmToplinskiMostovi);
 
             FormGroup = new Basics.FormGroupManager(ChildForms);

@@ -43,8 +43,8 @@ namespace ZastitaOdSuncevogZracenja
 
         private void LoadDataToInterface()
         {
-            int idUserLevel = 1;
-            FrmProstorija = new frmProstorija(this, 0, idUserLevel);
+            int formCount = 1;
+            FrmProstorija = new frmProstorija(this, 0, formCount);
             // The form is added before FormGroupManager is created so that the group receives it.
             ChildForms.Add(FrmProstorija);
             FormGroup = new FormGroupManager(ChildForms);
