@@ -2107,7 +2107,7 @@ namespace Proracuni.KlimatskiPodaci
         #region OnObjectChanged
 
         [NonSerialized]
-        private EventHandler gn;
+        private EventHandler _objectChanged;
         /// <summary>
         /// Lock-free add and remove. The loop retries until no other thread has replaced the
         /// handler list between the read and the swap.
@@ -2120,10 +2120,10 @@ namespace Proracuni.KlimatskiPodaci
                 EventHandler cmp;
                 do
                 {
-                    on = this.gn;
+                    on = this._objectChanged;
                     cmp = (EventHandler)System.Delegate.Combine(on, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref this.gn, cmp, on) != on);
+                while (System.Threading.Interlocked.CompareExchange(ref this._objectChanged, cmp, on) != on);
             }
             remove
             {
@@ -2131,10 +2131,10 @@ namespace Proracuni.KlimatskiPodaci
                 EventHandler cmp;
                 do
                 {
-                    on = this.gn;
+                    on = this._objectChanged;
                     cmp = (EventHandler)System.Delegate.Remove(on, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref this.gn, cmp, on) != on);
+                while (System.Threading.Interlocked.CompareExchange(ref this._objectChanged, cmp, on) != on);
             }
         }
 
@@ -2143,8 +2143,8 @@ namespace Proracuni.KlimatskiPodaci
         /// </summary>
         private void OnObjectChanged()
         {
-            if (this.gn != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.OpeningXml)
-                gn(this, null);
+            if (this._objectChanged != null && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.OpeningXml)
+                _objectChanged(this, null);
         }
 
         #endregion
