@@ -1,8 +1,8 @@
 -- Tables that the foundation reads (Projekt, Zone, Environment, ...).
 -- Columns follow the [DataBase] properties of the classes that read and write the rows
 -- (ManageDB.CreateSQLInsert/InitializeObject map a property to the column of its name):
--- Projekt: 016/ProjectNew logNewProject and logOpciPodaci; Zone: 016/Zone Zona;
--- Orijentacije: 015 DataBase.Shared.Orijentacija; Environment: ManageDB.
+-- Projekt: Proracuni/ProjectNew logNewProject and logOpciPodaci; Zone: Proracuni/Zone Zona;
+-- Orijentacije: DataBase.Shared.Orijentacija; Environment: ManageDB.
 
 -- The template's version and whether the user changed the template (ManageDB.getTemplateVersion,
 -- getFileVersion, Get/SetKorisnickaPromjena).
@@ -45,7 +45,7 @@ CREATE TABLE IF NOT EXISTS Projekt (
     Napomena TEXT DEFAULT ''
 );
 
--- The project's zones (016/Zone Zona; ManageDB's update steps read Af, VecaBrutoPodnaPovrsina).
+-- The project's zones (Proracuni/Zone Zona; ManageDB's update steps read Af, VecaBrutoPodnaPovrsina).
 CREATE TABLE IF NOT EXISTS Zone (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     NazivZone TEXT DEFAULT '',
