@@ -685,7 +685,7 @@ namespace EnergetskiCertifikator
 
                 if (childForm is CommonFormElements)
                 {
-                    ((childForm as CommonFormElements) as SharedUI.CommonFormElementsAbstract).HideCommonButtons();
+                    (childForm as CommonFormElements).HideCommonButtons();
                 }
 
                 childForm.Dock = DockStyle.Fill;
@@ -953,7 +953,7 @@ namespace EnergetskiCertifikator
                 SharedGlobals.Instance.FormClosingFlag = true;
                 for (int i = 0; i < IUserInterface.FormGroup.ChildForms.Count; i++)
                 {
-                    ((IUserInterface.FormGroup.ChildForms[i] as CommonFormElements) as CommonFormElementsAbstract).OdjaviDogadjaje();
+                    (IUserInterface.FormGroup.ChildForms[i] as CommonFormElements).OdjaviDogadjaje();
                 }
                 SharedGlobals.Instance.FormClosingFlag = false;
             }

@@ -590,7 +590,7 @@ namespace SharedUI
                 if (SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.none && SharedGlobals.Instance.OSName == "Windows 7")
                 {
                     CreateParams cp = base.CreateParams;
-                    cp.ExStyle |= (int)0x02000000; //0x02000000 = WS_EX_COMPOSITED
+                    cp.ExStyle |= 0x02000000; //0x02000000 = WS_EX_COMPOSITED
                     return cp;
                 }
                 else

@@ -823,7 +823,7 @@ namespace SharedUI
             // A full label that is too wide gets a background extended past the cell, plus a
             // closing line at its end.
             if (paintFullLabel && tipWidth >= rect.Width - (textX + 2)) {
-                int TOOLTIPLEN = textX + (int) tipWidth + gdiSpace;
+                int TOOLTIPLEN = textX + tipWidth + gdiSpace;
 
                 g.FillRectangle(activeBackBr, iconSize - 1, rect.Y, TOOLTIPLEN - iconSize + 3, rect.Height);
 
@@ -867,7 +867,7 @@ namespace SharedUI
                 Color labelTextColorNearest = (Color)ReflectionHelper.InvokeMethod(g, "GetNearestColor", new object[] { labelTextColor });
                 Color bTextColor = selected && hasFocus != false ? System.Drawing.SystemColors.HighlightText : labelTextColorNearest;
 
-                object ownerGrid = (object)ReflectionHelper.GetField(gridEntry, "ownerGrid");
+                object ownerGrid = ReflectionHelper.GetField(gridEntry, "ownerGrid");
                 bool useCompatibleTextRendering = (bool)ReflectionHelper.GetProperty(ownerGrid, "UseCompatibleTextRendering");
                 List<TextChunk> textChunks = GetTextChunks(label);
                 Rectangle rectangle = rect;

@@ -156,8 +156,8 @@ namespace DataBase.Catalogs
             {
                 // A DBNull cell becomes an empty string, but a null cell would throw. For example,
                 // "7", ": " and "Oslo" give "7: Oslo".
-                CombinedColumn[i] = (string)FirstColumn.GetValue(i).ToString() + separator
-                                    + (string)SecondColumn.GetValue(i).ToString();
+                CombinedColumn[i] = FirstColumn.GetValue(i).ToString() + separator
+                                    + SecondColumn.GetValue(i).ToString();
             }
             return CombinedColumn;
         }

@@ -524,7 +524,7 @@ namespace PropertyGridManager.Kontrole
             ucGridKolekcija2.ObjektKolekcije = itemUKolekcijiPretvoren.Vrijednost;
 
             //Get values for textBox
-            object valueKolekcije = (object)itemUKolekcijiPretvoren.VrijednostKolekcije;
+            object valueKolekcije = itemUKolekcijiPretvoren.VrijednostKolekcije;
 
             //Postavljanje kolekcije u panel
             kolekcijaPrikaz.Panel.Controls.Add(ucGridKolekcija2);
@@ -802,7 +802,7 @@ namespace PropertyGridManager.Kontrole
                 FlowLayoutPanel temp = this.Parent as FlowLayoutPanel;
                 foreach (Control itemUcGrid in temp.Controls)
                 {
-                    if (itemUcGrid != (Control)this && itemUcGrid is UcGridKolekcija)
+                    if (itemUcGrid != this && itemUcGrid is UcGridKolekcija)
                     {
                         UcGridKolekcija drugaKolekja = itemUcGrid as UcGridKolekcija;
 

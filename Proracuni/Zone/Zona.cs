@@ -1584,7 +1584,7 @@ namespace Proracuni.Zone
 			get { return this.VrstaZone.VrstaZone; }
 			// The combo text starts with a 1-based row number before ':'. The row number minus 1
 			// is the catalogue row whose Id is stored.
-			set { this.IdVrsteZona = Convert.ToInt32(((VrsteZona)VrsteZona.Instance).GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(':')) ) - 1, "Id")); }
+			set { this.IdVrsteZona = Convert.ToInt32(VrsteZona.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(':')) ) - 1, "Id")); }
 		}
 
 		[Browsable(false)]
@@ -2947,7 +2947,7 @@ namespace Proracuni.Zone
 		[ReadOnly(false)]
 		public string strNacinGrijanja
 		{
-			get { return NaciniGrijanja.Instance.GetValue((object[])PrimaryKey(this.IdNaciniGrijanja), "Nacin").ToString() ; }
+			get { return NaciniGrijanja.Instance.GetValue(PrimaryKey(this.IdNaciniGrijanja), "Nacin").ToString() ; }
 			// Same row-number convention as StrVrstaZone: the number before ':' minus 1 gives the
 			// row.
 			set { this.IdNaciniGrijanja = Convert.ToInt32(NaciniGrijanja.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(':'))) - 1, "Id")); }
@@ -2963,7 +2963,7 @@ namespace Proracuni.Zone
 		[ReadOnly(false)]
 		public string strNacinGrijanjaPTV
 		{
-			get { return NaciniGrijanjaPTV.Instance.GetValue((object[])PrimaryKey(this.IdNaciniGrijanjaPTV), "Nacin").ToString(); }
+			get { return NaciniGrijanjaPTV.Instance.GetValue(PrimaryKey(this.IdNaciniGrijanjaPTV), "Nacin").ToString(); }
 			set { this.IdNaciniGrijanjaPTV = Convert.ToInt32(NaciniGrijanjaPTV.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(':'))) - 1, "Id")); }
 		}
 
@@ -2977,7 +2977,7 @@ namespace Proracuni.Zone
 		[ReadOnly(false)]
 		public string strNacinHladjenja
 		{
-			get { return NaciniHladjenja.Instance.GetValue((object[])PrimaryKey(this.IdNaciniHladjenja), "Nacin").ToString(); }
+			get { return NaciniHladjenja.Instance.GetValue(PrimaryKey(this.IdNaciniHladjenja), "Nacin").ToString(); }
 			set { this.IdNaciniHladjenja = Convert.ToInt32(NaciniHladjenja.Instance.GetValue(Convert.ToInt32(value.Substring(0, value.IndexOf(':'))) - 1, "Id")); }
 		}
 

@@ -577,7 +577,7 @@ namespace Proracuni.Zone
 			{ 
                 // Zones without a name get "Zona n" using the 1-based position. For index 0 this
                 // is "Zona 1". The getter writes that name into the zone.
-                Zona zona = this.collection[index] as Zona;
+                Zona zona = this.collection[index];
                 if (zona.NazivZone != null && zona.NazivZone != String.Empty)
                     return zona.NazivZone;
                 else
