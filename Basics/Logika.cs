@@ -429,8 +429,7 @@ namespace Basics
             object[] an = propertyInfo.GetCustomAttributes(attributeType, false);
             if (an.Length > 0)
             {
-                object a1 = an[0];
-                return a1;
+                return an[0];
 
             }
             return null;

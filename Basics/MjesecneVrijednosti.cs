@@ -46,8 +46,7 @@ namespace Basics
             double suma = 0;
             foreach (var item in Vrijednosti)
             {
-                var float_item = (float)item;
-                suma += float_item;
+                suma += item;
             }
 
             return suma;

@@ -87,8 +87,7 @@ namespace DataBase
         {
             // Every call returns a new command on the one shared connection, and the caller owns
             // the command.
-            SQLiteCommand command = new SQLiteCommand(Connection);
-            return command;
+            return new SQLiteCommand(Connection);
         }
 
     }

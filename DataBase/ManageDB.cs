@@ -524,8 +524,7 @@ namespace DataBase
         {
             string query = "SELECT * FROM Environment";
 
-            System.Data.Common.DbDataReader dr = GetDataReader(query, TemplateDB);
-            return dr;
+            return GetDataReader(query, TemplateDB);
         }
 
         /// <summary>
@@ -2678,8 +2677,7 @@ namespace DataBase
         public static string AddEscapeCharacters(string inputString)
         {
             // Only single quotes are doubled, so a'b becomes a''b. A null input throws.
-            string retVal = inputString.Replace("'", "''");
-            return retVal;
+            return inputString.Replace("'", "''");
         }
 
         #region MAIN FUNKCIJE ZA MANIPULACIJU SPECIFIČNIH ATRIBUTA

@@ -296,9 +296,7 @@ namespace EnergetskiCertifikator
         /// <returns>Files information, if there are any.</returns>
         public FileInfo[] GetAllWorkingProjects()
         {
-            FileInfo[] fi = ManageDocs.ShowProjects(ManageDocs.ReturnDirectoryPath(ManageDocsDirectoryEnum.InfoDirectory, true), "", "default_ki_project_extension", true);
-
-            return fi;
+            return ManageDocs.ShowProjects(ManageDocs.ReturnDirectoryPath(ManageDocsDirectoryEnum.InfoDirectory, true), "", "default_ki_project_extension", true);
         }
 
         /// <summary>

@@ -485,99 +485,67 @@ namespace PropertyGridManager
                 {
                     case TypeCode.Int16:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.ShortSvojstvo();
-
-                            return property;
+                            return new Svojstva.ShortSvojstvo();
                         }
                     case TypeCode.Int32:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.IntSvojstvo();
-
-                            return property;
+                            return new Svojstva.IntSvojstvo();
                         }
                     case TypeCode.Int64:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.LongSvojstvo();
-
-                            return property;
+                            return new Svojstva.LongSvojstvo();
                         }
                     case TypeCode.UInt16:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.UnsignedShortSvojstvo();
-
-                            return property;
+                            return new Svojstva.UnsignedShortSvojstvo();
                         }
                     case TypeCode.UInt32:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.UnsignedIntSvojstvo();
-
-                            return property;
+                            return new Svojstva.UnsignedIntSvojstvo();
                         }
                     case TypeCode.UInt64:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.UnsignedLongSvojstvo();
-
-                            return property;
+                            return new Svojstva.UnsignedLongSvojstvo();
                         }
                     case TypeCode.Char:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.CharSvojstvo();
-
-                            return property;
+                            return new Svojstva.CharSvojstvo();
                         }
                     case TypeCode.String:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.StringSvojstvo();
-
-                            return property;
+                            return new Svojstva.StringSvojstvo();
                         }
                     case TypeCode.Boolean:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.BoolSvojstvo();
-
-                            return property;
+                            return new Svojstva.BoolSvojstvo();
                         }
                     case TypeCode.Single:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.FloatSvojstvo();
-
-                            return property;
+                            return new Svojstva.FloatSvojstvo();
                         }
                     case TypeCode.Double:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.DoubleSvojstvo();
-
-                            return property;
+                            return new Svojstva.DoubleSvojstvo();
                         }
                     case TypeCode.Decimal:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.DecimalSvojstvo();
-
-                            return property;
+                            return new Svojstva.DecimalSvojstvo();
                         }
                     case TypeCode.DateTime:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.DateTimeSvojstvo();
-
-                            return property;
+                            return new Svojstva.DateTimeSvojstvo();
                         }
                     case TypeCode.Byte:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.ByteSvojstvo();
-
-                            return property;
+                            return new Svojstva.ByteSvojstvo();
                         }
                     case TypeCode.SByte:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.SignedByteSvojstvo();
-
-                            return property;
+                            return new Svojstva.SignedByteSvojstvo();
                         }
                     default:
                         {
-                            Svojstva.AbstractSvojstvo property = new Svojstva.DefaultSvojstvo();
-
-                            return property;
+                            return new Svojstva.DefaultSvojstvo();
                         }
                 }
             }

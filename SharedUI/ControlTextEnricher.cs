@@ -230,8 +230,7 @@ namespace SharedUI
 		/// </summary>
 		public string EnrichText(string text)
 		{
-			string s = SwapPatterns(text);
-            return s;
+			return SwapPatterns(text);
 		}
 		#endregion
 

@@ -209,8 +209,7 @@ namespace Proracuni.ProjectNew
         {
             get
             {
-                string name = "Novi projekt";
-                return name;
+                return "Novi projekt";
             }
         }
 
