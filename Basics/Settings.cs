@@ -172,7 +172,7 @@ namespace Basics
         private string _fullPath_GubiciTloSlab = @"Resources\Pics\GubiciTlo\Slab.jpg";
         private string _fullPath_GubiciTloSuspended = @"Resources\Pics\GubiciTlo\Suspended.jpg";
         private string _fullPath_GubiciTloBasement = @"Resources\Pics\GubiciTlo\Basement.jpg";
-        private string _PrintingManagerUsed = "PrintingManagerFastReport";
+        private string _PrintingManagerUsed = PRINTING_MANAGER_FAST_REPORT;
         private string _path_IspisLoading = @"Resources\Pics\Ispisi\loading.gif";
         private string _path_ShemeVentilacijeSlike = @"Resources\Pics\Ventilacija";
         private string _path_SQLite = "System.Data.SQLite.dll";
