@@ -404,7 +404,7 @@ namespace Basics
         /// </summary>
         public static bool GetVisibleAttributeValue(object selectedObject, Type attributeType)
         {
-            bool falg = true;
+            bool flag = true;
             if (attributeType != null)
             {
                 object[] an = selectedObject.GetType().GetCustomAttributes(attributeType, true);
@@ -412,11 +412,11 @@ namespace Basics
                 if (an.Length > 0)
                 {
                     object a1 = an[0];
-                    falg = (a1 as VisibleAttribute).Visible;
+                    flag = (a1 as VisibleAttribute).Visible;
 
                 }
             }
-            return falg;
+            return flag;
 
         }
         /// <summary>

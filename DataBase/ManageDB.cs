@@ -1856,11 +1856,11 @@ namespace DataBase
             string sourceDir = ManageDocsObj.ReturnDirectoryPath(directory, true);
 
 
-            FileInfo[] Pproject = ManageDocsObj.ShowProjects(sourceDir, "", "default_project_extension", true);
+            FileInfo[] projects = ManageDocsObj.ShowProjects(sourceDir, "", "default_project_extension", true);
 
-            if (Pproject != null)
+            if (projects != null)
             {
-                foreach (FileInfo fi in Pproject)
+                foreach (FileInfo fi in projects)
                 {
                     // Zero-length files are skipped and count neither as a failure nor toward
                     // progress.
@@ -1884,7 +1884,7 @@ namespace DataBase
                 }
 
             }
-            Pproject = null;
+            projects = null;
 
             return updated;
 
@@ -1903,11 +1903,11 @@ namespace DataBase
 
             string sourceDir = ManageDocsObj.ReturnDirectoryPath(directory, true);
 
-            FileInfo[] Pproject = ManageDocsObj.ShowProjects(sourceDir, "", "default_project_extension", true);
+            FileInfo[] projects = ManageDocsObj.ShowProjects(sourceDir, "", "default_project_extension", true);
 
-            if (Pproject != null)
+            if (projects != null)
             {
-                foreach (FileInfo fi in Pproject)
+                foreach (FileInfo fi in projects)
                 {
                     if (fi.Length != 0)
                     {
@@ -1915,7 +1915,7 @@ namespace DataBase
                     }
                 }
             }
-            Pproject = null;
+            projects = null;
 
 
         }

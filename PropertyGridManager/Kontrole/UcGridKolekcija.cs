@@ -654,8 +654,8 @@ namespace PropertyGridManager.Kontrole
                         // The button and a 2 px gap are taken from the shared width, and the
                         // button is placed 2 px right of the value control.
                         ucGridAbstractKontrola.KontrolaZaVrijednost.Width = parent.DjecaSirina - ucGridAbstractKontrola.ButtonDodatno.Width - 2;
-                        Point contrlaLocation = ucGridAbstractKontrola.KontrolaZaVrijednost.Location;
-                        Point x = new Point(contrlaLocation.X + ucGridAbstractKontrola.KontrolaZaVrijednost.Width + 2, ucGridAbstractKontrola.ButtonDodatno.Location.Y);
+                        Point kontrolaLocation = ucGridAbstractKontrola.KontrolaZaVrijednost.Location;
+                        Point x = new Point(kontrolaLocation.X + ucGridAbstractKontrola.KontrolaZaVrijednost.Width + 2, ucGridAbstractKontrola.ButtonDodatno.Location.Y);
                         ucGridAbstractKontrola.ButtonDodatno.Location = x;
                     }
                 }
@@ -804,9 +804,9 @@ namespace PropertyGridManager.Kontrole
                 {
                     if (itemUcGrid != this && itemUcGrid is UcGridKolekcija)
                     {
-                        UcGridKolekcija drugaKolekja = itemUcGrid as UcGridKolekcija;
+                        UcGridKolekcija drugaKolekcija = itemUcGrid as UcGridKolekcija;
 
-                        if (drugaKolekja.SwitchButton.Text == "-")
+                        if (drugaKolekcija.SwitchButton.Text == "-")
                         {
                             return retVal;
                         }

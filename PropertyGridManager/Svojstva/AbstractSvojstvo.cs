@@ -203,8 +203,8 @@ namespace PropertyGridManager.Svojstva
                     if (currentAtribut.GetType() == typeof(BrowsableAttribute))
                     {
                         PropertyDescriptor propertyDescriptorBrowsable = TypeDescriptor.GetProperties(objectToAnalyze.GetType())[Naziv];
-                        BrowsableAttribute prowsableAttribute = (BrowsableAttribute)propertyDescriptorBrowsable.Attributes[typeof(BrowsableAttribute)];
-                        this.Atributi.Browsable = prowsableAttribute.Browsable;
+                        BrowsableAttribute browsableAttribute = (BrowsableAttribute)propertyDescriptorBrowsable.Attributes[typeof(BrowsableAttribute)];
+                        this.Atributi.Browsable = browsableAttribute.Browsable;
                         browsableImplemented = true;
                     }
 

@@ -407,7 +407,7 @@ namespace Proracuni.Zone
             }
         }
         #endregion
-        #region Stabmene
+        #region Stambene
         private int _stambena;
         [DataBase(true)]
         public int Stambene
