@@ -1576,8 +1576,8 @@ namespace DataBase
             {
                 return null;
             }
-            string imePrekta = "SELECT NazivProjekta FROM Projekt;";
-            System.Data.Common.DbDataReader dr = GetDataReader(imePrekta);
+            string query = "SELECT NazivProjekta FROM Projekt;";
+            System.Data.Common.DbDataReader dr = GetDataReader(query);
             // The value is read from the first row only.
             dr.Read();
 
@@ -1596,8 +1596,8 @@ namespace DataBase
             {
                 return -1;
             }
-            string imePrekta = "SELECT Id FROM Projekt;";
-            System.Data.Common.DbDataReader dr = GetDataReader(imePrekta);
+            string query = "SELECT Id FROM Projekt;";
+            System.Data.Common.DbDataReader dr = GetDataReader(query);
             dr.Read();
 
             int ret = -1;

@@ -381,9 +381,9 @@ namespace ProjectZone
 			{
 				if(this.SelectedVrijemeRada != null && lvVrijemeRadaSustava.SelectedItems.Count > 0)
 				{
-					int idVrijemeRage = int.Parse(lvVrijemeRadaSustava.SelectedItems[0].Text);
+					int idVrijemeRada = int.Parse(lvVrijemeRadaSustava.SelectedItems[0].Text);
 
-					VrijemeRada selectedVrsta = VrijemeRadaCollection.Instance.Find(idVrijemeRage);
+					VrijemeRada selectedVrsta = VrijemeRadaCollection.Instance.Find(idVrijemeRada);
 
 					FrmZone.SelectedZona.VrijemeRada = selectedVrsta;
 
@@ -399,9 +399,9 @@ namespace ProjectZone
 		{
 			if(this.SelectedVrijemeRada != null)
 			{
-				int idVrijemeRage = int.Parse(lvVrijemeRadaSustava.SelectedItems[0].Text);
+				int idVrijemeRada = int.Parse(lvVrijemeRadaSustava.SelectedItems[0].Text);
 
-				VrijemeRada selectedVrsta = VrijemeRadaCollection.Instance.Find(idVrijemeRage);
+				VrijemeRada selectedVrsta = VrijemeRadaCollection.Instance.Find(idVrijemeRada);
 
 				FrmZone.SelectedZona.VrijemeRada = selectedVrsta;
 			}
