@@ -1,4 +1,4 @@
--- Energy need (007_PotrebnaEnergija, 016 PotrebnaEnergija with PTV): the tables their classes read
+-- Energy need (PotrebnaEnergija, Proracuni/PotrebnaEnergija with PTV): the tables their classes read
 -- and write, and the catalogue rows the jobs need.
 CREATE TABLE IF NOT EXISTS PotrebneEnergije (
     Id INTEGER PRIMARY KEY,

@@ -1,4 +1,4 @@
--- 013_SustavRasvjete: lighting (Proracuni.SustaviRasvjete) and photovoltaic systems
+-- SustavRasvjete: lighting (Proracuni.SustaviRasvjete) and photovoltaic systems
 -- (Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustavi).
 -- Column names are the [DataBase(true)] properties of the classes that read and write each table;
 -- their catalogues (control modes, factors, module kinds) are built in code.
