@@ -52,9 +52,9 @@ namespace Proracuni.SustaviRasvjete
 
         public CTE Find(int Id)
         {
-            foreach (CTE tempCir in this)
-                if (tempCir.Id == Id)
-                    return tempCir;
+            foreach (CTE item in this)
+                if (item.Id == Id)
+                    return item;
 
             return null;
         }
@@ -64,18 +64,18 @@ namespace Proracuni.SustaviRasvjete
         /// </summary>
         public CTE Find(string tempCTE)
         {
-            foreach (CTE tempCir in this)
-                if (tempCir.Naziv == tempCTE)
-                    return tempCir;
+            foreach (CTE item in this)
+                if (item.Naziv == tempCTE)
+                    return item;
 
             return null;
         }
 
         public CTE GetDefault()
         {
-            foreach (CTE tempCir in this)
-                if (tempCir.Default)
-                    return tempCir;
+            foreach (CTE item in this)
+                if (item.Default)
+                    return item;
 
             return null;
         }

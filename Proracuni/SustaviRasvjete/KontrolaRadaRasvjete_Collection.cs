@@ -60,27 +60,27 @@ namespace Proracuni.SustaviRasvjete
 
         public KontrolaRadaRasvjete Find(int Id)
         {
-            foreach (KontrolaRadaRasvjete tempCir in this)
-                if (tempCir.Id == Id)
-                    return tempCir;
+            foreach (KontrolaRadaRasvjete item in this)
+                if (item.Id == Id)
+                    return item;
 
             return null;
         }
 
         public KontrolaRadaRasvjete Find(string tempVrsta)
         {
-            foreach (KontrolaRadaRasvjete tempCir in this)
-                if (tempCir.Naziv == tempVrsta)
-                    return tempCir;
+            foreach (KontrolaRadaRasvjete item in this)
+                if (item.Naziv == tempVrsta)
+                    return item;
 
             return null;
         }
 
         public KontrolaRadaRasvjete GetDefault()
         {
-            foreach (KontrolaRadaRasvjete tempCir in this)
-                if (tempCir.Default)
-                    return tempCir;
+            foreach (KontrolaRadaRasvjete item in this)
+                if (item.Default)
+                    return item;
 
             return null;
         }
@@ -91,12 +91,12 @@ namespace Proracuni.SustaviRasvjete
         /// </summary>
         public KontrolaRadaRasvjete GetDefault(int detekcijaPrisutnistiId)
         {
-            foreach (KontrolaRadaRasvjete tempCir in this)
+            foreach (KontrolaRadaRasvjete item in this)
             {
-                if (detekcijaPrisutnistiId == 1 && tempCir.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Manual)
-                    return tempCir;
-                else if (tempCir.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
-                    return tempCir;
+                if (detekcijaPrisutnistiId == 1 && item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Manual)
+                    return item;
+                else if (item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
+                    return item;
             }
             return null;
         }
@@ -108,12 +108,12 @@ namespace Proracuni.SustaviRasvjete
         {
             List<KontrolaRadaRasvjete> tempList = new List<KontrolaRadaRasvjete>();
 
-            foreach (KontrolaRadaRasvjete tempSlat in this)
+            foreach (KontrolaRadaRasvjete item in this)
             {
-                if (detekcijaPrisutnistiId == 1 && tempSlat.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
+                if (detekcijaPrisutnistiId == 1 && item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
                     continue;
                 else
-                    tempList.Add(tempSlat);               
+                    tempList.Add(item);               
             }
 
             return tempList;
