@@ -157,16 +157,16 @@ namespace TermotehnickiSustav
 
 				this.dgvDuljineCjevovoda.SuspendLayout();
 
-				string test1 = "Kroz grijani prostor";
+				string naslovProstora = "Kroz grijani prostor";
 
 				if (jeHlađenje == true)
-					test1 = "Kroz hlađeni prostor";
+					naslovProstora = "Kroz hlađeni prostor";
 
 				// Layout is 16 rows by 7 columns. Column 0 holds labels, and columns 1–2, 3–4 and
 				// 5–6 are VrstaDionice 0, 1 and 2, each as tt (insulated) then tn (uninsulated).
 				// Rows 0, 4, 8 and 12 are headers. In each block of three rows after a header,
 				// PozicijaCjevovoda 0, 1 and 2 give the Lv, Ls and La rows.
-				this.dgvDuljineCjevovoda.Rows.Add(test1, "Izolirane cijevi", "Neizolirane cijevi", "Izolirane cijevi", "Neizolirane cijevi", "Izolirane cijevi", "Neizolirane cijevi");
+				this.dgvDuljineCjevovoda.Rows.Add(naslovProstora, "Izolirane cijevi", "Neizolirane cijevi", "Izolirane cijevi", "Neizolirane cijevi", "Izolirane cijevi", "Neizolirane cijevi");
 
 				polje1[0] = "Lv [m]";
 				polje1[1] = dlj_tt_ggp.StrL1;
@@ -195,11 +195,11 @@ namespace TermotehnickiSustav
 				polje3[6] = polazni_tn_dostup.StrL1;
 				this.dgvDuljineCjevovoda.Rows.Add(polje3);
 
-				string test2 = "Kroz negrijani prostor koji graniči sa grijanim";
+				string naslovSusjednogProstora = "Kroz negrijani prostor koji graniči sa grijanim";
 				if (jeHlađenje == true)
-					test2 = "Kroz nehlađeni prostor koji graniči sa hlađenim";
+					naslovSusjednogProstora = "Kroz nehlađeni prostor koji graniči sa hlađenim";
 
-				this.dgvDuljineCjevovoda.Rows.Add(test2, "", "", "", "", "", "");
+				this.dgvDuljineCjevovoda.Rows.Add(naslovSusjednogProstora, "", "", "", "", "", "");
 
 				polje4[0] = "Lv [m]";
 				polje4[1] = dlj_tt_ggp.StrL2;
@@ -228,11 +228,11 @@ namespace TermotehnickiSustav
 				polje6[6] = polazni_tn_dostup.StrL2;
 				this.dgvDuljineCjevovoda.Rows.Add(polje6);
 
-				string test3 = "Kroz negrijani prostor koji ne graniči sa grijanim";
+				string naslovOstalogProstora = "Kroz negrijani prostor koji ne graniči sa grijanim";
 				if (jeHlađenje == true)
-					test3 = "Kroz nehlađeni prostor koji ne graniči sa hlađenim";
+					naslovOstalogProstora = "Kroz nehlađeni prostor koji ne graniči sa hlađenim";
 
-				this.dgvDuljineCjevovoda.Rows.Add(test3, "", "", "", "", "", "");
+				this.dgvDuljineCjevovoda.Rows.Add(naslovOstalogProstora, "", "", "", "", "", "");
 
 				polje7[0] = "Lv [m]";
 				polje7[1] = dlj_tt_ggp.StrL3;
