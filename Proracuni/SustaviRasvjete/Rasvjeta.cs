@@ -585,8 +585,8 @@ namespace Proracuni.SustaviRasvjete
                 // as the id directly.
                 if (value.IndexOf(":") == -1)
                 {
-                    int idtest = Int32.Parse(value);
-                    this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find(idtest);
+                    int id = Int32.Parse(value);
+                    this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find(id);
                 }
                 else
                 {
@@ -759,8 +759,8 @@ namespace Proracuni.SustaviRasvjete
             {
                 if (value.IndexOf(":") == -1)
                 {
-                    int idtest = Int32.Parse(value);
-                    this.LENI.CTE = CTE_Collection.Instance.Find(idtest);
+                    int id = Int32.Parse(value);
+                    this.LENI.CTE = CTE_Collection.Instance.Find(id);
                 }
                 else
                 {
@@ -1757,8 +1757,8 @@ namespace Proracuni.SustaviRasvjete
                 List<TipZgrade> listTipZgrade;
                 if (l.Izracun_F_O_Bool)
                 {
-                    bool testBool = (l.Odredivanje_F_A_faktora.Id == 2) ? true : false;
-                    listTipZgrade = TipZgrade_Collection.Instance.GetListSlozena(testBool);//bool razdvaja tipove zgrade kod dodatnog odredivanja tipa prostorije za proracun faktora F_A
+                    bool prostorije = (l.Odredivanje_F_A_faktora.Id == 2) ? true : false;
+                    listTipZgrade = TipZgrade_Collection.Instance.GetListSlozena(prostorije);//bool razdvaja tipove zgrade kod dodatnog odredivanja tipa prostorije za proracun faktora F_A
                 }
                 else
                 {
