@@ -1049,11 +1049,11 @@ namespace Proracuni.PotrebnaEnergija.PTV
         private bool Azuriraj_ZagrijavanjeVodeVrsta()
         {
             bool value = false;
-            ZagrijavanjeVodeVrsta zug = ZagrijavanjeVodeVrstaCollection.Instance.GetDefault(ZagrijavanjeVodeTip);
-            if(ZagrijavanjeVodeVrsta != zug)
+            ZagrijavanjeVodeVrsta zadanaVrsta = ZagrijavanjeVodeVrstaCollection.Instance.GetDefault(ZagrijavanjeVodeTip);
+            if(ZagrijavanjeVodeVrsta != zadanaVrsta)
                 value = true;
 
-            ZagrijavanjeVodeVrsta = zug;
+            ZagrijavanjeVodeVrsta = zadanaVrsta;
 
             return value;
         }
