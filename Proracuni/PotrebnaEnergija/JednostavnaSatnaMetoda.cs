@@ -901,13 +901,13 @@ namespace Proracuni.PotrebnaEnergija
                     Fi_HC_nd_day[i] += ProracunskiSati[i][j].Fi_HC_nd;
                 }
 
-                Theta_m_t_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_t_hourly, true);
-                Theta_m_ac_t_1_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_ac_t_1_hourly, true);
-                Theta_s_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_s_hourly, true);
-                Theta_air_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_air_hourly, true);
-                Theta_air_ac_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_air_ac_hourly, true);
-                Theta_m_ac_t_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_ac_t_hourly, true);
-                Theta_m_day[i] = (float)SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_hourly, true);
+                Theta_m_t_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_t_hourly, true);
+                Theta_m_ac_t_1_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_ac_t_1_hourly, true);
+                Theta_s_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_s_hourly, true);
+                Theta_air_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_air_hourly, true);
+                Theta_air_ac_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_air_ac_hourly, true);
+                Theta_m_ac_t_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_ac_t_hourly, true);
+                Theta_m_day[i] = SharedGlobals.IzracunajProsjecnuVrijednost(Theta_m_hourly, true);
             }
         }
         #endregion Ostale_Day_Vrijednosti

@@ -1006,7 +1006,7 @@ namespace Proracuni.PotrebnaEnergija.PTV
                     {
                         Mjesec m = MjesecCollection.Instance[i];
                         // MjesecCollection is expected to hold at least 12 months, indexed from 0.
-                        _q_W_m[i] = Izracunaj_Q_W(TipZgrade_Record.Q_W_A_a, Ak, (double)m.BrojDana);
+                        _q_W_m[i] = Izracunaj_Q_W(TipZgrade_Record.Q_W_A_a, Ak, m.BrojDana);
                     }
                 }
                 else
