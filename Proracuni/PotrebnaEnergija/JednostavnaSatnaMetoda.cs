@@ -41,8 +41,7 @@ namespace Proracuni.PotrebnaEnergija
         {
             get
             {
-                ToplinskiDobici.ToplinskiDobitak toplinskiDobitak = ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(PotrebnaEnergija.Zona);
-                return toplinskiDobitak;
+                return ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(PotrebnaEnergija.Zona);
             }
         }
 
@@ -51,8 +50,7 @@ namespace Proracuni.PotrebnaEnergija
         {
             get
             {
-                ToplinskiGubici.ToplinskiGubitak toplinskiGubitak = ToplinskiGubici.ToplinskiGubitakCollection.Instance.GetObjectByZone(PotrebnaEnergija.Zona);
-                return toplinskiGubitak;
+                return ToplinskiGubici.ToplinskiGubitakCollection.Instance.GetObjectByZone(PotrebnaEnergija.Zona);
             }
         }
 
