@@ -473,7 +473,7 @@ namespace TermotehnickiSustav
             // boilers). This stops grids on hidden tabs from replacing Properties while they are
             // filled in.
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 4 && 
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == TAB_KOTLOVI && 
                 dgvKotlovi.SelectedRows.Count > 0 && dgvKotlovi.SelectedRows[0].Tag is Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi.Kotao)
             {
                 SelectedKotao = dgvKotlovi.SelectedRows[0].Tag as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi.Kotao;
@@ -559,12 +559,12 @@ namespace TermotehnickiSustav
 
         private void dgvDizaliceTopline_SelectionChanged(object sender, EventArgs e)
         {
-            // The tab indices are fixed numbers: 1 for heat pumps, 0 for solar, 3 for district
+            // The tab indices are the TAB_ constants: 1 for heat pumps, 0 for solar, 3 for district
             // heating, 4 for boilers. Reordering the tabs in TabCtrlGeneratori requires changing
-            // these checks.
+            // those constants.
             // For Mono, which selects a new row before its values are set, a grid being filled is skipped.
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 1 && _refreshDgv && dgvDizaliceTopline.SelectedRows.Count > 0)
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == TAB_DIZALICE_TOPLINE && _refreshDgv && dgvDizaliceTopline.SelectedRows.Count > 0)
             {
                 string Id = dgvDizaliceTopline.SelectedRows[0].Cells[0].Value.ToString();
                 int id = int.Parse(Id);
@@ -584,7 +584,7 @@ namespace TermotehnickiSustav
         private void dgvSolarniSustavi_SelectionChanged(object sender, EventArgs e)
         {
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 0 && _refreshDgv && dgvSolarniSustavi.SelectedRows.Count > 0)
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == TAB_SOLARNI_SUSTAVI && _refreshDgv && dgvSolarniSustavi.SelectedRows.Count > 0)
             {
                 string Id = dgvSolarniSustavi.SelectedRows[0].Cells[0].Value.ToString();
                 int id = int.Parse(Id);
@@ -600,7 +600,7 @@ namespace TermotehnickiSustav
         private void dgvDaljinskaGrijanja_SelectionChanged(object sender, EventArgs e)
         {
             if (SharedGlobals.Instance.FormState != SharedGlobals.FormStates.Loading && 
-                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == 3 && _refreshDgv && dgvDaljinskaGrijanja.SelectedRows.Count > 0)
+                CommonFormElementsAbstract.CurrentForm == this && TabCtrlGeneratori.SelectedIndex == TAB_DALJINSKA_GRIJANJA && _refreshDgv && dgvDaljinskaGrijanja.SelectedRows.Count > 0)
             {
                 string Id = dgvDaljinskaGrijanja.SelectedRows[0].Cells[0].Value.ToString();
                 int id = int.Parse(Id);
