@@ -93,7 +93,7 @@ namespace Proracuni.SustaviRasvjete
         {
             foreach (KontrolaRadaRasvjete item in this)
             {
-                if (detekcijaPrisutnistiId == 1 && item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Manual)
+                if (detekcijaPrisutnistiId == (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije && item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Manual)
                     return item;
                 else if (item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
                     return item;
@@ -110,7 +110,7 @@ namespace Proracuni.SustaviRasvjete
 
             foreach (KontrolaRadaRasvjete item in this)
             {
-                if (detekcijaPrisutnistiId == 1 && item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
+                if (detekcijaPrisutnistiId == (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije && item.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
                     continue;
                 else
                     tempList.Add(item);               

@@ -81,7 +81,7 @@ namespace Proracuni.SustaviRasvjete
                 if (about.Izracun_F_O_Bool)
                 {
                     bool detekcijaPrisutnosti = false;
-                    detekcijaPrisutnosti = (about.Odredivanje_F_A_faktora.Id == 2  ? true : false);
+                    detekcijaPrisutnosti = (about.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije  ? true : false);
                     items = TipZgrade_Collection.Instance.GetListSlozena(detekcijaPrisutnosti);
                 }
                 else
@@ -385,7 +385,7 @@ namespace Proracuni.SustaviRasvjete
                     // With F_A taken for the whole building (Id 1), building type 9 is reset to
                     // the default. Otherwise the current room type is checked against the building
                     // type, because F_A is then read from TipProstorije.
-                    if (_odredivanje_F_A_faktora.Id == 1 && TipZgrade.Id == 9)
+                    if (_odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.CijelaZgrada && TipZgrade.Id == 9)
                     {
                         TipZgrade = TipZgrade_Collection.Instance.GetDefault();
                     }
@@ -1060,7 +1060,7 @@ namespace Proracuni.SustaviRasvjete
                 else
                 {
                     // ovisno o vrsti sustava CTE
-                    if (CTE.Id == 1)
+                    if (CTE.Id == (int)CTE_Collection.CTE_Enum.BezCTE)
                     {
                         return Predefiniran_LENI_Collection.Instance.Find(TipZgrade.Id, Opremljenost.Id).F_C_BezCTE;
                     }
@@ -1214,7 +1214,7 @@ namespace Proracuni.SustaviRasvjete
                 else
                 {
                     // ovisno o vrsti sustava AUTO ili MANUAL
-                    if (KontrolaRadaRasvjete.Id == 2)
+                    if (KontrolaRadaRasvjete.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
                     {
                         return Predefiniran_LENI_Collection.Instance.Find(TipZgrade.Id, Opremljenost.Id).F_O_Auto;
                     }
@@ -1397,7 +1397,7 @@ namespace Proracuni.SustaviRasvjete
                 else
                 {
                     // ovisno o vrsti sustava AUTO ili MANUAL
-                    if (KontrolaRadaRasvjete.Id == 2)
+                    if (KontrolaRadaRasvjete.Id == (int)KontrolaRadaRasvjete_Collection.Enums.Auto)
                     {
                         return Predefiniran_LENI_Collection.Instance.Find(TipZgrade.Id, Opremljenost.Id).F_D_Auto;
                     }
@@ -1886,7 +1886,7 @@ namespace Proracuni.SustaviRasvjete
             {
                 // Id 1 means F_A for the whole building. Any other Id takes F_A from the room
                 // type.
-                if (Odredivanje_F_A_faktora.Id == 1)
+                if (Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.CijelaZgrada)
                 {
                     return TipZgrade.F_A;
                 }
@@ -2120,11 +2120,11 @@ namespace Proracuni.SustaviRasvjete
         /// </summary>
         private void HandleBrzaMetoda()
         {
-            bool readonlyCTE = TipZgrade.Id == 5 && Opremljenost.Id == 2 ? !Izracun_F_C_Bool : false;
+            bool readonlyCTE = TipZgrade.Id == 5 && Opremljenost.Id == (int)Opremljenost_Collection.Opremljenost_Enum.Dobro ? !Izracun_F_C_Bool : false;
             bool readonlyKontrolaRadaRasvjete = TipZgrade.Id == 5 || TipZgrade.Id == 7 ? !Izracun_F_D_Bool : false;
 
-            if (readonlyCTE) CTE = CTE_Collection.Instance.Find(2);
-            if (readonlyKontrolaRadaRasvjete) KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find(1);
+            if (readonlyCTE) CTE = CTE_Collection.Instance.Find((int)CTE_Collection.CTE_Enum.SaCTE);
+            if (readonlyKontrolaRadaRasvjete) KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
 
             EditAttribute<bool>("strCTE", "isReadOnly", readonlyCTE);
             EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", readonlyKontrolaRadaRasvjete);
@@ -2137,13 +2137,13 @@ namespace Proracuni.SustaviRasvjete
         private void HandleSlozenaMetoda()
         {
             bool readonlyvrijednost = false;
-            if (DetekcijaPrisutnostiOdsutnosti.Id == 1)
+            if (DetekcijaPrisutnostiOdsutnosti.Id == (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije)
             {
-                KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find(1);
+                KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
                 readonlyvrijednost = true;
             }
             EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", readonlyvrijednost);
-            bool visibleTipProstorije = Odredivanje_F_A_faktora.Id == 2; 
+            bool visibleTipProstorije = Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije; 
             MakePropertyBrowsable(this, "strTipProstorije", visibleTipProstorije);
 
         }

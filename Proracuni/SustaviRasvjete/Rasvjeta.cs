@@ -1475,7 +1475,7 @@ namespace Proracuni.SustaviRasvjete
             // class 2, and only while F C is not calculated; in that case CTE is forced to entry 2
             // and the CTE field becomes read-only. Otherwise the field stays editable and CTE is
             // left as it is.
-            bool slozenaMetodaCTE = (this.LENI.TipZgrade.Id == 5 && this.LENI.Opremljenost.Id == 2) ? !this.LENI.Izracun_F_C_Bool : false; //brza metoda
+            bool slozenaMetodaCTE = (this.LENI.TipZgrade.Id == 5 && this.LENI.Opremljenost.Id == (int)Opremljenost_Collection.Opremljenost_Enum.Dobro) ? !this.LENI.Izracun_F_C_Bool : false; //brza metoda
             // For building types 5 and 7 the lighting control is forced to entry 1 and locked
             // while F D is not calculated. The same flag is later reapplied by HandleSlozenaMetoda
             // through "strKontrolaRadaRasvjete", and whichever call runs last decides the
@@ -1484,11 +1484,11 @@ namespace Proracuni.SustaviRasvjete
 
             if (slozenaMetodaCTE)
             {
-                this.LENI.CTE = CTE_Collection.Instance.Find(2);
+                this.LENI.CTE = CTE_Collection.Instance.Find((int)CTE_Collection.CTE_Enum.SaCTE);
             }
             if (slozenaMetodaKontrola)
             {
-                this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find(1);
+                this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
             }
 
             EditAttribute<bool>("strCTE", "isReadOnly", slozenaMetodaCTE);
@@ -1500,16 +1500,16 @@ namespace Proracuni.SustaviRasvjete
             bool slozenaMetoda = false;
             // With presence detection 1 the lighting control is fixed to entry 1 and cannot be
             // edited. Every other detection type leaves the current control value in place.
-            if (this.LENI.DetekcijaPrisutnostiOdsutnosti.Id == 1)
+            if (this.LENI.DetekcijaPrisutnostiOdsutnosti.Id == (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije)
             {
-                this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find(1);
+                this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
                 slozenaMetoda = true;
             }
             EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", slozenaMetoda);
 
             // The room type is shown only when F A is determined by method 2. The room-type list
             // (cmbTipProstorije) and its default both depend on the selected building type.
-            bool slozena_F_A_faktora = this.LENI.Odredivanje_F_A_faktora.Id == 2;
+            bool slozena_F_A_faktora = this.LENI.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije;
             MakePropertyBrowsable(this, "strTipProstorije", slozena_F_A_faktora);
         }
 
@@ -1757,7 +1757,7 @@ namespace Proracuni.SustaviRasvjete
                 List<TipZgrade> listTipZgrade;
                 if (l.Izracun_F_O_Bool)
                 {
-                    bool prostorije = (l.Odredivanje_F_A_faktora.Id == 2) ? true : false;
+                    bool prostorije = (l.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije) ? true : false;
                     listTipZgrade = TipZgrade_Collection.Instance.GetListSlozena(prostorije);//bool razdvaja tipove zgrade kod dodatnog odredivanja tipa prostorije za proracun faktora F_A
                 }
                 else
