@@ -80,9 +80,9 @@ namespace Proracuni.SustaviRasvjete
                 List<TipZgrade> items;
                 if (about.Izracun_F_O_Bool)
                 {
-                    bool detekcijaPrisutnosti = false;
-                    detekcijaPrisutnosti = (about.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije  ? true : false);
-                    items = TipZgrade_Collection.Instance.GetListSlozena(detekcijaPrisutnosti);
+                    bool prostorije = false;
+                    prostorije = (about.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije  ? true : false);
+                    items = TipZgrade_Collection.Instance.GetListSlozena(prostorije);
                 }
                 else
                 {
