@@ -38,15 +38,15 @@ namespace TermotehnickiSustav
         public UcAproksimacijaDuljinaCjevovodaPTV()
         {
             InitializeComponent();
-            SubcsribeEvents();
+            SubscribeEvents();
         }
 
-        public void SubcsribeEvents()
+        public void SubscribeEvents()
         {
             this.VisibleChanged += UcAproksimacijaDuljinaCjevovodaPTV_VisibleChanged;
         }
 
-        public void UnSubcsribeEvents()
+        public void UnSubscribeEvents()
         {
             this.VisibleChanged -= UcAproksimacijaDuljinaCjevovodaPTV_VisibleChanged;
         }
