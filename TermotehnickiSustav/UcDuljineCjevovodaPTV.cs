@@ -131,14 +131,14 @@ namespace TermotehnickiSustav
         /// </summary>
         private void dgvDuljineCjevovoda_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewCell dvgc = dgvDuljineCjevovoda.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            DataGridViewCell dgvCell = dgvDuljineCjevovoda.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
             // A cell whose Value is null is skipped, and nothing is written to its section.
-            if (dvgc != null && dvgc.Value != null)
+            if (dgvCell != null && dgvCell.Value != null)
             {
                 // Only cells tagged in PopulateData carry a section. The label column, the block
                 // title rows and cells tagged null are ignored.
-                DionicaCjevovodaPTV dionica = dvgc.Tag as DionicaCjevovodaPTV;
+                DionicaCjevovodaPTV dionica = dgvCell.Tag as DionicaCjevovodaPTV;
                 if (dionica != null)
                 {
                     int rowIndex = e.RowIndex;
@@ -150,33 +150,33 @@ namespace TermotehnickiSustav
                     // PopulateData shifts every one of these numbers.
                     if (rowIndex == 1 || rowIndex == 2 || rowIndex == 3)
                     {
-                        dionica.StrL1 = dvgc.Value.ToString();
+                        dionica.StrL1 = dgvCell.Value.ToString();
                         // The section may keep a different string from the one typed. In that case
                         // the cell is overwritten with the stored value, so the grid always shows
                         // what the section holds.
-                        if (dionica.StrL1 != dvgc.Value.ToString())
-                            dvgc.Value = dionica.StrL1;
+                        if (dionica.StrL1 != dgvCell.Value.ToString())
+                            dgvCell.Value = dionica.StrL1;
                     }
                     else
                         if (rowIndex == 5 || rowIndex == 6 || rowIndex == 7)
                         {
-                            dionica.StrL2 = dvgc.Value.ToString();
-                            if (dionica.StrL2 != dvgc.Value.ToString())
-                                dvgc.Value = dionica.StrL2;
+                            dionica.StrL2 = dgvCell.Value.ToString();
+                            if (dionica.StrL2 != dgvCell.Value.ToString())
+                                dgvCell.Value = dionica.StrL2;
                         }
                         else
                             if (rowIndex == 9 || rowIndex == 10 || rowIndex == 11)
                             {
-                                dionica.StrL3 = dvgc.Value.ToString();
-                                if (dionica.StrL3 != dvgc.Value.ToString())
-                                    dvgc.Value = dionica.StrL3;
+                                dionica.StrL3 = dgvCell.Value.ToString();
+                                if (dionica.StrL3 != dgvCell.Value.ToString())
+                                    dgvCell.Value = dionica.StrL3;
                             }
                             else
                                 if (rowIndex == 13 || rowIndex == 14 || rowIndex == 15)
                                 {
-                                    dionica.StrPsi = dvgc.Value.ToString();
-                                    if (dionica.StrPsi != dvgc.Value.ToString())
-                                        dvgc.Value = dionica.StrPsi;
+                                    dionica.StrPsi = dgvCell.Value.ToString();
+                                    if (dionica.StrPsi != dgvCell.Value.ToString())
+                                        dgvCell.Value = dionica.StrPsi;
                                 }
                 }
             }
