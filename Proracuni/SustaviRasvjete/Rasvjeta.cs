@@ -1475,24 +1475,24 @@ namespace Proracuni.SustaviRasvjete
             // class 2, and only while F C is not calculated; in that case CTE is forced to entry 2
             // and the CTE field becomes read-only. Otherwise the field stays editable and CTE is
             // left as it is.
-            bool slozenaMetodaCTE = (this.LENI.TipZgrade.Id == 5 && this.LENI.Opremljenost.Id == (int)Opremljenost_Collection.Opremljenost_Enum.Dobro) ? !this.LENI.Izracun_F_C_Bool : false; //brza metoda
+            bool readonlyCTE = (this.LENI.TipZgrade.Id == 5 && this.LENI.Opremljenost.Id == (int)Opremljenost_Collection.Opremljenost_Enum.Dobro) ? !this.LENI.Izracun_F_C_Bool : false; //brza metoda
             // For building types 5 and 7 the lighting control is forced to entry 1 and locked
             // while F D is not calculated. The same flag is later reapplied by HandleSlozenaMetoda
             // through "strKontrolaRadaRasvjete", and whichever call runs last decides the
             // read-only state.
-            bool slozenaMetodaKontrola = (this.LENI.TipZgrade.Id == 5 || this.LENI.TipZgrade.Id == 7) ? !this.LENI.Izracun_F_D_Bool : false;
+            bool readonlyKontrolaRadaRasvjete = (this.LENI.TipZgrade.Id == 5 || this.LENI.TipZgrade.Id == 7) ? !this.LENI.Izracun_F_D_Bool : false;
 
-            if (slozenaMetodaCTE)
+            if (readonlyCTE)
             {
                 this.LENI.CTE = CTE_Collection.Instance.Find((int)CTE_Collection.CTE_Enum.SaCTE);
             }
-            if (slozenaMetodaKontrola)
+            if (readonlyKontrolaRadaRasvjete)
             {
                 this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
             }
 
-            EditAttribute<bool>("strCTE", "isReadOnly", slozenaMetodaCTE);
-            EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", slozenaMetodaKontrola);
+            EditAttribute<bool>("strCTE", "isReadOnly", readonlyCTE);
+            EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", readonlyKontrolaRadaRasvjete);
         }
 
         private void HandleSlozenaMetoda()
