@@ -105,9 +105,9 @@ namespace TermotehnickiSustav
             // overwriting it for the next row does not change rows already added.
             string[] cells = new string[7];
 
-            // Vst is declared outside the tank loop, so a tank that is neither a cooling nor a DHW
+            // theta_st_avg is declared outside the tank loop, so a tank that is neither a cooling nor a DHW
             // tank shows the value left over from the previous tank, or 0 if it is the first.
-            double Vst = 0; int i;
+            double theta_st_avg = 0; int i;
             foreach (Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineGeneric spremnik in pdsSpremnika)
             {
                 // Twelve rows per tank, one per month; the per-month arrays are indexed 0 to 11 in
@@ -116,18 +116,18 @@ namespace TermotehnickiSustav
                 {
                     if (spremnik is Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineHladenja)
                     {
-                        Vst = (spremnik as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineHladenja).Theta_st_avg;
+                        theta_st_avg = (spremnik as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplineHladenja).Theta_st_avg;
                     }
                     else if (spremnik is Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplinePTV)
                     {
-                        Vst = (spremnik as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplinePTV).Theta_W_st_avg;
+                        theta_st_avg = (spremnik as Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici.AkumulacijskiSpremnikToplinePTV).Theta_W_st_avg;
                     }
 
                     cells[0] = MjesecCollection.Instance[i].Naziv;
                     cells[1] = spremnik.strTip;
                     cells[2] = string.Format("{0:0.00}", spremnik.Theta_e_avg_m[i]);
                     cells[3] = string.Format("{0:0.00}", spremnik.Theta_amb_avg_m[i]);
-                    cells[4] = string.Format("{0:0.00}", Vst);
+                    cells[4] = string.Format("{0:0.00}", theta_st_avg);
                     cells[5] = string.Format("{0:0.00}", spremnik.Q_st_ls_m[i]);
                     cells[6] = string.Format("{0:0.00}", spremnik.Q_st_rbl_m[i]);
 
@@ -143,7 +143,7 @@ namespace TermotehnickiSustav
                 cells[1] = "";
                 cells[2] = string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(spremnik.Theta_e_avg_m, false));
                 cells[3] = string.Format("{0:0.00}", SharedGlobals.IzracunajProsjecnuVrijednost(spremnik.Theta_amb_avg_m, false));
-                cells[4] = string.Format("{0:0.00}", Vst);
+                cells[4] = string.Format("{0:0.00}", theta_st_avg);
                 cells[5] = string.Format("{0:0.00}", SharedGlobals.IzracunajUkupnuVrijednost(spremnik.Q_st_ls_m, true));
                 cells[6] = string.Format("{0:0.00}", SharedGlobals.IzracunajUkupnuVrijednost(spremnik.Q_st_rbl_m, true));
 
