@@ -522,15 +522,15 @@ namespace TermotehnickiSustav
 
         private void obrisiDizalicuToplineToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DizalicaTopline? selecteDizalicaTopline = uiSustavGrijanja.Instance.FrmPodsustaviProizvodnje.SelectedDizalicaTopline;
+            DizalicaTopline? selectedDizalicaTopline = uiSustavGrijanja.Instance.FrmPodsustaviProizvodnje.SelectedDizalicaTopline;
 
-            if ((this._selectedPodsustavProizvodnje != null) && (selecteDizalicaTopline != null))
+            if ((this._selectedPodsustavProizvodnje != null) && (selectedDizalicaTopline != null))
             {
 
-                SustavGrijanjaCollection.Instance.ObrisiDizalicuTopline(selecteDizalicaTopline, selecteDizalicaTopline.PodsustavProizvodnje);
+                SustavGrijanjaCollection.Instance.ObrisiDizalicuTopline(selectedDizalicaTopline, selectedDizalicaTopline.PodsustavProizvodnje);
                 // Same order as for boilers: delete, clear the property panel if it shows this
                 // object, reset the selection, then reload.
-                if (this.UiSustavGrijanja.Properties == selecteDizalicaTopline) this.UiSustavGrijanja.Properties = null;
+                if (this.UiSustavGrijanja.Properties == selectedDizalicaTopline) this.UiSustavGrijanja.Properties = null;
                 this.UiSustavGrijanja.FrmPodsustaviProizvodnje.SelectedDizalicaTopline = null;
                 this.UiSustavGrijanja.FrmPodsustaviProizvodnje.ReloadData();
             }
