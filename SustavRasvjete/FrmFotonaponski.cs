@@ -73,8 +73,8 @@ namespace SustavRasvjete
         {
             base.SubscribeEvents();
 
-            this.VisibleChanged += FrmSustavRasvjete_FormSelected;
-            this.FormSelected += FrmSustavRasvjete_FormSelected;
+            this.VisibleChanged += FrmFotonaponski_FormSelected;
+            this.FormSelected += FrmFotonaponski_FormSelected;
             SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
 
             FotonaponskiSustav_Collection.Instance.ObjectAdded += FotonaponskiSustav_CollectionChanged;
@@ -90,8 +90,8 @@ namespace SustavRasvjete
             // referenced.
             base.UnSubscribeEvents();
 
-            this.VisibleChanged -= FrmSustavRasvjete_FormSelected;
-            this.FormSelected -= FrmSustavRasvjete_FormSelected;
+            this.VisibleChanged -= FrmFotonaponski_FormSelected;
+            this.FormSelected -= FrmFotonaponski_FormSelected;
             SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
 
             FotonaponskiSustav_Collection.Instance.ObjectAdded -= FotonaponskiSustav_CollectionChanged;
@@ -112,10 +112,10 @@ namespace SustavRasvjete
             dgvFotonaponski.Rows.Clear();
 
             Zona activeZone = SharedGlobals.Instance.ActiveZona as Zona;
-            var fotonaponskiBindingList = FotonaponskiSustav_Collection.Instance.GetListBy(activeZone);
+            var fotonaponskiSustavi = FotonaponskiSustav_Collection.Instance.GetListBy(activeZone);
 
             DataGridViewRow dgvRow;
-            foreach (var fs in fotonaponskiBindingList)
+            foreach (var fs in fotonaponskiSustavi)
             {
                 dgvRow = new DataGridViewRow { Tag = fs };
                 // Five cells, one for each designer column. The indices below must match the
@@ -136,15 +136,15 @@ namespace SustavRasvjete
 
             // The previous selection is not kept. A reload selects nothing when the zone has no
             // systems and selects the first system otherwise.
-            if (fotonaponskiBindingList.Count == 0)
+            if (fotonaponskiSustavi.Count == 0)
             {
                 this.SelectedFotonaponski = null;
             }
 
 
-            if (fotonaponskiBindingList.Count > 0)
+            if (fotonaponskiSustavi.Count > 0)
             {
-                this.SelectedFotonaponski = fotonaponskiBindingList[0];
+                this.SelectedFotonaponski = fotonaponskiSustavi[0];
             }
 
             // This runs after the selection is settled, so the properties panel shows null for an
@@ -173,7 +173,7 @@ namespace SustavRasvjete
 
         #region Events
 
-        private void FrmSustavRasvjete_FormSelected(object sender, EventArgs e)
+        private void FrmFotonaponski_FormSelected(object sender, EventArgs e)
         {
             ReloadData();
         }
