@@ -54,7 +54,7 @@ namespace TermotehnickiSustav
             base.SubscribeEvents();
 
             // Handle form events            
-            VisibleChanged += FrmPodsustaviRazvoda_FormSelected;
+            VisibleChanged += FrmPodsustavRazvodaHladjenje_FormSelected;
             // These events live on shared or static objects. They hold a reference to this page
             // until UnSubscribeEvents removes the handlers.
             SharedEvents.ActiveZonaChanged += Events_ActiveZonaChanged;
@@ -70,7 +70,7 @@ namespace TermotehnickiSustav
             base.UnSubscribeEvents();
 
             // Handle form events              
-            VisibleChanged -= FrmPodsustaviRazvoda_FormSelected;
+            VisibleChanged -= FrmPodsustavRazvodaHladjenje_FormSelected;
             // Every handler added in SubscribeEvents must be removed here in the same way, or a
             // closed page would keep refreshing.
             SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
@@ -241,7 +241,7 @@ namespace TermotehnickiSustav
             Properties = SelectedPodsustavRazvoda;
         }
 
-        private void FrmPodsustaviRazvoda_FormSelected(object sender, EventArgs e)
+        private void FrmPodsustavRazvodaHladjenje_FormSelected(object sender, EventArgs e)
         {
             RefreshData();
             RefreshPropertyGrid();
