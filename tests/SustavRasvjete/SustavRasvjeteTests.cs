@@ -98,7 +98,9 @@ namespace Tests.SustavRasvjete
 
             var frm = uiRasvjeta.Instance.FrmFotonaponski;
             DataGridView dgv = Forme.PrikaziGrid(frm, "dgvFotonaponski");
-            Assert.Equal(fs.strE_el_pv_out, dgv.Rows[0].Cells[4].Value);
+            DataGridViewRow red = null;
+            foreach (DataGridViewRow row in dgv.Rows) { if (row.Tag == fs) red = row; }
+            Assert.Equal(fs.strE_el_pv_out, red.Cells[4].Value);
             frm.Hide();
         }
 
