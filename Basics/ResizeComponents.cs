@@ -49,7 +49,7 @@ namespace Basics
                 // The ratio is the relative change needed. For example, columns totalling 400 px
                 // with a target of 500 give 0.25, so every column grows by 25%. If gridWidth is 0
                 // the division yields infinity or NaN.
-                float ratio = ((float)(otherSize - gridWidth)) / ((float)gridWidth);
+                float ratio = (otherSize - gridWidth) / ((float)gridWidth);
                 // Changes smaller than 0.1% are skipped, so repeated resize events do not keep
                 // nudging the columns by a pixel.
                 if (Math.Abs(ratio) > 0.001)
@@ -62,7 +62,7 @@ namespace Basics
                         // Tag throws here, even though GetDgvMaxWidth tolerates it.
                         int columnMaxWidth = (int)(column.Tag);
 
-                        float newWidth = (float)(column.Width) * (1.0f + ratio);
+                        float newWidth = column.Width * (1.0f + ratio);
                         if (newWidth < column.MinimumWidth)
                         {
                             newWidth = column.MinimumWidth;

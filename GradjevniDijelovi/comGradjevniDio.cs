@@ -1075,9 +1075,9 @@ namespace GradjevniDijelovi
                         // t2-t5 and between the front edge t1-t2 and back edge t6-t5. In flat mode
                         // t6 equals t1 and t5 equals t2, so the slopes come out 0/0 = NaN. Every
                         // comparison is then false and only the front face test below can hit.
-                        float m1 = (float)(sk.t5.Y - sk.t2.Y) / (float)(sk.t5.X - sk.t2.X);
+                        float m1 = (sk.t5.Y - sk.t2.Y) / (float)(sk.t5.X - sk.t2.X);
                         float c1 = m1 * -sk.t2.X + sk.t2.Y;
-                        float m2 = (float)(sk.t6.Y - sk.t1.Y) / (float)(sk.t6.X - sk.t1.X);
+                        float m2 = (sk.t6.Y - sk.t1.Y) / (float)(sk.t6.X - sk.t1.X);
                         float c2 = m2 * -sk.t1.X + sk.t1.Y;
 
                         float c12 = m2 * xx + c2;
@@ -1085,9 +1085,9 @@ namespace GradjevniDijelovi
 
                         if (yy > c12 && yy < m12)
                         {
-                            float m3 = (float)(sk.t2.Y - sk.t1.Y) / (float)(sk.t2.X - sk.t1.X);
+                            float m3 = (sk.t2.Y - sk.t1.Y) / (float)(sk.t2.X - sk.t1.X);
                             float c3 = m3 * -sk.t1.X + sk.t1.Y;
-                            float m4 = (float)(sk.t5.Y - sk.t6.Y) / (float)(sk.t5.X - sk.t6.X);
+                            float m4 = (sk.t5.Y - sk.t6.Y) / (float)(sk.t5.X - sk.t6.X);
                             float c4 = m4 * -sk.t6.X + sk.t6.Y;
                             float x1 = (yy - c3) / m3;
                             float x2 = (yy - c4) / m4;
@@ -1100,9 +1100,9 @@ namespace GradjevniDijelovi
                         }
                         // Front face test: the point must lie between the top edge t1-t2 and
                         // bottom edge t4-t3, and between the vertical left and right edges.
-                        float m5 = (float)(sk.t2.Y - sk.t1.Y) / (float)(sk.t2.X - sk.t1.X);
+                        float m5 = (sk.t2.Y - sk.t1.Y) / (float)(sk.t2.X - sk.t1.X);
                         float c5 = m5 * -sk.t1.X + sk.t1.Y;
-                        float m6 = (float)(sk.t3.Y - sk.t4.Y) / (float)(sk.t3.X - sk.t4.X);
+                        float m6 = (sk.t3.Y - sk.t4.Y) / (float)(sk.t3.X - sk.t4.X);
                         float c6 = m6 * -sk.t4.X + sk.t4.Y;
                         float m61 = m6 * xx + c6;
                         float m51 = m5 * xx + c5;
@@ -1217,9 +1217,9 @@ namespace GradjevniDijelovi
                     SlojKocke sk = Slojevi[Slojevi.Count - 1];
                     if (xx > sk.t3.X && xx < sk.t7.X)
                     {
-                        float m1 = (float)(sk.t5.Y - sk.t2.Y) / (float)(sk.t5.X - sk.t2.X);
+                        float m1 = (sk.t5.Y - sk.t2.Y) / (float)(sk.t5.X - sk.t2.X);
                         float c1 = m1 * -sk.t2.X + sk.t2.Y;
-                        float m2 = (float)(sk.t7.Y - sk.t3.Y) / (float)(sk.t7.X - sk.t3.X);
+                        float m2 = (sk.t7.Y - sk.t3.Y) / (float)(sk.t7.X - sk.t3.X);
                         float c2 = m2 * -sk.t3.X + sk.t3.Y;
                         float c12 = m1 * xx + c1;
                         float m12 = m2 * xx + c2;
@@ -1234,18 +1234,18 @@ namespace GradjevniDijelovi
                     // Vertically only the topmost drawn layer shows its top face. Under TopDown
                     // that layer is GradjevniDio.Slojevi[0].
                     SlojKocke sk = Slojevi[Slojevi.Count - 1];
-                    float m1 = (float)(sk.t5.Y - sk.t2.Y) / (float)(sk.t5.X - sk.t2.X);
+                    float m1 = (sk.t5.Y - sk.t2.Y) / (float)(sk.t5.X - sk.t2.X);
                     float c1 = m1 * -sk.t2.X + sk.t2.Y;
-                    float m2 = (float)(sk.t6.Y - sk.t1.Y) / (float)(sk.t6.X - sk.t1.X);
+                    float m2 = (sk.t6.Y - sk.t1.Y) / (float)(sk.t6.X - sk.t1.X);
                     float c2 = m2 * -sk.t1.X + sk.t1.Y;
                     float c12 = m2 * xx + c2;
                     float m11 = m1 * xx + c1;
                     if (yy > c12 && yy < m11)
                     {
 
-                        float m3 = (float)(sk.t2.Y - sk.t1.Y) / (float)(sk.t2.X - sk.t1.X);
+                        float m3 = (sk.t2.Y - sk.t1.Y) / (float)(sk.t2.X - sk.t1.X);
                         float c3 = m3 * -sk.t1.X + sk.t1.Y;
-                        float m4 = (float)(sk.t5.Y - sk.t6.Y) / (float)(sk.t5.X - sk.t6.X);
+                        float m4 = (sk.t5.Y - sk.t6.Y) / (float)(sk.t5.X - sk.t6.X);
                         float c4 = m4 * -sk.t6.X + sk.t6.Y;
                         float x1 = (yy - c3) / m3;
                         float x2 = (yy - c4) / m4;

@@ -29,7 +29,7 @@ namespace GradjevniDijelovi
             InitializeComponent();
             HasStatus = true;
             HandleSelectedGradjevniDio();
-            Set_BaseAndEvents((InterfaceBasic)uiGradjevniDijelovi, this, SelectedGradjevniDio);
+            Set_BaseAndEvents(uiGradjevniDijelovi, this, SelectedGradjevniDio);
             FillData();
             this.OnLoad(null);
             // For Mono: follows the list's selection from here on, not from Load, which runs at each showing.

@@ -52,7 +52,7 @@ namespace GradjevniDijelovi
                 _selectedSloj.KoseIzolacije.ErrorsListChanged += KoseIzolacije_ErrorsListChanged;
                 _selectedSloj.ErrorsListChanged += SelectedSloj_ErrorsListChanged;
             }
-            this.Set_BaseAndEvents((InterfaceBasic)(uiClass as Interface), this, null);
+            this.Set_BaseAndEvents(uiClass as Interface, this, null);
             // OnLoad is called directly so that subscriptions and binding happen while the form is
             // being built, before it is shown. Load can therefore run again when the form is
             // shown.

@@ -483,7 +483,7 @@ namespace GradjevniDijelovi
       if (SelectedGradjevniDio != null)
       {
         SelectedGradjevniDio.RefreshPropertiesReadOnlyAttribute();
-        Properties = (object)SelectedGradjevniDio;
+        Properties = SelectedGradjevniDio;
         if (SelectedGradjevniDio.Slojevi != null)
         {
           // _slojRefresh is cleared while the data source is swapped, because rebinding fires
@@ -548,12 +548,12 @@ namespace GradjevniDijelovi
         if (SelectedSloj != null)
         {
           SelectedSloj.RefreshPropertiesReadOnlyAttribute();
-          Properties = (object)SelectedSloj;
+          Properties = SelectedSloj;
         }
         else
         {
           // Deselecting a layer falls back to showing the parent component in the property panel.
-          ui.Properties = (object)SelectedGradjevniDio;
+          ui.Properties = SelectedGradjevniDio;
           _slojRefresh = false;
           dgvSlojevi.ClearSelection();
           _slojRefresh = true;

@@ -44,7 +44,7 @@ namespace GradjevniDijelovi
 
             HandleSelectedGradjevniDio();
 
-            Set_BaseAndEvents((InterfaceBasic)(uiClass as Interface), this, SelectedGradjevniDio);
+            Set_BaseAndEvents(uiClass as Interface, this, SelectedGradjevniDio);
 
             FillProracunByMjeseci();
             FillProracunDataGridView();

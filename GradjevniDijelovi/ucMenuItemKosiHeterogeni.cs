@@ -107,7 +107,7 @@ namespace GradjevniDijelovi
             if (CommonFormElementsAbstract.CurrentForm is frmHeterogeniSlojevi ||
                 CommonFormElementsAbstract.CurrentForm is frmKoseIzolacije)
             {
-                ((InterfaceBasic)uiGradjevniDijelovi.Instance).OnNewFormClosed(CommonFormElementsAbstract.CurrentForm);
+                uiGradjevniDijelovi.Instance.OnNewFormClosed(CommonFormElementsAbstract.CurrentForm);
             }
 
         }

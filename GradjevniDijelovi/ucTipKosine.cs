@@ -62,7 +62,7 @@ namespace GradjevniDijelovi
             lblTip.Text = tip != null ? tip.Tip : "";
             foreach (comPictureBox pictureBox in flowLayoutImages.Controls)
             {
-                pictureBox.BorderStyle = tip != null && (object)(pictureBox.SelectedObject as TipKosine) == (object)tip
+                pictureBox.BorderStyle = tip != null && pictureBox.SelectedObject as TipKosine == tip
                     ? BorderStyle.FixedSingle : BorderStyle.None;
             }
         }

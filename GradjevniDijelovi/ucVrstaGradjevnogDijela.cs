@@ -99,8 +99,8 @@ namespace GradjevniDijelovi
             {
                 // The casts to object force a reference comparison, so exactly the thumbnail
                 // holding the element's own kind instance is framed.
-                if ((object)(selectPictureBox.SelectedObject as VrstaGradjevnogDijela)
-                            == (object)this.SelectedGradjevniDio.VrstaGradjevnogDijela)
+                if (selectPictureBox.SelectedObject as VrstaGradjevnogDijela
+                            == SelectedGradjevniDio.VrstaGradjevnogDijela)
                 {
                     selectPictureBox.BorderStyle = BorderStyle.FixedSingle;
                     this.flowLayoutImages.ScrollControlIntoView(selectPictureBox);
@@ -243,7 +243,7 @@ namespace GradjevniDijelovi
                 // Apply only a real pick that differs by reference from the element's current
                 // kind. An element must be set by then.
                 if (_selectedVrstaGradjevnogDijela != null
-                    && (object)this.SelectedGradjevniDio.VrstaGradjevnogDijela != (object)this._selectedVrstaGradjevnogDijela)
+                    && SelectedGradjevniDio.VrstaGradjevnogDijela != _selectedVrstaGradjevnogDijela)
                 {
                     //Display Progress bar dialog
                     ThreadedDialogProgress progressBar = new ThreadedDialogProgress();

@@ -103,8 +103,8 @@ namespace GradjevniDijelovi
             {
                 // The casts to object force a reference comparison against the element's own
                 // cavity instance.
-                if ((object)(selectPictureBox.SelectedObject as ZracnaSupljinaSlika)
-                            == (object)this.SelectedGradjevniDio.ZracnaSupljinaSlika)
+                if (selectPictureBox.SelectedObject as ZracnaSupljinaSlika
+                            == SelectedGradjevniDio.ZracnaSupljinaSlika)
                 {
                     selectPictureBox.BorderStyle = BorderStyle.FixedSingle;
                     this.flowLayoutImages.ScrollControlIntoView(selectPictureBox);
@@ -197,7 +197,7 @@ namespace GradjevniDijelovi
                 // Apply only a real pick that differs by reference from the element's current
                 // cavity. An element must be set by then.
                 if (this.SelectedZracnaSupljinaSlika != null &&
-                    (object)this.SelectedGradjevniDio.ZracnaSupljinaSlika != (object)this.SelectedZracnaSupljinaSlika)
+                    SelectedGradjevniDio.ZracnaSupljinaSlika != SelectedZracnaSupljinaSlika)
                 {
                     //Display Progress bar dialog
                     ThreadedDialogProgress progressBar = new ThreadedDialogProgress();

@@ -92,7 +92,7 @@ namespace GraniceIzmedjuZona
             set
             {
                 _selectedGranicaSucelja = value;
-                ShowProperties(_selectedGranicaSucelja != null ? (object)_selectedGranicaSucelja : _selectedGranicaIzmedjuZona);
+                ShowProperties(_selectedGranicaSucelja != null ? _selectedGranicaSucelja : _selectedGranicaIzmedjuZona);
             }
         }
 
@@ -132,7 +132,7 @@ namespace GraniceIzmedjuZona
 
         private void FrmGraniceIzmedjuZona_FormSelected(object sender, EventArgs e)
         {
-            Properties = _selectedGranicaSucelja != null ? (object)_selectedGranicaSucelja : _selectedGranicaIzmedjuZona;
+            Properties = _selectedGranicaSucelja != null ? _selectedGranicaSucelja : _selectedGranicaIzmedjuZona;
         }
 
         private void GranicaIzmedjuZonaCollection_CollectionChanged(object sender, EventArgs e)

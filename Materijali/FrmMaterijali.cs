@@ -34,7 +34,7 @@ namespace Materijali
         {
             InitializeComponent();
             MenuItem = menuItem;
-            Set_BaseAndEvents((InterfaceBasic)(uiClass as Interface), this, null);
+            Set_BaseAndEvents(uiClass as Interface, this, null);
             HideCommonButtons();
             lstGrupe.DataSource = new List<GrupaMaterijala>(GrupaMaterijalaCollection.Instance.Cast<GrupaMaterijala>());
             this.OnLoad(null);

@@ -32,7 +32,7 @@ namespace PotrebnaEnergija
             InitializeComponent();
             // The UI object is cast through BasicLibrary.Interface to InterfaceBasic. If it is not
             // such an interface, the cast passes null on.
-            this.Set_BaseAndEvents((InterfaceBasic)(uiClass as BasicLibrary.Interface), this, null);
+            this.Set_BaseAndEvents(uiClass as BasicLibrary.Interface, this, null);
             // OnLoad is called right away inside the constructor path instead of waiting for the
             // form to be shown.
             base.OnLoad(null);

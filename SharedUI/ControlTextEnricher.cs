@@ -444,7 +444,7 @@ namespace SharedUI
 						Font fontc;
 						// Vertically centres the text within one line slot. With the numbers
 						// above: (40 / 2 − 16) / 2 = 2.
-						float y = ((float)rectangle.Height / (float)max - font.Height) / 2f;
+						float y = (rectangle.Height / (float)max - font.Height) / 2f;
 						if (type == TextChunk.TextChunkType.NORMAL)
 						{
 							fontc = font;
@@ -614,7 +614,7 @@ namespace SharedUI
 						num2 = Math.Min(num2, index2 + 1);
 						object ownerGrid = ReflectionHelper.GetField(gridView, "ownerGrid");
 						Color lineColor = (Color)ReflectionHelper.GetProperty(ownerGrid, "LineColor");
-						Pen pen1 = new Pen(lineColor, (float)(int)ReflectionHelper.InvokeMethod(gridView, "GetSplitterWidth"));
+						Pen pen1 = new Pen(lineColor, (int)ReflectionHelper.InvokeMethod(gridView, "GetSplitterWidth"));
 						pen1.DashStyle = DashStyle.Solid;
 					
 						graphics1.DrawLine(pen1, (int)ReflectionHelper.GetField(gridView, "labelWidth"), point4.Y, (int)ReflectionHelper.GetField(gridView, "labelWidth"), num2 * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y);

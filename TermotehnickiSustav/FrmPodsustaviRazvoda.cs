@@ -50,7 +50,7 @@ namespace TermotehnickiSustav
         /// </summary>
         private void formSetUp( uiSustavGrijanja uiSustavGrijanja)
         {
-            this.ui = (InterfaceBasic)uiSustavGrijanja;
+            this.ui = uiSustavGrijanja;
             this.ChildForm = this;
             InitializeComponent();
             this.OnLoad( null);

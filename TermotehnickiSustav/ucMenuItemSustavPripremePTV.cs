@@ -193,7 +193,7 @@ namespace TermotehnickiSustav
                 var selectedRazvodGrijanja = uiPTV.Instance.FrmPodsustavRazvodaPTV.SelectedPodsustavRazvodaPTV;
                 if (selectedRazvodGrijanja is Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.PodsustavRazvodaPTV)
                 {
-                    _selectedRazvodPTV = selectedRazvodGrijanja as Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.PodsustavRazvodaPTV;
+                    _selectedRazvodPTV = selectedRazvodGrijanja;
                     obrisiRazvodPTVMenuItem.Enabled = true;
                 }
                 else

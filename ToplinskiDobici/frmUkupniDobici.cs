@@ -129,7 +129,7 @@ namespace ToplinskiDobici
                     // the bar covers a quarter of the width. When every value is zero or below, p
                     // stays 0 and no division by zero happens.
                     p = Max > 0 ? Convert.ToDouble(r[1]) / Max : 0;
-                    r2 = new RectangleF(0, 0, (float)p * bmp.Width, (float)bmp.Height);
+                    r2 = new RectangleF(0, 0, (float)p * bmp.Width, bmp.Height);
                     // A zero-width rectangle gives the gradient brush nothing to span, so no brush
                     // is made for it and the bitmap stays blank.
                     if (p != 0)

@@ -278,7 +278,7 @@ public class TermotehnickiCertifikat : Basics.Logika, Basics.IDatabaseObject
             // writes it.
             set
             {
-                Zona = (Zona)ZonaCollection.Instance.Find(value);
+                Zona = ZonaCollection.Instance.Find(value);
             }
         }
 

@@ -201,7 +201,7 @@ namespace Proracuni.GradjevniDijelovi
                 // TipoviNosaca catalog, so 1 is subtracted before the catalog's Id is looked up. A
                 // value with no colon makes IndexOf return -1, and Substring(0, -1) throws. A
                 // non-numeric prefix makes Convert.ToInt32 throw.
-                int id = Convert.ToInt32((DataBase.Catalogs.TipoviNosaca.Instance as DataBase.Catalogs.Catalog).GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1, "Id"));
+                int id = Convert.ToInt32(DataBase.Catalogs.TipoviNosaca.Instance.GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1, "Id"));
                 TipNosaca = TipNosacaCollection.Instance.Find(id);
             }
         }
@@ -221,7 +221,7 @@ namespace Proracuni.GradjevniDijelovi
                 // Same row-number parsing as the bracket type: the number before ':' is 1-based,
                 // so "3:..." reads catalog row 2 of AlfaKoeficijentiNosaca. Input without a colon
                 // throws before the property changes.
-                int id = Convert.ToInt32((DataBase.Catalogs.AlfaKoeficijentiNosaca.Instance as DataBase.Catalogs.Catalog).GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1, "Id"));
+                int id = Convert.ToInt32(DataBase.Catalogs.AlfaKoeficijentiNosaca.Instance.GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1, "Id"));
                 AlfaKoeficijentNosaca = AlfaKoeficijentNosacaCollection.Instance.Find(id);
             }
         }
@@ -337,7 +337,7 @@ namespace Proracuni.GradjevniDijelovi
                 // The combo text is parsed as "<row>:..." with a 1-based row into the TipoviTipli
                 // catalog. The Id found in that row is then resolved through TipTipleCollection,
                 // not used directly.
-                int id = Convert.ToInt32((DataBase.Catalogs.TipoviTipli.Instance as DataBase.Catalogs.Catalog).GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1 , "Id"));
+                int id = Convert.ToInt32(DataBase.Catalogs.TipoviTipli.Instance.GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1 , "Id"));
                 TipTiple = TipTipleCollection.Instance.Find(id);
             }
         }
@@ -358,7 +358,7 @@ namespace Proracuni.GradjevniDijelovi
                 // Row numbers in the combo text start at 1 while GetValue takes a 0-based row,
                 // hence the -1. A missing colon or non-numeric prefix throws instead of leaving
                 // the setting unchanged.
-                int id = Convert.ToInt32((DataBase.Catalogs.AlfaKoeficijentiTiple.Instance as DataBase.Catalogs.Catalog).GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1, "Id"));
+                int id = Convert.ToInt32(DataBase.Catalogs.AlfaKoeficijentiTiple.Instance.GetValue((Convert.ToInt32(value.Substring(0, value.IndexOf(":")))) - 1, "Id"));
                 AlfaKoeficijentTiple = AlfaKoeficijentTipleCollection.Instance.Find(id);
             }
         }

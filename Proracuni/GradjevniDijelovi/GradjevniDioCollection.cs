@@ -502,7 +502,7 @@ namespace Proracuni.GradjevniDijelovi
                 {
                     if (linGd.VrstaGradjevnogDijela == vrstaGradjevnogDijela)
                     {
-                        list.Add(linGd as GradjevniDio);
+                        list.Add(linGd);
                     }
                 }
             }
@@ -512,7 +512,7 @@ namespace Proracuni.GradjevniDijelovi
                 {
                     if (linGd.Zona == zona && linGd.VrstaGradjevnogDijela == vrstaGradjevnogDijela)
                     {
-                        list.Add(linGd as GradjevniDio);
+                        list.Add(linGd);
                     }
                 }
             }
@@ -600,7 +600,7 @@ namespace Proracuni.GradjevniDijelovi
             {
                 if (gd.Zona == zona && gd.ChkOplosjeBool)
                 {
-                    list.Add(gd as GradjevniDio);
+                    list.Add(gd);
                 }
             }
             return list;

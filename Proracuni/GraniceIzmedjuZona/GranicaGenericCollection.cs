@@ -77,7 +77,7 @@ namespace Proracuni.GraniceIzmedjuZona
         /// </summary>
         public override void Dispose()
         {
-            ((IList)this.List).Clear();
+            List.Clear();
         }
         #endregion
         #region Functions

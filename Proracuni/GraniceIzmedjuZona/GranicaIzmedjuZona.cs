@@ -879,7 +879,7 @@ namespace Proracuni.GraniceIzmedjuZona
           {
             for (int i = 0; i < GranicaIzmedjuZonaCollection.Instance.Count; i++)
             {
-              gr = (GranicaIzmedjuZona)GranicaIzmedjuZonaCollection.Instance[i];
+              gr = GranicaIzmedjuZonaCollection.Instance[i];
               if (gr != tmp && gr.TipSucelja == tmp.TipSucelja)
               {
                 if (gr.Zona1 != null && z == gr.Zona1)

@@ -277,7 +277,7 @@ namespace Proracuni.RezultatProracuna
                 // first ':'. Only that prefix is used to find the source. The name after it is
                 // ignored.
                 int n = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                PrimarnaEnergijaIzvorGrijanje = (PrimarnaEnergijaIzvor)PrimarnaEnergijaIzvorCollection.Instance.Find(n);
+                PrimarnaEnergijaIzvorGrijanje = PrimarnaEnergijaIzvorCollection.Instance.Find(n);
             }
 
         }
@@ -344,7 +344,7 @@ namespace Proracuni.RezultatProracuna
                 // This parses the leading Id up to ':'. For example, "3:Name" selects the fuel
                 // with Id 3.
                 int n = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                PrimarnaEnergijaEnergentGrijanje = (PrimarnaEnergijaEnergent)PrimarnaEnergijaEnergentCollection.Instance.Find(n);
+                PrimarnaEnergijaEnergentGrijanje = PrimarnaEnergijaEnergentCollection.Instance.Find(n);
             }
 
         }
@@ -483,7 +483,7 @@ namespace Proracuni.RezultatProracuna
             {
                 // This parses the leading Id up to ':', in the same way as the heating source.
                 int n = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                PrimarnaEnergijaIzvorHladjenje = (PrimarnaEnergijaIzvor)PrimarnaEnergijaIzvorCollection.Instance.Find(n);
+                PrimarnaEnergijaIzvorHladjenje = PrimarnaEnergijaIzvorCollection.Instance.Find(n);
             }
 
         }
@@ -546,7 +546,7 @@ namespace Proracuni.RezultatProracuna
             set
             {
                 int n = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                PrimarnaEnergijaEnergentHladjenje = (PrimarnaEnergijaEnergent)PrimarnaEnergijaEnergentCollection.Instance.Find(n);
+                PrimarnaEnergijaEnergentHladjenje = PrimarnaEnergijaEnergentCollection.Instance.Find(n);
             }
 
         }
@@ -695,10 +695,10 @@ namespace Proracuni.RezultatProracuna
             CorrespondingTable = "PrimarneEnergije";
             // These are the default ids for the source and fuel of a new row. The same values are
             // applied before a stored row is read.
-            _primarnaEnergijaIzvorGrijanje = (PrimarnaEnergijaIzvor)PrimarnaEnergijaIzvorCollection.Instance.Find(1);
-            _primarnaEnergijaEnergentGrijanje = (PrimarnaEnergijaEnergent)PrimarnaEnergijaEnergentCollection.Instance.Find(1);
-            _primarnaEnergijaIzvorHladjenje = (PrimarnaEnergijaIzvor)PrimarnaEnergijaIzvorCollection.Instance.Find(4);
-            _primarnaEnergijaEnergentHladjenje = (PrimarnaEnergijaEnergent)PrimarnaEnergijaEnergentCollection.Instance.Find(11);
+            _primarnaEnergijaIzvorGrijanje = PrimarnaEnergijaIzvorCollection.Instance.Find(1);
+            _primarnaEnergijaEnergentGrijanje = PrimarnaEnergijaEnergentCollection.Instance.Find(1);
+            _primarnaEnergijaIzvorHladjenje = PrimarnaEnergijaIzvorCollection.Instance.Find(4);
+            _primarnaEnergijaEnergentHladjenje = PrimarnaEnergijaEnergentCollection.Instance.Find(11);
         }
 #endregion
 #region Krovni proracun

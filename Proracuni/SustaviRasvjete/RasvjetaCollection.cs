@@ -175,7 +175,7 @@ namespace Proracuni.SustaviRasvjete
                     EventHandler combined = (EventHandler)System.Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref proracunChanged, combined, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
             remove
             {
@@ -187,7 +187,7 @@ namespace Proracuni.SustaviRasvjete
                     EventHandler reduced = (EventHandler)Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref proracunChanged, reduced, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
         }
 

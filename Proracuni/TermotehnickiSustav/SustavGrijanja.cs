@@ -900,7 +900,7 @@ namespace Proracuni.TermotehnickiSustav
                         razvodZraka.AzurirajProracun();
                         klimakomora.AzurirajProracun();
 
-                        ((PodsustavRazvodaZraka)razvodZraka).Azuriraj_Q_H_dis_in();
+                        razvodZraka.Azuriraj_Q_H_dis_in();
                     }
 
 

@@ -39,7 +39,7 @@ namespace Proracuni.ToplinskiMostovi
             // zone, junction type and picture.
             SetupFields();
             // Creation in database
-            string query = ManageDB.CreateSQLInsert(this as IDatabaseObject);
+            string query = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(query);
             // The new row's Id is taken from the last inserted row, so the insert and this read
             // must stay consecutive.
@@ -123,7 +123,7 @@ namespace Proracuni.ToplinskiMostovi
 
             try
             {
-                InitializeObject(this as object, dr);
+                InitializeObject(this, dr);
             }
             catch (Exception)
             {

@@ -123,7 +123,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
       {
         if (Instance[i].SustavHladenja == sustavHladenja)
         {
-          this.Remove((object)Instance[i]);
+          this.Remove(Instance[i]);
         }
       }
     }

@@ -140,7 +140,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             {
                 if (PodsustavProizvodnjeCollection.Instance[i].SustavGrijanja == sustavGrijanja)
                 {
-                    this.Remove((object)PodsustavProizvodnjeCollection.Instance[i]);
+                    this.Remove(PodsustavProizvodnjeCollection.Instance[i]);
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             {
                 if (PodsustavProizvodnjeCollection.Instance[i].SustavPripremePTV == sustavPripremePTV)
                 {
-                    this.Remove((object)PodsustavProizvodnjeCollection.Instance[i]);
+                    this.Remove(PodsustavProizvodnjeCollection.Instance[i]);
                 }
             }
         }

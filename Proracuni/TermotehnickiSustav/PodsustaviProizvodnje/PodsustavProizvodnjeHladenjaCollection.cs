@@ -131,7 +131,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje
             {
                 if (PodsustavProizvodnjeHladenjaCollection.Instance[i].SustavHladenja == sustavHladenja)
                 {
-                    this.Remove((object)PodsustavProizvodnjeHladenjaCollection.Instance[i]);
+                    this.Remove(PodsustavProizvodnjeHladenjaCollection.Instance[i]);
                 }
             }
         }

@@ -188,7 +188,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
             {
                 // The casts to object force reference comparison, so only the very same shared
                 // record instances match. An equal but separate record does not.
-                if ((object)dionica.CirkulacijskaPetlja_Record == (object)cirkulacijskaPetlja && (object)dionica.PozicijaCjevovoda == (object)pozicijaCjevovoda && dionica.CijeviIzoliraneBool == izoliraneCijevi)
+                if (dionica.CirkulacijskaPetlja_Record == cirkulacijskaPetlja && dionica.PozicijaCjevovoda == pozicijaCjevovoda && dionica.CijeviIzoliraneBool == izoliraneCijevi)
                 {
                     dionicaCjevovoda = dionica;
                     break;

@@ -29,7 +29,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
 
             // Each row is added through Add(object), so every loaded item is subscribed to as
             // well.
-            DbDataReader dataReader = (DbDataReader)ManageDB.GetDataReader(@"SELECT * FROM V3_GrijanjePodsustaviRazvoda");
+            DbDataReader dataReader = ManageDB.GetDataReader(@"SELECT * FROM V3_GrijanjePodsustaviRazvoda");
             while (dataReader.Read())
             {
                 PodsustavRazvoda podsustavRazvoda = new PodsustavRazvoda(dataReader);
@@ -130,7 +130,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
             // visited.
             for (int i = this.Count - 1; i >= 0; i--)
                 if (Instance[i].SustavGrijanja == sustavGrijanja)
-                    Remove((object)Instance[i]);
+                    Remove(Instance[i]);
         }
 
         #endregion Methods

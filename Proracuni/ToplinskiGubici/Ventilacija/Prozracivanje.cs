@@ -57,7 +57,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
          this._ventilacija = ventilacija;
          if (!ProzracivanjeCollection.Instance.ProvjeriPostojanjeProzracivanja(ventilacija))
          {
-            string sqlInsert = ManageDB.CreateSQLInsert((object)this);
+            string sqlInsert = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(sqlInsert);
          }
          // Must run after the insert, while the new row is the last inserted one.
@@ -195,7 +195,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             if (this._ventilacija != value)
             {
                this._ventilacija = value;
-               ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate((object)this, "IdVentilacije"));
+               ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdVentilacije"));
             }
          }
       }

@@ -129,7 +129,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
                 for (int i = this.Count - 1; i >= 0; i--)
                 {
                     if (Instance[i].SustavGrijanja == sustavGrijanja)
-                        Remove((object)Instance[i]);
+                        Remove(Instance[i]);
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
                 for (int i = this.Count - 1; i >= 0; i--)
                 {
                     if (Instance[i].SustavHladenja == sustavHladjenja)
-                        Remove((object)Instance[i]);
+                        Remove(Instance[i]);
                 }
             }
         }

@@ -127,7 +127,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
       {
         if (Instance[i].SustavHladenja == sustavHladenja)
         {
-          this.Remove((object)Instance[i]);
+          this.Remove(Instance[i]);
         }
       }
     }
@@ -150,7 +150,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
       {
         if (Instance[i].SustavGrijanja == sustavGrijanja)
         {
-          this.Remove((object)Instance[i]);
+          this.Remove(Instance[i]);
         }
       }
     }

@@ -130,7 +130,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviProizvodnjeGViK
             // Every match is removed and has its handler detached.
             for (int i = Count - 1; i >= 0; i--)
                 if (Instance[i].SustavGrijanja == sustavGrijanja)
-                    Remove((object)Instance[i]);
+                    Remove(Instance[i]);
         }
 
         private void PodsustavProizvodnjeGViK_Collection_ProracunChanged(object sender, EventArgs e)

@@ -148,7 +148,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda
 			if (sustavGrijanja != null)
 				for (int i = this.Count - 1; i >= 0; i--)
 						if (PodsustavRazvodaZrakaCollection.Instance[i].SustavGrijanja == sustavGrijanja)
-							((Collection)this).Remove(PodsustavRazvodaZrakaCollection.Instance[i]);
+                        this.Remove(PodsustavRazvodaZrakaCollection.Instance[i]);
 			}
 			
 		public List<PodsustavRazvodaZraka> GetListBy(SustavHladenja sustavHladjenja)
@@ -166,7 +166,7 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda
 			if (sustavHladjenja != null)
 				for (int i = this.Count - 1; i >= 0; i--)
 					if (PodsustavRazvodaZrakaCollection.Instance[i].SustavHladenja == sustavHladjenja)
-						((Collection)this).Remove(PodsustavRazvodaZrakaCollection.Instance[i]);
+                        this.Remove(PodsustavRazvodaZrakaCollection.Instance[i]);
 			}
 		#endregion
 

@@ -808,7 +808,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (ProracunChange != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.ProracunChange(this, (EventArgs)null);
+                this.ProracunChange(this, null);
             }
         }
         #endregion ProracunChange
@@ -827,7 +827,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (RezimRadaDTChange != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.RezimRadaDTChange(this, (EventArgs)null);
+                this.RezimRadaDTChange(this, null);
             }
         }
         #endregion RezimRadaDTChange
@@ -844,7 +844,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (ProracunChanged != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.ProracunChanged(this, (EventArgs)null);
+                this.ProracunChanged(this, null);
             }
         }
         #endregion ProracunChanged
@@ -861,7 +861,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (KarakteristikeChanged != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.KarakteristikeChanged(this, (EventArgs)null);
+                this.KarakteristikeChanged(this, null);
             }
         }
         #endregion KarakteristikeChanged
@@ -878,7 +878,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (KarakteristikeUpdated != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.KarakteristikeUpdated(this, (EventArgs)null);
+                this.KarakteristikeUpdated(this, null);
             }
         }
         #endregion KarakteristikeUpdated
@@ -895,7 +895,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (StandardnaTockaChange != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.StandardnaTockaChange(this, (EventArgs)null);
+                this.StandardnaTockaChange(this, null);
             }
         }
         #endregion StandardnaTockaChange
@@ -912,7 +912,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (BrojRazredaChange != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.BrojRazredaChange(this, (EventArgs)null);
+                this.BrojRazredaChange(this, null);
             }
         }
         #endregion BrojRazredaChange
@@ -929,7 +929,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
             // If editing is not finished, don't raise event
             if (P_gen_aux_Change != null && SharedGlobals.Instance.GlobalEventsFlag && SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Initializing && !TermotehnickiSustav.PokrenutIterativniProracun)
             {
-                this.P_gen_aux_Change(this, (EventArgs)null);
+                this.P_gen_aux_Change(this, null);
             }
         }
         #endregion P_gen_aux_Change

@@ -1616,9 +1616,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             if (VrstaRashladnika.CheckKonstantanDovod && VrstaRashladnika.CheckPromjenjivDovod)
                 this._dovodRashladneVode = DovodRashladneVode_Collection.Instance.GetDefault();
             else if (!VrstaRashladnika.CheckPromjenjivDovod)
-                this._dovodRashladneVode = DovodRashladneVode_Collection.Instance.GetKonstantan() as DovodRashladneVode;
+                this._dovodRashladneVode = DovodRashladneVode_Collection.Instance.GetKonstantan();
             else if (!VrstaRashladnika.CheckKonstantanDovod)
-                this._dovodRashladneVode = DovodRashladneVode_Collection.Instance.GetPromjeniv() as DovodRashladneVode;
+                this._dovodRashladneVode = DovodRashladneVode_Collection.Instance.GetPromjeniv();
         }
         /// <summary>
         /// Ova metoda se aktivira ukoliko se promjeni neki od faktora EER.
@@ -1983,9 +1983,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
                 if (vKond.CheckKonstantanDovod && vKond.CheckPromjenjivDovod)
                     listDovodRashladneVode = DovodRashladneVode_Collection.Instance.GetList<DovodRashladneVode>();
                 else if (!vKond.CheckPromjenjivDovod)
-                    listDovodRashladneVode.Add(DovodRashladneVode_Collection.Instance.GetKonstantan() as DovodRashladneVode);
+                    listDovodRashladneVode.Add(DovodRashladneVode_Collection.Instance.GetKonstantan());
                 else if (!vKond.CheckKonstantanDovod)
-                    listDovodRashladneVode.Add(DovodRashladneVode_Collection.Instance.GetPromjeniv() as DovodRashladneVode);
+                    listDovodRashladneVode.Add(DovodRashladneVode_Collection.Instance.GetPromjeniv());
 
                 string[] list = DovodRashladneVode_Collection.Instance.GetIdentifiedColumn<DovodRashladneVode>("Naziv", listDovodRashladneVode, "Id");
                 return new StandardValuesCollection(list);

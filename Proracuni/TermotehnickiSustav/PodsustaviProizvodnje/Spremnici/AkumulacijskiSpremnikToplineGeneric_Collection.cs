@@ -205,7 +205,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
                 {
                     // The cast to object selects the Remove(object) overload, which detaches the
                     // ProracunChanged handler before the tank leaves the list.
-                    Remove((object)AkumulacijskiSpremnikToplineGeneric_Collection.Instance[i]);
+                    Remove(AkumulacijskiSpremnikToplineGeneric_Collection.Instance[i]);
                 }
             }
         }
@@ -221,7 +221,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
                 {
                     // The cast to object selects Remove(object), so the tank's event handler is
                     // detached as well.
-                    Remove((object)AkumulacijskiSpremnikToplineGeneric_Collection.Instance[i]);
+                    Remove(AkumulacijskiSpremnikToplineGeneric_Collection.Instance[i]);
                 }
             }
         }
@@ -237,7 +237,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Spremnici
                 {
                     // The cast to object selects Remove(object), so the tank's event handler is
                     // detached as well.
-                    Remove((object)AkumulacijskiSpremnikToplineGeneric_Collection.Instance[i]);
+                    Remove(AkumulacijskiSpremnikToplineGeneric_Collection.Instance[i]);
                 }
             }
         }

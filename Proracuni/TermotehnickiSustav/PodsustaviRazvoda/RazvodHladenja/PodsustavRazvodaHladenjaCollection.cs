@@ -182,7 +182,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             {
                 if (PodsustavRazvodaHladenjaCollection.Instance[recordIndex].SustavHladenja == sustavHladenja)
                 {
-                    Remove((object)PodsustavRazvodaHladenjaCollection.Instance[recordIndex]);
+                    Remove(PodsustavRazvodaHladenjaCollection.Instance[recordIndex]);
                 }
             }
         }

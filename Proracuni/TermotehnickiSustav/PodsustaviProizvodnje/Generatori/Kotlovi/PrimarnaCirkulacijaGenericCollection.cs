@@ -129,7 +129,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
             {
                 // The object casts compare references, so only the same Kotao instance matches,
                 // not an equal one.
-                if ((object)_PrimarnaCirkulacijaGeneric.Kotao == (object)kotao && _PrimarnaCirkulacijaGeneric.TipPrimarneCirkulacije == tip)
+                if (_PrimarnaCirkulacijaGeneric.Kotao == kotao && _PrimarnaCirkulacijaGeneric.TipPrimarneCirkulacije == tip)
                 {
                     ret = _PrimarnaCirkulacijaGeneric;
                     break;

@@ -1711,7 +1711,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
             {
                 int t_m = MjesecCollection.Instance[i].BrojSati;
                 // The usable heating output is passed as the parameter named q_H_sol_out_max.
-                q_H_sol_st_ls[i] = (float)Izracunaj_Q_H_sol_st_ls_m(U_st, Theta_H_setpoint, Theta_a_avg.Vrijednosti[i], Q_H_sol_out_m.Vrijednosti[i], Q_H_sol_us_m.Vrijednosti[i], t_m);
+                q_H_sol_st_ls[i] = Izracunaj_Q_H_sol_st_ls_m(U_st, Theta_H_setpoint, Theta_a_avg.Vrijednosti[i], Q_H_sol_out_m.Vrijednosti[i], Q_H_sol_us_m.Vrijednosti[i], t_m);
             }
             Q_H_sol_st_ls_m = new MjesecneVrijednosti(q_H_sol_st_ls, 2);
         }
@@ -1737,7 +1737,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
                 int t_m = listaMjeseca[i].BrojSati;
                 // Maximum DHW output again, not the usable Q_W_sol_out_m that coverage and backup
                 // load use.
-                q_W_sol_st_ls[i] = (float)Izracunaj_Q_W_sol_st_ls_m(U_st, Theta_W_setpoint, Theta_a_avg.Vrijednosti[i], Q_W_sol_out_m_max.Vrijednosti[i], Q_W_sol_us_m.Vrijednosti[i], t_m);
+                q_W_sol_st_ls[i] = Izracunaj_Q_W_sol_st_ls_m(U_st, Theta_W_setpoint, Theta_a_avg.Vrijednosti[i], Q_W_sol_out_m_max.Vrijednosti[i], Q_W_sol_us_m.Vrijednosti[i], t_m);
             }
             Q_W_sol_st_ls_m = new MjesecneVrijednosti(q_W_sol_st_ls, 2);
         }
@@ -2017,7 +2017,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
                 // Solar-assigned storage loss for both uses, subtracted from the whole-tank loss
                 // in the balance below.
                 float q_sol_st_ls_m_total = Q_H_sol_st_ls_m.Vrijednosti[i] + Q_W_sol_st_ls_m.Vrijednosti[i];
-                q_gen_sol_m[i] = (float)Izracunaj_Q_gen_sol_m(Q_st_ls_m.Vrijednosti[i], q_sol_st_ls_m_total, Q_H_bu_dis_ls_m.Vrijednosti[i], Q_W_bu_dis_ls_m.Vrijednosti[i]); 
+                q_gen_sol_m[i] = Izracunaj_Q_gen_sol_m(Q_st_ls_m.Vrijednosti[i], q_sol_st_ls_m_total, Q_H_bu_dis_ls_m.Vrijednosti[i], Q_W_bu_dis_ls_m.Vrijednosti[i]); 
             }
             Q_gen_sol_m = new MjesecneVrijednosti(q_gen_sol_m, 2);
         }
@@ -2082,7 +2082,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
                 // Example: Q_bu 600, heating 900 and DHW 300 give 600 × 900 / 1200 = 450 for
                 // heating. When total demand is non-zero the two parts add back to Q_bu_m. With
                 // zero demand, 0/0 ends as 0.
-                q_H_bu_m[i] = (float)(Q_bu_m.Vrijednosti[i] * (Q_H_sol_us_m.Vrijednosti[i] / (Q_H_sol_us_m.Vrijednosti[i] + Q_W_sol_us_m.Vrijednosti[i])));
+                q_H_bu_m[i] = Q_bu_m.Vrijednosti[i] * (Q_H_sol_us_m.Vrijednosti[i] / (Q_H_sol_us_m.Vrijednosti[i] + Q_W_sol_us_m.Vrijednosti[i]));
                 if (!SharedGlobals.NumberIsValid(q_H_bu_m[i]))
                 {
                     q_H_bu_m[i] = 0;
@@ -2098,7 +2098,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Solarni
             {
                 // DHW part, using the same divisor as the heating part. Example: 600 × 300 / 1200
                 // = 150.
-                q_W_bu_m[i] = (float)(Q_bu_m.Vrijednosti[i] * (Q_W_sol_us_m.Vrijednosti[i] / (Q_H_sol_us_m.Vrijednosti[i] + Q_W_sol_us_m.Vrijednosti[i])));
+                q_W_bu_m[i] = Q_bu_m.Vrijednosti[i] * (Q_W_sol_us_m.Vrijednosti[i] / (Q_H_sol_us_m.Vrijednosti[i] + Q_W_sol_us_m.Vrijednosti[i]));
                 if (!SharedGlobals.NumberIsValid(q_W_bu_m[i]))
                 {
                     q_W_bu_m[i] = 0;
