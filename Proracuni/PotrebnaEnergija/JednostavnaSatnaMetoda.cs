@@ -748,7 +748,7 @@ namespace Proracuni.PotrebnaEnergija
         {
             float Fi_st = 0f;
 
-            Fi_st = (1f - a_m / a_tot - h_tr_w / (9.1f * a_tot)) * (0.5f * fi_int + fi_sol);
+            Fi_st = (1f - a_m / a_tot - h_tr_w / (TransmisijskiGubici.TransmisijskiGubitak.h_ms * a_tot)) * (0.5f * fi_int + fi_sol);
 
             if (!SharedGlobals.NumberIsValid(Fi_st))
             {
