@@ -3250,98 +3250,98 @@ namespace Proracuni.NSCertifikat {
             BoolRjecnik.Clear();
 
             //Stanje
-            BoolRjecnik.Add( "!$nova$!", new CertifikatCheckbox( "nova", this.CheckNova ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$postojeća$!", new CertifikatCheckbox( "postojeća", this.CheckPostojeca ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$rekonstrukcija$!", new CertifikatCheckbox( "rekonstrukcija", this.CheckRekostrukcija ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$nova$!", new CertifikatCheckbox( "nova", this.CheckNova ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$postojeća$!", new CertifikatCheckbox( "postojeća", this.CheckPostojeca ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$rekonstrukcija$!", new CertifikatCheckbox( "rekonstrukcija", this.CheckRekostrukcija ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
             //Uvjeti
-            BoolRjecnik.Add( "!$DA1$!", new CertifikatCheckbox( "DA", this.CheckVanjskiUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE1$!", new CertifikatCheckbox( "NE", this.CheckVanjskiUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA2$!", new CertifikatCheckbox( "DA", this.CheckKrovUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE2$!", new CertifikatCheckbox( "NE", this.CheckKrovUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA3$!", new CertifikatCheckbox( "DA", this.CheckTloUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE3$!", new CertifikatCheckbox( "NE", this.CheckTloUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA4$!", new CertifikatCheckbox( "DA", this.CheckStropUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE4$!", new CertifikatCheckbox( "NE", this.CheckStropUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA5$!", new CertifikatCheckbox( "DA", this.CheckNegrijaniUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE5$!", new CertifikatCheckbox( "NE", this.CheckNegrijaniUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA6$!", new CertifikatCheckbox( "DA", this.CheckProzorUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE6$!", new CertifikatCheckbox( "NE", this.CheckProzorUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA7$!", new CertifikatCheckbox( "DA", this.CheckVrataUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE7$!", new CertifikatCheckbox( "NE", this.CheckVrataUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA8$!", new CertifikatCheckbox( "DA", this.CheckIzmedjuUDa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE8$!", new CertifikatCheckbox( "NE", this.CheckIzmedjuUNe ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$DA9$!", new CertifikatCheckbox( "DA", this.CheckQHndI ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$DA1$!", new CertifikatCheckbox( "DA", this.CheckVanjskiUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE1$!", new CertifikatCheckbox( "NE", this.CheckVanjskiUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA2$!", new CertifikatCheckbox( "DA", this.CheckKrovUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE2$!", new CertifikatCheckbox( "NE", this.CheckKrovUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA3$!", new CertifikatCheckbox( "DA", this.CheckTloUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE3$!", new CertifikatCheckbox( "NE", this.CheckTloUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA4$!", new CertifikatCheckbox( "DA", this.CheckStropUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE4$!", new CertifikatCheckbox( "NE", this.CheckStropUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA5$!", new CertifikatCheckbox( "DA", this.CheckNegrijaniUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE5$!", new CertifikatCheckbox( "NE", this.CheckNegrijaniUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA6$!", new CertifikatCheckbox( "DA", this.CheckProzorUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE6$!", new CertifikatCheckbox( "NE", this.CheckProzorUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA7$!", new CertifikatCheckbox( "DA", this.CheckVrataUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE7$!", new CertifikatCheckbox( "NE", this.CheckVrataUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA8$!", new CertifikatCheckbox( "DA", this.CheckIzmedjuUDa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE8$!", new CertifikatCheckbox( "NE", this.CheckIzmedjuUNe ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$DA9$!", new CertifikatCheckbox( "DA", this.CheckQHndI ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
             // For the four energy limits NE is the inverse of DA, so exactly one box is always
             // marked, unlike the U-value rows.
-            BoolRjecnik.Add( "!$NE9$!", new CertifikatCheckbox( "NE", this.CheckQHndI ? "&#9744;" : "&#9746;" ) );
-            BoolRjecnik.Add( "!$DA10$!", new CertifikatCheckbox( "DA", this.CheckQCndI ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE10$!", new CertifikatCheckbox( "NE", this.CheckQCndI ? "&#9744;" : "&#9746;" ) );
-            BoolRjecnik.Add( "!$DA11$!", new CertifikatCheckbox( "DA", this.CheckEdelI ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE11$!", new CertifikatCheckbox( "NE", this.CheckEdelI ? "&#9744;" : "&#9746;" ) );
-            BoolRjecnik.Add( "!$DA12$!", new CertifikatCheckbox( "DA", this.CheckEprimI ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$NE12$!", new CertifikatCheckbox( "NE", this.CheckEprimI ? "&#9744;" : "&#9746;" ) );
+            BoolRjecnik.Add( "!$NE9$!", new CertifikatCheckbox( "NE", this.CheckQHndI ? CertifikatCheckbox.CheckedNo : CertifikatCheckbox.CheckedYes ) );
+            BoolRjecnik.Add( "!$DA10$!", new CertifikatCheckbox( "DA", this.CheckQCndI ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE10$!", new CertifikatCheckbox( "NE", this.CheckQCndI ? CertifikatCheckbox.CheckedNo : CertifikatCheckbox.CheckedYes ) );
+            BoolRjecnik.Add( "!$DA11$!", new CertifikatCheckbox( "DA", this.CheckEdelI ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE11$!", new CertifikatCheckbox( "NE", this.CheckEdelI ? CertifikatCheckbox.CheckedNo : CertifikatCheckbox.CheckedYes ) );
+            BoolRjecnik.Add( "!$DA12$!", new CertifikatCheckbox( "DA", this.CheckEprimI ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$NE12$!", new CertifikatCheckbox( "NE", this.CheckEprimI ? CertifikatCheckbox.CheckedNo : CertifikatCheckbox.CheckedYes ) );
 
             //Vrsta grijanja
 
-            BoolRjecnik.Add( "!$lokalno1$!", new CertifikatCheckbox( "lokalno", this.TermotehnickiCertifikat.CheckLokalnoGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$etažno1$!", new CertifikatCheckbox( "etažno", this.TermotehnickiCertifikat.CheckEtaznoGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$centralno1$!", new CertifikatCheckbox( "centralno", this.TermotehnickiCertifikat.CheckCentralnoGrijanje ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$lokalno1$!", new CertifikatCheckbox( "lokalno", this.TermotehnickiCertifikat.CheckLokalnoGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$etažno1$!", new CertifikatCheckbox( "etažno", this.TermotehnickiCertifikat.CheckEtaznoGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$centralno1$!", new CertifikatCheckbox( "centralno", this.TermotehnickiCertifikat.CheckCentralnoGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
-            BoolRjecnik.Add( "!$lokalno2$!", new CertifikatCheckbox( "lokalno", this.TermotehnickiCertifikat.CheckLokalnoPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$centralno2$!", new CertifikatCheckbox( "centralno", this.TermotehnickiCertifikat.CheckCentralnoPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$spremnik$!", new CertifikatCheckbox( "spremnik", this.TermotehnickiCertifikat.CheckSpremnikPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$protočno$!", new CertifikatCheckbox( "protočno", this.TermotehnickiCertifikat.CheckProtocnoPTV ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$lokalno2$!", new CertifikatCheckbox( "lokalno", this.TermotehnickiCertifikat.CheckLokalnoPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$centralno2$!", new CertifikatCheckbox( "centralno", this.TermotehnickiCertifikat.CheckCentralnoPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$spremnik$!", new CertifikatCheckbox( "spremnik", this.TermotehnickiCertifikat.CheckSpremnikPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$protočno$!", new CertifikatCheckbox( "protočno", this.TermotehnickiCertifikat.CheckProtocnoPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
             //Izvori
 
-            BoolRjecnik.Add( "!$prirodni plin1$!", new CertifikatCheckbox( "prirodni plin", this.TermotehnickiCertifikat.CheckPlinGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$ukapljeni naftni plin1$!", new CertifikatCheckbox( "ukapljeni naftni plin", this.TermotehnickiCertifikat.CheckUNPGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$loživo ulje1$!", new CertifikatCheckbox( "loživo ulje", this.TermotehnickiCertifikat.CheckLozivoUljeGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$električna energija1$!", new CertifikatCheckbox( "električna energija", this.TermotehnickiCertifikat.CheckElektricnaGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$drvo (cjepanice)1$!", new CertifikatCheckbox( "drvo (cjepanice)", this.TermotehnickiCertifikat.CheckDrvoGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$drvna biomasa1$!", new CertifikatCheckbox( "drvna biomasa", this.TermotehnickiCertifikat.CheckDrvnaGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$daljinski izvor1$!", new CertifikatCheckbox( "daljinski izvor", this.TermotehnickiCertifikat.CheckDaljinskoGrijanje ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$prirodni plin1$!", new CertifikatCheckbox( "prirodni plin", this.TermotehnickiCertifikat.CheckPlinGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$ukapljeni naftni plin1$!", new CertifikatCheckbox( "ukapljeni naftni plin", this.TermotehnickiCertifikat.CheckUNPGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$loživo ulje1$!", new CertifikatCheckbox( "loživo ulje", this.TermotehnickiCertifikat.CheckLozivoUljeGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$električna energija1$!", new CertifikatCheckbox( "električna energija", this.TermotehnickiCertifikat.CheckElektricnaGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$drvo (cjepanice)1$!", new CertifikatCheckbox( "drvo (cjepanice)", this.TermotehnickiCertifikat.CheckDrvoGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$drvna biomasa1$!", new CertifikatCheckbox( "drvna biomasa", this.TermotehnickiCertifikat.CheckDrvnaGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$daljinski izvor1$!", new CertifikatCheckbox( "daljinski izvor", this.TermotehnickiCertifikat.CheckDaljinskoGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
             // The "other" boxes have empty labels. Their text comes from the DrugiIzvor
             // placeholders in Rjecnik.
-            BoolRjecnik.Add( "!$d1$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiGrijanje ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$d1$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
-            BoolRjecnik.Add( "!$prirodni plin2$!", new CertifikatCheckbox( "prirodni plin", this.TermotehnickiCertifikat.CheckPlinPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$ukapljeni naftni plin2$!", new CertifikatCheckbox( "ukapljeni naftni plin", this.TermotehnickiCertifikat.CheckUNPPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$loživo ulje2$!", new CertifikatCheckbox( "loživo ulje", this.TermotehnickiCertifikat.CheckLozivoUljePTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$električna energija2$!", new CertifikatCheckbox( "električna energija", this.TermotehnickiCertifikat.CheckElektricnaPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$drvo (cjepanice)2$!", new CertifikatCheckbox( "drvo (cjepanice)", this.TermotehnickiCertifikat.CheckDrvoPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$drvna biomasa2$!", new CertifikatCheckbox( "drvna biomasa", this.TermotehnickiCertifikat.CheckDrvnaPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$daljinski izvor2$!", new CertifikatCheckbox( "daljinski izvor", this.TermotehnickiCertifikat.CheckDaljinskoPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$d2$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$nema2$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaPTV ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$prirodni plin2$!", new CertifikatCheckbox( "prirodni plin", this.TermotehnickiCertifikat.CheckPlinPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$ukapljeni naftni plin2$!", new CertifikatCheckbox( "ukapljeni naftni plin", this.TermotehnickiCertifikat.CheckUNPPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$loživo ulje2$!", new CertifikatCheckbox( "loživo ulje", this.TermotehnickiCertifikat.CheckLozivoUljePTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$električna energija2$!", new CertifikatCheckbox( "električna energija", this.TermotehnickiCertifikat.CheckElektricnaPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$drvo (cjepanice)2$!", new CertifikatCheckbox( "drvo (cjepanice)", this.TermotehnickiCertifikat.CheckDrvoPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$drvna biomasa2$!", new CertifikatCheckbox( "drvna biomasa", this.TermotehnickiCertifikat.CheckDrvnaPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$daljinski izvor2$!", new CertifikatCheckbox( "daljinski izvor", this.TermotehnickiCertifikat.CheckDaljinskoPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$d2$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$nema2$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
-            BoolRjecnik.Add( "!$lokalno3$!", new CertifikatCheckbox( "lokalno", this.TermotehnickiCertifikat.CheckLokalnoHladjenje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$etažno2$!", new CertifikatCheckbox( "etažno", this.TermotehnickiCertifikat.CheckEtaznoHladjenje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$centralno3$!", new CertifikatCheckbox( "centralno", this.TermotehnickiCertifikat.CheckCentralnoHladjenje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$nema3$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaHladjenje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$električna energija3$!", new CertifikatCheckbox( "električna energija", this.TermotehnickiCertifikat.CheckElektricnaHladjenje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$d3$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiHladjenje ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$lokalno3$!", new CertifikatCheckbox( "lokalno", this.TermotehnickiCertifikat.CheckLokalnoHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$etažno2$!", new CertifikatCheckbox( "etažno", this.TermotehnickiCertifikat.CheckEtaznoHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$centralno3$!", new CertifikatCheckbox( "centralno", this.TermotehnickiCertifikat.CheckCentralnoHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$nema3$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$električna energija3$!", new CertifikatCheckbox( "električna energija", this.TermotehnickiCertifikat.CheckElektricnaHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$d3$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
-            BoolRjecnik.Add( "!$prisilna bez sustava povrata topline$!", new CertifikatCheckbox( "prisilna bez sustava povrata topline", this.TermotehnickiCertifikat.CheckPrisilnaBezPovrata ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$prisilna sa sustavom povrata topline$!", new CertifikatCheckbox( "prisilna sa sustavom povrata topline", this.TermotehnickiCertifikat.CheckPrisilnasaPovratom ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$prirodna$!", new CertifikatCheckbox( "prirodna", this.TermotehnickiCertifikat.CheckPrirodna ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$dizalica topline$!", new CertifikatCheckbox( "dizalica topline", this.TermotehnickiCertifikat.CheckDizalicaTopline ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$prisilna bez sustava povrata topline$!", new CertifikatCheckbox( "prisilna bez sustava povrata topline", this.TermotehnickiCertifikat.CheckPrisilnaBezPovrata ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$prisilna sa sustavom povrata topline$!", new CertifikatCheckbox( "prisilna sa sustavom povrata topline", this.TermotehnickiCertifikat.CheckPrisilnasaPovratom ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$prirodna$!", new CertifikatCheckbox( "prirodna", this.TermotehnickiCertifikat.CheckPrirodna ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$dizalica topline$!", new CertifikatCheckbox( "dizalica topline", this.TermotehnickiCertifikat.CheckDizalicaTopline ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
-            BoolRjecnik.Add( "!$d4$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiObnovljivi ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$solarni kolektori$!", new CertifikatCheckbox( "solarni kolektori", this.TermotehnickiCertifikat.CheckSolarni ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$biomasa$!", new CertifikatCheckbox( "biomasa", this.TermotehnickiCertifikat.CheckBiomasa ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$fotonapon$!", new CertifikatCheckbox( "fotonapon", this.TermotehnickiCertifikat.CheckFotonapon ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$d4$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiObnovljivi ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$solarni kolektori$!", new CertifikatCheckbox( "solarni kolektori", this.TermotehnickiCertifikat.CheckSolarni ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$biomasa$!", new CertifikatCheckbox( "biomasa", this.TermotehnickiCertifikat.CheckBiomasa ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$fotonapon$!", new CertifikatCheckbox( "fotonapon", this.TermotehnickiCertifikat.CheckFotonapon ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
             // Shows the same flag as !$d4$!.
-            BoolRjecnik.Add( "!$X$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiObnovljivi ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$X$!", new CertifikatCheckbox( "", this.TermotehnickiCertifikat.CheckDrugiObnovljivi ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
 
             //Nema
 
-            BoolRjecnik.Add( "!$nema4$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaNacinGrijanja ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$nema5$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaNacinPTV ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$nema6$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaIzvorGrijanje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$nema7$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaIzvorHladjenje ? "&#9746;" : "&#9744;" ) );
-            BoolRjecnik.Add( "!$nema8$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaObnovljivihIzvora ? "&#9746;" : "&#9744;" ) );
+            BoolRjecnik.Add( "!$nema4$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaNacinGrijanja ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$nema5$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaNacinPTV ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$nema6$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaIzvorGrijanje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$nema7$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaIzvorHladjenje ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
+            BoolRjecnik.Add( "!$nema8$!", new CertifikatCheckbox( "nema", this.TermotehnickiCertifikat.CheckNemaObnovljivihIzvora ? CertifikatCheckbox.CheckedYes : CertifikatCheckbox.CheckedNo ) );
         }
 
         /// <summary>
