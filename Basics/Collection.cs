@@ -492,7 +492,7 @@ namespace Basics
             foreach (var item in this)
             {
                 object o = item;
-                bool isTrue = true;
+                bool allMatch = true;
                 int i = 0;
                 foreach (var ColumnName in ColumnNames)
                 {
@@ -500,11 +500,11 @@ namespace Basics
                     object value = prop.GetValue(o, null);
                     if (!object.Equals(value, ColumnValues[i++]))
                     {
-                        isTrue = false;
+                        allMatch = false;
                         break;
                     }
                 }
-                if (isTrue)
+                if (allMatch)
                 {
                     return item;
                 }

@@ -378,8 +378,8 @@ namespace Basics
         {
             Type t = selectedObject.GetType();
             PropertyInfo propertyInfo = t.GetProperty(propertyName);
-            object an = propertyInfo.GetCustomAttributes(attributeType, false)[0];
-            return (an as VisibleAttribute).Visible;
+            object attribute = propertyInfo.GetCustomAttributes(attributeType, false)[0];
+            return (attribute as VisibleAttribute).Visible;
         }
         /// <summary>
         /// A property without the attribute counts as hidden (false).
@@ -387,12 +387,12 @@ namespace Basics
         private static bool GetVisibleAttributeValue(object selectedObject, PropertyInfo propertyInfo, Type attributeType)
         {
             /// Ako je atribut postavljen na null, onda je zadana 'false' vrijednost da se ne prikazuje u property view-u
-            object[] an = propertyInfo.GetCustomAttributes(attributeType, false);
-            if (an.Length > 0)
+            object[] attributes = propertyInfo.GetCustomAttributes(attributeType, false);
+            if (attributes.Length > 0)
             {
-                object a1 = an[0];
+                object attribute = attributes[0];
 
-                return (a1 as VisibleAttribute).Visible;
+                return (attribute as VisibleAttribute).Visible;
 
             }
             return false;
@@ -404,19 +404,19 @@ namespace Basics
         /// </summary>
         public static bool GetVisibleAttributeValue(object selectedObject, Type attributeType)
         {
-            bool flag = true;
+            bool visible = true;
             if (attributeType != null)
             {
-                object[] an = selectedObject.GetType().GetCustomAttributes(attributeType, true);
+                object[] attributes = selectedObject.GetType().GetCustomAttributes(attributeType, true);
 
-                if (an.Length > 0)
+                if (attributes.Length > 0)
                 {
-                    object a1 = an[0];
-                    flag = (a1 as VisibleAttribute).Visible;
+                    object attribute = attributes[0];
+                    visible = (attribute as VisibleAttribute).Visible;
 
                 }
             }
-            return flag;
+            return visible;
 
         }
         /// <summary>

@@ -617,9 +617,9 @@ namespace Proracuni.ToplinskiDobici
         {
             // Method 1 means the greenhouse gain is entered by hand; the grid field is made
             // read-only for every other method, whose value is calculated.
-            bool flag = this.ToplinskiDobitak.NacinIzracunaStaklenika == 1 ? true : false;
+            bool rucniUnos = this.ToplinskiDobitak.NacinIzracunaStaklenika == 1 ? true : false;
             
-            EditAttribute<bool>("strQss", "isReadOnly", !flag);
+            EditAttribute<bool>("strQss", "isReadOnly", !rucniUnos);
         }
 
         #endregion
