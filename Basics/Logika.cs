@@ -154,8 +154,7 @@ namespace Basics
         {
             // Only members carrying DataBaseAttribute with DataBase set are read; the member name
             // must equal the column name, or GetOrdinal throws.
-            object o1 = databaseObject;
-            MemberInfo[] members = o1.GetType().GetMembers();
+            MemberInfo[] members = databaseObject.GetType().GetMembers();
             
             
             foreach (MemberInfo memberInfo in members)
@@ -172,7 +171,7 @@ namespace Basics
                         Logika.LogMessage = databaseObject.ToString() + "." + memberInfo.Name;
                         // Assumes the attributed member is a property; a marked field gives null
                         // here and SetValue throws.
-                        var p = o1.GetType().GetProperty(memberInfo.Name);
+                        var p = databaseObject.GetType().GetProperty(memberInfo.Name);
                         object value = data.GetValue(data.GetOrdinal(memberInfo.Name));
                         // A DBNull column leaves the property at its current value instead of
                         // assigning it.
@@ -185,7 +184,7 @@ namespace Basics
                         // IConvertible.
                         var targetType = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                         value = targetType.IsEnum ? Enum.ToObject(targetType, value) : Convert.ChangeType(value, targetType);
-                        p.SetValue(o1, value, null);
+                        p.SetValue(databaseObject, value, null);
                         // Stops at the first matching attribute, so a member is loaded at most
                         // once even if it carries several.
                         break;
