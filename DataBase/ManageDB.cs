@@ -1042,23 +1042,23 @@ namespace DataBase
                     }
                     else
                     {
-                        string set = "";
+                        string vrijednost = "";
                         try
                         {
                             if (reader[columnNames[i]] is DateTime)
                             {
                                 // Dates are written as yyyy-MM-dd and the time part is lost.
-                                set = String.Format("{0:" + "yyyy-MM-dd" + "}", reader[columnNames[i]]);
+                                vrijednost = String.Format("{0:" + "yyyy-MM-dd" + "}", reader[columnNames[i]]);
                             }
                             else if (reader[columnNames[i]] is double)
                             {
                                 // Doubles go through ReplaceDecimalSeparator so that the culture's
                                 // separator does not end up in the SQL.
-                                set = SharedGlobals.Instance.ReplaceDecimalSeparator(reader[columnNames[i]].ToString());
+                                vrijednost = SharedGlobals.Instance.ReplaceDecimalSeparator(reader[columnNames[i]].ToString());
                             }
                             else
                             {
-                                set = reader[columnNames[i]].ToString();
+                                vrijednost = reader[columnNames[i]].ToString();
                             }
                         }
                         catch (Exception ex)
@@ -1066,7 +1066,7 @@ namespace DataBase
                               
                         }
 
-                        firstTableColumnValues += ", '" + AddEscapeCharacters(set) + "'";
+                        firstTableColumnValues += ", '" + AddEscapeCharacters(vrijednost) + "'";
                     }
                 }
             }
@@ -1334,10 +1334,10 @@ namespace DataBase
                                     // and the trailing "AND " is cut off below. A single key
                                     // yields, for example, "Id = '5'".
                                     Conditions += "[" + memInfo.Name + "] = ";
-                                    PropertyInfo propInfoPem = DataBaseObject.GetType().GetProperty(memInfo.Name);
-                                    object valuePem = propInfoPem.GetValue(DataBaseObject, null);
-                                    if (valuePem != null)
-                                        Conditions += "'" + AddEscapeCharacters(valuePem.ToString()) + "' AND ";
+                                    PropertyInfo keyPropInfo = DataBaseObject.GetType().GetProperty(memInfo.Name);
+                                    object keyValue = keyPropInfo.GetValue(DataBaseObject, null);
+                                    if (keyValue != null)
+                                        Conditions += "'" + AddEscapeCharacters(keyValue.ToString()) + "' AND ";
                                     else
                                         Conditions += "'' AND ";
                                 }
@@ -1437,12 +1437,12 @@ namespace DataBase
                                 if (primaryKeyinfo != null)
                                 {
                                     Conditions += "[" + memInfo.Name + "] = ";
-                                    PropertyInfo propInfoPem = DataBaseObject.GetType().GetProperty(memInfo.Name);
-                                    object valuePem = propInfoPem.GetValue(DataBaseObject, null);
+                                    PropertyInfo keyPropInfo = DataBaseObject.GetType().GetProperty(memInfo.Name);
+                                    object keyValue = keyPropInfo.GetValue(DataBaseObject, null);
                                     // Key terms are joined with ", ", and the trailing separator
                                     // is trimmed below.
-                                    if (valuePem != null)
-                                        Conditions += "'" + AddEscapeCharacters(valuePem.ToString()) + "', ";
+                                    if (keyValue != null)
+                                        Conditions += "'" + AddEscapeCharacters(keyValue.ToString()) + "', ";
                                     else
                                         Conditions += "'', ";
                                 }
@@ -2448,27 +2448,27 @@ namespace DataBase
                     }
                     else
                     {
-                        string set = "";
+                        string vrijednost = "";
                         try
                         {
                             if (oldReader[commonColumnNames[i]] is DateTime)
                             {
-                                set = String.Format("{0:" + "yyyy-MM-dd" + "}", oldReader[commonColumnNames[i]]);
+                                vrijednost = String.Format("{0:" + "yyyy-MM-dd" + "}", oldReader[commonColumnNames[i]]);
                             }
                             else if (oldReader[commonColumnNames[i]] is double)
                             {
-                                set = SharedGlobals.Instance.ReplaceDecimalSeparator(oldReader[commonColumnNames[i]].ToString());
+                                vrijednost = SharedGlobals.Instance.ReplaceDecimalSeparator(oldReader[commonColumnNames[i]].ToString());
                             }
                             else
                             {
-                                set = oldReader[commonColumnNames[i]].ToString();
+                                vrijednost = oldReader[commonColumnNames[i]].ToString();
                             }
                         }
                         catch (Exception ex)
                         {
 
                         }
-                        ColumnsCommaSeparetedStringNew += ", '" + AddEscapeCharacters(set) + "'";
+                        ColumnsCommaSeparetedStringNew += ", '" + AddEscapeCharacters(vrijednost) + "'";
                     }
 
 
@@ -2476,15 +2476,15 @@ namespace DataBase
 
 
                 string sqlIdSeq = "SELECT COUNT(*) FROM SQLITE_SEQUENCE WHERE Name = '" + AddEscapeCharacters(imeTablica) + "';";
-                object maxId = GetScalar(sqlIdSeq, newAccessdb);
+                object brojRedovaSekvence = GetScalar(sqlIdSeq, newAccessdb);
 
                 // A table with no sequence row yet gets one with seq 0, so the UPDATE of seq
                 // further down has a row to change.
-                if (!(maxId is DBNull))
+                if (!(brojRedovaSekvence is DBNull))
                 {
-                    int dohvat = Convert.ToInt32(maxId);
+                    int brojRedova = Convert.ToInt32(brojRedovaSekvence);
 
-                    if (dohvat == 0)
+                    if (brojRedova == 0)
                     {
                         string sqlZaBazuPodataka = "INSERT INTO SQLITE_SEQUENCE VALUES ('" + AddEscapeCharacters(imeTablica) + "', 0);";
                         ExecuteNonQuery(sqlZaBazuPodataka, newAccessdb);

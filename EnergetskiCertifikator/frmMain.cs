@@ -263,7 +263,7 @@ namespace EnergetskiCertifikator
 
             string sql_replacement_Dll = "";
             string sql_replaceable_Dll = settings.Path_SQLite;
-            string this_o_Dir = Path.GetDirectoryName(Application.ExecutablePath);
+            string programDir = Path.GetDirectoryName(Application.ExecutablePath);
 
             // The replacement DLL is chosen by the bitness of the operating system and copied over
             // the file named by Path_SQLite in the executable's folder.
@@ -278,7 +278,7 @@ namespace EnergetskiCertifikator
 
             try
             {
-                File.Copy(sql_replacement_Dll, this_o_Dir + "\\" + sql_replaceable_Dll, true);
+                File.Copy(sql_replacement_Dll, programDir + "\\" + sql_replaceable_Dll, true);
 
                 Instance.Close();
             }
@@ -287,7 +287,7 @@ namespace EnergetskiCertifikator
                 // If the target DLL is locked or the copy fails with an IOException, the
                 // replacement is written beside it under the same name plus the "~#$" suffix. The
                 // form is then closed either way.
-                File.Copy(sql_replacement_Dll, this_o_Dir + "\\" + sql_replaceable_Dll + "~#$", true);
+                File.Copy(sql_replacement_Dll, programDir + "\\" + sql_replaceable_Dll + "~#$", true);
 
                 Instance.Close();
             }
