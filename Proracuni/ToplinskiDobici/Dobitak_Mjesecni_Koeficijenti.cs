@@ -53,16 +53,16 @@ namespace Proracuni.ToplinskiDobici
         /// <summary>
         /// Konstruktor
         /// </summary>
-        /// <param name="dso"></param>
+        /// <param name="dobitak"></param>
         /// <param name="mjesec"></param>
-        public DobitakMjesecniKoeficijenti(ToplinskiDobitak dso, int mjesec)
+        public DobitakMjesecniKoeficijenti(ToplinskiDobitak dobitak, int mjesec)
         {
             SetupFields(); //fields
 
             // Month and owner are set before the insert so the new row is written with them
             // instead of defaults.
             _mjesec = mjesec;
-             _toplinskiDobitak = dso;
+             _toplinskiDobitak = dobitak;
 
             string sql = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(sql);
@@ -74,15 +74,15 @@ namespace Proracuni.ToplinskiDobici
         /// <summary>
         /// Konstruktor
         /// </summary>
-        /// <param name="dso"></param>
+        /// <param name="dobitak"></param>
         /// <param name="mjesec"></param>
         /// <param name="qss"></param>
-        public DobitakMjesecniKoeficijenti(ToplinskiDobitak dso, int mjesec, float qss)
+        public DobitakMjesecniKoeficijenti(ToplinskiDobitak dobitak, int mjesec, float qss)
         {
             SetupFields(); //fields
 
             _mjesec = mjesec;
-            _toplinskiDobitak = dso;
+            _toplinskiDobitak = dobitak;
             // The greenhouse gain is set through the field, not the property, so no change event
             // or separate update fires before the row exists.
             _qss = qss;
@@ -666,8 +666,8 @@ namespace Proracuni.ToplinskiDobici
         /// <summary>
         /// Konstruktor
         /// </summary>
-        /// <param name="dso"></param>
-        public DobitakMjesecniKoeficijentiCollection(ToplinskiDobitak dso)
+        /// <param name="dobitak"></param>
+        public DobitakMjesecniKoeficijentiCollection(ToplinskiDobitak dobitak)
         {
             ChildObject = this;
             this.TableName = "DobiciMjesecniKoeficijenti";
@@ -677,7 +677,7 @@ namespace Proracuni.ToplinskiDobici
 
             // Rows are read in month order, so index 0 of the collection is the lowest month
             // stored for this record.
-            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + this.TableName  +" WHERE IdToplinskiDobici='" +dso.Id + "' ORDER BY Mjesec");
+            DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM " + this.TableName  +" WHERE IdToplinskiDobici='" +dobitak.Id + "' ORDER BY Mjesec");
 
             while (dr.Read())
             {
@@ -714,11 +714,11 @@ namespace Proracuni.ToplinskiDobici
         }
 
         /// <param name="gd"></param>
-        public override void Remove(object gd)
+        public override void Remove(object o)
         {
-            base.Remove(gd);
+            base.Remove(o);
             //Event
-            (gd as DobitakMjesecniKoeficijenti).KoeficijentChanged -= new EventHandler(DobitakMjesecniKoeficijentiCollection_KoeficijentChanged);
+            (o as DobitakMjesecniKoeficijenti).KoeficijentChanged -= new EventHandler(DobitakMjesecniKoeficijentiCollection_KoeficijentChanged);
         }
 
         /// <summary>
@@ -777,14 +777,14 @@ namespace Proracuni.ToplinskiDobici
             return null;
         }
 
-        /// <param name="dso"></param>
+        /// <param name="dobitak"></param>
         /// <returns></returns>
-        public List<DobitakMjesecniKoeficijenti> GetKeoficijentiByDobitak(ToplinskiDobitak dso)
+        public List<DobitakMjesecniKoeficijenti> GetKeoficijentiByDobitak(ToplinskiDobitak dobitak)
         {
             List<DobitakMjesecniKoeficijenti> lst = new List<DobitakMjesecniKoeficijenti>();
             foreach (DobitakMjesecniKoeficijenti mk in this)
             {
-                if (mk.ToplinskiDobitak == dso)
+                if (mk.ToplinskiDobitak == dobitak)
                 {
                    lst.Add (mk);
                 }
@@ -824,14 +824,14 @@ namespace Proracuni.ToplinskiDobici
         }
 
         
-        /// <param name="dso"></param>
-        public void RemoveDobitakMjesecniKoeficijentiByDobitak(ToplinskiDobitak dso)
+        /// <param name="dobitak"></param>
+        public void RemoveDobitakMjesecniKoeficijentiByDobitak(ToplinskiDobitak dobitak)
         {
             // Iterates a separate list, so removing from the collection inside the loop does not
             // disturb the enumeration; rows stay in the database.
-            foreach (DobitakMjesecniKoeficijenti mk in GetKeoficijentiByDobitak(dso))
+            foreach (DobitakMjesecniKoeficijenti mk in GetKeoficijentiByDobitak(dobitak))
             {
-                if (mk.ToplinskiDobitak == dso)
+                if (mk.ToplinskiDobitak == dobitak)
                 {
                   this.Remove(mk) ;
                 }

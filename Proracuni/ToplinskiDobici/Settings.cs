@@ -65,9 +65,9 @@ namespace Proracuni.ToplinskiDobici
             base.Add(o);
         }
 
-        public override void Remove(object gd)
+        public override void Remove(object o)
         {
-            base.Remove(gd);
+            base.Remove(o);
         }
 
         public new GradoviFkoeficijent this[int index]
@@ -162,9 +162,9 @@ namespace Proracuni.ToplinskiDobici
             base.Add(o);
         }
 
-        public override void Remove(object gd)
+        public override void Remove(object o)
         {
-            base.Remove(gd);
+            base.Remove(o);
         }
 
         public new KoeficijentApsorpcije this[int index]

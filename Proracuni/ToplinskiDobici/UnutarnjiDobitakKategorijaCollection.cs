@@ -67,9 +67,9 @@ namespace Proracuni.ToplinskiDobici
 			Add(new UnutarnjiDobitakKategorija());			
 		}
 		
-		public override void Remove(object gd)
+		public override void Remove(object o)
 		{
-			base.Remove(gd);
+			base.Remove(o);
 		}
 		
 		/// <summary>
