@@ -536,12 +536,12 @@ namespace ProjectZone
 			}
 		}
 
-		private void lvVrstaProstoraTemp_SelectedIndexChanged(object sender, EventArgs e)
+		private void lvVrstaProstora_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			lvVrstaProstoraTemp_Click(null, null);
+			lvVrstaProstora_Click(null, null);
 		}
 
-		private void lvVrstaProstoraTemp_Click(object sender, System.EventArgs e)
+		private void lvVrstaProstora_Click(object sender, System.EventArgs e)
 		{
 				if(lvVrstaProstora.SelectedItems.Count > 0 && this._flagSelectedVrstaProstoraTemp == true)
 				{
@@ -557,7 +557,7 @@ namespace ProjectZone
 				}
 		}
 
-		private void lvVrstaProstoraTemp_KeyPress(object sender, KeyPressEventArgs e)
+		private void lvVrstaProstora_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if(e.KeyChar == '\r' && this.SelectedVrstaProstoraTemp != null)
 			{
@@ -574,7 +574,7 @@ namespace ProjectZone
 			}
 		}
 
-		private void lvVrstaProstoraTemp_MouseDoubleClick(object sender, MouseEventArgs e)
+		private void lvVrstaProstora_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			if(this.SelectedVrstaProstoraTemp != null)
 			{
@@ -607,7 +607,7 @@ namespace ProjectZone
 			SelectedVrijemeRada = SelectedZona.VrijemeRada;
 		}
 		
-		private void lvUtjecajToplinskihMostova_Leave(object sender, EventArgs e)
+		private void lvToplinskiMostovi_Leave(object sender, EventArgs e)
 		{
 			SelectedToplinskiMostovi = SelectedZona.KorekcijaToplinskihMostova;
 		}
@@ -1279,7 +1279,7 @@ namespace ProjectZone
 			this.lvToplinskiMostovi.SelectedIndexChanged += new System.EventHandler(this.lvToplinskiMostovi_SelectedIndexChange);
 			this.lvToplinskiMostovi.Click += new System.EventHandler(this.lvToplinskiMostovi_Click);
 			this.lvToplinskiMostovi.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lvToplinskiMostovi_KeyPress);
-			this.lvToplinskiMostovi.Leave += new System.EventHandler(this.lvUtjecajToplinskihMostova_Leave);
+			this.lvToplinskiMostovi.Leave += new System.EventHandler(this.lvToplinskiMostovi_Leave);
 			this.lvToplinskiMostovi.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvToplinskiMostovi_MouseDoubleClick);
 			// 
 			// columnHeader3
@@ -1346,11 +1346,11 @@ namespace ProjectZone
 			this.lvVrstaProstora.Tag = "Odaberite vrstu projekta";
 			this.lvVrstaProstora.UseCompatibleStateImageBehavior = false;
 			this.lvVrstaProstora.View = System.Windows.Forms.View.Details;
-			this.lvVrstaProstora.SelectedIndexChanged += new System.EventHandler(this.lvVrstaProstoraTemp_SelectedIndexChanged);
-			this.lvVrstaProstora.Click += new System.EventHandler(this.lvVrstaProstoraTemp_Click);
-			this.lvVrstaProstora.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lvVrstaProstoraTemp_KeyPress);
+			this.lvVrstaProstora.SelectedIndexChanged += new System.EventHandler(this.lvVrstaProstora_SelectedIndexChanged);
+			this.lvVrstaProstora.Click += new System.EventHandler(this.lvVrstaProstora_Click);
+			this.lvVrstaProstora.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lvVrstaProstora_KeyPress);
 			this.lvVrstaProstora.Leave += new System.EventHandler(this.lvVrstaProstora_Leave);
-			this.lvVrstaProstora.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvVrstaProstoraTemp_MouseDoubleClick);
+			this.lvVrstaProstora.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvVrstaProstora_MouseDoubleClick);
 			// 
 			// columnHeader7
 			// 
