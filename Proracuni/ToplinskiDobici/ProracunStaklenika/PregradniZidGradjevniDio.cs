@@ -1136,10 +1136,10 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
         private float OdrediHpe()
         {
             float Hpe = 0;
-            float hptemp = OdrediHpGradjevnogDijela();
-            float hpotvortemp = OdrediHpOtvora();
+            float hpGradjevnogDijela = OdrediHpGradjevnogDijela();
+            float hpOtvora = OdrediHpOtvora();
 
-            Hpe = hptemp + hpotvortemp;
+            Hpe = hpGradjevnogDijela + hpOtvora;
 
             return Hpe;
         }

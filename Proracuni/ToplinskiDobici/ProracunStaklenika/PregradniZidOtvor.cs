@@ -563,20 +563,20 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
             // Any text other than exactly "Da" is treated as No.
             set
             {
-                bool isBool;
+                bool chk;
 
                 if (value == "Da")
                 {
-                    isBool = true;
+                    chk = true;
                 }
                 else
                 {
-                    isBool = false;
+                    chk = false;
                 }
 
-                if (ChkKorisnickiUnosN != isBool)
+                if (ChkKorisnickiUnosN != chk)
                 {
-                    ChkKorisnickiUnosN = isBool;
+                    ChkKorisnickiUnosN = chk;
                 }
             }
         }
