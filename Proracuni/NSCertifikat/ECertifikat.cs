@@ -736,10 +736,10 @@ namespace Proracuni.NSCertifikat {
             }
             set {
                 // Text that is not an integer is silently ignored and the old year stays.
-                int g = 0;
-                if( Int32.TryParse( value, out g ) ) {
-                    if( ProjectNew.logOpciPodaci.Instance.GodinaGradnje != g ) {
-                        ProjectNew.logOpciPodaci.Instance.GodinaGradnje = g;
+                int godina = 0;
+                if( Int32.TryParse( value, out godina ) ) {
+                    if( ProjectNew.logOpciPodaci.Instance.GodinaGradnje != godina ) {
+                        ProjectNew.logOpciPodaci.Instance.GodinaGradnje = godina;
                         OnPropertyValueChanged();
                     }
                 }
@@ -761,10 +761,10 @@ namespace Proracuni.NSCertifikat {
                 }
             }
             set {
-                int g = 0;
-                if( Int32.TryParse( value, out g ) ) {
-                    if( ProjectNew.logOpciPodaci.Instance.GodinaZadnjeRekostrukcije != g ) {
-                        ProjectNew.logOpciPodaci.Instance.GodinaZadnjeRekostrukcije = g;
+                int godina = 0;
+                if( Int32.TryParse( value, out godina ) ) {
+                    if( ProjectNew.logOpciPodaci.Instance.GodinaZadnjeRekostrukcije != godina ) {
+                        ProjectNew.logOpciPodaci.Instance.GodinaZadnjeRekostrukcije = godina;
                         OnPropertyValueChanged();
                     }
                 }
@@ -1051,16 +1051,16 @@ namespace Proracuni.NSCertifikat {
             get {
                 // Climate category passed to the class lookup: 1 continental, 2 coastal, 0 when
                 // the active city has neither flag. Continental wins when both flags are set.
-                int mogKategorija = 0;
+                int regija = 0;
                 if( this.CheckKontinentalna ) {
-                    mogKategorija = 1;
+                    regija = 1;
                 } else if( this.CheckPrimorska ) {
-                    mogKategorija = 2;
+                    regija = 2;
                 }
 
                 // Needs VrstaZgrade to be set. A null type throws here and in every property that
                 // reads the class.
-                int razred = Proracuni.Certifikat.EnergetskiRazredGranice_Collection.Instance.IzracunajEnergetskiRazred( this.VrstaZgrade.Id, mogKategorija, this.EprimS );
+                int razred = Proracuni.Certifikat.EnergetskiRazredGranice_Collection.Instance.IzracunajEnergetskiRazred( this.VrstaZgrade.Id, regija, this.EprimS );
                 return EnergetskiRazred_Collection.Instance.Find( razred );
             }
         }
