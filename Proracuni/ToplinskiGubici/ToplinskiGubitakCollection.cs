@@ -181,9 +181,9 @@ namespace Proracuni.ToplinskiGubici
         /// </summary>
         public bool ToplinskiGubiciDefinirani(Zona zona)
         {   //za provjeru da li je definiran na nivou zone U SVAKOM SLUCAJU ( BEZ OBZIRA NA UKLJUCIVANJE)
-            ToplinskiGubitak pZGGrijanje = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
+            ToplinskiGubitak tg = ToplinskiGubitakCollection.Instance.GetObjectByZone(zona);
 
-            if (pZGGrijanje != null && pZGGrijanje.SumaHt() > 0)
+            if (tg != null && tg.SumaHt() > 0)
             {
                 return true;
             }

@@ -28,8 +28,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     DbDataReader dr = DataBase.ManageDB.GetDataReader("SELECT * FROM V2_FaktoriZasticenostiOdVjetra");
                     while (dr.Read() == true)
                     {
-                        FaktorZasticenostiOdVjetra di = new FaktorZasticenostiOdVjetra(dr);
-                        instance.Add(di);
+                        FaktorZasticenostiOdVjetra faktor = new FaktorZasticenostiOdVjetra(dr);
+                        instance.Add(faktor);
                     }
                     // The reader has to be closed before other queries can run on the same
                     // connection.

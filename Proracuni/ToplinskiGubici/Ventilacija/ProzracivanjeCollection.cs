@@ -137,32 +137,32 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public bool ProvjeriPostojanjeProzracivanja(Ventilacija ventilacija)
         {
-            bool flag = false;
+            bool postoji = false;
             foreach (Prozracivanje prozracivanje in Instance)
             {
                 if (prozracivanje.Ventilacija == ventilacija)
                 {
-                    flag = true;
-                    return flag;
+                    postoji = true;
+                    return postoji;
                 }
             }
-            return flag;
+            return postoji;
         }
         /// <summary>
         /// Returns the first entry whose Ventilacija is the given object, or null if there is none.
         /// </summary>
         public Prozracivanje GetProzracivanje(Ventilacija ventilacija)
         {
-            Prozracivanje prozracivanje1 = null;
-            foreach (Prozracivanje prozracivanje2 in Instance)
+            Prozracivanje objekt = null;
+            foreach (Prozracivanje prozracivanje in Instance)
             {
-                if (prozracivanje2.Ventilacija == ventilacija)
+                if (prozracivanje.Ventilacija == ventilacija)
                 {
-                    prozracivanje1 = prozracivanje2;
+                    objekt = prozracivanje;
                     break;
                 }
             }
-            return prozracivanje1;
+            return objekt;
         }
         private void ProzracivanjeCollection_ProracunChanged(object sender, EventArgs e)
         {

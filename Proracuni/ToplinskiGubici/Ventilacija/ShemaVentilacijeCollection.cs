@@ -29,11 +29,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public ShemaVentilacije Find(int Id)
         {
-            foreach (ShemaVentilacije ventilacije in this)
+            foreach (ShemaVentilacije shema in this)
             {
-                if (ventilacije.Id == Id)
+                if (shema.Id == Id)
                 {
-                    return ventilacije;
+                    return shema;
                 }
             }
             return null;
@@ -54,16 +54,16 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public ShemaVentilacije GetDefault()
         {
-            ShemaVentilacije ventilacije = null;
-            foreach (ShemaVentilacije ventilacije2 in instance)
+            ShemaVentilacije defaultShema = null;
+            foreach (ShemaVentilacije shema in instance)
             {
-                if (ventilacije2.ChkDefault)
+                if (shema.ChkDefault)
                 {
-                    ventilacije = ventilacije2;
+                    defaultShema = shema;
                     break;
                 }
             }
-            return ventilacije;
+            return defaultShema;
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM V2_ShemeVentilacije");
                     while (reader.Read())
                     {
-                        ShemaVentilacije ventilacije = new ShemaVentilacije(reader);
-                        instance.Add(ventilacije);
+                        ShemaVentilacije shema = new ShemaVentilacije(reader);
+                        instance.Add(shema);
                     }
                     reader.Close();
                 }

@@ -28,11 +28,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public SmjestajJediniceZaObraduZraka Find(int Id)
         {
-            foreach (SmjestajJediniceZaObraduZraka zraka in this)
+            foreach (SmjestajJediniceZaObraduZraka smjestaj in this)
             {
-                if (zraka.Id == Id)
+                if (smjestaj.Id == Id)
                 {
-                    return zraka;
+                    return smjestaj;
                 }
             }
             return null;
@@ -53,16 +53,16 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public SmjestajJediniceZaObraduZraka GetDefault()
         {
-            SmjestajJediniceZaObraduZraka zraka = null;
-            foreach (SmjestajJediniceZaObraduZraka zraka2 in instance)
+            SmjestajJediniceZaObraduZraka defaultSmjestaj = null;
+            foreach (SmjestajJediniceZaObraduZraka smjestaj in instance)
             {
-                if (zraka2.ChkDefault)
+                if (smjestaj.ChkDefault)
                 {
-                    zraka = zraka2;
+                    defaultSmjestaj = smjestaj;
                     break;
                 }
             }
-            return zraka;
+            return defaultSmjestaj;
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM V2_SmjestajiJediniceZaObraduZraka");
                     while (reader.Read())
                     {
-                        SmjestajJediniceZaObraduZraka zraka = new SmjestajJediniceZaObraduZraka(reader);
-                        instance.Add(zraka);
+                        SmjestajJediniceZaObraduZraka smjestaj = new SmjestajJediniceZaObraduZraka(reader);
+                        instance.Add(smjestaj);
                     }
                     reader.Close();
                 }

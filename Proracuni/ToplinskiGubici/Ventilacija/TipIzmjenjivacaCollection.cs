@@ -28,11 +28,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public TipIzmjenjivaca Find(int Id)
         {
-            foreach (TipIzmjenjivaca izmjenjivaca in this)
+            foreach (TipIzmjenjivaca tip in this)
             {
-                if (izmjenjivaca.Id == Id)
+                if (tip.Id == Id)
                 {
-                    return izmjenjivaca;
+                    return tip;
                 }
             }
             return null;
@@ -53,16 +53,16 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public TipIzmjenjivaca GetDefault()
         {
-            TipIzmjenjivaca izmjenjivaca = null;
-            foreach (TipIzmjenjivaca izmjenjivaca2 in instance)
+            TipIzmjenjivaca defaultTip = null;
+            foreach (TipIzmjenjivaca tip in instance)
             {
-                if (izmjenjivaca2.ChkDefault)
+                if (tip.ChkDefault)
                 {
-                    izmjenjivaca = izmjenjivaca2;
+                    defaultTip = tip;
                     break;
                 }
             }
-            return izmjenjivaca;
+            return defaultTip;
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM V2_TipoviIzmjenjivaca");
                     while (reader.Read())
                     {
-                        TipIzmjenjivaca izmjenjivaca = new TipIzmjenjivaca(reader);
-                        instance.Add(izmjenjivaca);
+                        TipIzmjenjivaca tip = new TipIzmjenjivaca(reader);
+                        instance.Add(tip);
                     }
                     reader.Close();
                 }

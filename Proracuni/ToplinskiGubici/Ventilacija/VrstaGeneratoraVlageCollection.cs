@@ -99,18 +99,18 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// </summary>
         public VrstaGeneratoraVlage GetDefault()
         {
-            VrstaGeneratoraVlage vgv = null;
+            VrstaGeneratoraVlage defaultVrsta = null;
 
-            foreach (VrstaGeneratoraVlage vGv in instance)
+            foreach (VrstaGeneratoraVlage vrsta in instance)
             {
-                if (vGv.ChkDefault)
+                if (vrsta.ChkDefault)
                 {
-                    vgv = vGv;
+                    defaultVrsta = vrsta;
                     break;
                 }
             }
 
-            return vgv;
+            return defaultVrsta;
         }
     }
 }
