@@ -674,13 +674,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 				
 				// The humidity flag is read here. The enthalpy flag is read after H_contr is
 				// computed for this hour.
-				bool shemaGrijanja1 = Provjeri_X_reg_out_X_mech_sup(mjesec, sat);
+				bool bezOdvlazivanja = Provjeri_X_reg_out_X_mech_sup(mjesec, sat);
 
 
 				// If the air after recovery is no wetter than the cooling supply target, no
 				// dehumidification is needed. Any enthalpy difference is then split by sign into
 				// heating or cooling energy.
-				if (shemaGrijanja1 == true)
+				if (bezOdvlazivanja == true)
 				{
 					this.N = Izracunaj_N(this.Theta_w);
 
