@@ -20,7 +20,7 @@ namespace ToplinskiGubici.Ventilacija
         {
             // This is reassigned every hour from the city's hourly temperatures for the chosen
             // month.
-            float zunanjaTemperatura;
+            float vanjskaTemperatura;
             // The array has 24 hourly rows plus one totals row at index 24. It is jagged, with
             // each row allocated separately.
             string[][] resultDataGrid = new string[24 + 1][];
@@ -42,7 +42,7 @@ namespace ToplinskiGubici.Ventilacija
             {
                 // The outdoor temperature for this hour goes into both the heating half and the
                 // cooling half of the row.
-                zunanjaTemperatura = logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature[i];
+                vanjskaTemperatura = logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature[i];
 
                 // The row has 15 heating cells (0 to 14) and then 15 cooling cells (15 to 29), 30
                 // in all. The totals row below must keep the same count and order, or its values
@@ -54,7 +54,7 @@ namespace ToplinskiGubici.Ventilacija
                     string.Format("{0:0.00}", shemaProracun2.Theta_mech_sup_H_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", dovedeniZrak.V_mech_sup_tot_H_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun2.Theta_int_H),
-                    string.Format("{0:0.00}", zunanjaTemperatura),
+                    string.Format("{0:0.00}", vanjskaTemperatura),
                     string.Format("{0:0.00}", this.SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.Theta_mech_sup_H_Theta_int_H_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun2.H_e_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun2.H_pom_H_Satni[indexMjesec][i]),
@@ -70,7 +70,7 @@ namespace ToplinskiGubici.Ventilacija
                     string.Format("{0:0.00}", shemaProracun2.Theta_mech_sup_C_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", dovedeniZrak.V_mech_sup_tot_C_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", this.SelectedVentilacija.MehanickaVentilacija.ShemaProracun.Theta_int_C),
-                    string.Format("{0:0.00}", zunanjaTemperatura),
+                    string.Format("{0:0.00}", vanjskaTemperatura),
                     string.Format("{0:0.00}", this.SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.Theta_int_C_Theta_mech_sup_C_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun2.H_e_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun2.H_pom_C_Satni[indexMjesec][i]),
@@ -135,7 +135,7 @@ namespace ToplinskiGubici.Ventilacija
         {
             // This is reassigned every hour from the city's hourly temperatures for the chosen
             // month.
-            float zunanjaTemperatura;
+            float vanjskaTemperatura;
             // The array has 24 hourly rows plus one totals row at index 24. It is jagged, with
             // each row allocated separately.
             string[][] resultDataGrid = new string[24 + 1][];
@@ -158,7 +158,7 @@ namespace ToplinskiGubici.Ventilacija
             {
                 // The outdoor temperature for this hour goes into both the heating half and the
                 // cooling half of the row.
-                zunanjaTemperatura = logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature[i];
+                vanjskaTemperatura = logNewProject.Instance.Grad.TemperatureSatni[indexMjesec].Temperature[i];
 
                 // The row has 17 heating cells (0 to 16) and then 16 cooling cells (17 to 32), 33
                 // in all. The totals row below must keep the same count and order, or its values
@@ -170,7 +170,7 @@ namespace ToplinskiGubici.Ventilacija
                     string.Format("{0:0.00}", shemaProracun3.Theta_mech_sup_H_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", dovedeniZrak.V_mech_sup_tot_H_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun3.Theta_int_H),
-                    string.Format("{0:0.00}", zunanjaTemperatura),
+                    string.Format("{0:0.00}", vanjskaTemperatura),
                     string.Format("{0:0.00}", this.SelectedVentilacija.MehanickaVentilacija.ProtokRecirkulacijskogZraka.Theta_mech_sup_H_Theta_int_H_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun3.H_heater_in_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun3.H_pom_H_Satni[indexMjesec][i]),
@@ -188,7 +188,7 @@ namespace ToplinskiGubici.Ventilacija
                     string.Format("{0:0.00}", shemaProracun3.Theta_mech_sup_C_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", dovedeniZrak.V_mech_sup_tot_C_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", this.SelectedVentilacija.MehanickaVentilacija.ShemaProracun.Theta_int_C),
-                    string.Format("{0:0.00}", zunanjaTemperatura),
+                    string.Format("{0:0.00}", vanjskaTemperatura),
                     string.Format("{0:0.00}", shemaProracun3.H_cool_in_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun3.Delta_h_opt_C_Satni[indexMjesec][i]),
                     string.Format("{0:0.00}", shemaProracun3.M_Satni[indexMjesec][i]),
