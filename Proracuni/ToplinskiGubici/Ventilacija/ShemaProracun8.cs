@@ -365,8 +365,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             base.Korigiraj_Theta_mech_sup(mjesec, sat, shemaGrijanja);
 
-            double V_mech_rek_H = this.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[mjesec][sat];
-            double V_mech_rek_C = this.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_C_Satni[mjesec][sat];
+            double V_mech_rec_H = this.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[mjesec][sat];
+            double V_mech_rec_C = this.MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_C_Satni[mjesec][sat];
 
             double V_mech_sup_H = this.V_mech_sup_H;
             double V_mech_sup_C = this.V_mech_sup_C;
@@ -378,9 +378,9 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             if (shemaGrijanja == true)
             {
-                if (V_mech_rek_H > 0.0)
+                if (V_mech_rec_H > 0.0)
                 {
-                    this.Delta_h_opt_rec_H[mjesec][sat] = this.Izracunaj_Delta_h_opt_rec_H(V_mech_sup_H, Delta_h_opt_H, V_mech_rek_H);
+                    this.Delta_h_opt_rec_H[mjesec][sat] = this.Izracunaj_Delta_h_opt_rec_H(V_mech_sup_H, Delta_h_opt_H, V_mech_rec_H);
                     this.H_rec_out_H[mjesec][sat] = this.Izracunaj_H_rec_out_H(H_pom_H, this.Delta_h_opt_rec_H[mjesec][sat]);
                     this.Theta_mech_sup_H_Satni[mjesec][sat] = this.Izracunaj_Korigirani_Theta_mech_sup_H(this.H_rec_out_H[mjesec][sat], this.X_mech_sup_H_Satni[mjesec][sat]);
                     this.Delta_h_opt_rec_C[mjesec][sat] = 0.0;
@@ -390,12 +390,12 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             }
             else
             {
-                if (V_mech_rek_C > 0.0)
+                if (V_mech_rec_C > 0.0)
                 {
                     this.Delta_h_opt_rec_H[mjesec][sat] = 0.0;
                     this.H_rec_out_H[mjesec][sat] = 0.0;
                     this.Theta_mech_sup_H_Satni[mjesec][sat] = Theta_int_H;
-                    this.Delta_h_opt_rec_C[mjesec][sat] = this.Izracunaj_Delta_h_opt_rec_C(V_mech_sup_C, Delta_h_opt_C, V_mech_rek_C);
+                    this.Delta_h_opt_rec_C[mjesec][sat] = this.Izracunaj_Delta_h_opt_rec_C(V_mech_sup_C, Delta_h_opt_C, V_mech_rec_C);
                     this.H_rec_out_C[mjesec][sat] = this.Izracunaj_H_rec_out_C(H_pom_C, this.Delta_h_opt_rec_C[mjesec][sat]);
                     this.Theta_mech_sup_C_Satni[mjesec][sat] = this.Izracunaj_Korigirani_Theta_mech_sup_C(this.H_rec_out_C[mjesec][sat], this.X_mech_sup_C_Satni[mjesec][sat]);
                 }

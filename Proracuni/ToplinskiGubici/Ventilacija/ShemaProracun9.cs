@@ -549,8 +549,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             base.Korigiraj_Theta_mech_sup(mjesec, sat, shemaGrijanja);
             
-            double v_mech_rek_H = MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[mjesec][sat];
-            double v_mech_rek_C = MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_C_Satni[mjesec][sat];
+            double v_mech_rec_H = MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_H_Satni[mjesec][sat];
+            double v_mech_rec_C = MehanickaVentilacija.ProtokRecirkulacijskogZraka.V_mech_rec_C_Satni[mjesec][sat];
 
             double v_mech_sup_H = this.V_mech_sup_H;
             double v_mech_sup_C = this.V_mech_sup_C;
@@ -564,9 +564,9 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             if (shemaGrijanja)
             {
-                if (v_mech_rek_H > 0)
+                if (v_mech_rec_H > 0)
                 {                    
-                    Delta_h_opt_rec_H[mjesec][sat] = Izracunaj_Delta_h_opt_rec_H(V_mech_sup_H, delta_h_opt_H, v_mech_rek_H);
+                    Delta_h_opt_rec_H[mjesec][sat] = Izracunaj_Delta_h_opt_rec_H(V_mech_sup_H, delta_h_opt_H, v_mech_rec_H);
                     H_rec_out_H[mjesec][sat] = Izracunaj_H_rec_out_H(H_pom_H, Delta_h_opt_rec_H[mjesec][sat]);
 
                     Theta_mech_sup_H_Satni[mjesec][sat] = Izracunaj_Korigirani_Theta_mech_sup_H(H_rec_out_H[mjesec][sat], this.X_mech_sup_H);
@@ -578,13 +578,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             }
             else
             {
-                if (v_mech_rek_C > 0)
+                if (v_mech_rec_C > 0)
                 {
                     Delta_h_opt_rec_H[mjesec][sat] = 0;
                     H_rec_out_H[mjesec][sat] = 0;
                     Theta_mech_sup_H_Satni[mjesec][sat] = Theta_int_H;
 
-                    Delta_h_opt_rec_C[mjesec][sat] = Izracunaj_Delta_h_opt_rec_C(V_mech_sup_C, delta_h_opt_C, v_mech_rek_C);
+                    Delta_h_opt_rec_C[mjesec][sat] = Izracunaj_Delta_h_opt_rec_C(V_mech_sup_C, delta_h_opt_C, v_mech_rec_C);
                     H_rec_out_C[mjesec][sat] = Izracunaj_H_rec_out_C(this.H_pom_C, Delta_h_opt_rec_C[mjesec][sat]);
 
                     Theta_mech_sup_C_Satni[mjesec][sat] = Izracunaj_Korigirani_Theta_mech_sup_C(H_rec_out_C[mjesec][sat], this.X_mech_sup_C);
