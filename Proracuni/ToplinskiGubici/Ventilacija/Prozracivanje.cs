@@ -1467,12 +1467,12 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
          float brojDana = 0;
          Mjesec mjesec;
          // Point 7.6.4, Formula (46)
-         for (int dosadasnji = 0; dosadasnji < 12; dosadasnji++)
+         for (int indexMjeseca = 0; indexMjeseca < 12; indexMjeseca++)
          {
-            mjesec = MjesecCollection.Instance[dosadasnji];
+            mjesec = MjesecCollection.Instance[indexMjeseca];
             for (int sat = 0; sat < 24; sat++)
             {
-               result += h_Ve_win_Satni[dosadasnji][sat] * mjesec.BrojDana;
+               result += h_Ve_win_Satni[indexMjeseca][sat] * mjesec.BrojDana;
                brojDana += mjesec.BrojDana;
             }
          }
