@@ -82,10 +82,10 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
         public FaktorZasticenostiOdVjetra Find(int Id)
         {
-            foreach (FaktorZasticenostiOdVjetra KP in this)
+            foreach (FaktorZasticenostiOdVjetra faktor in this)
             {
-                if (KP.Id == Id)
-                    return KP;
+                if (faktor.Id == Id)
+                    return faktor;
             }
             return null;
         }
