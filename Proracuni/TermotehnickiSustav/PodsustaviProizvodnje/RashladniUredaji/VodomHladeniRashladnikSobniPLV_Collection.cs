@@ -46,56 +46,56 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             int Constant = (int)NacinDovodaVode.Konstantno;
             int Changeable = (int)NacinDovodaVode.Promjenjivo;
             int Tower = (int)VrstaDovodaVode.RashladniToranj;
-            int Refrigerator = (int)VrstaDovodaVode.SuhiRashladnik;
+            int DryCooler = (int)VrstaDovodaVode.SuhiRashladnik;
 
             // Row 1 is the only default. Compressors "(2)", "(3)", "(5)" and "(7)" cover all four
             // supply combinations, while the others cover only two.
             Add(new VodomHladeniRashladnikSobniPLV(Id: 1, OznakaKompresora: "(1)", NacinDovodaVode: Constant, VrstaDovodaVode: Tower, Efikasnost: 0.92, PadTlaka: 0.12, Default: true));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 2, OznakaKompresora: "(1)", NacinDovodaVode: Constant, VrstaDovodaVode: Refrigerator, Efikasnost: 0.92, PadTlaka: 0.09));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 2, OznakaKompresora: "(1)", NacinDovodaVode: Constant, VrstaDovodaVode: DryCooler, Efikasnost: 0.92, PadTlaka: 0.09));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 3, OznakaKompresora: "(2)", NacinDovodaVode: Constant, VrstaDovodaVode: Tower, Efikasnost: 1.31, PadTlaka: 0.12));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 4, OznakaKompresora: "(2)", NacinDovodaVode: Constant, VrstaDovodaVode: Refrigerator, Efikasnost: 1.26, PadTlaka: 0.08));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 4, OznakaKompresora: "(2)", NacinDovodaVode: Constant, VrstaDovodaVode: DryCooler, Efikasnost: 1.26, PadTlaka: 0.08));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 5, OznakaKompresora: "(2)", NacinDovodaVode: Changeable, VrstaDovodaVode: Tower, Efikasnost: 1.54, PadTlaka: 0.37));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 6, OznakaKompresora: "(2)", NacinDovodaVode: Changeable, VrstaDovodaVode: Refrigerator, Efikasnost: 1.74, PadTlaka: 0.63));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 6, OznakaKompresora: "(2)", NacinDovodaVode: Changeable, VrstaDovodaVode: DryCooler, Efikasnost: 1.74, PadTlaka: 0.63));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 7, OznakaKompresora: "(3)", NacinDovodaVode: Constant, VrstaDovodaVode: Tower, Efikasnost: 0.82, PadTlaka: 0.13));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 8, OznakaKompresora: "(3)", NacinDovodaVode: Constant, VrstaDovodaVode: Refrigerator, Efikasnost: 0.79, PadTlaka: 0.09));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 8, OznakaKompresora: "(3)", NacinDovodaVode: Constant, VrstaDovodaVode: DryCooler, Efikasnost: 0.79, PadTlaka: 0.09));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 9, OznakaKompresora: "(3)", NacinDovodaVode: Changeable, VrstaDovodaVode: Tower, Efikasnost: 0.96, PadTlaka: 0.4));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 10, OznakaKompresora: "(3)", NacinDovodaVode: Changeable, VrstaDovodaVode: Refrigerator, Efikasnost: 1.09, PadTlaka: 0.65));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 10, OznakaKompresora: "(3)", NacinDovodaVode: Changeable, VrstaDovodaVode: DryCooler, Efikasnost: 1.09, PadTlaka: 0.65));
 
             // Compressor "(4)" has only Constant rows, as "(1)" does, so asking for Changeable
             // returns null.
             Add(new VodomHladeniRashladnikSobniPLV(Id: 11, OznakaKompresora: "(4)", NacinDovodaVode: Constant, VrstaDovodaVode: Tower, Efikasnost: 0.56, PadTlaka: 0.13));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 12, OznakaKompresora: "(4)", NacinDovodaVode: Constant, VrstaDovodaVode: Refrigerator, Efikasnost: 0.56, PadTlaka: 0.09));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 12, OznakaKompresora: "(4)", NacinDovodaVode: Constant, VrstaDovodaVode: DryCooler, Efikasnost: 0.56, PadTlaka: 0.09));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 13, OznakaKompresora: "(5)", NacinDovodaVode: Constant, VrstaDovodaVode: Tower, Efikasnost: 1.01, PadTlaka: 0.12));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 14, OznakaKompresora: "(5)", NacinDovodaVode: Constant, VrstaDovodaVode: Refrigerator, Efikasnost: 0.97, PadTlaka: 0.09));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 14, OznakaKompresora: "(5)", NacinDovodaVode: Constant, VrstaDovodaVode: DryCooler, Efikasnost: 0.97, PadTlaka: 0.09));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 15, OznakaKompresora: "(5)", NacinDovodaVode: Changeable, VrstaDovodaVode: Tower, Efikasnost: 1.19, PadTlaka: 0.38));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 16, OznakaKompresora: "(5)", NacinDovodaVode: Changeable, VrstaDovodaVode: Refrigerator, Efikasnost: 1.79, PadTlaka: 0.64));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 16, OznakaKompresora: "(5)", NacinDovodaVode: Changeable, VrstaDovodaVode: DryCooler, Efikasnost: 1.79, PadTlaka: 0.64));
 
             // Compressor "(6)" has only Changeable rows, so asking for Constant returns null.
             Add(new VodomHladeniRashladnikSobniPLV(Id: 17, OznakaKompresora: "(6)", NacinDovodaVode: Changeable, VrstaDovodaVode: Tower, Efikasnost: 1.21, PadTlaka: 0.38));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 18, OznakaKompresora: "(6)", NacinDovodaVode: Changeable, VrstaDovodaVode: Refrigerator, Efikasnost: 1.37, PadTlaka: 0.64));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 18, OznakaKompresora: "(6)", NacinDovodaVode: Changeable, VrstaDovodaVode: DryCooler, Efikasnost: 1.37, PadTlaka: 0.64));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 19, OznakaKompresora: "(7)", NacinDovodaVode: Constant, VrstaDovodaVode: Tower, Efikasnost: 1.07, PadTlaka: 0.12));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 20, OznakaKompresora: "(7)", NacinDovodaVode: Constant, VrstaDovodaVode: Refrigerator, Efikasnost: 1.09, PadTlaka: 0.08));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 20, OznakaKompresora: "(7)", NacinDovodaVode: Constant, VrstaDovodaVode: DryCooler, Efikasnost: 1.09, PadTlaka: 0.08));
 
             Add(new VodomHladeniRashladnikSobniPLV(Id: 21, OznakaKompresora: "(7)", NacinDovodaVode: Changeable, VrstaDovodaVode: Tower, Efikasnost: 1.35, PadTlaka: 0.37));
 
-            Add(new VodomHladeniRashladnikSobniPLV(Id: 22, OznakaKompresora: "(7)", NacinDovodaVode: Changeable, VrstaDovodaVode: Refrigerator, Efikasnost: 1.46, PadTlaka: 0.64));
+            Add(new VodomHladeniRashladnikSobniPLV(Id: 22, OznakaKompresora: "(7)", NacinDovodaVode: Changeable, VrstaDovodaVode: DryCooler, Efikasnost: 1.46, PadTlaka: 0.64));
         }
 
         /// <summary>

@@ -48,41 +48,41 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             // NAPH is passed for regulation as well as heat recovery on room rows. This works only
             // while both Nema values stay 0.
             int NAPH = (int)PovratTopline.Nema;
-            int WithoutHeat = (int)PovratTopline.BezPovrataTopline;
-            int Heat = (int)PovratTopline.PovratTopline;
-            int Back = (int)PovratTopline.PovratLatentneIOsjetneTopline;
+            int WithoutRecovery = (int)PovratTopline.BezPovrataTopline;
+            int HeatRecovery = (int)PovratTopline.PovratTopline;
+            int LatentAndSensibleRecovery = (int)PovratTopline.PovratLatentneIOsjetneTopline;
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 1, OznakaKompresora: "(A)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.32, Default: true));
 
-            // Air-handling rows pair Djelomicna with WithoutHeat and Heat, and Potpuna with
-            // WithoutHeat and Back. Any other pair returns null.
-            Add(new ZrakomHladeniRashladnikPLV(Id: 2, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.37));
+            // Air-handling rows pair Djelomicna with WithoutRecovery and HeatRecovery, and Potpuna with
+            // WithoutRecovery and LatentAndSensibleRecovery. Any other pair returns null.
+            Add(new ZrakomHladeniRashladnikPLV(Id: 2, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.37));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 3, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.35));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 3, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: HeatRecovery, Efikasnost: 1.35));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 4, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.36));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 4, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.36));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 5, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: Back, Efikasnost: 1.34));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 5, OznakaKompresora: "(A)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: LatentAndSensibleRecovery, Efikasnost: 1.34));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 6, OznakaKompresora: "(B)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.43));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 7, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.5));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 7, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.5));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 8, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.48));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 8, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: HeatRecovery, Efikasnost: 1.48));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 9, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.49));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 9, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.49));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 10, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: Back, Efikasnost: 1.46));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 10, OznakaKompresora: "(B)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: LatentAndSensibleRecovery, Efikasnost: 1.46));
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 11, OznakaKompresora: "(C)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.14));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 12, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.09));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 12, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.09));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 13, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.1));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 13, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: HeatRecovery, Efikasnost: 1.1));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 14, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.09));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 14, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.09));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 15, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: Back, Efikasnost: 1.11));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 15, OznakaKompresora: "(C)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: LatentAndSensibleRecovery, Efikasnost: 1.11));
 
             // Compressors "(D)", "(E)" and "(F)" have only room rows. An air-handling lookup for
             // them returns null, because the fallback applies to room systems only.
@@ -94,13 +94,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
 
             Add(new ZrakomHladeniRashladnikPLV(Id: 19, OznakaKompresora: "(G)", VrstaSustava: sobni, RegulacijaTemperatureIVlage: NAPH, PovratTopline: NAPH, Efikasnost: 1.33));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 20, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.21));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 20, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.21));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 21, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: Heat, Efikasnost: 1.23));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 21, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: partialRegulation, PovratTopline: HeatRecovery, Efikasnost: 1.23));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 22, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutHeat, Efikasnost: 1.23));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 22, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: WithoutRecovery, Efikasnost: 1.23));
 
-            Add(new ZrakomHladeniRashladnikPLV(Id: 23, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: Back, Efikasnost: 1.28));
+            Add(new ZrakomHladeniRashladnikPLV(Id: 23, OznakaKompresora: "(G)", VrstaSustava: klimakomora, RegulacijaTemperatureIVlage: fullRegulation, PovratTopline: LatentAndSensibleRecovery, Efikasnost: 1.28));
         }
 
         /// <summary>
