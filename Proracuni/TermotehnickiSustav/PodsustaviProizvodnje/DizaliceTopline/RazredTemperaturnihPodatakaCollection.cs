@@ -685,9 +685,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
 
         private void DefinirajRazredePremaValorMeteoPod(DizalicaTopline dizalicaTopline, RazredTemperaturnihPodatakaCollection kolekcija)
         {
-            List<ValoriziraniMeteoPodaciRecord> _zazauzbinove = ValoriziraniMeteoPodaciCollection.Instance.GetPodatkeZaGrad(dizalicaTopline);
+            List<ValoriziraniMeteoPodaciRecord> meteoPodaci = ValoriziraniMeteoPodaciCollection.Instance.GetPodatkeZaGrad(dizalicaTopline);
             RazredTemperaturnihPodataka razred;
-            foreach (ValoriziraniMeteoPodaciRecord mp in _zazauzbinove)
+            foreach (ValoriziraniMeteoPodaciRecord mp in meteoPodaci)
             {
                 // Each weather record becomes one class, with its lower limit also used as
                 // Theta_sc.
