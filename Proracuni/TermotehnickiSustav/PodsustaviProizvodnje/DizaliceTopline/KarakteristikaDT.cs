@@ -512,11 +512,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public void DefinirajTemperatureUcinak_Relativni()
         {
             var standardnaTocka = this.DizalicaTopline.StandardnaRadnaTocka;
-            int tempDbl;
-            foreach (double tempObj in standardnaTocka.Theta_sk_racunanje_list)
+            int cijeliTheta_sk;
+            foreach (double theta_sk in standardnaTocka.Theta_sk_racunanje_list)
             {
-                tempDbl = (int)tempObj;
-                this.DefinirajTempUcinakRelativni(tempDbl);
+                cijeliTheta_sk = (int)theta_sk;
+                this.DefinirajTempUcinakRelativni(cijeliTheta_sk);
             }
         }
 
@@ -557,11 +557,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public void DefinirajTemperatureCOP_Relativni()
         {
             var standardnaTocka = this.DizalicaTopline.StandardnaRadnaTocka;
-            int tempDbl;
-            foreach (double tempObj in standardnaTocka.Theta_sk_racunanje_list)
+            int cijeliTheta_sk;
+            foreach (double theta_sk in standardnaTocka.Theta_sk_racunanje_list)
             {
-                tempDbl = (int)tempObj;
-                this.DefinirajTempCOPRelativni(tempDbl);
+                cijeliTheta_sk = (int)theta_sk;
+                this.DefinirajTempCOPRelativni(cijeliTheta_sk);
             }
         }
 
