@@ -10,12 +10,12 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
     {
         private int _id;
         private string _naziv;
-        private FaktorFTilt_Collection _fatkorFTilt_Collection;
+        private FaktorFTilt_Collection _faktorFTilt_Collection;
         private float _E_sol_hor;
         private bool _default;
 
         public GodisnjeSuncevoOzracenje(){
-            _fatkorFTilt_Collection = new FaktorFTilt_Collection();
+            _faktorFTilt_Collection = new FaktorFTilt_Collection();
         }
         public GodisnjeSuncevoOzracenje(int id, string naziv, float e_sol_hor, bool __default = false)
         {
@@ -23,7 +23,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
             _naziv = naziv;
             _E_sol_hor = e_sol_hor;
             _default = __default;
-            _fatkorFTilt_Collection = new FaktorFTilt_Collection();
+            _faktorFTilt_Collection = new FaktorFTilt_Collection();
 
         }
 
@@ -43,7 +43,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
         /// </summary>
         public FaktorFTilt_Collection FaktorFTilt_Collection
         {
-            get { return _fatkorFTilt_Collection; }
+            get { return _faktorFTilt_Collection; }
         }
         public float E_sol_hor
         {
