@@ -35,7 +35,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
         protected KlasaIzolacijeToplinskePodstanice _klasaIzolacijeToplinskePodstanice;
         private SmjestajPodstanice_Record _smjestajPodstanice_Record;
         protected double _Fi_dh_gen;
-        protected double _Tetha_dh_gen_out;
+        protected double _Theta_dh_gen_out;
         /// <summary>
         /// Backing value only; the getter of StanicaUnutarGrijanogProstora is derived from the
         /// placement record and does not read this field.
@@ -449,7 +449,7 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DaljinskoGrijanje
             get
             {
                 // The secondary circuit temperature is read from the distribution type and has no
-                // stored value of its own; _Tetha_dh_gen_out is not used.
+                // stored value of its own; _Theta_dh_gen_out is not used.
                 return this.TipRazvoda.Theta_d;
             }
         }
