@@ -16,21 +16,21 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.Generatori.Kotlovi
             ChildObject = this;
             // Each row becomes a heating or a domestic hot water loop depending on its type
             // column, whose codes are the same as VODA_ZA_GRIJANJE and PTV.
-            System.Data.Common.DbDataReader dr2 = ManageDB.GetDataReader("SELECT * FROM V3_PrimarneCirkulacije");
-            while (dr2.Read())
+            System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM V3_PrimarneCirkulacije");
+            while (dr.Read())
             {
                 PrimarnaCirkulacijaGeneric pr = null;
-                if (dr2["TipPrimarneCirkulacije"].ToString() == "0")
+                if (dr["TipPrimarneCirkulacije"].ToString() == "0")
                 {
-                    pr = new PrimarnaCirkulacijaGrijanje(dr2);
+                    pr = new PrimarnaCirkulacijaGrijanje(dr);
                 }
-                else if (dr2["TipPrimarneCirkulacije"].ToString() == "1")
+                else if (dr["TipPrimarneCirkulacije"].ToString() == "1")
                 {
-                    pr = new PrimarnaCirkulacijaPTV(dr2);
+                    pr = new PrimarnaCirkulacijaPTV(dr);
                 }
                 Add(pr);
             }
-            dr2.Close();
+            dr.Close();
             SubscribeEvents();
 		}
 
