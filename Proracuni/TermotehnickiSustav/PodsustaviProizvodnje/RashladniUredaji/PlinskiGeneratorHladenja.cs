@@ -366,13 +366,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             }
             set
             {
-                Boolean _bool;
+                Boolean korisnickiUnos;
                 if (value == "Da")
-                    _bool = true;
+                    korisnickiUnos = true;
                 else
-                    _bool = false;
+                    korisnickiUnos = false;
 
-                ChkKorisnickiUnos_PLV_AV = _bool;
+                ChkKorisnickiUnos_PLV_AV = korisnickiUnos;
             }
         }
 
