@@ -106,11 +106,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public RezimRadaDTRecord GetDefault()
         {
             RezimRadaDTRecord defaultRecord = null;
-            foreach (RezimRadaDTRecord ad in instance)
+            foreach (RezimRadaDTRecord record in instance)
             {
-                if(ad.Default)
+                if(record.Default)
                 {
-                    defaultRecord = ad;
+                    defaultRecord = record;
                     break;
                 }
             }

@@ -109,11 +109,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public RezimRadaRazredaTempPodatakaRecord GetDefault()
         {
             RezimRadaRazredaTempPodatakaRecord defaultRecord = null;
-            foreach (RezimRadaRazredaTempPodatakaRecord ad in instance)
+            foreach (RezimRadaRazredaTempPodatakaRecord record in instance)
             {
-                if(ad.Default)
+                if(record.Default)
                 {
-                    defaultRecord = ad;
+                    defaultRecord = record;
                     break;
                 }
             }

@@ -108,11 +108,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public SmjestajPomocnihUredajaRecord GetDefault()
         {
             SmjestajPomocnihUredajaRecord defaultRecord = null;
-            foreach (SmjestajPomocnihUredajaRecord ad in instance)
+            foreach (SmjestajPomocnihUredajaRecord record in instance)
             {
-                if(ad.Default)
+                if(record.Default)
                 {
-                    defaultRecord = ad;
+                    defaultRecord = record;
                     break;
                 }
             }

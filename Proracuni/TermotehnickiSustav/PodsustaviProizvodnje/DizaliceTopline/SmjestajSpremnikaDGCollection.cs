@@ -109,11 +109,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public SmjestajSpremnikaDGRecord GetDefault()
         {
             SmjestajSpremnikaDGRecord defaultRecord = null;
-            foreach (SmjestajSpremnikaDGRecord ad in instance)
+            foreach (SmjestajSpremnikaDGRecord record in instance)
             {
-                if(ad.Default)
+                if(record.Default)
                 {
-                    defaultRecord = ad;
+                    defaultRecord = record;
                     break;
                 }
             }

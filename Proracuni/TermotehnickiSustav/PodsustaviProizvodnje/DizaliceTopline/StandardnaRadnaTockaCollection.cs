@@ -184,11 +184,11 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public StandardnaRadnaTockaRecord GetDefault()
         {
             StandardnaRadnaTockaRecord defaultRecord = null;
-            foreach (StandardnaRadnaTockaRecord ad in instance)
+            foreach (StandardnaRadnaTockaRecord record in instance)
             {
-                if(ad.Default)
+                if(record.Default)
                 {
-                    defaultRecord = ad;
+                    defaultRecord = record;
                     break;
                 }
             }
