@@ -85,9 +85,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline {
 		#endregion
 
         public StandardneKarakteristikeCOPRecord Find(int Id) {
-            foreach(StandardneKarakteristikeCOPRecord rdo in this) {
-                if(rdo.Id == Id) {
-                    return rdo;
+            foreach(StandardneKarakteristikeCOPRecord record in this) {
+                if(record.Id == Id) {
+                    return record;
                 }
             }
             return null;
@@ -99,14 +99,14 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline {
         /// temperatures still pick at most one record. Returns null when nothing matches.
         /// </summary>
         public StandardneKarakteristikeCOPRecord GetBy_Theta_sc_Theta_sk(int theta_sc, double theta_sk) {
-            StandardneKarakteristikeCOPRecord rdo = null;
+            StandardneKarakteristikeCOPRecord foundRecord = null;
             foreach (StandardneKarakteristikeCOPRecord record in instance) {
                 if (record.Theta_sc == theta_sc && record.Theta_sk == theta_sk) {
-                    rdo = record;
+                    foundRecord = record;
                     break;
                 }
             }
-            return rdo;
+            return foundRecord;
         }
 
         /// <summary>
