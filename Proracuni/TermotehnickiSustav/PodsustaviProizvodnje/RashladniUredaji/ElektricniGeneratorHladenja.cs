@@ -1974,17 +1974,17 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.RashladniUredaji
             }
             public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                VrstaRashladnika vKond = ((ElektricniGeneratorHladenja)context.Instance).VrstaRashladnika;
+                VrstaRashladnika vrstaRashladnika = ((ElektricniGeneratorHladenja)context.Instance).VrstaRashladnika;
 
                 List<DovodRashladneVode> listDovodRashladneVode = new List<DovodRashladneVode>();
                 // Mirrors the rule in the VrstaRashladnika handler: both supply kinds are offered
                 // only when the chiller type allows both; otherwise only the allowed one. If it
                 // allows neither, the list is empty.
-                if (vKond.CheckKonstantanDovod && vKond.CheckPromjenjivDovod)
+                if (vrstaRashladnika.CheckKonstantanDovod && vrstaRashladnika.CheckPromjenjivDovod)
                     listDovodRashladneVode = DovodRashladneVode_Collection.Instance.GetList<DovodRashladneVode>();
-                else if (!vKond.CheckPromjenjivDovod)
+                else if (!vrstaRashladnika.CheckPromjenjivDovod)
                     listDovodRashladneVode.Add(DovodRashladneVode_Collection.Instance.GetKonstantan());
-                else if (!vKond.CheckKonstantanDovod)
+                else if (!vrstaRashladnika.CheckKonstantanDovod)
                     listDovodRashladneVode.Add(DovodRashladneVode_Collection.Instance.GetPromjeniv());
 
                 string[] list = DovodRashladneVode_Collection.Instance.GetIdentifiedColumn<DovodRashladneVode>("Naziv", listDovodRashladneVode, "Id");
