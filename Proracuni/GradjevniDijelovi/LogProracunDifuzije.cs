@@ -1907,16 +1907,16 @@ namespace Proracuni.GradjevniDijelovi
 				DataTable koordinateDebljine = this.KarakteristikeMaterijala;
 				DataTable thetaNs = this.ThetaNTable;
 
-				float pom1 = 0;
-				float pom2 = 0;
-				float pom3 = 0;
-				float pom4 = 0;
-				float pom5 = 0;
-				float pom6 = 0;
-				float pom7 = 0;
+				float xPocetni = 0;
+				float xTrenutni = 0;
+				float ps = 0;
+				float xVanjski = 0;
+				float pPocetni = 0;
+				float p = 0;
+				float pVanjski = 0;
 
 				//aproksimacija
-				bool primaryCheck = false;
+				bool tockaKondenzira = false;
 
 				List<Sloj> slojevi = this.GradjevniDio.LogProracunU.DohvatiSlojeveZaIzracun();
 				List<SlojDifuzija> listaSlojevaDifuzije = this.GradjevniDio.Slojevi.GetListSlojDifuzija(slojevi);
@@ -1927,7 +1927,7 @@ namespace Proracuni.GradjevniDijelovi
 				{
 					for (int j = 0; j <= brojSlojevaDifuzije; j++)
 					{
-						primaryCheck = false;
+						tockaKondenzira = false;
 						DataRow thetaNRow = GetDataRowFromThetaN(thetaNs, brojSlojevaDifuzije - j, MjesecCollection.Instance[i - 1]);
 
 						// Coordinate rows of a month start at j = 0 on the inner side, at x =
@@ -1937,70 +1937,70 @@ namespace Proracuni.GradjevniDijelovi
 						{
 							if (xs == null)
 							{
-								pom1 = this.IzracunajZbrojSd(listaSlojevaDifuzije, 0);
-								pom2 = this.IzracunajZbrojSd(listaSlojevaDifuzije, j);
+								xPocetni = this.IzracunajZbrojSd(listaSlojevaDifuzije, 0);
+								xTrenutni = this.IzracunajZbrojSd(listaSlojevaDifuzije, j);
 							}
 							else
 							{
-								pom1 = xs[brojSlojevaDifuzije - j];
-								pom2 = pom1;
+								xPocetni = xs[brojSlojevaDifuzije - j];
+								xTrenutni = xPocetni;
 							}
 
-							pom3 = float.Parse(thetaNRow["Ps"].ToString());
-							pom5 = float.Parse(thetaNRow["Pi"].ToString());
+							ps = float.Parse(thetaNRow["Ps"].ToString());
+							pPocetni = float.Parse(thetaNRow["Pi"].ToString());
 							if (xs == null)
-								pom4 = 0F;
+								xVanjski = 0F;
 							else
-								pom4 = xs[0];
+								xVanjski = xs[0];
 
-							pom7 = float.Parse(thetaNRow["Pe"].ToString());
+							pVanjski = float.Parse(thetaNRow["Pe"].ToString());
 						}
 						else
 						{
-							pom3 = float.Parse(thetaNRow["Ps"].ToString());
+							ps = float.Parse(thetaNRow["Ps"].ToString());
 							if (xs == null)
 							{
-								pom2 = this.IzracunajZbrojSd(listaSlojevaDifuzije, j);
+								xTrenutni = this.IzracunajZbrojSd(listaSlojevaDifuzije, j);
 							}
 							else
 							{
-								pom2 = xs[brojSlojevaDifuzije - j];
+								xTrenutni = xs[brojSlojevaDifuzije - j];
 							}
 						}
 
 						// The pressure at each interface lies on the straight line from the last
-						// fixed point (pom1, pom5) to the outer point (pom4, pom7). Example: from
+						// fixed point (xPocetni, pPocetni) to the outer point (xVanjski, pVanjski). Example: from
 						// (2 m, 1200 Pa) to (0, 400 Pa), an interface at 1 m gives 800 Pa.
-						if ((pom4 - pom1) != 0)
-							pom6 = (((pom7 - pom5) / (pom4 - pom1)) * (pom2 - pom1)) + pom5;
+						if ((xVanjski - xPocetni) != 0)
+							p = (((pVanjski - pPocetni) / (xVanjski - xPocetni)) * (xTrenutni - xPocetni)) + pPocetni;
 						else
-							pom6 = pom5;
+							p = pPocetni;
 
 						// Where the line reaches saturation, pressure is capped at Ps and the
 						// point is marked as condensing. The line then restarts from that point,
 						// so later interfaces are interpolated from there to the outside.
-						if (pom6 >= pom3)
+						if (p >= ps)
 						{
 							if (xs == null)
-								pom1 = this.IzracunajZbrojSd(listaSlojevaDifuzije, j);
+								xPocetni = this.IzracunajZbrojSd(listaSlojevaDifuzije, j);
 							else
-								pom1 = xs[brojSlojevaDifuzije - j];
-							pom6 = pom3;
-							primaryCheck = true;
+								xPocetni = xs[brojSlojevaDifuzije - j];
+							p = ps;
+							tockaKondenzira = true;
 						}
 
-						if (primaryCheck)
+						if (tockaKondenzira)
 						{
-							pom5 = pom6;
-							pom1 = pom2;
+							pPocetni = p;
+							xPocetni = xTrenutni;
 						}
 
 						DataRow newRow = rezultat.NewRow();
 						newRow["Mjesec"] = i;
-						newRow["xPePi"] = pom2;
-						newRow["yPePi"] = pom6;
+						newRow["xPePi"] = xTrenutni;
+						newRow["yPePi"] = p;
 						//Mijenja se kondenzacija ovisno da li sijece kondenzacija
-						newRow["kondenzacija"] = primaryCheck;
+						newRow["kondenzacija"] = tockaKondenzira;
 						rezultat.Rows.Add(newRow);
 					}
 				}
@@ -2012,13 +2012,13 @@ namespace Proracuni.GradjevniDijelovi
 					List<int> sjecista = new List<int>();
 					int max = dtKoordinateByMonth.Rows.Count;
 					int brojSjecista = DohvatiBrojSjecista(dtKoordinateByMonth);
-					float d1 = 0;
-					float d2 = 0;
-					float d3 = 0;
-					float d4 = 0;
-					float d5 = 0;
-					float d6 = 0;
-					float d7 = 0;
+					float xPrvi = 0;
+					float pPrvi = 0;
+					float xZadnji = 0;
+					float pZadnji = 0;
+					float xIzmedju = 0;
+					float pIzmedju = 0;
+					float pTetive = 0;
 					// With more than one condensing point, the chain is rebuilt. From each point
 					// the farthest later point is chosen whose straight chord stays at or below
 					// every point in between. The points it skips get the chord value instead.
@@ -2026,11 +2026,11 @@ namespace Proracuni.GradjevniDijelovi
 					{
 						for (int prviRed = 0; prviRed < max - 1; prviRed++)
 						{
-							d1 = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - prviRed);
-							d2 = float.Parse(dtKoordinateByMonth.Rows[max - 1 - prviRed]["yPePi"].ToString());
+							xPrvi = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - prviRed);
+							pPrvi = float.Parse(dtKoordinateByMonth.Rows[max - 1 - prviRed]["yPePi"].ToString());
 
 							int zadnjiRedakSjecista = 0;
-							List<float> trenutniZbrojeviSdC = new List<float>();
+							List<float> trenutniTlakovi = new List<float>();
 							List<int> trenutniRedoviSjecta = new List<int>();
 
 							for (int zadnjiRed = prviRed + 1; zadnjiRed < max; zadnjiRed++)
@@ -2038,42 +2038,42 @@ namespace Proracuni.GradjevniDijelovi
 								// Only condensing rows and the outermost row can end a chord.
 								if (Boolean.Parse(dtKoordinateByMonth.Rows[max - 1 - zadnjiRed]["kondenzacija"].ToString()) || zadnjiRed == max - 1)
 								{
-									d3 = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - zadnjiRed);
-									d4 = float.Parse(dtKoordinateByMonth.Rows[max - 1 - zadnjiRed]["yPePi"].ToString());
+									xZadnji = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - zadnjiRed);
+									pZadnji = float.Parse(dtKoordinateByMonth.Rows[max - 1 - zadnjiRed]["yPePi"].ToString());
 
-									bool primaryCheckLocal = true;
+									bool tetivaIspodTocaka = true;
 
 									List<int> kandidatRedovi = new List<int>();
-									List<float> kandidatZbrojevi = new List<float>();
+									List<float> kandidatTlakovi = new List<float>();
 									for (int provjeraPresijecanja = prviRed + 1; provjeraPresijecanja < zadnjiRed; provjeraPresijecanja++)
 									{
-										d5 = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - provjeraPresijecanja);
-										d6 = float.Parse(dtKoordinateByMonth.Rows[max - 1 - provjeraPresijecanja]["yPePi"].ToString());
+										xIzmedju = this.IzracunajZbrojSd(listaSlojevaDifuzije, max - 1 - provjeraPresijecanja);
+										pIzmedju = float.Parse(dtKoordinateByMonth.Rows[max - 1 - provjeraPresijecanja]["yPePi"].ToString());
 
-										if ((d3 - d1) != 0)
-											d7 = (((d4 - d2) / (d3 - d1)) * (d5 - d1)) + d2;
+										if ((xZadnji - xPrvi) != 0)
+											pTetive = (((pZadnji - pPrvi) / (xZadnji - xPrvi)) * (xIzmedju - xPrvi)) + pPrvi;
 										else
-											d7 = 0;
+											pTetive = 0;
 
 										// A chord that rises above any point in between is
 										// rejected, because pressure may not exceed that
 										// interface's value.
-										if (d7 > d6)
+										if (pTetive > pIzmedju)
 										{
-											primaryCheckLocal = false;
+											tetivaIspodTocaka = false;
 											break;
 										}
 										else
 										{
 											kandidatRedovi.Add(provjeraPresijecanja);
-											kandidatZbrojevi.Add(d7);
+											kandidatTlakovi.Add(pTetive);
 										}
 									}
-									if (primaryCheckLocal)
+									if (tetivaIspodTocaka)
 									{
 										zadnjiRedakSjecista = zadnjiRed;
 										trenutniRedoviSjecta = kandidatRedovi;
-										trenutniZbrojeviSdC = kandidatZbrojevi;
+										trenutniTlakovi = kandidatTlakovi;
 									}
 								}
 							}
@@ -2091,7 +2091,7 @@ namespace Proracuni.GradjevniDijelovi
 									// The full table holds months consecutively with max rows
 									// each. mjesec * max - 1 - item therefore maps a reversed
 									// month-local index back to the shared row.
-									rezultat.Rows[mjesec * max - 1 - item]["yPePi"] = trenutniZbrojeviSdC[trenutniRedoviSjecta.IndexOf(item)];
+									rezultat.Rows[mjesec * max - 1 - item]["yPePi"] = trenutniTlakovi[trenutniRedoviSjecta.IndexOf(item)];
 								}
 							}
 						}
