@@ -2392,35 +2392,35 @@ namespace Proracuni.GradjevniDijelovi
 			Brush noviKistZaBojanje = null;
 			Graphics graphics = Graphics.FromImage(bmp);
 
-			List<float> ysKoordinate = new List<float>();
+			List<float> xsKoordinate = new List<float>();
 
 			// About 9.2 % of the width is kept free at each side for the E/I markers. Layers share
 			// the rest in proportion to their thickness.
 			float xKoordinata = 0.0922F;
-			float widthKistaZaBojanje = xKoordinata * width;
+			float xSloja = xKoordinata * width;
 
 			width = bmp.Width;
 			height = bmp.Height;
 
 			width = width - int.Parse(Math.Round(xKoordinata * 2 * width, 0).ToString());
 
-			ysKoordinate.Add(widthKistaZaBojanje);
+			xsKoordinate.Add(xSloja);
 
 			float sirinaSlojeva = this.GetDebljinaSlojeva(listaSlojevaDifuzije);
-			float heightKistaZaBojanje = 0F;
+			float sirinaSloja = 0F;
 			SlojDifuzija slojDifuzije = null;
 			for (int j = listaSlojevaDifuzije.Count - 1; j >= 0; j--)
 			{
 				slojDifuzije = listaSlojevaDifuzije[j];
 				noviKistZaBojanje = new SolidBrush(Color.FromName(slojDifuzije.Materijal.Boja));
-				heightKistaZaBojanje = slojDifuzije.Debljina / sirinaSlojeva * width;
+				sirinaSloja = slojDifuzije.Debljina / sirinaSlojeva * width;
 				graphics.FillRectangle(noviKistZaBojanje,
-					widthKistaZaBojanje, 0, heightKistaZaBojanje, height);
-				widthKistaZaBojanje += heightKistaZaBojanje;
-				ysKoordinate.Add(widthKistaZaBojanje);
+					xSloja, 0, sirinaSloja, height);
+				xSloja += sirinaSloja;
+				xsKoordinate.Add(xSloja);
 			}
 
-			bmp = Drawing_GrafTemerature(bmp, mjesec, ysKoordinate);
+			bmp = Drawing_GrafTemerature(bmp, mjesec, xsKoordinate);
 
 			return bmp;
 		}
@@ -2453,7 +2453,7 @@ namespace Proracuni.GradjevniDijelovi
 			int height = pictureBox.Height * 15;
 
 			float ukupniSd = 0F;
-			float xetaFull = 0F;
+			float ukupniOgraniceniSd = 0F;
 			float xstaFull = 0F;
 			float xTrazeni1 = 0F;
 			float xDebljine = 0F;
@@ -2469,18 +2469,18 @@ namespace Proracuni.GradjevniDijelovi
 				ukupniSd += xDebljine;
 				if (xDebljine >= 0.1F && xDebljine <= 5F)
 				{
-					xetaFull += xDebljine;
+					ukupniOgraniceniSd += xDebljine;
 				}
 				else
 				{
 					if (xDebljine < 0.1F)
 					{
-						xetaFull += 0.1F;
+						ukupniOgraniceniSd += 0.1F;
 					}
 
 					if (xDebljine > 5F)
 					{
-						xetaFull += 5F;
+						ukupniOgraniceniSd += 5F;
 					}
 				}
 			}
@@ -2489,7 +2489,7 @@ namespace Proracuni.GradjevniDijelovi
 				// 250 units of margin are left on each side. The remaining width is shared in
 				// proportion to each layer's Sd.
 				xTrazeni1 = (width - 500) / ukupniSd;
-				xstaFull = (width - 500) / xetaFull;
+				xstaFull = (width - 500) / ukupniOgraniceniSd;
 			}
 			else
 			{
@@ -2598,7 +2598,7 @@ namespace Proracuni.GradjevniDijelovi
 			stariDim = stariDim + utvrdjeniPomak;
 
 			DataTable tableKarakteristikeMaterijala = this.KarakteristikeMaterijala;
-			int table5Rows = tableKarakteristikeMaterijala.Rows.Count;
+			int brojRedaka = tableKarakteristikeMaterijala.Rows.Count;
 
 			float sljedeciKi = 0F;
 			float sljedeciDim = 0F;
@@ -2615,7 +2615,7 @@ namespace Proracuni.GradjevniDijelovi
 			if (rangeConverter > 1)
 				rangeConverter = 1 - (rangeConverter - 1);
 
-			for (int i = 0; i < table5Rows; i++)
+			for (int i = 0; i < brojRedaka; i++)
 			{
 				sljedeciKi = xs[i + 1];
 				sljedeciDim = dimenzije[i + 1];
@@ -2720,12 +2720,12 @@ namespace Proracuni.GradjevniDijelovi
 
 		private DataColumn[] GetIsparavanjeColumns(int brojSjecista)
 		{
-			int staro = 1;
-			if (brojSjecista > staro)
-				staro = brojSjecista;
+			int brojParova = 1;
+			if (brojSjecista > brojParova)
+				brojParova = brojSjecista;
 			// One "Mjesec" column, then a gc/Ma pair per point, with at least one pair. Example: 2
 			// points give Mjesec, gc1, Ma1, gc2, Ma2.
-			int brojKolona = 1 + (2 * staro);
+			int brojKolona = 1 + (2 * brojParova);
 			string kod = "";
 			int pom = 1;
 			DataColumn[] columns = new DataColumn[brojKolona];
@@ -2756,7 +2756,7 @@ namespace Proracuni.GradjevniDijelovi
 		private void OdrediTockeSjecista(int mjesec, out int tocka1, out int tocka2)
 		{
 			bool firstCheck = false;
-			int countov = 0;
+			int brojTocakaKondenzacije = 0;
 			tocka1 = -1;
 			tocka2 = -1;
 			DataTable dt = this.GetKoordinateByMonth(mjesec);
@@ -2767,7 +2767,7 @@ namespace Proracuni.GradjevniDijelovi
 			{
 				if (Boolean.Parse(dt.Rows[br - i - 1]["kondenzacija"].ToString()))
 				{
-					countov++;
+					brojTocakaKondenzacije++;
 					if (!firstCheck)
 					{
 						firstCheck = true;
