@@ -2154,29 +2154,29 @@ namespace Proracuni.GradjevniDijelovi
 
 		/// <summary>
 		/// Combined emissivity of the two bounding surfaces. With 0.9 and 0.9: 1 / (1.111 + 1.111 -
-		/// 1) = 0.818. The result is 1 / (Ha + o * Hro), and it is 0 when that sum is zero, so no
+		/// 1) = 0.818. The result is 1 / (Ha + E * Hro), and it is 0 when that sum is zero, so no
 		/// division by zero occurs.
 		/// </summary>
 		private float IzracunOtporaSlojaZrakaSpecial()
 		{
 			float ep1 = this.Epsilon1;
 			float ep2 = this.Epsilon2;
-			float o = 1f / (1f / ep1 + 1f / ep2 - 1f);
+			float E = 1f / (1f / ep1 + 1f / ep2 - 1f);
 			float Ha = this.IzracunHa();
 			float Hro = HroVrijednostCollection.Instance.GetByTemperature(this.GradjevniDio.Ti).Hro;
-			float Hr2 = o * Hro;
+			float Hr = E * Hro;
 
-			float Hr;
-			if ((Ha + Hr2) != 0f)
+			float Rg;
+			if ((Ha + Hr) != 0f)
 			{
-				Hr = 1f / (Ha + Hr2);
+				Rg = 1f / (Ha + Hr);
 			}
 			else
 			{
-				Hr = 0f;
+				Rg = 0f;
 			}
 
-			return Hr;
+			return Rg;
 		}
 
 		private float IzracunHa()
@@ -2189,9 +2189,9 @@ namespace Proracuni.GradjevniDijelovi
 
 		public static bool PostojiDefiniranOtporZraka(float debljina)
 		{
-			foreach (SlojZraka temp in SlojZrakaCollection.Instance)
+			foreach (SlojZraka slojZraka in SlojZrakaCollection.Instance)
 			{
-				if (temp.Debljina == debljina)
+				if (slojZraka.Debljina == debljina)
 				{
 					return true;
 				}
@@ -2205,29 +2205,29 @@ namespace Proracuni.GradjevniDijelovi
 		/// </summary>
 		public static float DohvatiDefiniranOtporZraka(float debljina, int smjerPrikaza)
 		{
-			SlojZraka temp = null;
+			SlojZraka slojZraka = null;
 			float r = 0f;
-			foreach (SlojZraka kljuc in SlojZrakaCollection.Instance)
+			foreach (SlojZraka red in SlojZrakaCollection.Instance)
 			{
-				if (kljuc.Debljina == debljina)
+				if (red.Debljina == debljina)
 				{
-					temp = kljuc;
+					slojZraka = red;
 					break;
 				}
 			}
-			if (temp != null)
+			if (slojZraka != null)
 			{
 				if (smjerPrikaza == 1)
 				{
-					r = temp.ZidR;
+					r = slojZraka.ZidR;
 				}
 				else if (smjerPrikaza == 2)
 				{
-					r = temp.PodR;
+					r = slojZraka.PodR;
 				}
 				else if (smjerPrikaza == 3)
 				{
-					r = temp.StropR;
+					r = slojZraka.StropR;
 				}
 			}
 			else
@@ -2246,8 +2246,8 @@ namespace Proracuni.GradjevniDijelovi
 		/// </summary>
 		public static float InterpolacijaOtporaZraka(float debljina, int smjerPrikaza)
 		{
-			SlojZraka ser1 = null;
-			SlojZraka ser2 = null;
+			SlojZraka donji = null;
+			SlojZraka gornji = null;
 			float r = 0f;
 			for (int n = 0; n < SlojZrakaCollection.Instance.Count; n++)
 			{
@@ -2255,22 +2255,22 @@ namespace Proracuni.GradjevniDijelovi
 				// it the lower bound.
 				if (SlojZrakaCollection.Instance[n].Debljina > debljina)
 				{
-					ser1 = SlojZrakaCollection.Instance[n - 1];
-					ser2 = SlojZrakaCollection.Instance[n];
+					donji = SlojZrakaCollection.Instance[n - 1];
+					gornji = SlojZrakaCollection.Instance[n];
 					break;
 				}
 			}
 			if (smjerPrikaza == 1)
 			{
-				r = ser1.ZidR + (debljina - ser1.Debljina) * ((ser2.ZidR - ser1.ZidR) / (ser2.Debljina - ser1.Debljina));
+				r = donji.ZidR + (debljina - donji.Debljina) * ((gornji.ZidR - donji.ZidR) / (gornji.Debljina - donji.Debljina));
 			}
 			else if (smjerPrikaza == 2)
 			{
-				r = ser1.PodR + (debljina - ser1.Debljina) * ((ser2.PodR - ser1.PodR) / (ser2.Debljina - ser1.Debljina));
+				r = donji.PodR + (debljina - donji.Debljina) * ((gornji.PodR - donji.PodR) / (gornji.Debljina - donji.Debljina));
 			}
 			else if (smjerPrikaza == 3)
 			{
-				r = ser1.StropR + (debljina - ser1.Debljina) * ((ser2.StropR - ser1.StropR) / (ser2.Debljina - ser1.Debljina));
+				r = donji.StropR + (debljina - donji.Debljina) * ((gornji.StropR - donji.StropR) / (gornji.Debljina - donji.Debljina));
 			}
 			return r;
 		}
