@@ -216,12 +216,12 @@ namespace Proracuni.GradjevniDijelovi
                 }
             }
             set {
-                bool flag;
+                bool valueBool;
                 // Only the exact text "Da" turns the correction on. Anything else, including a
                 // different case, turns it off.
-                if (value == "Da") flag = true;
-                else flag = false;
-                ObrnutiKrovoviBool = flag;
+                if (value == "Da") valueBool = true;
+                else valueBool = false;
+                ObrnutiKrovoviBool = valueBool;
             }
         }
 
