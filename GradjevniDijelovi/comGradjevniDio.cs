@@ -1366,7 +1366,7 @@ namespace GradjevniDijelovi
         /// </summary>
         /// <param name="sender">CheckBox</param>
         /// <param name="e">EventArgs</param>
-        private void btnTs3d_CheckedChanged(object sender, EventArgs e)
+        private void chk3d_CheckedChanged(object sender, EventArgs e)
         {
             // The choice is kept in the shared settings, so new instances start in the same mode.
             Settings.Instance.GrafickiPrikazGradjevnogDijela_3D = chk3d.Checked;
@@ -1589,7 +1589,7 @@ namespace GradjevniDijelovi
             this.chk3d.TabIndex = 4;
             this.chk3d.Text = "3D prikaz";
             this.chk3d.UseVisualStyleBackColor = true;
-            this.chk3d.CheckedChanged += new System.EventHandler(this.btnTs3d_CheckedChanged);
+            this.chk3d.CheckedChanged += new System.EventHandler(this.chk3d_CheckedChanged);
             // 
             // comGradjevniDio
             // 
