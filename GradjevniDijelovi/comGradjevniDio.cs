@@ -1063,7 +1063,7 @@ namespace GradjevniDijelovi
             // which clears the selection on a click.
             int xx = x;
             int yy = y;
-            int pom = -1;
+            int pozicija = -1;
             
             if (GradjevniDio != null && GradjevniDio.Slojevi.Count > 0)
             {
@@ -1118,7 +1118,7 @@ namespace GradjevniDijelovi
                 }
                 else
                 {
-                    pom = -1;
+                    pozicija = -1;
                     // Vertically, x must lie within the block, from the left edge t1 to the back
                     // edge t7. Left of t2 the front face is tested, and right of it the side face.
                     PointF kutUnutar = (PointF)Slojevi[0].t1;
@@ -1128,7 +1128,7 @@ namespace GradjevniDijelovi
                     {
                         foreach (SlojKocke sk in Slojevi)
                         {
-                            pom++;
+                            pozicija++;
                             Point[] t = new Point[4];
                             if (x >= kutUnutar.X && x <= p22.X)
                             {
@@ -1136,30 +1136,30 @@ namespace GradjevniDijelovi
                                 t[1] = sk.t3;
                                 // Each layer's band runs from its own bottom edge up to the next
                                 // layer's bottom edge. The topmost layer uses its own top edge.
-                                if (pom + 1 == Slojevi.Count)
+                                if (pozicija + 1 == Slojevi.Count)
                                 {
                                     t[2] = sk.t1;
                                     t[3] = sk.t2;
                                 }
                                 else
                                 {
-                                    t[2] = Slojevi[pom + 1].t4;
-                                    t[3] = Slojevi[pom + 1].t3;
+                                    t[2] = Slojevi[pozicija + 1].t4;
+                                    t[3] = Slojevi[pozicija + 1].t3;
                                 }
                             }
                             else
                             {
                                 t[0] = sk.t3;
                                 t[1] = sk.t7;
-                                if (pom + 1 == Slojevi.Count)
+                                if (pozicija + 1 == Slojevi.Count)
                                 {
                                     t[2] = sk.t2;
                                     t[3] = sk.t5;
                                 }
                                 else
                                 {
-                                    t[2] = Slojevi[pom + 1].t3;
-                                    t[3] = Slojevi[pom + 1].t7;
+                                    t[2] = Slojevi[pozicija + 1].t3;
+                                    t[3] = Slojevi[pozicija + 1].t7;
                                 }
                             }
                             PointF p1 = (PointF)t[0];
@@ -1176,21 +1176,21 @@ namespace GradjevniDijelovi
                             // screen y grows downward.
                             if (y1 >= y && y2 <= y)
                             {
-                                // pom counts drawn positions and is mapped back reversed under
+                                // pozicija counts drawn positions and is mapped back reversed under
                                 // TopDown.
                                 if (!TopDown)
                                 {
-                                    return GradjevniDio.Slojevi[pom];
+                                    return GradjevniDio.Slojevi[pozicija];
                                 }
                                 else
                                 {
-                                    return GradjevniDio.Slojevi[GradjevniDio.Slojevi.Count - pom - 1];
+                                    return GradjevniDio.Slojevi[GradjevniDio.Slojevi.Count - pozicija - 1];
                                 }
                             }
                         }
                     }
                 }
-                pom = 0;
+                pozicija = 0;
                 // Number boxes pair with Slojevi by position and are reversed under a vertical
                 // TopDown view like the layers. RectList is filled only while a layer is selected,
                 // so with no selection the boxes cannot be clicked.
@@ -1198,15 +1198,15 @@ namespace GradjevniDijelovi
                 {
                     foreach (SlojKocke sk in Slojevi)
                     {
-                        if (RectList[pom].Contains(x, y))
+                        if (RectList[pozicija].Contains(x, y))
                         {
                             if (Okomito && TopDown)
                             {
-                                return GradjevniDio.Slojevi[(GradjevniDio.Slojevi.Count - pom - 1)];
+                                return GradjevniDio.Slojevi[(GradjevniDio.Slojevi.Count - pozicija - 1)];
                             }
-                            return GradjevniDio.Slojevi[pom];
+                            return GradjevniDio.Slojevi[pozicija];
                         }
-                        pom++;
+                        pozicija++;
                     }
                 }
                 if (!Okomito)
