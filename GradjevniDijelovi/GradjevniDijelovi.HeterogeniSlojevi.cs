@@ -67,7 +67,7 @@ namespace GradjevniDijelovi {
             // null skips both subscribing and unsubscribing.
             if (!tmpIsSubscribed == true && tmpIsSubscribed != null) {
                 base.SubscribeEvents();
-                CurrentFormChanged += new System.EventHandler(frmKoseIzolacije_CurrentFormChanged);
+                CurrentFormChanged += new System.EventHandler(frmHeterogeniSlojevi_CurrentFormChanged);
 
                 // This attaches to the collection of the layer selected at this moment.
                 // UnSubscribeEvents detaches through the current _selectedSloj, so the layer must
@@ -89,7 +89,7 @@ namespace GradjevniDijelovi {
             if (tmpIsSubscribed == true && tmpIsSubscribed != null) {
                 base.UnSubscribeEvents();
 
-                CurrentFormChanged -= new System.EventHandler(frmKoseIzolacije_CurrentFormChanged);
+                CurrentFormChanged -= new System.EventHandler(frmHeterogeniSlojevi_CurrentFormChanged);
 
                 _selectedSloj.HeterogeniSlojevi.VisualChange -= new System.EventHandler(HeterogeniSlojevi_VisualChange);
                 SelectedPodslojChange -= new System.EventHandler(frmHeterogeniSlojevi_SelectedPodslojChange);
@@ -297,7 +297,7 @@ namespace GradjevniDijelovi {
             UnSubscribeEvents();
         }
 
-        void frmKoseIzolacije_CurrentFormChanged(object sender, System.EventArgs e) {
+        void frmHeterogeniSlojevi_CurrentFormChanged(object sender, System.EventArgs e) {
             // When another form becomes current, handlers are detached first and then this form is
             // closed. Otherwise the static events would keep reaching it.
             if (!(CommonFormElements.CurrentForm is frmHeterogeniSlojevi)) {
