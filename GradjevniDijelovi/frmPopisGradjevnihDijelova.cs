@@ -66,7 +66,7 @@ namespace GradjevniDijelovi
         {
           if (_selectedGradjevniDio != null)
           {
-            _selectedGradjevniDio.ProracunChange -= new EventHandler(frmPopisGradjevnihDijelova_ProracunChange);
+            _selectedGradjevniDio.ProracunChange -= new EventHandler(SelectedGradjevniDio_ProracunChange);
             _selectedGradjevniDio.VisualChange -= new EventHandler(SelectedGradjevniDio_VisualChange);
             _selectedGradjevniDio.Slojevi.RedoslijedChanged -= new EventHandler(Slojevi_RedoslijedChanged);
             _selectedGradjevniDio.Slojevi.CollectionChanged -= new EventHandler(Slojevi_CollectionChanged);
@@ -79,7 +79,7 @@ namespace GradjevniDijelovi
           _selectedGradjevniDio = value;
           if (_selectedGradjevniDio != null)
           {
-            _selectedGradjevniDio.ProracunChange += new EventHandler(frmPopisGradjevnihDijelova_ProracunChange);
+            _selectedGradjevniDio.ProracunChange += new EventHandler(SelectedGradjevniDio_ProracunChange);
             _selectedGradjevniDio.VisualChange += new EventHandler(SelectedGradjevniDio_VisualChange);
             _selectedGradjevniDio.Slojevi.RedoslijedChanged += new EventHandler(Slojevi_RedoslijedChanged);
             _selectedGradjevniDio.Slojevi.CollectionChanged += new EventHandler(Slojevi_CollectionChanged);
@@ -562,7 +562,7 @@ namespace GradjevniDijelovi
       }
     }
 
-    public void frmPopisGradjevnihDijelova_ProracunChange(object sender, EventArgs e)
+    public void SelectedGradjevniDio_ProracunChange(object sender, EventArgs e)
     {
       if (this.Visible)
       {
