@@ -919,8 +919,8 @@ namespace Proracuni.GradjevniDijelovi
             {
                 float udioPrema = Udio / 100; //iz postotaka
                 float debljinaPrema = Debljina / 100; //iz cm
-                float strRo = MaterijalHetero.Ro;
-                plosnaMasa = debljinaPrema * strRo * udioPrema;
+                float ro = MaterijalHetero.Ro;
+                plosnaMasa = debljinaPrema * ro * udioPrema;
             }
             return plosnaMasa;
         }
