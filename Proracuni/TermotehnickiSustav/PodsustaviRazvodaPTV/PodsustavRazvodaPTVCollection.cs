@@ -162,9 +162,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
             }
         }
 
-        static EventHandler pc;
+        static EventHandler proracunChanged;
         /// <summary>
-        /// The add and remove accessors retry a compare-and-swap until pc did not change between
+        /// The add and remove accessors retry a compare-and-swap until proracunChanged did not change between
         /// read and write, so concurrent subscriptions are not lost. The event is static and
         /// outlives Dispose.
         /// </summary>
@@ -172,25 +172,25 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
         {
             add
             {
-                EventHandler handler = pc;
+                EventHandler handler = proracunChanged;
                 EventHandler handler2;
                 do
                 {
                     handler2 = handler;
                     EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref pc, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref proracunChanged, handler3, handler2);
                 }
                 while (handler != handler2);
             }
             remove
             {
-                EventHandler handler = pc;
+                EventHandler handler = proracunChanged;
                 EventHandler handler2;
                 do
                 {
                     handler2 = handler;
                     EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref pc, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref proracunChanged, handler3, handler2);
                 }
                 while (handler != handler2);
             }
@@ -202,13 +202,13 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV
         /// </summary>
         void OnProracunChanged(object sender)
         {
-            if (pc != null)
+            if (proracunChanged != null)
             {
                 if (SharedGlobals.Instance.GlobalEventsFlag)
                 {
                     if (SharedGlobals.Instance.ApplicationState != SharedGlobals.AppState.Loading)
                     {
-                        pc(sender, null);
+                        proracunChanged(sender, null);
                     }
                 }
             }
