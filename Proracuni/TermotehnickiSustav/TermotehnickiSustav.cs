@@ -883,7 +883,7 @@ namespace Proracuni.TermotehnickiSustav
         public static double IzracunajSezonskuVrijednost(double[] mjesecneVrijednosti, float[] l_m, bool unutarSezone)
         {
             double iznosSezonskeVrijednosti = 0;
-            double sync = 0;
+            double udioMjeseca = 0;
             List<Mjesec> listaMjeseci = Proracuni.KlimatskiPodaci.MjesecCollection.Instance.GetListaMjeseca();
 
             // Exactly twelve entries are read from each array, and from the month list.
@@ -896,9 +896,9 @@ namespace Proracuni.TermotehnickiSustav
                 // weights always add up to 1. Example: 31 days with l_m = 10 gives 10/31 ≈ 0.32
                 // inside the season and 21/31 ≈ 0.68 outside it. Summing both calls gives back the
                 // plain yearly total.
-                if (unutarSezone == true) sync = l_m[i] / listaMjeseci[i].BrojDana;
-                else sync = (listaMjeseci[i].BrojDana - l_m[i]) / listaMjeseci[i].BrojDana;
-                iznosSezonskeVrijednosti += mjesecneVrijednosti[i] * sync;
+                if (unutarSezone == true) udioMjeseca = l_m[i] / listaMjeseci[i].BrojDana;
+                else udioMjeseca = (listaMjeseci[i].BrojDana - l_m[i]) / listaMjeseci[i].BrojDana;
+                iznosSezonskeVrijednosti += mjesecneVrijednosti[i] * udioMjeseca;
             }
 
             return iznosSezonskeVrijednosti;
