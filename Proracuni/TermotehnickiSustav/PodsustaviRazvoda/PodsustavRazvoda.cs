@@ -1168,19 +1168,19 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
             set
             {
                 // Stored as an int, 0 or 1. Only a change of state is written.
-                int zav = 0;
+                int cijeviIzoliraneInt = 0;
                 if (value == false)
                 {
-                    zav = 0;
+                    cijeviIzoliraneInt = 0;
                 }
                 else
                 {
-                    zav = 1;
+                    cijeviIzoliraneInt = 1;
                 }
 
-                if (CijeviIzolirane != zav)
+                if (CijeviIzolirane != cijeviIzoliraneInt)
                 {
-                    CijeviIzolirane = zav;
+                    CijeviIzolirane = cijeviIzoliraneInt;
                 }
             }
             get { return (CijeviIzolirane == 0) ? false : true; }
