@@ -80,17 +80,17 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
         public NadTemperatura_Record GetDefault()
         {
-            NadTemperatura_Record ctn_Default = null;
+            NadTemperatura_Record defaultNadTemperatura = null;
 
-            foreach (NadTemperatura_Record ctn_Item in instance)
+            foreach (NadTemperatura_Record nadTemperatura in instance)
             {
-                if (ctn_Item.Default)
+                if (nadTemperatura.Default)
                 {
-                    ctn_Default = ctn_Item;
+                    defaultNadTemperatura = nadTemperatura;
                     break;
                 }
             }
-            return ctn_Default;
+            return defaultNadTemperatura;
         }
 
     }

@@ -81,19 +81,19 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 
         public NalijeznaPovrsina_Record GetDefault()
         {
-            NalijeznaPovrsina_Record ctn_Default = null;
+            NalijeznaPovrsina_Record defaultNalijeznaPovrsina = null;
 
             // Returns the first record flagged as default, or null when no record carries the
             // flag.
-            foreach (NalijeznaPovrsina_Record ctn_Item in instance)
+            foreach (NalijeznaPovrsina_Record nalijeznaPovrsina in instance)
             {
-                if (ctn_Item.Default)
+                if (nalijeznaPovrsina.Default)
                 {
-                    ctn_Default = ctn_Item;
+                    defaultNalijeznaPovrsina = nalijeznaPovrsina;
                     break;
                 }
             }
-            return ctn_Default;
+            return defaultNalijeznaPovrsina;
         }
     }
 }
