@@ -537,19 +537,19 @@ namespace Proracuni.TermotehnickiSustav
     public void DodajSolarniSustav(PodsustavProizvodnje podsustavProizvodnje, bool sluziZaPTV)
     {
       SolarniSustav_Collection solarniSustavi = podsustavProizvodnje.SolarniSustavi;
-      NamjenaSolarnogSustava solarniSustav = null;
+      NamjenaSolarnogSustava namjenaSolarnogSustava = null;
 
       if (!sluziZaPTV)
       {
-        solarniSustav = NamjenaSolarnogSustava_Collection.Instance.Find(3);
+        namjenaSolarnogSustava = NamjenaSolarnogSustava_Collection.Instance.Find(3);
       }
       else
       {
-        solarniSustav = NamjenaSolarnogSustava_Collection.Instance.Find(2);
+        namjenaSolarnogSustava = NamjenaSolarnogSustava_Collection.Instance.Find(2);
       }
 
-      SolarniSustavMjesecno solarniSolarniSustav = solarniSustavi.CreateSolarniSustav(podsustavProizvodnje, solarniSustav);
-      podsustavProizvodnje.AddSolarniSustav(solarniSolarniSustav);
+      SolarniSustavMjesecno solarniSustav = solarniSustavi.CreateSolarniSustav(podsustavProizvodnje, namjenaSolarnogSustava);
+      podsustavProizvodnje.AddSolarniSustav(solarniSustav);
     }
 
 
