@@ -3994,9 +3994,9 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviRazvoda
             {
                 // The choices offered depend on where the installation is located, whether inside
                 // or outside the building.
-                PodsustavRazvodaZraka PZRZ = context.Instance as PodsustavRazvodaZraka;
+                PodsustavRazvodaZraka podsustavRazvodaZraka = context.Instance as PodsustavRazvodaZraka;
 
-                bool unutarZgrade = PZRZ.ChkMjestoInstalacijeUnutarZgrade;
+                bool unutarZgrade = podsustavRazvodaZraka.ChkMjestoInstalacijeUnutarZgrade;
 
                 List<GViKUcinkovitost> izabraniZapisi = GViKUcinkovitost_Collection.Instance.GetListByMjestoInstalacije(unutarZgrade);
 
