@@ -202,28 +202,28 @@ namespace TermotehnickiSustav
                 // locked.
                 dgvDuljineCjevovoda.ReadOnly = false;
 
-                bool jeCirkulacijaDionice = true;
-                bool jeCirkulacijaDionice2 = false;
+                bool izolirane = true;
+                bool neizolirane = false;
 
                 // The CirkulacijskaPetlja_Collection index picks the column pair: 0 for columns
                 // 1–2, 1 for columns 3–4. The PozicijaCjevovoda_Collection index picks the row
                 // within each block: 0 for Lv, 1 for Ls, 2 for Lsl. The flag picks the left (true)
                 // or right (false) column of the pair. Every lookup must return a section, because
                 // the rows below read its strings without a null check.
-                DionicaCjevovodaPTV dionicaIzolirane = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[0], jeCirkulacijaDionice);
-                DionicaCjevovodaPTV dionicaIzoliraneIzvan = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[0], jeCirkulacijaDionice);
-                DionicaCjevovodaPTV dionicaNeizolirane = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[0], jeCirkulacijaDionice2);
-                DionicaCjevovodaPTV dionicaNeizoliraneIzvan = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[0], jeCirkulacijaDionice2);
+                DionicaCjevovodaPTV dionicaIzolirane = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[0], izolirane);
+                DionicaCjevovodaPTV dionicaIzoliraneIzvan = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[0], izolirane);
+                DionicaCjevovodaPTV dionicaNeizolirane = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[0], neizolirane);
+                DionicaCjevovodaPTV dionicaNeizoliraneIzvan = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[0], neizolirane);
 
-                DionicaCjevovodaPTV dionicaIzolirane2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[1], jeCirkulacijaDionice);
-                DionicaCjevovodaPTV dionicaIzoliraneIzvan2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[1], jeCirkulacijaDionice);
-                DionicaCjevovodaPTV dionicaNeizolirane2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[1], jeCirkulacijaDionice2);
-                DionicaCjevovodaPTV dionicaNeizoliraneIzvan2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[1], jeCirkulacijaDionice2);
+                DionicaCjevovodaPTV dionicaIzolirane2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[1], izolirane);
+                DionicaCjevovodaPTV dionicaIzoliraneIzvan2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[1], izolirane);
+                DionicaCjevovodaPTV dionicaNeizolirane2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[1], neizolirane);
+                DionicaCjevovodaPTV dionicaNeizoliraneIzvan2 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[1], neizolirane);
 
-                this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[2], jeCirkulacijaDionice);
-                DionicaCjevovodaPTV dionicaIzoliraneIzvan3 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[2], jeCirkulacijaDionice);
-                this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[2], jeCirkulacijaDionice2);
-                DionicaCjevovodaPTV dionicaNeizoliraneIzvan3 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[2], jeCirkulacijaDionice2);
+                this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[2], izolirane);
+                DionicaCjevovodaPTV dionicaIzoliraneIzvan3 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[2], izolirane);
+                this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[0], PozicijaCjevovoda_Collection.Instance[2], neizolirane);
+                DionicaCjevovodaPTV dionicaNeizoliraneIzvan3 = this.PodsustavRazvodaPTV.DioniceCjevovoda.GetObjectBy(Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodPTV.CirkulacijskaPetlja_Collection.Instance[1], PozicijaCjevovoda_Collection.Instance[2], neizolirane);
 
 
 
