@@ -143,7 +143,7 @@ namespace TermotehnickiSustav
             #region Spremnici
 
             // Holds whichever tank is selected in the tank form, of either kind.
-            var selectedSpremnikGrijanje = uiPTV.Instance.FrmPodsustavSpremnikaPTV.SelectedSpremnik;
+            var selectedSpremnik = uiPTV.Instance.FrmPodsustavSpremnikaPTV.SelectedSpremnik;
             var spremnikGrijanjeBrojac = AkumulacijskiSpremnikToplineGeneric_Collection.Instance.GetList().
                 FindAll(spremnik => spremnik.SustavPripremePTV == _selectedSustavPTV && spremnik is AkumulacijskiSpremnikToplineGrijanje).Count;
 
@@ -157,7 +157,7 @@ namespace TermotehnickiSustav
             
             dodajPodsustavSpremnikaMenuItem.Enabled = spremnikGrijanjeBrojac + spremnikPTVBrojac < 2 && _selectedSustavPTV != null;
             
-            obrisiSpremnikMenuItem.Enabled = (CurrentForm is FrmPodsustaviSpremnikaPTV && selectedSpremnikGrijanje != null);
+            obrisiSpremnikMenuItem.Enabled = (CurrentForm is FrmPodsustaviSpremnikaPTV && selectedSpremnik != null);
 
             #endregion
 
@@ -190,10 +190,10 @@ namespace TermotehnickiSustav
             if (CurrentForm is FrmPodsustaviRazvoda)
             {
 
-                var selectedRazvodGrijanja = uiPTV.Instance.FrmPodsustavRazvodaPTV.SelectedPodsustavRazvodaPTV;
-                if (selectedRazvodGrijanja is Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.PodsustavRazvodaPTV)
+                var selectedRazvodPTV = uiPTV.Instance.FrmPodsustavRazvodaPTV.SelectedPodsustavRazvodaPTV;
+                if (selectedRazvodPTV is Proracuni.TermotehnickiSustav.PodsustaviRazvodaPTV.PodsustavRazvodaPTV)
                 {
-                    _selectedRazvodPTV = selectedRazvodGrijanja;
+                    _selectedRazvodPTV = selectedRazvodPTV;
                     obrisiRazvodPTVMenuItem.Enabled = true;
                 }
                 else
