@@ -1131,17 +1131,17 @@ namespace Proracuni.TermotehnickiSustav
             double QWDistRblColTemp = 0;
             double QGenLsRblTemp = 0;
             double QStRblTemp = 0;
-            float TempHelper = 0;
+            float T_H_C_sum = 0;
             double ActualTwNC = 0;
 
             for(int i = 0; i < 12; ++i)
             {
                 mjesecDani = MjesecCollection.Instance[i].BrojDana;
-                TempHelper = T_d_H[i] + T_d_C[i];
+                T_H_C_sum = T_d_H[i] + T_d_C[i];
                 if(podsustavRazvodaPTV != null) 
                 {
                     //Logika za formule ispod tablice B.15(stranica 41), treba se izvesti Tw(ACtive)
-                    ActualTwNC = podsustavRazvodaPTV.T_w > 0 ? podsustavRazvodaPTV.T_w : TempHelper;
+                    ActualTwNC = podsustavRazvodaPTV.T_w > 0 ? podsustavRazvodaPTV.T_w : T_H_C_sum;
 
                     QWDistRblNCTemp = podsustavRazvodaPTV.Q_W_dis_rbl_nc_m[i] * (T_d_H[i] / 24) * (L_H_m[i] / mjesecDani);
                     QWDistRblColTemp = podsustavRazvodaPTV.Q_W_dis_rbl_col_m[i] * SharedGlobals.SetNumberInInterval(T_d_H[i] / (float)ActualTwNC, 0f, 1f) * (L_H_m[i] / mjesecDani);
@@ -1153,7 +1153,7 @@ namespace Proracuni.TermotehnickiSustav
 
                 if (podsustavProizvodnjePTV != null)
                 {
-                    QGenLsRblTemp = podsustavProizvodnjePTV.Q_W_gen_ls_rbl_m[i] * (T_d_H[i] / TempHelper) * (L_H_m[i] / mjesecDani);
+                    QGenLsRblTemp = podsustavProizvodnjePTV.Q_W_gen_ls_rbl_m[i] * (T_d_H[i] / T_H_C_sum) * (L_H_m[i] / mjesecDani);
                     Q_W_ls_rbl_m[i] += QGenLsRblTemp;
                 }
 
@@ -1179,19 +1179,19 @@ namespace Proracuni.TermotehnickiSustav
             float[] L_H_m = TermotehnickiSustav.PotrebnaEnergija.SatniProracun.L_H_m;
             float mjesec_dani;
             double Q_W_dis_aux_rbl_Temp = 0;
-            double Q_H_gen_aux_rbl_Temp = 0;
-            float TempHelper = 0;
+            double Q_W_gen_aux_rbl_Temp = 0;
+            float T_H_C_sum = 0;
             double ActualTwNC = 0;
             float Sigma = 0;
 
             for (int i = 0; i < 12; ++i)
             {
                 mjesec_dani = MjesecCollection.Instance[i].BrojDana;
-                TempHelper = T_d_H[i] + T_d_C[i];
+                T_H_C_sum = T_d_H[i] + T_d_C[i];
 
                 if (podsustavRazvodaPTV != null)
                 {
-                    ActualTwNC = podsustavRazvodaPTV.T_w > 0 ? podsustavRazvodaPTV.T_w : TempHelper;
+                    ActualTwNC = podsustavRazvodaPTV.T_w > 0 ? podsustavRazvodaPTV.T_w : T_H_C_sum;
                     Sigma = SharedGlobals.SetNumberInInterval(T_d_H[i] / (float)ActualTwNC, 0f, 1f);
                     Q_W_dis_aux_rbl_Temp = podsustavRazvodaPTV.Q_W_dis_aux_rbl_m[i] * Sigma * (L_H_m[i] / mjesec_dani);
 
@@ -1200,8 +1200,8 @@ namespace Proracuni.TermotehnickiSustav
 
                 if (podsustavProizvodnjePTV != null)
                 {
-                    Q_H_gen_aux_rbl_Temp = podsustavProizvodnjePTV.Q_W_gen_aux_rbl_m[i] * (T_d_H[i] / TempHelper) * (L_H_m[i] / mjesec_dani);
-                    Q_W_aux_ls_rbl_m[i] += Q_H_gen_aux_rbl_Temp;
+                    Q_W_gen_aux_rbl_Temp = podsustavProizvodnjePTV.Q_W_gen_aux_rbl_m[i] * (T_d_H[i] / T_H_C_sum) * (L_H_m[i] / mjesec_dani);
+                    Q_W_aux_ls_rbl_m[i] += Q_W_gen_aux_rbl_Temp;
                 }
 
                 //Provjera validnosti varijabli od izračuna
