@@ -702,7 +702,7 @@ namespace Proracuni.TermotehnickiSustav
         /// </summary>
         public bool ChkMogucnostDodavanjaNovogKotla()
         {
-            bool x = true;
+            bool result = true;
             if (this.ChkSadrziPodsustavProizvodnje)
             {
                 
@@ -715,18 +715,18 @@ namespace Proracuni.TermotehnickiSustav
                     );
                 if (proizvodnja.Kotlovi.Count < Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_KOTLOVA_SUSTAVA_PTV)
                 {
-                    x = true;
+                    result = true;
                 }
                 else
                 {
-                    x = false;
+                    result = false;
                 }
             }
             else
             {
-                x = false;
+                result = false;
             }
-            return x;
+            return result;
         }
 
         /// <summary>
@@ -734,7 +734,7 @@ namespace Proracuni.TermotehnickiSustav
         /// </summary>
         public bool ChkMogucnostDodavanjaNovogSolarnogSustava()
         {
-            bool x = true;
+            bool result = true;
             if (this.ChkSadrziPodsustavProizvodnje)
             {
                 Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.PodsustavProizvodnje proizvodnja =
@@ -746,18 +746,18 @@ namespace Proracuni.TermotehnickiSustav
                     );
                 if (proizvodnja.SolarniSustavi.Count < Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_SOLARNIH_SUSTAVA_PTV)
                 {
-                    x = true;
+                    result = true;
                 }
                 else
                 {
-                    x = false;
+                    result = false;
                 }
             }
             else
             {
-                x = false;
+                result = false;
             }
-            return x;
+            return result;
         }
 
         /// <summary>
@@ -765,7 +765,7 @@ namespace Proracuni.TermotehnickiSustav
         /// </summary>
         public bool ChkMogucnostDodavanjaNoveDizaliceTopline()
         {
-            bool x = true;
+            bool result = true;
             if (this.ChkSadrziPodsustavProizvodnje)
             {
                 Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.PodsustavProizvodnje proizvodnja =
@@ -777,18 +777,18 @@ namespace Proracuni.TermotehnickiSustav
                     );
                 if (proizvodnja.DizaliceTopline.Count < Proracuni.TermotehnickiSustav.SustavPripremePTV.MAKSIMALNI_BROJ_DIZALICA_TOPLINE_SUSTAVA_PTV)
                 {
-                    x = true;
+                    result = true;
                 }
                 else
                 {
-                    x = false;
+                    result = false;
                 }
             }
             else
             {
-                x = false;
+                result = false;
             }
-            return x;
+            return result;
         }
 
         void TermotehnickiSustav_ProracunChanged(object sender, EventArgs e)
