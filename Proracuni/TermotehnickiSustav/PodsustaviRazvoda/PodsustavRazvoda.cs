@@ -2126,19 +2126,19 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda
             {
                 // Stored as an int, 0 or 1. Setting it changes which of P_el_pmp and b is shown
                 // and used by F_e.
-                int zav = 0;
+                int poznatInt = 0;
                 if (value == false)
                 {
-                    zav = 0;
+                    poznatInt = 0;
                 }
                 else
                 {
-                    zav = 1;
+                    poznatInt = 1;
                 }
 
-                if (Poznat_P_el_pmp != zav)
+                if (Poznat_P_el_pmp != poznatInt)
                 {
-                    Poznat_P_el_pmp = zav;
+                    Poznat_P_el_pmp = poznatInt;
                 }
             }
             get { return (Poznat_P_el_pmp == 0) ? false : true; }
