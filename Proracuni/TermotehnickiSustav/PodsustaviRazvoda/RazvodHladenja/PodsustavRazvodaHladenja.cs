@@ -926,8 +926,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
                 // Grid values come in as "Id:Naziv" from the combo converter, and the Id is the
                 // part before the first colon. Text without a colon makes Substring fail. The same
                 // applies to the other record setters below.
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.SmjestajDijelaSustava = SmjestajDijelaSustava_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.SmjestajDijelaSustava = SmjestajDijelaSustava_Collection.Instance.Find(id);
             }
         }
 
@@ -1011,8 +1011,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.SmjestajCirkulacijskeCrpke_Record = SmjestajCirkulacijskeCrpke_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.SmjestajCirkulacijskeCrpke_Record = SmjestajCirkulacijskeCrpke_Collection.Instance.Find(id);
             }
         }
 
@@ -1254,8 +1254,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.F_Abgl_Record = F_Abgl_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.F_Abgl_Record = F_Abgl_Collection.Instance.Find(id);
             }
         }
 
@@ -1701,8 +1701,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.Delta_pC_gen_Record = Delta_pC_gen_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.Delta_pC_gen_Record = Delta_pC_gen_Collection.Instance.Find(id);
             }
         }
 
@@ -1917,8 +1917,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.Delta_pC_em_Record = Delta_pC_em_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.Delta_pC_em_Record = Delta_pC_em_Collection.Instance.Find(id);
             }
         }
 
@@ -2132,8 +2132,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.Delta_pRV_Record = Delta_pRV_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.Delta_pRV_Record = Delta_pRV_Collection.Instance.Find(id);
             }
         }
 
@@ -2295,8 +2295,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.F_Adap_Record = F_Adap_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.F_Adap_Record = F_Adap_Collection.Instance.Find(id);
             }
         }
 
@@ -2536,8 +2536,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviRazvoda.RazvodHladenja
             }
             set
             {
-                int strId = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
-                this.VrstaRegulacijePumpe_Record = VrstaRegulacijePumpe_Collection.Instance.Find(strId);
+                int id = Convert.ToInt32(value.Substring(0, value.IndexOf(":")));
+                this.VrstaRegulacijePumpe_Record = VrstaRegulacijePumpe_Collection.Instance.Find(id);
             }
         }
 
