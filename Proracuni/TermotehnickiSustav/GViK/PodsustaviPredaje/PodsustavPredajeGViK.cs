@@ -1137,48 +1137,48 @@ namespace Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje
         /// </summary>
         public void HandlePropertiesVisibility()
         {
-            bool chk1 = false;
-            bool chk2 = false;
+            bool prikaziGrijanje = false;
+            bool prikaziHladenje = false;
             if (SustavGrijanja != null)
             {
-                chk1 = true;
-                MakePropertyBrowsable(this, "StrSustavGrijanja", chk1);
+                prikaziGrijanje = true;
+                MakePropertyBrowsable(this, "StrSustavGrijanja", prikaziGrijanje);
                 
 
-                MakePropertyBrowsable(this, "StrSustavHladenja", chk2);
-                MakePropertyBrowsable(this, "StrMjestoInstalacije", chk2);
-                MakePropertyBrowsable(this, "StrGVIKUcinkovitost", chk2);
-                MakePropertyBrowsable(this, "StrEta_C_em", chk2);
-                MakePropertyBrowsable(this, "StrEta_C_em_sens", chk2);
-                MakePropertyBrowsable(this, "StrPostojeVentilatori", chk2);
+                MakePropertyBrowsable(this, "StrSustavHladenja", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrMjestoInstalacije", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrGVIKUcinkovitost", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrEta_C_em", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrEta_C_em_sens", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrPostojeVentilatori", prikaziHladenje);
                 // The fan table choice is offered only with fans and without manual entry.
-                MakePropertyBrowsable(this, "StrPotrebnaEnergijaVentilatoraRashladnih_Record", chk2 && ChkPostojeVentilatori && !ChkKorisnickiUnos_F_C_aux_fan);
+                MakePropertyBrowsable(this, "StrPotrebnaEnergijaVentilatoraRashladnih_Record", prikaziHladenje && ChkPostojeVentilatori && !ChkKorisnickiUnos_F_C_aux_fan);
                 // f C,aux,fan is editable only when manual entry is on; otherwise it shows the
                 // value from the table.
-                EditAttribute<bool>("StrF_C_aux_fan", "isReadOnly",chk2 && !ChkKorisnickiUnos_F_C_aux_fan);
-                MakePropertyBrowsable(this, "StrKorisnickiUnos_F_C_aux_fan", chk2 && ChkPostojeVentilatori);
-                MakePropertyBrowsable(this, "StrF_C_aux_fan", chk2 && ChkPostojeVentilatori);
-                MakePropertyBrowsable(this, "StrSmjestajDijelaSustava", chk2 && ChkPostojeVentilatori);
-                MakePropertyBrowsable(this, "StrK", chk2 && ChkPostojeVentilatori);
+                EditAttribute<bool>("StrF_C_aux_fan", "isReadOnly",prikaziHladenje && !ChkKorisnickiUnos_F_C_aux_fan);
+                MakePropertyBrowsable(this, "StrKorisnickiUnos_F_C_aux_fan", prikaziHladenje && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrF_C_aux_fan", prikaziHladenje && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrSmjestajDijelaSustava", prikaziHladenje && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrK", prikaziHladenje && ChkPostojeVentilatori);
             }
             else
             {
-                chk2 = true;
-                MakePropertyBrowsable(this, "StrSustavGrijanja", chk1);
+                prikaziHladenje = true;
+                MakePropertyBrowsable(this, "StrSustavGrijanja", prikaziGrijanje);
 
 
-                MakePropertyBrowsable(this, "StrSustavHladenja", chk2);
-                MakePropertyBrowsable(this, "StrMjestoInstalacije", chk2);
-                MakePropertyBrowsable(this, "StrGVIKUcinkovitost", chk2);
-                MakePropertyBrowsable(this, "StrEta_C_em", chk2);
-                MakePropertyBrowsable(this, "StrEta_C_em_sens", chk2);
-                MakePropertyBrowsable(this, "StrPostojeVentilatori", chk2);
-                MakePropertyBrowsable(this, "StrPotrebnaEnergijaVentilatoraRashladnih_Record", chk2 && ChkPostojeVentilatori && !ChkKorisnickiUnos_F_C_aux_fan);
-                EditAttribute<bool>("StrF_C_aux_fan", "isReadOnly", chk2 && !ChkKorisnickiUnos_F_C_aux_fan);
-                MakePropertyBrowsable(this, "StrKorisnickiUnos_F_C_aux_fan", chk2 && ChkPostojeVentilatori);
-                MakePropertyBrowsable(this, "StrF_C_aux_fan", chk2 && ChkPostojeVentilatori);
-                MakePropertyBrowsable(this, "StrSmjestajDijelaSustava", chk2 && ChkPostojeVentilatori);
-                MakePropertyBrowsable(this, "StrK", chk2 && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrSustavHladenja", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrMjestoInstalacije", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrGVIKUcinkovitost", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrEta_C_em", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrEta_C_em_sens", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrPostojeVentilatori", prikaziHladenje);
+                MakePropertyBrowsable(this, "StrPotrebnaEnergijaVentilatoraRashladnih_Record", prikaziHladenje && ChkPostojeVentilatori && !ChkKorisnickiUnos_F_C_aux_fan);
+                EditAttribute<bool>("StrF_C_aux_fan", "isReadOnly", prikaziHladenje && !ChkKorisnickiUnos_F_C_aux_fan);
+                MakePropertyBrowsable(this, "StrKorisnickiUnos_F_C_aux_fan", prikaziHladenje && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrF_C_aux_fan", prikaziHladenje && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrSmjestajDijelaSustava", prikaziHladenje && ChkPostojeVentilatori);
+                MakePropertyBrowsable(this, "StrK", prikaziHladenje && ChkPostojeVentilatori);
             }
             // Raised once at the end so that the grid redraws with the new visibility.
             OnPropertyValueChanged();
