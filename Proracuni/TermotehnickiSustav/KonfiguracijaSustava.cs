@@ -206,8 +206,8 @@ namespace Proracuni.TermotehnickiSustav
                     newSG = 1;
                 }
                 // Going through SustavGrijanja, not the field, keeps the change notice and the
-                // database write; for example a stored 2 with true set stays 2, while false writes
-                // 0.
+                // database write; true writes 1 (a stored 2 becomes 1), false writes 0, and an equal
+                // value writes nothing.
                 if (SustavGrijanja != newSG)
                 {
                     SustavGrijanja = newSG;
@@ -283,8 +283,8 @@ namespace Proracuni.TermotehnickiSustav
                 {
                     newSP = 1;
                 }
-                // A nonzero stored value is kept when the flag is set to true again, so values
-                // other than 1 survive.
+                // Only a change is written: true stores 1, so a stored value other than 0 and 1
+                // becomes 1.
                 if (SustavPTV != newSP)
                 {
                     SustavPTV = newSP;
