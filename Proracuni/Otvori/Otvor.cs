@@ -3027,17 +3027,17 @@ namespace Proracuni.Otvori
         {
             if (SharedGlobals.Instance.GlobalEventsFlag == true)
             {
-                bool isReadOnly = false;
+                bool isEditable = false;
 
                 { // class visibility: all classes
                     if (_tipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da) //za prozor
-                        isReadOnly = true;
+                        isEditable = true;
                 }
 
                 { // isReadOnly attribute: all classes
-                    EditAttribute<bool>("strTipOstakljenja", "isReadOnly", !isReadOnly);
-                    EditAttribute<bool>("strGOkomito", "isReadOnly", !isReadOnly);
-                    EditAttribute<bool>("StrEpsilon", "isReadOnly", !isReadOnly);                    
+                    EditAttribute<bool>("strTipOstakljenja", "isReadOnly", !isEditable);
+                    EditAttribute<bool>("strGOkomito", "isReadOnly", !isEditable);
+                    EditAttribute<bool>("StrEpsilon", "isReadOnly", !isEditable);                    
                 }
             }
         }
@@ -3050,22 +3050,22 @@ namespace Proracuni.Otvori
         {
             if (SharedGlobals.Instance.GlobalEventsFlag == true)
             {
-                bool temp_isReadOnly = false;
+                bool isEditable = false;
 
                 { // class visibility: all classes
                     if (_tipOtvora.ChkProzor != (int)ProracunOtvori.DaNe.Da || CheckedDioProceljaBool == false)
                     {
-                        temp_isReadOnly = false;
-                        CheckedOznacenBool = !temp_isReadOnly;
+                        isEditable = false;
+                        CheckedOznacenBool = !isEditable;
                     }
                     else
                     {
-                        temp_isReadOnly = true;
+                        isEditable = true;
                     }
                 }
 
                 { // isReadOnly attribute: all classes
-                    EditAttribute<bool>("CheckedOznacenBool", "isReadOnly", !(temp_isReadOnly));
+                    EditAttribute<bool>("CheckedOznacenBool", "isReadOnly", !(isEditable));
                 }
             }
         }
@@ -3078,20 +3078,20 @@ namespace Proracuni.Otvori
         {
             if (SharedGlobals.Instance.GlobalEventsFlag == true)
             {
-                bool isReadOnly;
+                bool isEditable;
                 if (_gradjevniDIo != null)
                 {
                     IdNaciniPovrsinskeVlaznosti = 1;
-                    isReadOnly = false;
+                    isEditable = false;
                 }
                 else
                 {
-                    isReadOnly = true;
+                    isEditable = true;
                 }
 
                 { // isReadOnly attribute: all classes
-                    EditAttribute<bool>("strTipPovrsinskeVlaznosti", "isReadOnly", !(isReadOnly));
-                    EditAttribute<bool>("strNacinPovrsinskeVlaznosti", "isReadOnly", !(isReadOnly));
+                    EditAttribute<bool>("strTipPovrsinskeVlaznosti", "isReadOnly", !(isEditable));
+                    EditAttribute<bool>("strNacinPovrsinskeVlaznosti", "isReadOnly", !(isEditable));
                 }
             }
         }
@@ -3144,16 +3144,16 @@ namespace Proracuni.Otvori
         {
             if (SharedGlobals.Instance.GlobalEventsFlag == true)
             {
-                bool isReadOnly = false;
+                bool isEditable = false;
 
                 { // class visibility: all classes                
                     if (_tipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da) //za prozor
-                        isReadOnly = true;
+                        isEditable = true;
                 }
 
                 { // isReadOnly attribute: all classes
-                    EditAttribute<bool>("strVrstaNaprave", "isReadOnly", !isReadOnly);
-                    EditAttribute<bool>("strTipOstakljenja", "isReadOnly", !(isReadOnly));
+                    EditAttribute<bool>("strVrstaNaprave", "isReadOnly", !isEditable);
+                    EditAttribute<bool>("strTipOstakljenja", "isReadOnly", !(isEditable));
                 }
             }
         }
@@ -3212,14 +3212,14 @@ namespace Proracuni.Otvori
         {
             if (SharedGlobals.Instance.GlobalEventsFlag == true)
             {
-                bool isReadOnly = true;
+                bool isEditable = true;
 
                 if (_proracun == (int)ProracunOtvori.DaNe.Da)
-                    isReadOnly = false;
+                    isEditable = false;
 
                 { // isReadOnly attribute: all classes
-                    EditAttribute<bool>("strTipOtvora", "isReadOnly", !isReadOnly);
-                    EditAttribute<bool>("strUw", "isReadOnly", !isReadOnly);
+                    EditAttribute<bool>("strTipOtvora", "isReadOnly", !isEditable);
+                    EditAttribute<bool>("strUw", "isReadOnly", !isEditable);
                 }
             }
         }
