@@ -958,10 +958,10 @@ namespace Proracuni.Otvori
             // rule holds for every compass direction below.
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrS = condition;
+                    BrS = broj;
                 }
             }
         }
@@ -1008,10 +1008,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrJ = condition;
+                    BrJ = broj;
                 }
             }
         }
@@ -1058,10 +1058,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrZ = condition;
+                    BrZ = broj;
                 }
             }
         }
@@ -1108,10 +1108,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrI = condition;
+                    BrI = broj;
                 }
             }
         }
@@ -1157,10 +1157,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrSZ = condition;
+                    BrSZ = broj;
                 }
             }
         }
@@ -1207,10 +1207,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrSI = condition;
+                    BrSI = broj;
                 }
             }
         }
@@ -1257,10 +1257,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrJZ = condition;
+                    BrJZ = broj;
                 }
             }
         }
@@ -1307,10 +1307,10 @@ namespace Proracuni.Otvori
             }
             set
             {
-                float condition = 0;
-                if (Single.TryParse(value, out condition) && condition >= 0)
+                float broj = 0;
+                if (Single.TryParse(value, out broj) && broj >= 0)
                 {
-                    BrJI = condition;
+                    BrJI = broj;
                 }
             }
         }
@@ -1941,14 +1941,14 @@ namespace Proracuni.Otvori
             {
                 if (_gradjevniDIo != value)
                 {
-                    GradjevniDio temp = _gradjevniDIo;
+                    GradjevniDio stariGradjevniDio = _gradjevniDIo;
                     _gradjevniDIo = value;
 
                     RefreshPropertiesReadOnlyAttribute();
 
                     OnPropertyValueChanged();
                     OnDobitakPrekoStaklenikaChange();
-                    OnGradjevniDioChanged(temp, value);
+                    OnGradjevniDioChanged(stariGradjevniDio, value);
                     OnErrorsListChange();
                     ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdate(this, "IdGradjevniDio"));
                 }
@@ -3512,25 +3512,25 @@ namespace Proracuni.Otvori
             if (this.Proracun == (int)ProracunOtvori.DaNe.Da)
             {
                 PredlozakProracunOtvor predlozak = new PredlozakProracunOtvor();
-                ProracunOtvor temp = (ProracunOtvor)this;
+                ProracunOtvor proracunOtvor = (ProracunOtvor)this;
                 int id = PredlozakOtvor.GetNextId(_chkPredefiniran);
                 predlozak.Id = id;
                 string[] ignoriraj = new string[]{"Id", "IdZone", "IdGradjevniDio"};
-                Logika.PopulateObject(temp, predlozak, ignoriraj, true);
+                Logika.PopulateObject(proracunOtvor, predlozak, ignoriraj, true);
 
                 // _chkPredefiniran is true here, so the template is stored as not predefined.
                 predlozak.ChkPredefiniran = !_chkPredefiniran;
 
-                if (temp.PojedinacneProzirnePovrsine.Count > 0)
+                if (proracunOtvor.PojedinacneProzirnePovrsine.Count > 0)
                 {
-                    for (int i = 0; i < temp.PojedinacneProzirnePovrsine.Count; i++)
+                    for (int i = 0; i < proracunOtvor.PojedinacneProzirnePovrsine.Count; i++)
                     {
                         PredlozakPojedinacnaProzirnaPovrsina povrsina = new PredlozakPojedinacnaProzirnaPovrsina(predlozak);
                         // Surface ids are consecutive from one base id, so loop index i keeps them
                         // unique within this save.
                         povrsina.Id = PredlozakPojedinacnaProzirnaPovrsina.GetNextId(_chkPredefiniran) + i;
                         string[] ignorirajPovrsina = new string[]{"Id", "IdPredlozakOtvori"};
-                        Logika.PopulateObject(temp.PojedinacneProzirnePovrsine[i], povrsina, ignorirajPovrsina, true);
+                        Logika.PopulateObject(proracunOtvor.PojedinacneProzirnePovrsine[i], povrsina, ignorirajPovrsina, true);
                         predlozak.Povrsine.Add(povrsina);
                     }
                 }
@@ -3542,13 +3542,13 @@ namespace Proracuni.Otvori
             }
             else
             {
-                DeklariraniOtvor temp = (DeklariraniOtvor)this;
+                DeklariraniOtvor deklariraniOtvor = (DeklariraniOtvor)this;
                 PredlozakDeklariraniOtvor predlozak = new PredlozakDeklariraniOtvor();
 
                 int id = PredlozakOtvor.GetNextId(_chkPredefiniran);
                 predlozak.Id = id;
                 string[] ignoriraj = new string[]{"Id", "IdZone", "IdGradjevniDio"};
-                Logika.PopulateObject(temp, predlozak, ignoriraj, true);
+                Logika.PopulateObject(deklariraniOtvor, predlozak, ignoriraj, true);
                 Logika.OnPropertyValueChangedEnabled = true;
                 predlozak.SpremiTemplatePredlozak();
                 PredlozakOtvor.CurrentlyCreatedPredlozak = predlozak;
@@ -3562,42 +3562,41 @@ namespace Proracuni.Otvori
         /// </summary>
         public void KopirajOtvor()
         {
-            Otvor k = this;
-            if (k.Proracun == (int)ProracunOtvori.DaNe.Da)
+            if (this.Proracun == (int)ProracunOtvori.DaNe.Da)
             {
-                ProracunOtvor o = (ProracunOtvor)k, n = new ProracunOtvor();
+                ProracunOtvor izvor = (ProracunOtvor)this, kopija = new ProracunOtvor();
                 SharedGlobals.Instance.GlobalEventsFlag = false;
                 string[] ignoriraj = new string[]{"Id"};
-                Logika.PopulateObject(o, n, ignoriraj, true);
-                n.NazivOtvora = "Kopija " + n.NazivOtvora;
+                Logika.PopulateObject(izvor, kopija, ignoriraj, true);
+                kopija.NazivOtvora = "Kopija " + kopija.NazivOtvora;
 
                 string[] ignorirajPovrsina = new string[]{"Id", "IdOtvori"};
                 // Surfaces are copied pairwise by index, so the new opening must already hold at
                 // least as many surfaces as the source.
-                for (int i = 0; i < o.PojedinacneProzirnePovrsine.Count; i++)
+                for (int i = 0; i < izvor.PojedinacneProzirnePovrsine.Count; i++)
                 {
-                    Logika.PopulateObject(o.PojedinacneProzirnePovrsine[i], n.PojedinacneProzirnePovrsine[i], ignorirajPovrsina, false);
+                    Logika.PopulateObject(izvor.PojedinacneProzirnePovrsine[i], kopija.PojedinacneProzirnePovrsine[i], ignorirajPovrsina, false);
                 }
                 SharedGlobals.Instance.GlobalEventsFlag = true;
-                n.RefreshPropertiesReadOnlyAttribute();
-                n.RefreshProracun();
-                n.OnErrorsListChange();
-                OtvorCollection.Instance.Add(n);
+                kopija.RefreshPropertiesReadOnlyAttribute();
+                kopija.RefreshProracun();
+                kopija.OnErrorsListChange();
+                OtvorCollection.Instance.Add(kopija);
             }
             else
             {
                 SharedGlobals.Instance.GlobalEventsFlag = false;
-                DeklariraniOtvor o = (DeklariraniOtvor)k;
-                DeklariraniOtvor n = new DeklariraniOtvor();
+                DeklariraniOtvor izvor = (DeklariraniOtvor)this;
+                DeklariraniOtvor kopija = new DeklariraniOtvor();
                 string[] ignoriraj = new string[]{"Id"};
-                Logika.PopulateObject(o, n, ignoriraj, true);
-                n.NazivOtvora = "Kopija " + o.NazivOtvora;
+                Logika.PopulateObject(izvor, kopija, ignoriraj, true);
+                kopija.NazivOtvora = "Kopija " + izvor.NazivOtvora;
                 SharedGlobals.Instance.GlobalEventsFlag = true;
 
-                n.RefreshPropertiesReadOnlyAttribute();
-                n.RefreshProracun();
-                n.OnErrorsListChange();
-                OtvorCollection.Instance.Add(n);
+                kopija.RefreshPropertiesReadOnlyAttribute();
+                kopija.RefreshProracun();
+                kopija.OnErrorsListChange();
+                OtvorCollection.Instance.Add(kopija);
             }
         }
 
