@@ -4096,19 +4096,19 @@ namespace Proracuni.Otvori
             /// </summary>
             public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                List<GradjevniDio> _temp = new List<GradjevniDio>();
-                _temp.Clear();
+                List<GradjevniDio> gradjevniDijelovi = new List<GradjevniDio>();
+                gradjevniDijelovi.Clear();
 
-                _temp = GradjevniDioCollection.Instance.GetListByZone(SharedGlobals.Instance.ActiveZona as Zona);
+                gradjevniDijelovi = GradjevniDioCollection.Instance.GetListByZone(SharedGlobals.Instance.ActiveZona as Zona);
 
-                int counter = _temp.Count;
+                int counter = gradjevniDijelovi.Count;
 
                 List<string> ListaGradjevnih = new List<string>();
                 ListaGradjevnih.Add("Otvor se ne nalazi na građevnom dijelu");
 
                 for (int i = 0; i < counter; i++)
                 {
-                    ListaGradjevnih.Add(_temp[i].Id + " : " + _temp[i].Naziv);
+                    ListaGradjevnih.Add(gradjevniDijelovi[i].Id + " : " + gradjevniDijelovi[i].Naziv);
                 }
 
                 return new StandardValuesCollection(ListaGradjevnih);
