@@ -789,14 +789,14 @@ namespace Proracuni.Otvori
         /// </summary>
         internal class ObavijestPPP1
         {
-            internal static string _obj1 = "";
-            internal static string _obj2 = "";
+            internal static string _tekstPPP1 = "";
+            internal static string _tekstPPP2 = "";
         }
         internal class PPP1Converter : ExpandableObjectConverter
         {
             public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
             {
-                return ObavijestPPP1._obj1;
+                return ObavijestPPP1._tekstPPP1;
             }
         }
 
@@ -832,7 +832,7 @@ namespace Proracuni.Otvori
         {
             public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
             {
-                return ObavijestPPP1._obj2;
+                return ObavijestPPP1._tekstPPP2;
             }
         }
         internal class cmbVrsteProzora : StringConverter

@@ -785,8 +785,8 @@ namespace Proracuni.Otvori
 
         internal class ObavijestPPP1
         {
-            internal static string _obj1 = "";
-            internal static string _obj2;
+            internal static string _tekstPPP1 = "";
+            internal static string _tekstPPP2;
         }
 
         internal class PPP1Converter : System.ComponentModel.ExpandableObjectConverter
@@ -795,7 +795,7 @@ namespace Proracuni.Otvori
             {
                 // Both converters show static text for the surface instead of the object itself,
                 // while the surface stays expandable.
-                return ObavijestPPP1._obj1;
+                return ObavijestPPP1._tekstPPP1;
             }
         }
 
@@ -803,7 +803,7 @@ namespace Proracuni.Otvori
         {
             public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
             {
-                return ObavijestPPP1._obj2;
+                return ObavijestPPP1._tekstPPP2;
             }
         }
             
@@ -1160,9 +1160,9 @@ namespace Proracuni.Otvori
         /// </summary>
         private void ProracunOtvor_VrstaProzoraChange(Object sender, EventArgs e)
         {
-            // _obj2 is static, so the text shown for the second surface is shared by every open
+            // _tekstPPP2 is static, so the text shown for the second surface is shared by every open
             // ProracunOtvor, and the most recent change sets it.
-            ObavijestPPP1._obj2 = "";
+            ObavijestPPP1._tekstPPP2 = "";
             if (this.VrstaProzora.Id == 1)
             {
                 if (this.PojedinacneProzirnePovrsine.Count == 2)
@@ -1170,7 +1170,7 @@ namespace Proracuni.Otvori
                     this.PojedinacneProzirnePovrsine.RemoveAt(1);
                     // After the second surface is removed, the property grid shows this text in
                     // its place through PPP2Converter.
-                    ObavijestPPP1._obj2 = "Ne definira se";
+                    ObavijestPPP1._tekstPPP2 = "Ne definira se";
                 }
             }
             else
@@ -1178,7 +1178,7 @@ namespace Proracuni.Otvori
                 if (this.PojedinacneProzirnePovrsine.Count == 1)
                 {
                     this.PojedinacneProzirnePovrsine.Add(new PojedinacnaProzirnaPovrsina(this));
-                    ObavijestPPP1._obj2 = "";
+                    ObavijestPPP1._tekstPPP2 = "";
                 }
             }
         }
