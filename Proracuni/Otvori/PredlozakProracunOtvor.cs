@@ -40,7 +40,7 @@ namespace Proracuni.Otvori
         private int _tvrdocaDrva;
         private PredlozakPojedinacnaProzirnaPovrsina _ppp1;
         private PredlozakPojedinacnaProzirnaPovrsina _ppp2;
-        private PredlozakPojedinacnaProzirnaPovrsinaCollection _pp= null;
+        private PredlozakPojedinacnaProzirnaPovrsinaCollection _povrsine= null;
         private float _afi; //AFi
         private float _afe; //AFe
         private float _adi; //ADi
@@ -742,16 +742,16 @@ namespace Proracuni.Otvori
         {
             get
             {
-                if (_pp == null)
+                if (_povrsine == null)
                 {
-                    _pp = new PredlozakPojedinacnaProzirnaPovrsinaCollection(this);
+                    _povrsine = new PredlozakPojedinacnaProzirnaPovrsinaCollection(this);
                 }
 
-                return _pp;
+                return _povrsine;
             }
             private set
             {
-                _pp = value;
+                _povrsine = value;
             }
         }
         

@@ -690,7 +690,7 @@ namespace Proracuni.Otvori
                 if (_pojedinacneProzirnePovrsine == null)
                 {
                     _pojedinacneProzirnePovrsine = new PojedinacnaProzirnaPovrsinaCollection(this);
-                    _pojedinacneProzirnePovrsine.PovrsinaChanged += new EventHandler(_pp_PovrsinaChanged);
+                    _pojedinacneProzirnePovrsine.PovrsinaChanged += new EventHandler(PojedinacneProzirnePovrsine_PovrsinaChanged);
                 }
 
                 return _pojedinacneProzirnePovrsine;
@@ -1193,7 +1193,7 @@ namespace Proracuni.Otvori
 
         #endregion
 
-        void _pp_PovrsinaChanged(object sender, EventArgs e)
+        void PojedinacneProzirnePovrsine_PovrsinaChanged(object sender, EventArgs e)
         {
             this.OnProracunChange();
         }
