@@ -842,11 +842,11 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_0); }
             set
             {
-                float success;
+                float parsed;
                 // When the text cannot be parsed, TryParse leaves 0 in the out value. Text that
                 // cannot be parsed therefore stores 0 in the database.
-                float.TryParse(value, out success);
-                Theta_0 = success;
+                float.TryParse(value, out parsed);
+                Theta_0 = parsed;
             }
         }
 
@@ -857,9 +857,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_1); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_1 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_1 = parsed;
             }
         }
 
@@ -870,9 +870,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_2); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_2 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_2 = parsed;
             }
         }
 
@@ -883,9 +883,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_3); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_3 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_3 = parsed;
             }
         }
 
@@ -896,9 +896,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_4); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_4 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_4 = parsed;
             }
         }
 
@@ -909,9 +909,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_5); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_5 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_5 = parsed;
             }
         }
 
@@ -922,9 +922,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_6); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_6 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_6 = parsed;
             }
         }
 
@@ -935,9 +935,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_7); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_7 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_7 = parsed;
             }
         }
 
@@ -948,9 +948,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_8); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_8 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_8 = parsed;
             }
         }
 
@@ -961,9 +961,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_9); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_9 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_9 = parsed;
             }
         }
 
@@ -974,9 +974,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_10); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_10 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_10 = parsed;
             }
         }
 
@@ -987,9 +987,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_11); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_11 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_11 = parsed;
             }
         }
 
@@ -1000,9 +1000,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_12); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_12 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_12 = parsed;
             }
         }
 
@@ -1013,9 +1013,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_13); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_13 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_13 = parsed;
             }
         }
 
@@ -1026,9 +1026,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_14); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_14 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_14 = parsed;
             }
         }
 
@@ -1039,9 +1039,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_15); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_15 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_15 = parsed;
             }
         }
 
@@ -1052,9 +1052,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_16); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_16 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_16 = parsed;
             }
         }
 
@@ -1065,9 +1065,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_17); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_17 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_17 = parsed;
             }
         }
 
@@ -1078,9 +1078,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_18); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_18 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_18 = parsed;
             }
         }
 
@@ -1091,9 +1091,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_19); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_19 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_19 = parsed;
             }
         }
 
@@ -1104,9 +1104,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_20); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_20 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_20 = parsed;
             }
         }
 
@@ -1117,9 +1117,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_21); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_21 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_21 = parsed;
             }
         }
 
@@ -1130,9 +1130,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_22); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_22 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_22 = parsed;
             }
         }
 
@@ -1143,9 +1143,9 @@ namespace Proracuni.KlimatskiPodaci
             get { return string.Format("{0:0.0}", theta_23); }
             set
             {
-                float success;
-                float.TryParse(value, out success);
-                Theta_23 = success;
+                float parsed;
+                float.TryParse(value, out parsed);
+                Theta_23 = parsed;
             }
         }
         #endregion
