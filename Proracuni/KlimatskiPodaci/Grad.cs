@@ -2116,25 +2116,25 @@ namespace Proracuni.KlimatskiPodaci
         {
             add
             {
-                EventHandler on;
-                EventHandler cmp;
+                EventHandler original;
+                EventHandler updated;
                 do
                 {
-                    on = this._objectChanged;
-                    cmp = (EventHandler)System.Delegate.Combine(on, value);
+                    original = this._objectChanged;
+                    updated = (EventHandler)System.Delegate.Combine(original, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref this._objectChanged, cmp, on) != on);
+                while (System.Threading.Interlocked.CompareExchange(ref this._objectChanged, updated, original) != original);
             }
             remove
             {
-                EventHandler on;
-                EventHandler cmp;
+                EventHandler original;
+                EventHandler updated;
                 do
                 {
-                    on = this._objectChanged;
-                    cmp = (EventHandler)System.Delegate.Remove(on, value);
+                    original = this._objectChanged;
+                    updated = (EventHandler)System.Delegate.Remove(original, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref this._objectChanged, cmp, on) != on);
+                while (System.Threading.Interlocked.CompareExchange(ref this._objectChanged, updated, original) != original);
             }
         }
 
