@@ -1997,10 +1997,10 @@ namespace Proracuni.KlimatskiPodaci
         public bool ProvjeriUporabuGrada()
         {
             bool uporabaGrada = false;
-            int uporabaId = 0;
+            int brojProjekata = 0;
             string strQuery = "SELECT COUNT(*) FROM Projekt WHERE IdGradovi = " + this.Id;
-            uporabaId = Convert.ToInt32(ManageDB.GetScalar(strQuery));
-            if (uporabaId > 0)
+            brojProjekata = Convert.ToInt32(ManageDB.GetScalar(strQuery));
+            if (brojProjekata > 0)
                 uporabaGrada = true;
             else
                 uporabaGrada = false;
