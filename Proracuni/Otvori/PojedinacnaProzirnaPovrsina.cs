@@ -613,26 +613,26 @@ namespace Proracuni
                 // Slots 0 to 3 are editability flags for thickness, lg, gas and glazing layers.
                 // Single glazing allows only the glass thickness; double or triple glazing allows
                 // only the other three.
-                bool[] myArray = new bool[4];
+                bool[] editable = new bool[4];
                 if (_ostakljenje == 1) // debljina stakla i izabrani plin
                 {
-                    myArray[0] = true; //debljina
-                    myArray[1] = false; //lg
-                    myArray[2] = false; //plin
-                    myArray[3] = false; // glazing
+                    editable[0] = true; //debljina
+                    editable[1] = false; //lg
+                    editable[2] = false; //plin
+                    editable[3] = false; // glazing
                 }
                 else
                 {
-                    myArray[0] = false;
-                    myArray[1] = true;
-                    myArray[2] = true;
-                    myArray[3] = true;
+                    editable[0] = false;
+                    editable[1] = true;
+                    editable[2] = true;
+                    editable[3] = true;
                 }
                 // Edit attributes...
-                EditAttribute("strDebljina", "isReadOnly", !myArray[0]);
-                EditAttribute("strLg", "isReadOnly", !myArray[1]);
-                EditAttribute("strVrstaPlina", "isReadOnly", !myArray[2]);
-                EditAttribute("GlazingDebljine", "isReadOnly", !myArray[3]);
+                EditAttribute("strDebljina", "isReadOnly", !editable[0]);
+                EditAttribute("strLg", "isReadOnly", !editable[1]);
+                EditAttribute("strVrstaPlina", "isReadOnly", !editable[2]);
+                EditAttribute("GlazingDebljine", "isReadOnly", !editable[3]);
             }
 	
             public event System.EventHandler OstakljenjeChanged;
