@@ -53,8 +53,8 @@ namespace Proracuni.KlimatskiPodaci
                     {
                         // Building from a reader does not insert a row. Only the parameterless
                         // constructor does.
-                        KlimatoloskaZona mat = new KlimatoloskaZona(dr);
-                        instance.Add(mat);
+                        KlimatoloskaZona zona = new KlimatoloskaZona(dr);
+                        instance.Add(zona);
                     }
                     dr.Close();
                 }

@@ -18,8 +18,8 @@ namespace Proracuni.Otvori
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM TipoviOkvira");
             while (dr.Read())
             {
-                TipOkvira bojaStakla = new TipOkvira(dr);
-                Add(bojaStakla);
+                TipOkvira tipOkvira = new TipOkvira(dr);
+                Add(tipOkvira);
             }
             dr.Close();
         }

@@ -18,8 +18,8 @@ namespace Proracuni.Otvori
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM TipoviOstakljenja");
             while (dr.Read())
             {
-                TipOstakljenja bojaStakla = new TipOstakljenja(dr);
-                Add(bojaStakla);
+                TipOstakljenja tipOstakljenja = new TipOstakljenja(dr);
+                Add(tipOstakljenja);
             }
             dr.Close();
         }

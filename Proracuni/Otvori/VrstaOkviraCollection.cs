@@ -93,7 +93,7 @@ namespace Proracuni.Otvori
 
 		public List<VrstaOkvira> GetListByTipOkvira(TipOkvira tipOkvira)
 		{
-			List<VrstaOkvira> TipOkviraList = new List<VrstaOkvira>();
+			List<VrstaOkvira> vrsteOkvira = new List<VrstaOkvira>();
 
 			// Reads Instance, not this, so a disposed object reads, and may reload, the shared
 			// table. Returns an empty list when nothing matches.
@@ -101,10 +101,10 @@ namespace Proracuni.Otvori
 			{
 				if (vo.TipOkvira == tipOkvira)
 				{
-					TipOkviraList.Add(vo);
+					vrsteOkvira.Add(vo);
 				}
 			}
-			return TipOkviraList;
+			return vrsteOkvira;
 		}
 
 
