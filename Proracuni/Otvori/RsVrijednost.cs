@@ -193,10 +193,9 @@ namespace Proracuni.Otvori
         {
             get
             {
-                Single f = this.a;
                 // The grid shows two decimals, so 1.236 appears as "1.24" while the stored value
                 // keeps full precision.
-                return f.ToString("0.00");
+                return this.a.ToString("0.00");
             }
             set
             {
@@ -228,8 +227,7 @@ namespace Proracuni.Otvori
         {
             get
             {
-                Single f = this.b;
-                return f.ToString("0.00");
+                return this.b.ToString("0.00");
             }
             set
             {
@@ -258,8 +256,7 @@ namespace Proracuni.Otvori
         {
             get
             {
-                Single f = this.c;
-                return f.ToString("0.00");
+                return this.c.ToString("0.00");
             }
             set
             {
@@ -290,8 +287,7 @@ namespace Proracuni.Otvori
         {
             get
             {
-                Single f = this.d;
-                return f.ToString("0.00");
+                return this.d.ToString("0.00");
             }
             set
             {
@@ -320,8 +316,7 @@ namespace Proracuni.Otvori
         {
             get
             {
-                Single f = this.e;
-                return f.ToString("0.00");
+                return this.e.ToString("0.00");
             }
             set
             {
