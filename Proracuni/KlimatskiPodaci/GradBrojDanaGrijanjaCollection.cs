@@ -28,8 +28,8 @@ namespace Proracuni.KlimatskiPodaci
                     System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GradoviBrojDanaGrijanja");
                     while (dr.Read())
                     {
-                        GradBrojDanaGrijanja ph = new GradBrojDanaGrijanja(dr);
-                        instance.Add(ph);
+                        GradBrojDanaGrijanja brojDanaGrijanja = new GradBrojDanaGrijanja(dr);
+                        instance.Add(brojDanaGrijanja);
                     }
                     dr.Close();
                 }

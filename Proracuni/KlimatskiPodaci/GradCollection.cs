@@ -30,8 +30,8 @@ namespace Proracuni.KlimatskiPodaci
                     System.Data.Common.DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM Gradovi ORDER BY RedniBroj");
                     while (dr.Read())
                     {
-                        Grad ph = new Grad(dr);
-                        instance.Add(ph);
+                        Grad grad = new Grad(dr);
+                        instance.Add(grad);
                     }
                     dr.Close();
                 }
@@ -94,7 +94,7 @@ namespace Proracuni.KlimatskiPodaci
         {
             List<Grad> refPostaje = new List<Grad>();
             // A city counts as a reference station when its ReferentnaPostaja points to itself.
-            foreach (Grad ph in Instance) { if (ph.ReferentnaPostaja == ph) { refPostaje.Add(ph); } }
+            foreach (Grad grad in Instance) { if (grad.ReferentnaPostaja == grad) { refPostaje.Add(grad); } }
             return refPostaje;
         }
 

@@ -50,8 +50,8 @@ namespace Proracuni.KlimatskiPodaci
 
                     while (dr.Read())
                     {
-                        Mjesec moj = new Mjesec(dr);
-                        instance.Add(moj);
+                        Mjesec mjesec = new Mjesec(dr);
+                        instance.Add(mjesec);
                     }
                     dr.Close();
                 }

@@ -20,8 +20,8 @@ namespace Proracuni.Otvori
 
             while (dtr.Read())
             {
-                PartialShadingCorrFf X = new PartialShadingCorrFf(dtr);
-                Add(X);
+                PartialShadingCorrFf korekcija = new PartialShadingCorrFf(dtr);
+                Add(korekcija);
             }
 
             dtr.Close();

@@ -20,8 +20,8 @@ namespace Proracuni.Otvori
 
             while (dtr.Read())
             {
-                PartialShadingCorrFh X = new PartialShadingCorrFh(dtr);
-                Add(X);
+                PartialShadingCorrFh korekcija = new PartialShadingCorrFh(dtr);
+                Add(korekcija);
             }
 
             dtr.Close();
