@@ -39,8 +39,8 @@ namespace Otvori
         protected override void SubscribeEvents()
         {
             base.SubscribeEvents();
-            SelectedPredlozakOtvorChanged += this.frmOdabirOtvora_SelectedPredlozakOtvorChange;
-            this.FormSelected += new EventHandler(this.frmOdabirOtvora_FormSelected);
+            SelectedPredlozakOtvorChanged += this.frmOdabirPredloska_SelectedPredlozakOtvorChange;
+            this.FormSelected += new EventHandler(this.frmOdabirPredloska_FormSelected);
             Proracuni.Otvori.PredlozakOtvorCollection.Instance.ObjectAdded += new EventHandler(this.PredlozakOtvorCollection_ObjectAdded);
             Proracuni.Otvori.PredlozakOtvorCollection.Instance.ObjectRemoved += new EventHandler(this.PredlozakOtvorCollection_ObjectRemoved);
         }
@@ -48,8 +48,8 @@ namespace Otvori
         protected override void UnSubscribeEvents()
         {
             base.UnSubscribeEvents();
-            SelectedPredlozakOtvorChanged -= this.frmOdabirOtvora_SelectedPredlozakOtvorChange;
-            this.FormSelected -= new EventHandler(this.frmOdabirOtvora_FormSelected);
+            SelectedPredlozakOtvorChanged -= this.frmOdabirPredloska_SelectedPredlozakOtvorChange;
+            this.FormSelected -= new EventHandler(this.frmOdabirPredloska_FormSelected);
             // A new delegate over the same target and method compares equal, so this removes the
             // handler added in SubscribeEvents. Without it the collection singleton would keep
             // this form alive.
@@ -94,7 +94,7 @@ namespace Otvori
             this.dgvOdabirOtvora.Columns[5].Tag = 120;
         }
 
-        private void frmOdabirOtvora_Load(object sender, EventArgs e)
+        private void frmOdabirPredloska_Load(object sender, EventArgs e)
         {
             this.SelectedPredlozakOtvor = null;
 
@@ -102,7 +102,7 @@ namespace Otvori
                 Proracuni.Otvori.PredlozakOtvorCollection.Instance.GetList();
         }
 
-        private void frmOdabirOtvora_FormSelected(object sender, EventArgs e)
+        private void frmOdabirPredloska_FormSelected(object sender, EventArgs e)
         {
             if (this.SelectedPredlozakOtvor != null)
             {
@@ -110,7 +110,7 @@ namespace Otvori
             }
         }
 
-        private void frmOdabirOtvora_VisibleChanged(object sender, EventArgs e)
+        private void frmOdabirPredloska_VisibleChanged(object sender, EventArgs e)
         {
             if (this.Visible == true)
             {
@@ -159,7 +159,7 @@ namespace Otvori
             }
         }
 
-        private void frmOdabirOtvora_SelectedPredlozakOtvorChange(object sender,
+        private void frmOdabirPredloska_SelectedPredlozakOtvorChange(object sender,
             EventArgs e)
         {
             // Only a non-null selection notifies the ui. Clearing to null resets Properties
@@ -209,9 +209,9 @@ namespace Otvori
             }
         }
 
-        #region "  frmOdabirOtvora_Resize  "
+        #region "  frmOdabirPredloska_Resize  "
 
-        private void frmOdabirOtvora_Resize(object sender, EventArgs e)
+        private void frmOdabirPredloska_Resize(object sender, EventArgs e)
         {
             // Only the form that is currently shown resizes its grid, so hidden wizard steps do
             // not recompute their layouts.
@@ -393,10 +393,10 @@ namespace Otvori
             this.HelpKeywordLink = "predlosci-otvora.html";
             this.Name = "frmOdabirPredloska";
             this.Text = "Odabir predloška otvora";
-            this.FormSelected += new System.EventHandler(this.frmOdabirOtvora_FormSelected);
-            this.Load += new System.EventHandler(this.frmOdabirOtvora_Load);
-            this.VisibleChanged += new System.EventHandler(this.frmOdabirOtvora_VisibleChanged);
-            this.Resize += new System.EventHandler(this.frmOdabirOtvora_Resize);
+            this.FormSelected += new System.EventHandler(this.frmOdabirPredloska_FormSelected);
+            this.Load += new System.EventHandler(this.frmOdabirPredloska_Load);
+            this.VisibleChanged += new System.EventHandler(this.frmOdabirPredloska_VisibleChanged);
+            this.Resize += new System.EventHandler(this.frmOdabirPredloska_Resize);
             this.Controls.SetChildIndex(this.btnPrevious, 0);
             this.Controls.SetChildIndex(this.btnNext, 0);
             this.Controls.SetChildIndex(this.btnFinish, 0);
