@@ -65,7 +65,7 @@ namespace Otvori
             OtvorCollection.Instance.ObjectAdded += new EventHandler(OtvorCollection_ObjectAdded);
             OtvorCollection.Instance.ObjectRemoved += new EventHandler(OtvorCollection_ObjectRemoved);
             OtvorCollection.Instance.ProracunChanged += new EventHandler(OtvorCollection_ProracunChanged);
-            UcOdabirPredloska.UgUwChanged += new EventHandler(frmSelectedOkvir_Changed);
+            UcOdabirPredloska.UgUwChanged += new EventHandler(UcOdabirPredloska_UgUwChanged);
 
             if (_selectedOtvor != null)
             {
@@ -83,7 +83,7 @@ namespace Otvori
             OtvorCollection.Instance.ObjectAdded -= new EventHandler(OtvorCollection_ObjectAdded);
             OtvorCollection.Instance.ObjectRemoved -= new EventHandler(OtvorCollection_ObjectRemoved);
             OtvorCollection.Instance.ProracunChanged -= new EventHandler(OtvorCollection_ProracunChanged);
-            UcOdabirPredloska.UgUwChanged -= new EventHandler(frmSelectedOkvir_Changed);
+            UcOdabirPredloska.UgUwChanged -= new EventHandler(UcOdabirPredloska_UgUwChanged);
 
             if (_selectedOtvor != null)
                 _selectedOtvor.ErrorsListChanged -= new EventHandler(SelectedOtvor_ErrorsListChanged);
@@ -543,7 +543,7 @@ namespace Otvori
             HandleComponentsDisplay();            
         }
 
-        private void frmSelectedOkvir_Changed(object sender, System.EventArgs e)
+        private void UcOdabirPredloska_UgUwChanged(object sender, System.EventArgs e)
         {
             dgvOtvori.Refresh();
         }
