@@ -357,23 +357,23 @@ namespace Proracuni.Otvori {
         /// test.
         /// </summary>
         public List<Otvor> GetOtvorPlastStaklenika(Zona zona) {
-            List<Otvor> o = new List<Otvor>();
+            List<Otvor> otvori = new List<Otvor>();
             foreach ( Otvor item in Instance ) {
                 if ( item.TipOtvora.ChkPlastStaklenika && item.Zona == zona) {
-                    o.Add(item);
+                    otvori.Add(item);
                 }
             }
-            return o;
+            return otvori;
         }
 
         public List<Otvor> GetOtvorPlastStaklenika(Zona zona, Orijentacija orijentacija) {
-            List<Otvor> o = new List<Otvor>();
+            List<Otvor> otvori = new List<Otvor>();
             foreach ( Otvor item in Instance ) {
                 if ( item.TipOtvora.ChkPlastStaklenika && item.Zona == zona && item.GetBrojOtvoraByOrijentacija(orijentacija) > 0 ) {
-                    o.Add(item);
+                    otvori.Add(item);
                 }
             }
-            return o;
+            return otvori;
         }
 
         /// <summary>
