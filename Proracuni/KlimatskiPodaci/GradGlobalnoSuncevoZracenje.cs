@@ -1552,35 +1552,35 @@ namespace Proracuni.KlimatskiPodaci
         public float Odredi_S_S_k(float kut, Orijentacija orijentacija)
         {
             float sC_k = 0.0f;
-            string s = "";
+            string nazivSvojstva = "";
             switch (orijentacija.NazivEngShort)
             {
                 case "N":
                     // The property name is built from kut.ToString(), so kut must be a whole
                     // number. With the current culture, 30f formats as "30". A value such as 22.5
                     // yields a name that has no property.
-                    s = "N_" + kut.ToString();
+                    nazivSvojstva = "N_" + kut.ToString();
                     break;
                 case "S":
-                    s = "S_" + kut.ToString();
+                    nazivSvojstva = "S_" + kut.ToString();
                     break;
                 case "E":
-                    s = "E_W_" + kut.ToString();
+                    nazivSvojstva = "E_W_" + kut.ToString();
                     break;
                 case "W":
-                    s = "E_W_" + kut.ToString();
+                    nazivSvojstva = "E_W_" + kut.ToString();
                     break;
                 case "SE":
-                    s = "SE_SW_" + kut.ToString();
+                    nazivSvojstva = "SE_SW_" + kut.ToString();
                     break;
                 case "SW":
-                    s = "SE_SW_" + kut.ToString();
+                    nazivSvojstva = "SE_SW_" + kut.ToString();
                     break;
                 case "NE":
-                    s = "NE_NW_" + kut.ToString();
+                    nazivSvojstva = "NE_NW_" + kut.ToString();
                     break;
                 case "NW":
-                    s = "NE_NW_" + kut.ToString();
+                    nazivSvojstva = "NE_NW_" + kut.ToString();
                     break;
                 default:
                     break;
@@ -1588,7 +1588,7 @@ namespace Proracuni.KlimatskiPodaci
 
             // TryParse leaves sC_k at 0 when the text does not parse. The text comes from
             // ToString() on the property value, so it is in the current culture's format.
-            float.TryParse((GetPropertyValue(this, s)).ToString(), out sC_k);
+            float.TryParse((GetPropertyValue(this, nazivSvojstva)).ToString(), out sC_k);
 
             // Any value that NumberIsValid rejects is returned as 0. Callers cannot tell this
             // apart from a real stored zero.
