@@ -204,12 +204,12 @@ namespace Otvori
             if (SelectedOtvor != null)
             {                
                 // Ako je otvor definiran proracunom
-                if (SelectedOtvor.Proracun == 1)
+                if (SelectedOtvor.Proracun == (int)ProracunOtvori.DaNe.Da)
                 {               
                     // Both branches hand the opening to UcOtvorQI. Only calculated openings, where
                     // Proracun is 1, are passed to the frame selector.
                     UcOtvorQI.SelectedOtvor = SelectedOtvor;                                        
-                    if(SelectedOtvor.Proracun == 1)
+                    if(SelectedOtvor.Proracun == (int)ProracunOtvori.DaNe.Da)
                         UcOdabirVrsteOkvira.SelectedOtvor = SelectedOtvor as ProracunOtvor; 
                     UcOdabirPredloska.HandleComponentsVisibility(false);                    
                 }
@@ -371,13 +371,13 @@ namespace Otvori
         private void UcOdabirVrsteOkvira_TipOkviraChanged(object sender, EventArgs e)
         {
             // Predavanje informacije iz slot tipa na sloj tipa
-            if (SelectedOtvor != null && SelectedOtvor.Proracun == 1)
+            if (SelectedOtvor != null && SelectedOtvor.Proracun == (int)ProracunOtvori.DaNe.Da)
                 (SelectedOtvor as ProracunOtvor).TipOkvira = (e as UcOkvirSlikaEventArgs).tipOkvira;   
         }
         private void UcOdabirVrsteOkvira_OkvirSlikaChanged(object sender, EventArgs e)
         {
             // Predavanje informacije iz slot tipa na sloj tipa
-            if (SelectedOtvor != null && SelectedOtvor.Proracun == 1)
+            if (SelectedOtvor != null && SelectedOtvor.Proracun == (int)ProracunOtvori.DaNe.Da)
                 (SelectedOtvor as ProracunOtvor).VrstaOkvira = (e as UcOkvirSlikaEventArgs).vrstaOkvira;           
         }
 

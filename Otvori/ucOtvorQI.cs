@@ -75,7 +75,7 @@ namespace Otvori
             if (SelectedOtvor != null)
             {
                 // izračun po Uf plohe ili po U elementa
-                if (SelectedOtvor.Proracun == 1)
+                if (SelectedOtvor.Proracun == (int)ProracunOtvori.DaNe.Da)
                 {
                     // When Proracun is 1, the user cannot edit Uw and Ug. Any other value enables
                     // both fields.

@@ -248,7 +248,7 @@ namespace Proracuni.Otvori
         {
             // Infill material is shown only when the opening type is not a window, since a window
             // is described by its glazing.
-            MakePropertyBrowsable(this, "NazivMaterijalaOtvori", !(TipOtvora.ChkProzor == 1));
+            MakePropertyBrowsable(this, "NazivMaterijalaOtvori", !(TipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da));
         }
 
         #region Events
@@ -268,7 +268,7 @@ namespace Proracuni.Otvori
         private void NazivMaterijalaOtvoriReadOnlyAttributeChanges()
         {
             bool nijeProzor;
-            if (_tipOtvora.ChkProzor == 1)
+            if (_tipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da)
                 nijeProzor = false;
             else
                 nijeProzor = true;

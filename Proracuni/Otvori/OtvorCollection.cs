@@ -424,7 +424,7 @@ namespace Proracuni.Otvori {
 
           foreach (Otvor o in lista)
           {
-            if (o.CheckedDioProceljaBool && o.TipOtvora.ChkProzor == 1)
+            if (o.CheckedDioProceljaBool && o.TipOtvora.ChkProzor == (int)ProracunOtvori.DaNe.Da)
             {
                 tempPlostina += o.PlostinaW * o.ZbrojOtvora;
             }

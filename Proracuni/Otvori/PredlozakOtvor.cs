@@ -583,7 +583,7 @@ namespace Proracuni.Otvori
 			{
 				// In calculated mode (Proracun 1), Ug is not an input. Reading it clears the
 				// stored value and reports 0.
-				if (Proracun == 1) _ug = 0;
+				if (Proracun == (int)ProracunOtvori.DaNe.Da) _ug = 0;
 				return _ug;
 			}
 			set
@@ -611,7 +611,7 @@ namespace Proracuni.Otvori
 			get 
 			{
 				// In calculated mode the grid shows a text marker instead of a number.
-				if (Proracun == 1)
+				if (Proracun == (int)ProracunOtvori.DaNe.Da)
 					return "Izracunava se";
 				else
 					return String.Format("{0:0.00}", Ug);
@@ -637,7 +637,7 @@ namespace Proracuni.Otvori
 			get
 			{
 				// As with Ug, calculated mode clears and reports a frame U of 0.
-				if (Proracun == 1) _uf = 0;
+				if (Proracun == (int)ProracunOtvori.DaNe.Da) _uf = 0;
 				return _uf;
 			}
 			set
@@ -664,7 +664,7 @@ namespace Proracuni.Otvori
 		{
 			get 
 			{
-				if (Proracun == 1)
+				if (Proracun == (int)ProracunOtvori.DaNe.Da)
 					return "Izracunava se";
 				else
 					return String.Format("{0:0.00}", Uf);
@@ -2531,7 +2531,7 @@ namespace Proracuni.Otvori
             // enabled.
             SharedGlobals.Instance.GlobalEventsFlag = false;
 
-            if (pOtvor.Proracun == 1)
+            if (pOtvor.Proracun == (int)ProracunOtvori.DaNe.Da)
             {
                 // The cast assumes that every template with Proracun 1 is a
                 // PredlozakProracunOtvor. Any other type throws InvalidCastException.

@@ -871,7 +871,7 @@ namespace Proracuni.Otvori
 
                 for (int i = 0; i < count; i++)
                 {
-                    if (TipOkviraCollection.Instance[i].ChkUnos == 1)
+                    if (TipOkviraCollection.Instance[i].ChkUnos == (int)ProracunOtvori.DaNe.Da)
                     {
                         materijal.Add((i + 1).ToString() + " : " + TipOkviraCollection.Instance[i].VrstaMaterijala);
                     }

@@ -839,7 +839,7 @@ namespace Proracuni.Otvori
                 List<string> l = new List<string>();
                 for (int i = 0; i < n; i++)
                 {
-                    if (TipOkviraCollection.Instance[i].ChkUnos == 1)
+                    if (TipOkviraCollection.Instance[i].ChkUnos == (int)ProracunOtvori.DaNe.Da)
                     {
                         // The prefix is the position in the full collection plus one, not the
                         // position in this filtered list. Entries skipped because ChkUnos is not 1
