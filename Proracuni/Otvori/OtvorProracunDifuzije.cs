@@ -85,7 +85,7 @@ namespace Proracuni.Otvori
         }
         public DataTable GetLightweightTable(GradjevniDio gradjevniDio)
         {
-            float lambdaQ = 0;
+            float uw = 0;
             float RsiOtvora = Settings.Instance.RsiOtvora;
             float fRsi = 0;
             Grad activeGrad = SharedGlobals.Instance.ActiveGrad as Grad;
@@ -109,10 +109,10 @@ namespace Proracuni.Otvori
                 }
                 row = table.NewRow();
 
-                lambdaQ = otvor.Uw;
+                uw = otvor.Uw;
                 // This equals 1 - Rsi*Uw. For example, Uw = 1.4 and Rsi = 0.13 give 1 - 0.182 =
                 // 0.818, shown as "0.82". Uw = 0 gives infinity over infinity, which is NaN.
-                fRsi = (1 / lambdaQ - RsiOtvora) / (1 / lambdaQ);
+                fRsi = (1 / uw - RsiOtvora) / (1 / uw);
 
                 // Values rejected by NumberIsValid are shown as 0, so such an opening fails
                 // whenever the required value is positive.
@@ -134,7 +134,7 @@ namespace Proracuni.Otvori
         }
         public DataTable GetLightweightTableOther(GradjevniDio gradjevniDio)
         {
-            float lambdaQ = 0;
+            float uw = 0;
             float RsiOtvora = Settings.Instance.RsiOtvora;
             float fRsi = 0;
             float fRsiMax = 0;
@@ -167,8 +167,8 @@ namespace Proracuni.Otvori
 
                 row = table.NewRow();
 
-                lambdaQ = otvor.Uw;
-                fRsi = (1 / lambdaQ - RsiOtvora) / (1 / lambdaQ);
+                uw = otvor.Uw;
+                fRsi = (1 / uw - RsiOtvora) / (1 / uw);
 
                 if (!SharedGlobals.NumberIsValid(fRsi))
                 {
