@@ -205,8 +205,7 @@ namespace Proracuni.Otvori
             {
                 // The first element of the zone serves only to reach the zone and a diffusion log.
                 // A zone with no elements keeps its old table.
-                DataTable tableZonaTemp = GetLightweightTableOther(list[0]);
-                zona.LightweightTable = tableZonaTemp;
+                zona.LightweightTable = GetLightweightTableOther(list[0]);
             }
         }
         void Events_OtvorDifuzijaChange(object sender, EventArgs e)
