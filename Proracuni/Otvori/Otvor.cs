@@ -3672,9 +3672,7 @@ namespace Proracuni.Otvori
 
         private float IzracunajUkupnuPlostinuW()
         {
-            float result = 0;
-            result = (BrI + BrZ + BrS + BrJ + BrSI + BrSZ + BrJI + BrJZ) * PlostinaW;
-            return result;
+            return (BrI + BrZ + BrS + BrJ + BrSI + BrSZ + BrJI + BrJZ) * PlostinaW;
         }
         #endregion
 
