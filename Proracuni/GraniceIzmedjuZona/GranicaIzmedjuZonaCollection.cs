@@ -166,11 +166,11 @@ namespace Proracuni.GraniceIzmedjuZona
         {
             // GetSusjedneZone builds a new list, so removing items here does not change the
             // sequence being looped over.
-            List<GranicaIzmedjuZona> greset = GetSusjedneZone((e as Basics.CollectionEventArgs).o as Zona);
+            List<GranicaIzmedjuZona> susjedneGranice = GetSusjedneZone((e as Basics.CollectionEventArgs).o as Zona);
 
-            if (greset != null)
+            if (susjedneGranice != null)
             {
-                foreach (GranicaIzmedjuZona _g in greset)
+                foreach (GranicaIzmedjuZona _g in susjedneGranice)
                 {
                    Remove(_g);
                 }
@@ -524,22 +524,22 @@ namespace Proracuni.GraniceIzmedjuZona
         //trazi u svim granicama unutar odredjene zone, odredjeno sucelje po kljucu
         public GranicaGradjevniDio GetGranicaByGradjevniDio(Zona zona, GradjevniDio gradjevniDio)
         {
-            GranicaGradjevniDio ggradjevniDio = null;
-            foreach (GranicaIzmedjuZona gizmedjuzona in instance)
+            GranicaGradjevniDio granicaGradjevniDio = null;
+            foreach (GranicaIzmedjuZona granicaIzmedjuZona in instance)
             {
-                if (gizmedjuzona.Zona1 == zona || gizmedjuzona.Zona2 == zona)
+                if (granicaIzmedjuZona.Zona1 == zona || granicaIzmedjuZona.Zona2 == zona)
                 {
-                    if (gizmedjuzona.TipSucelja.Id == (int)SharedEnumsList.TipSucelja.GradjevniDio)
+                    if (granicaIzmedjuZona.TipSucelja.Id == (int)SharedEnumsList.TipSucelja.GradjevniDio)
                     {
-                        ggradjevniDio = gizmedjuzona.GraniceSucelja.GetGranicaByGradjevniDio(gradjevniDio);
-                        if (ggradjevniDio != null)
+                        granicaGradjevniDio = granicaIzmedjuZona.GraniceSucelja.GetGranicaByGradjevniDio(gradjevniDio);
+                        if (granicaGradjevniDio != null)
                         {
                             break;
                         }
                     }
                 }
             }
-            return ggradjevniDio;
+            return granicaGradjevniDio;
         }
 
 
@@ -547,22 +547,22 @@ namespace Proracuni.GraniceIzmedjuZona
         //trazi u svim granicama unutar odredjene zone, odredjeno sucelje po kljucu
         public GranicaOtvor GetGranicaByOtvor(Zona zona, Otvor otvor)
         {
-            GranicaOtvor ggradjevniDio = null;
-            foreach (GranicaIzmedjuZona gizmedjuzona in instance)
+            GranicaOtvor granicaOtvor = null;
+            foreach (GranicaIzmedjuZona granicaIzmedjuZona in instance)
             {
-                if (gizmedjuzona.Zona1 == zona || gizmedjuzona.Zona2 == zona)
+                if (granicaIzmedjuZona.Zona1 == zona || granicaIzmedjuZona.Zona2 == zona)
                 {
-                    if (gizmedjuzona.TipSucelja.Id == (int)SharedEnumsList.TipSucelja.Otvor)
+                    if (granicaIzmedjuZona.TipSucelja.Id == (int)SharedEnumsList.TipSucelja.Otvor)
                     {
-                        ggradjevniDio = gizmedjuzona.GraniceSucelja.GetGranicaByOtvor(otvor);
-                        if (ggradjevniDio != null)
+                        granicaOtvor = granicaIzmedjuZona.GraniceSucelja.GetGranicaByOtvor(otvor);
+                        if (granicaOtvor != null)
                         {
                             break;
                         }
                     }
                 }
             }
-            return ggradjevniDio;
+            return granicaOtvor;
         }
         #endregion //Find//Set
 
