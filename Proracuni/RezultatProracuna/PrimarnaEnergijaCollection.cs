@@ -218,11 +218,11 @@ namespace Proracuni.RezultatProracuna
 
     private void RezultatProracunaCollection_ObjectRemoved(object sender, EventArgs e)
         {
-        RezultatProracuna arp = (e as CollectionEventArgs).o as RezultatProracuna;
+        RezultatProracuna rezultatProracuna = (e as CollectionEventArgs).o as RezultatProracuna;
         // Removal events whose object is not a RezultatProracuna are ignored.
-        if (arp != null)
+        if (rezultatProracuna != null)
             {
-            this.Remove(arp.PrimarnaEnergija);
+            this.Remove(rezultatProracuna.PrimarnaEnergija);
             }
         }
 
