@@ -232,9 +232,9 @@ namespace Proracuni.PrijenosToplinePrekoTla
           {
             // Built from the reader row, so it neither inserts a new row nor registers itself in
             // the collection; only the Add call below does that.
-            FwVrijednost tds = new FwVrijednost(dr);
+            FwVrijednost fwVrijednost = new FwVrijednost(dr);
             // Dodavanje objekta u pretragu objekata.
-            instance.Add(tds);
+            instance.Add(fwVrijednost);
           }
           dr.Close();
         }

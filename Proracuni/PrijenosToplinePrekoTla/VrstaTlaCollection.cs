@@ -38,8 +38,8 @@ namespace Proracuni.PrijenosToplinePrekoTla
                     DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteTla");
                     while (dr.Read())
                     {
-                        VrstaTla dio = new VrstaTla(dr);
-                        instance.Add(dio);
+                        VrstaTla vrstaTla = new VrstaTla(dr);
+                        instance.Add(vrstaTla);
                     }
                     dr.Close();
                 }

@@ -17,10 +17,10 @@ namespace Proracuni.TransmisijskiGubici
 
             while (dr.Read())
             {
-                AirTightnessType newI = new AirTightnessType(dr);
+                AirTightnessType airTightnessType = new AirTightnessType(dr);
 
                 // Dodavanje u kolekciju
-                Add(newI);
+                Add(airTightnessType);
             }
 
             dr.Close();

@@ -21,8 +21,8 @@ namespace Proracuni.TransmisijskiGubici
             DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM GranicniOtvori WHERE IdNegrijaniGubici='" + NegrijaniGubitak.Id + "'");
             while (dr.Read())
             {
-                GranicniOtvor GranicniOtvor = new GranicniOtvor(dr);
-                base.Add(GranicniOtvor);
+                GranicniOtvor granicniOtvor = new GranicniOtvor(dr);
+                base.Add(granicniOtvor);
             }
 
             dr.Close();
