@@ -335,12 +335,12 @@ namespace Proracuni.TransmisijskiGubici
 				do
 				{
 					comparand = handler;
-					EventHandler value2 = (EventHandler)System.Delegate.Combine(comparand, value);
+					EventHandler noviHandler = (EventHandler)System.Delegate.Combine(comparand, value);
 					// Lock-free add: Delegate.Combine builds a new delegate, and CompareExchange
 					// stores it only if the field still holds the value read. If another thread
 					// changed it in between, the loop retries with the newer value, so no
 					// subscription is lost.
-					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.proracunChangedHandler, value2, comparand);
+					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.proracunChangedHandler, noviHandler, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -351,8 +351,8 @@ namespace Proracuni.TransmisijskiGubici
 				do
 				{
 					comparand = handler;
-					EventHandler value2 = (EventHandler)System.Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.proracunChangedHandler, value2, comparand);
+					EventHandler noviHandler = (EventHandler)System.Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.proracunChangedHandler, noviHandler, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -374,8 +374,8 @@ namespace Proracuni.TransmisijskiGubici
 				do
 				{
 					comparand = handler;
-					EventHandler value2 = (EventHandler)System.Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.negrijaniGubiciErrorListChangedHandler, value2, comparand);
+					EventHandler noviHandler = (EventHandler)System.Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.negrijaniGubiciErrorListChangedHandler, noviHandler, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -386,8 +386,8 @@ namespace Proracuni.TransmisijskiGubici
 				do
 				{
 					comparand = handler;
-					EventHandler value2 = (EventHandler)System.Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.negrijaniGubiciErrorListChangedHandler, value2, comparand);
+					EventHandler noviHandler = (EventHandler)System.Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref NegrijaniGubitakCollection.negrijaniGubiciErrorListChangedHandler, noviHandler, comparand);
 				}
 				while (handler != comparand);
 			}
