@@ -927,7 +927,7 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
 			if (VrstaPodruma == (int)VrsteGubitakaTloPodrum.GrijaniPodrum)
 			{
-				// This a is the constant 0.37, not the floor area. The floor area is read as kai
+				// This a is the constant 0.37, not the floor area. The floor area is read as povrsinaPoda
 				// in the other branch.
 				float a = 0.37f;
 				float p = P;
@@ -973,13 +973,13 @@ namespace Proracuni.PrijenosToplinePrekoTla
 				dt = IzracunDt();
 
 				float h = H;
-				float kai = A;
+				float povrsinaPoda = A;
 				float uf = Uf;
 				float p = P;
 
 				float uw = Uw;
 
-				retVal = kai * uf * (a * p * lambdaTlo * (2 - (float)Math.Pow(Math.E, -z / deltaTlo)) * (float)Math.Log(deltaTlo / dt + 1) + h * p * uw + psit * n * v) / ((kai + z * p) * lambdaTlo / deltaTlo + h * p * uw + psit * n * v + kai * uf);
+				retVal = povrsinaPoda * uf * (a * p * lambdaTlo * (2 - (float)Math.Pow(Math.E, -z / deltaTlo)) * (float)Math.Log(deltaTlo / dt + 1) + h * p * uw + psit * n * v) / ((povrsinaPoda + z * p) * lambdaTlo / deltaTlo + h * p * uw + psit * n * v + povrsinaPoda * uf);
 
 
 			}
