@@ -61,7 +61,7 @@ namespace TransmisijskiGubici
             base.SubscribeEvents();
             // The event is static and shared by every instance. The handler only acts when this
             // form is CurrentForm.
-            frmTransmisijskiHu.SelectedNegrijaniGubitakChanged += frmNegrijaniGubici_SelectedNegrijaniGubitakChanged;
+            frmTransmisijskiHu.SelectedNegrijaniGubitakChanged += frmTransmisijskiHu_SelectedNegrijaniGubitakChanged;
             this.FormSelected += FrmTransmisijskiHu_FormSelected;
             // FormSelected also runs on VisibleChanged, so showing or hiding the form re-syncs the
             // selection. The designer hooks frmTransmisijskiHu_VisibleChanged to the same event,
@@ -77,7 +77,7 @@ namespace TransmisijskiGubici
         protected override void UnSubscribeEvents()
         {
             base.UnSubscribeEvents();
-            frmTransmisijskiHu.SelectedNegrijaniGubitakChanged -= frmNegrijaniGubici_SelectedNegrijaniGubitakChanged;
+            frmTransmisijskiHu.SelectedNegrijaniGubitakChanged -= frmTransmisijskiHu_SelectedNegrijaniGubitakChanged;
             this.FormSelected -= FrmTransmisijskiHu_FormSelected;
             VisibleChanged -= FrmTransmisijskiHu_FormSelected;
             SharedEvents.ActiveZonaChanged -= Events_ActiveZonaChanged;
@@ -236,7 +236,7 @@ namespace TransmisijskiGubici
 
 
 
-        private void frmNegrijaniGubici_Load(object sender, EventArgs e)
+        private void frmTransmisijskiHu_Load(object sender, EventArgs e)
         {
             this.NegrijaniGubiciCollectionBindingSource.DataSource = Proracuni.TransmisijskiGubici.NegrijaniGubitakCollection.Instance.GetListByTransmisijskiGubitak(this.SelectedTransmisijskiGubitak);
         }
@@ -273,7 +273,7 @@ namespace TransmisijskiGubici
         }
 
 
-        private void frmNegrijaniGubici_SelectedNegrijaniGubitakChanged(object sender, EventArgs e)
+        private void frmTransmisijskiHu_SelectedNegrijaniGubitakChanged(object sender, EventArgs e)
         {
             if (CommonFormElementsAbstract.CurrentForm == this)
             {
@@ -578,7 +578,7 @@ namespace TransmisijskiGubici
             this.HelpKeywordLink = "gubici-kroz-negrijane-prostorije.html";
             this.Name = "frmTransmisijskiHu";
             this.Text = "Gubici HU";
-            this.Load += new EventHandler(this.frmNegrijaniGubici_Load);
+            this.Load += new EventHandler(this.frmTransmisijskiHu_Load);
             this.VisibleChanged += new EventHandler(this.frmTransmisijskiHu_VisibleChanged);
             this.Resize += new EventHandler(this.frmTransmisijskiHu_Resize);
             this.Controls.SetChildIndex(this.dgvNegrijaniGubici, 0);
