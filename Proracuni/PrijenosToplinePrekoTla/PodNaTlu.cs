@@ -844,19 +844,19 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
         private void RefreshRubnaIzolacijaProperties()
         {
-            bool temp = false;
+            bool rubnaIzolacijaUkljucena = false;
 
             // Reads the field directly. Any non-zero value counts as insulation present.
             if (_rubnaIzolacija != 0)
             {
-                temp = true;
+                rubnaIzolacijaUkljucena = true;
             }
 
             // The edge insulation inputs are editable only while edge insulation is switched on.
-            EditAttribute<bool>("strTipRubneIzolacije", "isReadOnly", !temp);
-            EditAttribute<bool>("strMaterijal", "isReadOnly", !temp);
-            EditAttribute<bool>("strDd", "isReadOnly", !temp);
-            EditAttribute<bool>("strDn", "isReadOnly", !temp);
+            EditAttribute<bool>("strTipRubneIzolacije", "isReadOnly", !rubnaIzolacijaUkljucena);
+            EditAttribute<bool>("strMaterijal", "isReadOnly", !rubnaIzolacijaUkljucena);
+            EditAttribute<bool>("strDd", "isReadOnly", !rubnaIzolacijaUkljucena);
+            EditAttribute<bool>("strDn", "isReadOnly", !rubnaIzolacijaUkljucena);
         }
 
         private void PodNaTlu_ErrorsListChange(object sender, EventArgs e)
