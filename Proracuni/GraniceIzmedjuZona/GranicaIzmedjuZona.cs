@@ -863,9 +863,9 @@ namespace Proracuni.GraniceIzmedjuZona
       /// </summary>
       public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
       {
-        GranicaIzmedjuZona tmp = context.Instance as GranicaIzmedjuZona;
+        GranicaIzmedjuZona granica = context.Instance as GranicaIzmedjuZona;
         List<Zona> lstZona = new List<Zona>();
-        Zona z = tmp.Zona1;
+        Zona z = granica.Zona1;
         GranicaIzmedjuZona gr = null;
         foreach (Zona z1 in ZonaCollection.Instance)
         {
@@ -880,7 +880,7 @@ namespace Proracuni.GraniceIzmedjuZona
             for (int i = 0; i < GranicaIzmedjuZonaCollection.Instance.Count; i++)
             {
               gr = GranicaIzmedjuZonaCollection.Instance[i];
-              if (gr != tmp && gr.TipSucelja == tmp.TipSucelja)
+              if (gr != granica && gr.TipSucelja == granica.TipSucelja)
               {
                 if (gr.Zona1 != null && z == gr.Zona1)
                   lstZona.Remove(gr.Zona2);
