@@ -107,15 +107,15 @@ namespace Proracuni.RezultatProracuna
             // 1-based position in the full list. With heating flags 1, 0, 1 you get "1: A" and "3:
             // C".
             int Index = 1;
-            foreach (PrimarnaEnergijaIzvor frm in Instance)
+            foreach (PrimarnaEnergijaIzvor izvor in Instance)
             {
-                if (Grijanje == 1 && frm.Grijanje == 1)
+                if (Grijanje == 1 && izvor.Grijanje == 1)
                 {
-                    list.Add(Index + ": " + frm.Naziv);
+                    list.Add(Index + ": " + izvor.Naziv);
                 }
-                if (Grijanje == 0 && frm.Hladjenje == 1)
+                if (Grijanje == 0 && izvor.Hladjenje == 1)
                 {
-                    list.Add(Index + ": " + frm.Naziv);
+                    list.Add(Index + ": " + izvor.Naziv);
                 }
                 Index++;
             }
@@ -124,11 +124,11 @@ namespace Proracuni.RezultatProracuna
         public List<PrimarnaEnergijaIzvor> GetListForGrijanje()
         {
             List<PrimarnaEnergijaIzvor> list = new List<PrimarnaEnergijaIzvor>(); ;
-            foreach (PrimarnaEnergijaIzvor frm in Instance)
+            foreach (PrimarnaEnergijaIzvor izvor in Instance)
             {
-                if (frm.Grijanje == 1)
+                if (izvor.Grijanje == 1)
                 {
-                    list.Add(frm);
+                    list.Add(izvor);
                 }
             }
             return list;
@@ -136,11 +136,11 @@ namespace Proracuni.RezultatProracuna
         public List<PrimarnaEnergijaIzvor> GetListForHladjenje()
         {
             List<PrimarnaEnergijaIzvor> list = new List<PrimarnaEnergijaIzvor>(); ;
-            foreach (PrimarnaEnergijaIzvor frm in Instance)
+            foreach (PrimarnaEnergijaIzvor izvor in Instance)
             {
-                if (frm.Hladjenje == 1)
+                if (izvor.Hladjenje == 1)
                 {
-                    list.Add(frm);
+                    list.Add(izvor);
                 }
             }
             return list;
@@ -154,16 +154,16 @@ namespace Proracuni.RezultatProracuna
             PrimarnaEnergijaIzvor prIzvor = null; ;
             // 0 hladjenje
             // 1 grijanje
-            foreach (PrimarnaEnergijaIzvor frm in Instance)
+            foreach (PrimarnaEnergijaIzvor izvor in Instance)
             {
-                if (Grijanje == 1 && frm.Grijanje == 1)
+                if (Grijanje == 1 && izvor.Grijanje == 1)
                 {
-                    prIzvor = frm;
+                    prIzvor = izvor;
                     break;
                 }
-                if (Grijanje == 0 && frm.Hladjenje == 1)
+                if (Grijanje == 0 && izvor.Hladjenje == 1)
                 {
-                    prIzvor = frm;
+                    prIzvor = izvor;
                     break;
                 }
             }
