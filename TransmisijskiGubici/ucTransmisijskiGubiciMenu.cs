@@ -63,7 +63,7 @@ namespace TransmisijskiGubici
             else if (CommonFormElementsAbstract.CurrentForm is frmTransmisijskiHa)
             {
                 //dodavanje susjednog gubitka
-                GubitakSusjedni ns = new GubitakSusjedni(uiTransmisijskiGubici.Instance.FrmTransmisijskiHa.SelectedTransmisijskiGubitak);
+                GubitakSusjedni gubitakSusjedni = new GubitakSusjedni(uiTransmisijskiGubici.Instance.FrmTransmisijskiHa.SelectedTransmisijskiGubitak);
             }
         }
 
@@ -81,9 +81,9 @@ namespace TransmisijskiGubici
             else if (CommonFormElementsAbstract.CurrentForm is frmTransmisijskiHa)
             {
                 //brisanje susjednog gubitka
-                GubitakSusjedni ns = uiTransmisijskiGubici.Instance.FrmTransmisijskiHa.SelectedGubitakSusjedni;
+                GubitakSusjedni gubitakSusjedni = uiTransmisijskiGubici.Instance.FrmTransmisijskiHa.SelectedGubitakSusjedni;
                 // Nothing is removed when no neighbouring loss is selected.
-                if (ns != null)  GubitakSusjedniCollection.Instance.Remove(ns);
+                if (gubitakSusjedni != null)  GubitakSusjedniCollection.Instance.Remove(gubitakSusjedni);
             }
 
         }
