@@ -203,8 +203,8 @@ namespace Proracuni.PrijenosToplinePrekoTla
                     DbDataReader dbr = DataBase.ManageDB.GetDataReader("SELECT * FROM AlfaBetaTla");
                     while (dbr.Read())
                     {
-                        AlfaBetaTlo Object = new AlfaBetaTlo(dbr);
-                        instance.Add(Object);
+                        AlfaBetaTlo alfaBetaTlo = new AlfaBetaTlo(dbr);
+                        instance.Add(alfaBetaTlo);
                     }
                     dbr.Close();
                 }

@@ -416,8 +416,8 @@ namespace Proracuni.ToplinskiMostovi
                     {
                         while (rs.Read())
                         {
-                            ToplinskiMostSlika x = new ToplinskiMostSlika(rs);
-                            instance.Add(x);
+                            ToplinskiMostSlika toplinskiMostSlika = new ToplinskiMostSlika(rs);
+                            instance.Add(toplinskiMostSlika);
                         }
                     }
                 }
