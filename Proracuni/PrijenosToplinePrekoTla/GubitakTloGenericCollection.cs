@@ -85,10 +85,10 @@ namespace Proracuni.PrijenosToplinePrekoTla
 
                 this.CollectionChanged -= new EventHandler(GubitakTloGenericCollection_CollectionChanged);
 
-                foreach (GubitakTloGeneric kl in instance)
+                foreach (GubitakTloGeneric gubitakTlo in instance)
                 {
-                    kl.ProracunGubitkaChange -= new EventHandler(GubitakTloGenericCollection_ProracunGubitkaChange);
-                    kl.HgChanged -= new EventHandler(GubitakTloGenericCollection_LsChanged);
+                    gubitakTlo.ProracunGubitkaChange -= new EventHandler(GubitakTloGenericCollection_ProracunGubitkaChange);
+                    gubitakTlo.HgChanged -= new EventHandler(GubitakTloGenericCollection_LsChanged);
                 }
             }
 

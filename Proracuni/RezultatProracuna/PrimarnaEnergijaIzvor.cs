@@ -31,8 +31,8 @@ namespace Proracuni.RezultatProracuna
         {
             SetupFields();
 
-            string strKreirajTransformator = ManageDB.CreateSQLInsert(this);
-            ManageDB.ExecuteNonQuery(strKreirajTransformator);
+            string strKreirajPrimarnaEnergijaIzvor = ManageDB.CreateSQLInsert(this);
+            ManageDB.ExecuteNonQuery(strKreirajPrimarnaEnergijaIzvor);
 
             _id = ManageDB.GetLastInsertedId();
 

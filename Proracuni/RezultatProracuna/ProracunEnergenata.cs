@@ -45,8 +45,8 @@ namespace Proracuni.RezultatProracuna
             // the insert so that IdZona is written with the row.
             _zona = SharedGlobals.Instance.ActiveZona as Proracuni.Zone.Zona;
 
-            string strKreirajRezultatProracuna = ManageDB.CreateSQLInsert(this);
-            ManageDB.ExecuteNonQuery(strKreirajRezultatProracuna);
+            string strKreirajProracunEnergenata = ManageDB.CreateSQLInsert(this);
+            ManageDB.ExecuteNonQuery(strKreirajProracunEnergenata);
 
             _id = ManageDB.GetLastInsertedId();
             HandlePropertiesVisibility();
