@@ -35,15 +35,15 @@ namespace Proracuni.GraniceIzmedjuZona
                     instance = new TipSuceljaCollection();
                     // The list is filled once on first access; later changes to the table are not
                     // reloaded until Dispose resets the instance.
-                    DbDataReader OpstiPodaci = ManageDB.GetDataReader("SELECT * FROM TipoviSucelja");
-                    while (OpstiPodaci.Read())
+                    DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM TipoviSucelja");
+                    while (dr.Read())
                     {
                         // Uses the reader constructor, which does not add itself to the
                         // collection, so Add here is the only registration.
-                        TipSucelja g = new TipSucelja(OpstiPodaci);
-                        instance.Add(g);
+                        TipSucelja tipSucelja = new TipSucelja(dr);
+                        instance.Add(tipSucelja);
                     }
-                    OpstiPodaci.Close();
+                    dr.Close();
                 }
                 return instance;
             }

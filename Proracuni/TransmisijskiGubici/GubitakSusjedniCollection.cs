@@ -26,8 +26,8 @@ namespace Proracuni.TransmisijskiGubici
             System.Data.Common.DbDataReader rdr = ManageDB.GetDataReader("SELECT * FROM GubiciSusjedni");
             while (rdr.Read())
             {
-                GubitakSusjedni GubitakSusjedni = new GubitakSusjedni(rdr);
-                Add(GubitakSusjedni);
+                GubitakSusjedni gubitakSusjedni = new GubitakSusjedni(rdr);
+                Add(gubitakSusjedni);
             }
             rdr.Close();
 
@@ -97,11 +97,11 @@ namespace Proracuni.TransmisijskiGubici
 
         public override void Add(object o)
         {
-            GubitakSusjedni GubitakSusjedni = o as GubitakSusjedni;
+            GubitakSusjedni gubitakSusjedni = o as GubitakSusjedni;
 
             base.Add(o);
-            GubitakSusjedni.ProracunChange += GubitakSusjedniCollection_ProracunChange;
-            GubitakSusjedni.ErrorsListChanged += GubitakSusjedniCollection_ErrorsListChanged;
+            gubitakSusjedni.ProracunChange += GubitakSusjedniCollection_ProracunChange;
+            gubitakSusjedni.ErrorsListChanged += GubitakSusjedniCollection_ErrorsListChanged;
         }
 
         public override void Remove(object o)
