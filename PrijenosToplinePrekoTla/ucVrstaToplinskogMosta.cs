@@ -21,7 +21,7 @@ namespace PrijenosToplinePrekoTla
         /// True only after the user clicks a thumbnail while the panel is shown; it is cleared
         /// again each time the panel becomes visible.
         /// </summary>
-        private bool _vrstaGubitkaChanged;
+        private bool _vrstaToplinskogMostaChanged;
 
         #region Constructors and Destructors
 
@@ -185,7 +185,7 @@ namespace PrijenosToplinePrekoTla
         private void UcVrstaToplinskogMosta_PictureSelected(object sender, EventArgs e)
         {
             PicVrstaToplinskogMosta.ImageLocation = (sender as SharedUI.comPictureBox).ImageLocation;
-            this._vrstaGubitkaChanged = true;
+            this._vrstaToplinskogMostaChanged = true;
             
             this._selectedSlika=(sender as SharedUI.comPictureBox).SelectedObject as Proracuni.ToplinskiMostovi.ToplinskiMostSlika;
             this.lblToplinskiMost.Text = "Detalj: " + this._selectedSlika.Naziv;
@@ -235,9 +235,9 @@ namespace PrijenosToplinePrekoTla
                 if (this._selectedGubitakTloChanged)
                     this.OnSelectedGubitakTloChanged();
 
-                _vrstaGubitkaChanged = false;
+                _vrstaToplinskogMostaChanged = false;
             }
-            else if(_vrstaGubitkaChanged)
+            else if(_vrstaToplinskogMostaChanged)
             {
                 // Compares against the object held by the module's form, not _selectedGubitakTlo.
                 var selectedVrsta = uiPrijenosToplinePrekoTla.Instance.FrmPrijenosToplinePrekoTla.SelectedGubitakTlo.ToplinskiMostSlika;
@@ -245,7 +245,7 @@ namespace PrijenosToplinePrekoTla
                 // set.
                 if (selectedVrsta != _selectedSlika)
                 {
-                    _vrstaGubitkaChanged = false;
+                    _vrstaToplinskogMostaChanged = false;
                     var args = new UcVrstaToplinskogMostaEventArgs();
                     args.VrstaToplinskogMosta = _selectedSlika;
                     OnVrstaToplinskogMostaChanged(args);
