@@ -20,8 +20,8 @@ namespace Proracuni.RezultatProracuna
             DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM PrimarnaEnergijaIzvori");
             while (reader.Read())
             {
-                PrimarnaEnergijaIzvor f = new PrimarnaEnergijaIzvor(reader);
-                this.Add(f);
+                PrimarnaEnergijaIzvor izvor = new PrimarnaEnergijaIzvor(reader);
+                this.Add(izvor);
             }
             reader.Close(); // make sure you did it!
 

@@ -22,8 +22,8 @@ namespace Proracuni.RezultatProracuna
             DbDataReader reader = DataBase.ManageDB.GetDataReader("SELECT * FROM " + this.TableName);
             while (reader.Read())
             {
-                ProracunEnergenata f = new ProracunEnergenata(reader);
-                this.Add(f);
+                ProracunEnergenata proracunEnergenata = new ProracunEnergenata(reader);
+                this.Add(proracunEnergenata);
             }
             reader.Close(); // make sure you did it!
 
