@@ -327,14 +327,14 @@ namespace Proracuni.ToplinskiMostovi
             }
             set
             {
-                int x;
-                if (!value) x = 0;
-                else x = 1;
-                if (this.Slab != x)
+                int slabInt;
+                if (!value) slabInt = 0;
+                else slabInt = 1;
+                if (this.Slab != slabInt)
                 {
                     // Going through Slab keeps the change notification and database update in one
                     // place.
-                    this.Slab = x;
+                    this.Slab = slabInt;
                 }
             }
         }
@@ -369,12 +369,12 @@ namespace Proracuni.ToplinskiMostovi
             }
             set
             {
-                int x;
-                if (!value) x = 0;
-                else x = 1;
-                if (this.Suspended != x)
+                int suspendedInt;
+                if (!value) suspendedInt = 0;
+                else suspendedInt = 1;
+                if (this.Suspended != suspendedInt)
                 {
-                    this.Suspended = x;
+                    this.Suspended = suspendedInt;
                 }
             }
         }
