@@ -76,12 +76,12 @@ namespace Proracuni.SustaviRasvjete
             {
                 // The building type list depends on the F_O mode. The computed mode uses the
                 // detailed list, filtered by whether F_A is determined per room (Id 2).
-                LENI about = context.Instance as LENI;
+                LENI leni = context.Instance as LENI;
                 List<TipZgrade> items;
-                if (about.Izracun_F_O_Bool)
+                if (leni.Izracun_F_O_Bool)
                 {
                     bool prostorije = false;
-                    prostorije = (about.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije  ? true : false);
+                    prostorije = (leni.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije  ? true : false);
                     items = TipZgrade_Collection.Instance.GetListSlozena(prostorije);
                 }
                 else
@@ -102,9 +102,9 @@ namespace Proracuni.SustaviRasvjete
 
             public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                LENI about = context.Instance as LENI;
+                LENI leni = context.Instance as LENI;
                 // Only room types belonging to the current building type are offered.
-                List<TipProstorije> items = TipProstorije_Collection.Instance.GetListByTipZgrade(about.TipZgrade.Id);
+                List<TipProstorije> items = TipProstorije_Collection.Instance.GetListByTipZgrade(leni.TipZgrade.Id);
                 string[] standardValues = TipProstorije_Collection.Instance.GetIdentifiedColumn<TipProstorije>("Naziv", items, "Id");
                 return new TypeConverter.StandardValuesCollection(standardValues);
             }
@@ -131,8 +131,8 @@ namespace Proracuni.SustaviRasvjete
 
             public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                LENI about = context.Instance as LENI;
-                List<KontrolaRadaRasvjete> items = KontrolaRadaRasvjete_Collection.Instance.GetList(about.DetekcijaPrisutnostiOdsutnosti.Id);
+                LENI leni = context.Instance as LENI;
+                List<KontrolaRadaRasvjete> items = KontrolaRadaRasvjete_Collection.Instance.GetList(leni.DetekcijaPrisutnostiOdsutnosti.Id);
 
                 string[] standardValues = KontrolaRadaRasvjete_Collection.Instance.GetIdentifiedColumn<KontrolaRadaRasvjete>("Naziv", items, "Id");
                 return new TypeConverter.StandardValuesCollection(standardValues);
@@ -147,8 +147,8 @@ namespace Proracuni.SustaviRasvjete
 
             public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                LENI about = context.Instance as LENI;
-                List<NacinRadaRegulacije> items = NacinRadaRegulacije_Collection.Instance.GetList(about.DetekcijaPrisutnostiOdsutnosti.Id, about.KontrolaRadaRasvjete.Id);
+                LENI leni = context.Instance as LENI;
+                List<NacinRadaRegulacije> items = NacinRadaRegulacije_Collection.Instance.GetList(leni.DetekcijaPrisutnostiOdsutnosti.Id, leni.KontrolaRadaRasvjete.Id);
                 string[] standardValues = NacinRadaRegulacije_Collection.Instance.GetIdentifiedColumn<NacinRadaRegulacije>("Naziv", items, "Id");
                 return new TypeConverter.StandardValuesCollection(standardValues);
             }
