@@ -1446,18 +1446,18 @@ namespace Proracuni.SustaviRasvjete
 
             // The flag starts as true and is only ever set to true again, so the equipment class
             // and building type rows are always shown.
-            bool slozenaMetodaOpremaTip = true;
+            bool visibleOpremljenostTipZgrade = true;
             if (!this.LENI.KorisnickiUnos_P_n_Bool ||
                 !this.LENI.KorisnickiUnos_t_D_Bool ||
                 !this.LENI.KorisnickiUnos_t_N_Bool ||
                 (this.LENI.KorisnickiUnos_P_pc_Bool == false && this.LENI.SlozenaMetodaBool == true) ||
                 (this.LENI.KorisnickiUnos_P_em_Bool == false && this.LENI.SlozenaMetodaBool == true) || this.LENI.SlozenaMetodaBool == true)
             {
-                slozenaMetodaOpremaTip = true;
+                visibleOpremljenostTipZgrade = true;
             }
 
-            MakePropertyBrowsable(this, "strOpremljenost", slozenaMetodaOpremaTip);
-            MakePropertyBrowsable(this, "strTipZgrade", slozenaMetodaOpremaTip);
+            MakePropertyBrowsable(this, "strOpremljenost", visibleOpremljenostTipZgrade);
+            MakePropertyBrowsable(this, "strTipZgrade", visibleOpremljenostTipZgrade);
 
             // Order matters here. HandleSlozenaMetoda sets the control field read-only only for
             // presence detection 1, then HandleBrzaMetoda writes the same attribute again. The
@@ -1497,20 +1497,20 @@ namespace Proracuni.SustaviRasvjete
 
         private void HandleSlozenaMetoda()
         {
-            bool slozenaMetoda = false;
+            bool readonlyKontrolaRadaRasvjete = false;
             // With presence detection 1 the lighting control is fixed to entry 1 and cannot be
             // edited. Every other detection type leaves the current control value in place.
             if (this.LENI.DetekcijaPrisutnostiOdsutnosti.Id == (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije)
             {
                 this.LENI.KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
-                slozenaMetoda = true;
+                readonlyKontrolaRadaRasvjete = true;
             }
-            EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", slozenaMetoda);
+            EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", readonlyKontrolaRadaRasvjete);
 
             // The room type is shown only when F A is determined by method 2. The room-type list
             // (cmbTipProstorije) and its default both depend on the selected building type.
-            bool slozena_F_A_faktora = this.LENI.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije;
-            MakePropertyBrowsable(this, "strTipProstorije", slozena_F_A_faktora);
+            bool visibleTipProstorije = this.LENI.Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije;
+            MakePropertyBrowsable(this, "strTipProstorije", visibleTipProstorije);
         }
 
         private void HandleTipZgradeOstalo()
