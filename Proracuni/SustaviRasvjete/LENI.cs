@@ -2136,13 +2136,13 @@ namespace Proracuni.SustaviRasvjete
         /// </summary>
         private void HandleSlozenaMetoda()
         {
-            bool readonlyvrijednost = false;
+            bool readonlyKontrolaRadaRasvjete = false;
             if (DetekcijaPrisutnostiOdsutnosti.Id == (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije)
             {
                 KontrolaRadaRasvjete = KontrolaRadaRasvjete_Collection.Instance.Find((int)KontrolaRadaRasvjete_Collection.Enums.Manual);
-                readonlyvrijednost = true;
+                readonlyKontrolaRadaRasvjete = true;
             }
-            EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", readonlyvrijednost);
+            EditAttribute<bool>("strKontrolaRadaRasvjete", "isReadOnly", readonlyKontrolaRadaRasvjete);
             bool visibleTipProstorije = Odredivanje_F_A_faktora.Id == (int)Odredivanje_F_A_Faktora_Collection.Enums.PojedinacneProstorije; 
             MakePropertyBrowsable(this, "strTipProstorije", visibleTipProstorije);
 
