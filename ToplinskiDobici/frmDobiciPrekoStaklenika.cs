@@ -108,7 +108,7 @@ namespace ToplinskiDobici
       PregradniZidGradjevniDioCollection.Instance.ObjectAdded += PregradniZid_ObjectAdded;
       PregradniZidGradjevniDioCollection.Instance.ObjectRemoved += PregradniZid_ObjectRemoved;
       PregradniZidGradjevniDioCollection.Instance.PregradniZidOtvoriChanged += PregradniZidGradjevniDioCollection_PregradniZidOtvoriChanged;
-      SelectedPregradniZidChanged += frmDirektniDobici_SelectedPregradniZidChange;
+      SelectedPregradniZidChanged += frmDobiciPrekoStaklenika_SelectedPregradniZidChange;
       SelectedPlastStaklenikaChanged += FrmDobiciPrekoStaklenika_SelectedPlastStaklenikaChanged;
       SelectedPregradniZidOtvorChanged += frmDobiciPrekoStaklenika_SelectedPregradniZidOtvorChanged;
       SelectedApsorpcijskaPovrsinaChanged += frmDobiciPrekoStaklenika_SelectedApsorpcijskaPovrsinaChanged;
@@ -133,7 +133,7 @@ namespace ToplinskiDobici
       PregradniZidGradjevniDioCollection.Instance.ObjectAdded -= PregradniZid_ObjectAdded;
       PregradniZidGradjevniDioCollection.Instance.ObjectRemoved -= PregradniZid_ObjectRemoved;
       PregradniZidGradjevniDioCollection.Instance.PregradniZidOtvoriChanged -= PregradniZidGradjevniDioCollection_PregradniZidOtvoriChanged;
-      SelectedPregradniZidChanged -= frmDirektniDobici_SelectedPregradniZidChange;
+      SelectedPregradniZidChanged -= frmDobiciPrekoStaklenika_SelectedPregradniZidChange;
       SelectedPlastStaklenikaChanged -= FrmDobiciPrekoStaklenika_SelectedPlastStaklenikaChanged;
       SelectedPregradniZidOtvorChanged -= frmDobiciPrekoStaklenika_SelectedPregradniZidOtvorChanged;
       SelectedApsorpcijskaPovrsinaChanged -= frmDobiciPrekoStaklenika_SelectedApsorpcijskaPovrsinaChanged;
@@ -501,7 +501,7 @@ namespace ToplinskiDobici
     #endregion
 
     #region Event handlers
-    private void FrmDirektniDobici_Load(object sender, EventArgs e)
+    private void FrmDobiciPrekoStaklenika_Load(object sender, EventArgs e)
     {
       RefreshData();
     }
@@ -515,7 +515,7 @@ namespace ToplinskiDobici
       PaintDgvApsorcijskaPovrsina();
     }
 
-    private void frmDirektniDobici_VisibleChanged(object sender, EventArgs e)
+    private void frmDobiciPrekoStaklenika_VisibleChanged(object sender, EventArgs e)
     {
       if (Visible)
       {
@@ -544,7 +544,7 @@ namespace ToplinskiDobici
       }
     }
 
-    private void frmDirektniDobici_SelectedPregradniZidChange(object sender, EventArgs e)
+    private void frmDobiciPrekoStaklenika_SelectedPregradniZidChange(object sender, EventArgs e)
     {
       // Tab indices follow the order in which pages are added to the tab control: 0 walls, 1
       // sunspace envelope, 2 openings, 3 absorbing surfaces, 4 results. They do not follow each
@@ -613,7 +613,7 @@ namespace ToplinskiDobici
     private void TabDirektniIndirektni_SelectedIndexChanged(object sender, EventArgs e)
     {
       // The grids are resized first, because the newly shown tab may be laid out at a stale width.
-      frmDirektniDobici_Resize(this, null);
+      frmDobiciPrekoStaklenika_Resize(this, null);
 
       switch (tabDirektniIndirektni.SelectedIndex)
       {
@@ -706,7 +706,7 @@ namespace ToplinskiDobici
     /// Same tab-to-editor mapping as TabDirektniIndirektni_SelectedIndexChanged, but this one reads
     /// the binding sources' current rows instead of the cached selections.
     /// </summary>
-    private void frmDirektniDobici_FormSelected(object sender, EventArgs e)
+    private void frmDobiciPrekoStaklenika_FormSelected(object sender, EventArgs e)
     {
       switch (tabDirektniIndirektni.SelectedIndex)
       {
@@ -781,7 +781,7 @@ namespace ToplinskiDobici
       }
     }
 
-    private void frmDirektniDobici_Resize(object sender, EventArgs e)
+    private void frmDobiciPrekoStaklenika_Resize(object sender, EventArgs e)
     {
       // Resizing runs only when this screen is the current form, so hidden instances do not lay
       // out their grids.
@@ -1741,10 +1741,10 @@ namespace ToplinskiDobici
       this.HelpKeywordLink = "toplinski-dobici-kroz-staklenike.html";
       this.Name = "frmDobiciPrekoStaklenika";
       this.Text = "Dobici preko staklenika";
-      this.FormSelected += new System.EventHandler(this.frmDirektniDobici_FormSelected);
-      this.Load += new System.EventHandler(this.FrmDirektniDobici_Load);
-      this.VisibleChanged += new System.EventHandler(this.frmDirektniDobici_VisibleChanged);
-      this.Resize += new System.EventHandler(this.frmDirektniDobici_Resize);
+      this.FormSelected += new System.EventHandler(this.frmDobiciPrekoStaklenika_FormSelected);
+      this.Load += new System.EventHandler(this.FrmDobiciPrekoStaklenika_Load);
+      this.VisibleChanged += new System.EventHandler(this.frmDobiciPrekoStaklenika_VisibleChanged);
+      this.Resize += new System.EventHandler(this.frmDobiciPrekoStaklenika_Resize);
       this.Controls.SetChildIndex(this.tabDirektniIndirektni, 0);
       this.Controls.SetChildIndex(this.btnPrevious, 0);
       this.Controls.SetChildIndex(this.btnNext, 0);
