@@ -825,8 +825,8 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
             public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
             public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                string[] zona = new string[] { "Da", "Ne" };
-                return new TypeConverter.StandardValuesCollection(zona);
+                string[] vrijednosti = new string[] { "Da", "Ne" };
+                return new TypeConverter.StandardValuesCollection(vrijednosti);
             }
             public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
         }
@@ -837,8 +837,8 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
             {
                 // Only the active zone's external walls are offered, not those of the room's own
                 // zone.
-                string[] zona = (GradjevniDioCollection.Instance.GetListVanjskiZidoviByZone(SharedGlobals.Instance.ActiveZona as Zona, true));
-                return new TypeConverter.StandardValuesCollection(zona);
+                string[] vanjskiZidovi = (GradjevniDioCollection.Instance.GetListVanjskiZidoviByZone(SharedGlobals.Instance.ActiveZona as Zona, true));
+                return new TypeConverter.StandardValuesCollection(vanjskiZidovi);
             }
             public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
         }
@@ -847,8 +847,8 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
             public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return true; }
             public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                string[] zona = OrijentacijaCollection.Instance.GetIndexedColumn("Naziv");
-                return new TypeConverter.StandardValuesCollection(zona);
+                string[] orijentacije = OrijentacijaCollection.Instance.GetIndexedColumn("Naziv");
+                return new TypeConverter.StandardValuesCollection(orijentacije);
             }
             public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
         }
