@@ -636,9 +636,7 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
         #region Public methods
         public float GetPovrsinaOtvoraIGradjevniDio()
         {//Površina otvora i građevnog dijela(A)
-            float value = 0;
-            value = PovrsinaGradjevniDio + PovrsinaOtvora;
-            return value;
+            return PovrsinaGradjevniDio + PovrsinaOtvora;
         }
         public void AddProstorijaOtvor()
         {
