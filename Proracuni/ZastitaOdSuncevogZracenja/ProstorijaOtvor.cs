@@ -1058,13 +1058,13 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
 
                 DataBase.Shared.Orijentacija o = (context.Instance as ProstorijaOtvor).Prostorija.Orijentacija;
 
-                List<Otvor> open = new List<Otvor>();
+                List<Otvor> otvori = new List<Otvor>();
 
-                open = OtvorCollection.Instance.GetOtvorByOrijentacija(zona, o);
+                otvori = OtvorCollection.Instance.GetOtvorByOrijentacija(zona, o);
 
                 // Entries are built with the Id column, giving the form that the strOtvor setter
                 // splits on ':'.
-                string[] nazivOtvora = OtvorCollection.Instance.GetIdentifiedColumn<Otvor>("NazivOtvora", open, "Id");
+                string[] nazivOtvora = OtvorCollection.Instance.GetIdentifiedColumn<Otvor>("NazivOtvora", otvori, "Id");
 
                 return new TypeConverter.StandardValuesCollection(nazivOtvora);
             }
