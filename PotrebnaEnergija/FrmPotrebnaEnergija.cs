@@ -296,7 +296,7 @@ namespace PotrebnaEnergija
 
             Proracuni.KlimatskiPodaci.Mjesec mjesec;
 
-            Proracuni.PotrebnaEnergija.JednostavnaSatnaMetoda ProracunProducts = SelectedPotrebnaEnergija.SatniProracun;
+            Proracuni.PotrebnaEnergija.JednostavnaSatnaMetoda satniProracun = SelectedPotrebnaEnergija.SatniProracun;
             Proracuni.ToplinskiDobici.ToplinskiDobitak toplinskiDobitak = Proracuni.ToplinskiDobici.ToplinskiDobitakCollection.Instance.GetObjectByZone(SelectedPotrebnaEnergija.Zona);
 
             for (int Indexmjesec = 0; Indexmjesec < 12; Indexmjesec++)
@@ -309,18 +309,18 @@ namespace PotrebnaEnergija
                 Data[Indexmjesec] = new string[]
                 {
                     mjesec.Naziv,
-                    string.Format("{0:0.00}",ProracunProducts.Q_H_nd_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_C_nd_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_heater_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_heater_m_C[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_cool_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_steam_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_steam_m_C[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_H_nd_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_C_nd_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_heater_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_heater_m_C[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_cool_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_steam_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_steam_m_C[Indexmjesec]),
                     string.Format("{0:0}",SelectedPotrebnaEnergija.Zona.ZonaD_use_tj),
                     string.Format("{0:0.00}",mjesec.BrojDana),
-                    string.Format("{0:0.00}",ProracunProducts.Q_H_nd_day[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_Tr_H_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_Ve_H_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_H_nd_day[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_Tr_H_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_Ve_H_m[Indexmjesec]),
                     string.Format("{0:0.00}",toplinskiDobitak.QIntMjesecni[Indexmjesec]),
                     string.Format("{0:0.00}",toplinskiDobitak.Q_sol_Satni_Mjesecni[Indexmjesec]),
                     string.Format("{0:0.00}",SelectedPotrebnaEnergija.SatniProracun.Gama_H_1[Indexmjesec]),
@@ -329,9 +329,9 @@ namespace PotrebnaEnergija
                     string.Format("{0:0.00}",SelectedPotrebnaEnergija.SatniProracun.Gama_H_lim[Indexmjesec]),
                     string.Format("{0:0.00}",SelectedPotrebnaEnergija.SatniProracun.F_H_m[Indexmjesec]),
                     string.Format("{0:0.00}",SelectedPotrebnaEnergija.SatniProracun.L_H_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_C_nd_day[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_Tr_C_m[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_Ve_C_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_C_nd_day[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_Tr_C_m[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_Ve_C_m[Indexmjesec]),
                     string.Format("{0:0.00}",toplinskiDobitak.QIntMjesecni[Indexmjesec]),
                     string.Format("{0:0.00}",toplinskiDobitak.Q_sol_Satni_Mjesecni[Indexmjesec]),
                     string.Format("{0:0.00}",SelectedPotrebnaEnergija.SatniProracun.Gama_C_1_recipr[Indexmjesec]),
@@ -346,13 +346,13 @@ namespace PotrebnaEnergija
             Data[12] = new string[]
             {
                 "UKUPNO =",
-                string.Format("{0:0.00}",ProracunProducts.Q_H_nd_a),
-                string.Format("{0:0.00}",ProracunProducts.Q_C_nd_a),
-                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(ProracunProducts.Q_heater_m, true)),
-                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(ProracunProducts.Q_heater_m_C, true)),
-                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(ProracunProducts.Q_cool_m, true)),
-                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(ProracunProducts.Q_steam_m, true)),
-                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(ProracunProducts.Q_steam_m_C, true)),
+                string.Format("{0:0.00}",satniProracun.Q_H_nd_a),
+                string.Format("{0:0.00}",satniProracun.Q_C_nd_a),
+                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(satniProracun.Q_heater_m, true)),
+                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(satniProracun.Q_heater_m_C, true)),
+                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(satniProracun.Q_cool_m, true)),
+                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(satniProracun.Q_steam_m, true)),
+                string.Format("{0:0.00}",SharedGlobals.IzracunajUkupnuVrijednost(satniProracun.Q_steam_m_C, true)),
                 "",
                 "",
                 "",
@@ -417,7 +417,7 @@ namespace PotrebnaEnergija
             string[][] Data = new string[12][];
 
             Proracuni.KlimatskiPodaci.Mjesec mjesec;
-            Proracuni.PotrebnaEnergija.JednostavnaSatnaMetoda ProracunProducts = SelectedPotrebnaEnergija.SatniProracun;
+            Proracuni.PotrebnaEnergija.JednostavnaSatnaMetoda satniProracun = SelectedPotrebnaEnergija.SatniProracun;
 
             for (int Indexmjesec = 0; Indexmjesec < 12; Indexmjesec++)
             {
@@ -425,18 +425,18 @@ namespace PotrebnaEnergija
                 Data[Indexmjesec] = new string[]
                 {
                     mjesec.Naziv,
-                    string.Format("{0:0.0000}", ProracunProducts.Eta_H_gn_day[Indexmjesec]),
-                    string.Format("{0:0.0000}", ProracunProducts.Eta_C_ls_day[Indexmjesec]),
-                    string.Format("{0:0.0000}", ProracunProducts.PotrebnaEnergija.A_H),
-                    string.Format("{0:0.0000}", ProracunProducts.PotrebnaEnergija.A_C),
-                    string.Format("{0:0.0000}", ProracunProducts.Gama_H_day[Indexmjesec]),
-                    string.Format("{0:0.0000}", ProracunProducts.Gama_C_day[Indexmjesec]),
-                    string.Format("{0:0.00}", ProracunProducts.Q_Tr_day_H[Indexmjesec]),
-                    string.Format("{0:0.00}", ProracunProducts.Q_Tr_day_C[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_Ve_H_day[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_Ve_C_day[Indexmjesec]),
-                    string.Format("{0:0.00}",ProracunProducts.Q_int_day),
-                    string.Format("{0:0.00}",ProracunProducts.Q_sol_day[Indexmjesec])
+                    string.Format("{0:0.0000}", satniProracun.Eta_H_gn_day[Indexmjesec]),
+                    string.Format("{0:0.0000}", satniProracun.Eta_C_ls_day[Indexmjesec]),
+                    string.Format("{0:0.0000}", satniProracun.PotrebnaEnergija.A_H),
+                    string.Format("{0:0.0000}", satniProracun.PotrebnaEnergija.A_C),
+                    string.Format("{0:0.0000}", satniProracun.Gama_H_day[Indexmjesec]),
+                    string.Format("{0:0.0000}", satniProracun.Gama_C_day[Indexmjesec]),
+                    string.Format("{0:0.00}", satniProracun.Q_Tr_day_H[Indexmjesec]),
+                    string.Format("{0:0.00}", satniProracun.Q_Tr_day_C[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_Ve_H_day[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_Ve_C_day[Indexmjesec]),
+                    string.Format("{0:0.00}",satniProracun.Q_int_day),
+                    string.Format("{0:0.00}",satniProracun.Q_sol_day[Indexmjesec])
                 };
             }
             return Data;
