@@ -117,9 +117,7 @@ namespace ZastitaOdSuncevogZracenja
 
         private Prostorija GetSelectedProstorija()
         {
-            Prostorija selectedProstorija = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija.SelectedProstorija;
-
-            return selectedProstorija;
+            return uiZastitaOdSuncevogZracenja.Instance.FrmProstorija.SelectedProstorija;
         }
 
         private void btnDodajProstoriju_Click(object sender, EventArgs e)
