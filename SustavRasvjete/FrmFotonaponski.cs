@@ -266,8 +266,8 @@ namespace SustavRasvjete
             this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Naziv = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.strA = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.strE_prim_L = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.strLENI_Vrijednost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.strE_sol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.strE_el_pv_out = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvFotonaponski)).BeginInit();
             this.SuspendLayout();
             // 
@@ -318,8 +318,8 @@ namespace SustavRasvjete
             this.Id,
             this.Naziv,
             this.strA,
-            this.strE_prim_L,
-            this.strLENI_Vrijednost});
+            this.strE_sol,
+            this.strE_el_pv_out});
             this.dgvFotonaponski.EmptyMessage = "Za aktivnu zonu nema definiranog fotonaponskog sustava";
             this.dgvFotonaponski.EnableHeadersVisualStyles = false;
             this.dgvFotonaponski.Location = new System.Drawing.Point(12, 47);
@@ -359,21 +359,21 @@ namespace SustavRasvjete
             this.strA.Name = "strA";
             this.strA.ReadOnly = true;
             // 
-            // strE_prim_L
+            // strE_sol
             // 
-            this.strE_prim_L.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.strE_prim_L.DataPropertyName = "strE_sol";
-            this.strE_prim_L.HeaderText = "E<sub>sol</sub> [kWh/m<sup>2</sup>]";
-            this.strE_prim_L.Name = "strE_prim_L";
-            this.strE_prim_L.ReadOnly = true;
+            this.strE_sol.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.strE_sol.DataPropertyName = "strE_sol";
+            this.strE_sol.HeaderText = "E<sub>sol</sub> [kWh/m<sup>2</sup>]";
+            this.strE_sol.Name = "strE_sol";
+            this.strE_sol.ReadOnly = true;
             // 
-            // strLENI_Vrijednost
+            // strE_el_pv_out
             // 
-            this.strLENI_Vrijednost.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.strLENI_Vrijednost.DataPropertyName = "strLENI_Vrijednost";
-            this.strLENI_Vrijednost.HeaderText = "E<sub>el,pv,out</sub> = E<sub>del</sub> [kWh/a]";
-            this.strLENI_Vrijednost.Name = "strLENI_Vrijednost";
-            this.strLENI_Vrijednost.ReadOnly = true;
+            this.strE_el_pv_out.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.strE_el_pv_out.DataPropertyName = "strLENI_Vrijednost";
+            this.strE_el_pv_out.HeaderText = "E<sub>el,pv,out</sub> = E<sub>del</sub> [kWh/a]";
+            this.strE_el_pv_out.Name = "strE_el_pv_out";
+            this.strE_el_pv_out.ReadOnly = true;
             // 
             // FrmFotonaponski
             // 
@@ -399,8 +399,8 @@ namespace SustavRasvjete
         private System.Windows.Forms.DataGridViewTextBoxColumn Id;
         private System.Windows.Forms.DataGridViewTextBoxColumn Naziv;
         private System.Windows.Forms.DataGridViewTextBoxColumn strA;
-        private System.Windows.Forms.DataGridViewTextBoxColumn strE_prim_L;
-        private System.Windows.Forms.DataGridViewTextBoxColumn strLENI_Vrijednost;
+        private System.Windows.Forms.DataGridViewTextBoxColumn strE_sol;
+        private System.Windows.Forms.DataGridViewTextBoxColumn strE_el_pv_out;
 
         #endregion
     }
