@@ -217,7 +217,7 @@ namespace SustavRasvjete
             RefreshData();
         }
 
-        private void dgvIteracije_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void dgvFotonaponski_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             ReloadData();
         }
