@@ -251,7 +251,7 @@ namespace SustavRasvjete
             RefreshData();
         }
 
-        private void dgvIteracije_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void dgvSustavRasvjete_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             ReloadData();
         }
