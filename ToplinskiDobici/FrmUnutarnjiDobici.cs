@@ -73,7 +73,7 @@ namespace ToplinskiDobici {
             // the call, so the array can be overwritten for the next row.
             string[] data = new string[3];
             // These three empty cells form a blank spacer row between sections.
-            string[] data2 = new string[3] { "" ,
+            string[] emptyRow = new string[3] { "" ,
                                               "" ,
                                               ""
             };
@@ -176,7 +176,7 @@ namespace ToplinskiDobici {
                 default:
                     break;
             }
-            dgvUnutarnjiDobici.Rows.Add(data2);
+            dgvUnutarnjiDobici.Rows.Add(emptyRow);
             // Column headers are hidden in the designer, so this ordinary row serves as the header
             // of the monthly section.
             data[0] = "Mjesec";
@@ -193,7 +193,7 @@ namespace ToplinskiDobici {
                 data[2] = SelectedToplinskiDobitak.QIntMjesecni[i].ToString("N2");
                 dgvUnutarnjiDobici.Rows.Add(data);
             }
-            dgvUnutarnjiDobici.Rows.Add(data2);
+            dgvUnutarnjiDobici.Rows.Add(emptyRow);
             data[0] = "Ukupni unutarnji dobici [kWh]";
             data[1] = Proracuni.KlimatskiPodaci.MjesecCollection.Instance.DohvatiGodinu().BrojSati + "";
             data[2] = SelectedToplinskiDobitak.StrUnutarnjiDobici;
