@@ -119,10 +119,10 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
         /// </summary>
         public ProstorijaOtvor Find(int Id)
         {
-            foreach (ProstorijaOtvor sm in this)
+            foreach (ProstorijaOtvor otvor in this)
             {
-                if (sm.Id == Id)
-                    return sm;
+                if (otvor.Id == Id)
+                    return otvor;
             }
             return null;
         }
@@ -207,16 +207,16 @@ namespace Proracuni.ZastitaOdSuncevogZracenja
         /// </summary>
         public bool ProvjeriIspravnostOtvora()
         {
-            bool istina = true;
+            bool ispravni = true;
             foreach (ProstorijaOtvor pro in this)
             {
                 if (pro.ErrorList.HasErrors)
                 {
-                    istina = false;
+                    ispravni = false;
                     break;
                 }
             }
-            return istina;
+            return ispravni;
             
         }
 
