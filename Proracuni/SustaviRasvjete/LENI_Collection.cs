@@ -118,27 +118,27 @@ namespace Proracuni.SustaviRasvjete
         {
             add
             {
-                EventHandler eventHandler = null;
-                EventHandler eventHandler2 = this.proracunChanged;
+                EventHandler previous = null;
+                EventHandler current = this.proracunChanged;
                 do
                 {
-                    eventHandler = eventHandler2;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(eventHandler, value);
-                    eventHandler2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.proracunChanged, handler3, eventHandler);
+                    previous = current;
+                    EventHandler combined = (EventHandler)Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.proracunChanged, combined, previous);
                 }
-                while (eventHandler2 != eventHandler);
+                while (current != previous);
             }
             remove
             {
-                EventHandler eventHandler = null;
-                EventHandler eventHandler2 = this.proracunChanged;
+                EventHandler previous = null;
+                EventHandler current = this.proracunChanged;
                 do
                 {
-                    eventHandler = eventHandler2;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(eventHandler, value);
-                    eventHandler2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.proracunChanged, handler3, eventHandler);
+                    previous = current;
+                    EventHandler reduced = (EventHandler)Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.proracunChanged, reduced, previous);
                 }
-                while (eventHandler2 != eventHandler);
+                while (current != previous);
             }
         }
 
