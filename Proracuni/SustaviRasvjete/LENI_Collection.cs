@@ -105,7 +105,7 @@ namespace Proracuni.SustaviRasvjete
             return newLENI;
         }
 
-        private void PlinskiGeneratorHladenja_Changed(object sender, EventArgs e)
+        private void LENI_Changed(object sender, EventArgs e)
         {
             OnProracunChanged();
         }
