@@ -42,10 +42,10 @@ namespace Proracuni.SustaviRasvjete
 
             int detekcijaBezId = (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.BezDetekcije;
             int detekcijaSaDetekcijom = (int)DetekcijaPrisutnostiOdsutnosti_Collection.Enums.SaDetekcijom;
-            // The control Ids 1 and 2 are plain numbers and are not taken from an enum. Callers
-            // must pass the same numbers as the control argument.
-            int automatskaKontrolaId = 1;
-            int regulacijaUreda = 2;
+            // The control Ids are those of KontrolaRadaRasvjete_Collection.Enums (1 Manual, 2 Auto).
+            // Callers must pass the same numbers as the control argument.
+            int kontrolaManualId = (int)KontrolaRadaRasvjete_Collection.Enums.Manual;
+            int kontrolaAutoId = (int)KontrolaRadaRasvjete_Collection.Enums.Auto;
             int ukljIsklj = (int)NacinRadaRegulacije_Collection.NacinRadaRegulacije_Enum.UkljIsklj;
             int ukljIskljPlusAutoGasenje = (int)NacinRadaRegulacije_Collection.NacinRadaRegulacije_Enum.UkljIskljPlusAutoGasenje;
             int ukljPriguseno = (int)NacinRadaRegulacije_Collection.NacinRadaRegulacije_Enum.UkljPriguseno;
@@ -55,12 +55,12 @@ namespace Proracuni.SustaviRasvjete
             // The factor falls from 1, with no detection and plain on/off, to 0.8, with detection,
             // control 1 and on/off. Combinations not listed here have no row: Find returns null
             // and NacinRadaRegulacije_Collection.GetList leaves the mode out.
-            Add(new F_OC_Faktor(counter++, detekcijaBezId, automatskaKontrolaId, ukljIsklj, 1, true));            
-            Add(new F_OC_Faktor(counter++, detekcijaBezId, automatskaKontrolaId, ukljIskljPlusAutoGasenje, 0.95));            
-            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, regulacijaUreda, ukljPriguseno, 0.95));            
-            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, regulacijaUreda, ukljIsklj, 0.9));            
-            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, automatskaKontrolaId, ukljPriguseno, 0.9));            
-            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, automatskaKontrolaId, ukljIsklj, 0.8));
+            Add(new F_OC_Faktor(counter++, detekcijaBezId, kontrolaManualId, ukljIsklj, 1, true));            
+            Add(new F_OC_Faktor(counter++, detekcijaBezId, kontrolaManualId, ukljIskljPlusAutoGasenje, 0.95));            
+            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, kontrolaAutoId, ukljPriguseno, 0.95));            
+            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, kontrolaAutoId, ukljIsklj, 0.9));            
+            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, kontrolaManualId, ukljPriguseno, 0.9));            
+            Add(new F_OC_Faktor(counter++, detekcijaSaDetekcijom, kontrolaManualId, ukljIsklj, 0.8));
 
 
 
