@@ -45,10 +45,10 @@ namespace ToplinskiDobici
         private DataGridViewTextBoxColumn strQspgdDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn strQsoDataGridViewTextBoxColumn;
 
-        public ucToplinskiDobiciQI(ToplinskiDobitak dso)
+        public ucToplinskiDobiciQI(ToplinskiDobitak dobitak)
         {
             InitializeComponent();
-            _dobitak = dso;
+            _dobitak = dobitak;
             OznaciCheckboxeve();
         }
 
