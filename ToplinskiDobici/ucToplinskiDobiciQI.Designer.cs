@@ -131,7 +131,7 @@ namespace ToplinskiDobici
             }
         }
 
-        private void chkSijecanj_CheckedChanged(object sender, EventArgs e)
+        private void chkMjeseci_CheckedChanged(object sender, EventArgs e)
         {
             string strMjeseci = string.Empty;
             if (ChkRefresh)
@@ -243,7 +243,7 @@ namespace ToplinskiDobici
             this.chkLipanj.Tag = "6";
             this.chkLipanj.Text = "Lipanj";
             this.chkLipanj.UseVisualStyleBackColor = true;
-            this.chkLipanj.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkLipanj.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkSvibanj
             // 
@@ -255,7 +255,7 @@ namespace ToplinskiDobici
             this.chkSvibanj.Tag = "5";
             this.chkSvibanj.Text = "Svibanj";
             this.chkSvibanj.UseVisualStyleBackColor = true;
-            this.chkSvibanj.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkSvibanj.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkTravanj
             // 
@@ -267,7 +267,7 @@ namespace ToplinskiDobici
             this.chkTravanj.Tag = "4";
             this.chkTravanj.Text = "Travanj";
             this.chkTravanj.UseVisualStyleBackColor = true;
-            this.chkTravanj.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkTravanj.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkOzujak
             // 
@@ -279,7 +279,7 @@ namespace ToplinskiDobici
             this.chkOzujak.Tag = "3";
             this.chkOzujak.Text = "Ožujak";
             this.chkOzujak.UseVisualStyleBackColor = true;
-            this.chkOzujak.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkOzujak.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkVeljaca
             // 
@@ -291,7 +291,7 @@ namespace ToplinskiDobici
             this.chkVeljaca.Tag = "2";
             this.chkVeljaca.Text = "Veljača";
             this.chkVeljaca.UseVisualStyleBackColor = true;
-            this.chkVeljaca.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkVeljaca.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkSijecanj
             // 
@@ -303,7 +303,7 @@ namespace ToplinskiDobici
             this.chkSijecanj.Tag = "1";
             this.chkSijecanj.Text = "Siječanj";
             this.chkSijecanj.UseVisualStyleBackColor = true;
-            this.chkSijecanj.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkSijecanj.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // panel2
             // 
@@ -328,7 +328,7 @@ namespace ToplinskiDobici
             this.chkProsinac.Tag = "12";
             this.chkProsinac.Text = "Prosinac";
             this.chkProsinac.UseVisualStyleBackColor = true;
-            this.chkProsinac.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkProsinac.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkStudeni
             // 
@@ -340,7 +340,7 @@ namespace ToplinskiDobici
             this.chkStudeni.Tag = "11";
             this.chkStudeni.Text = "Studeni";
             this.chkStudeni.UseVisualStyleBackColor = true;
-            this.chkStudeni.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkStudeni.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkListopad
             // 
@@ -352,7 +352,7 @@ namespace ToplinskiDobici
             this.chkListopad.Tag = "10";
             this.chkListopad.Text = "Listopad";
             this.chkListopad.UseVisualStyleBackColor = true;
-            this.chkListopad.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkListopad.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkRujan
             // 
@@ -364,7 +364,7 @@ namespace ToplinskiDobici
             this.chkRujan.Tag = "9";
             this.chkRujan.Text = "Rujan";
             this.chkRujan.UseVisualStyleBackColor = true;
-            this.chkRujan.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkRujan.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkKolovoz
             // 
@@ -376,7 +376,7 @@ namespace ToplinskiDobici
             this.chkKolovoz.Tag = "8";
             this.chkKolovoz.Text = "Kolovoz";
             this.chkKolovoz.UseVisualStyleBackColor = true;
-            this.chkKolovoz.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkKolovoz.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // chkSrpanj
             // 
@@ -388,7 +388,7 @@ namespace ToplinskiDobici
             this.chkSrpanj.Tag = "7";
             this.chkSrpanj.Text = "Srpanj";
             this.chkSrpanj.UseVisualStyleBackColor = true;
-            this.chkSrpanj.CheckedChanged += new EventHandler(this.chkSijecanj_CheckedChanged);
+            this.chkSrpanj.CheckedChanged += new EventHandler(this.chkMjeseci_CheckedChanged);
             // 
             // dgvMjeseci
             // 
