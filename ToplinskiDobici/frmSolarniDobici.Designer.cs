@@ -148,7 +148,7 @@ namespace ToplinskiDobici
                 selectedIndex = dgvGradjevniDjelovi.SelectedRows[0].Index;
             }
 
-            ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak as ToplinskiDobitak;
+            ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak;
             List<GradjevniDijelovi.GradjevniDio> gradjevniDijelovi = GradjevniDijelovi.GradjevniDioCollection.Instance.GetListByZone(toplinskiDobitak.Zona);
             string[][] rowDataAll = DohvatiPodatkeGradjevnihDijelova(gradjevniDijelovi);
 
@@ -225,7 +225,7 @@ namespace ToplinskiDobici
             }
 
 
-            ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak as ToplinskiDobitak;
+            ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak;
             List<Otvori.Otvor> otvori = Otvori.OtvorCollection.Instance.GetListByZona(toplinskiDobitak.Zona);
             string[][] rowDataAll = DohvatiPodatkeOtvora(otvori);
 
@@ -298,7 +298,7 @@ namespace ToplinskiDobici
 
         private void RefreshPanels()
         {
-            ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak as ToplinskiDobitak;
+            ToplinskiDobitak toplinskiDobitak = SelectedToplinskiDobitak;
             if (toplinskiDobitak == null)
             {
                 return;
@@ -594,7 +594,7 @@ namespace ToplinskiDobici
             string[][] data = new string[24][];
 
             
-            ToplinskiDobitak dobitak = SelectedToplinskiDobitak as ToplinskiDobitak;
+            ToplinskiDobitak dobitak = SelectedToplinskiDobitak;
 
 
             for (int i = 0; i < 24; i++)
@@ -617,7 +617,7 @@ namespace ToplinskiDobici
             string[][] data = new string[12][];
 
 
-            ToplinskiDobitak dobitak = SelectedToplinskiDobitak as ToplinskiDobitak;
+            ToplinskiDobitak dobitak = SelectedToplinskiDobitak;
 
 
             for (int i = 0; i < 12; i++)
