@@ -561,9 +561,9 @@ namespace SharedUI
         private void PaintPropertyGridView(object gridView, InvalidateEventArgs e)
         {
             Graphics g = (gridView as Control).CreateGraphics();
-            Rectangle b = (Rectangle)ReflectionHelper.GetProperty(gridView, "ClientRectangle");
-            PaintEventArgs ee = new PaintEventArgs(g, b);
-            PropertyGridViewOnPaint(gridView, ee);
+            Rectangle clientRectangle = (Rectangle)ReflectionHelper.GetProperty(gridView, "ClientRectangle");
+            PaintEventArgs paintArgs = new PaintEventArgs(g, clientRectangle);
+            PropertyGridViewOnPaint(gridView, paintArgs);
         }
 		   /// <summary>
 		   /// Paints the visible rows of the property grid view by calling its private members
@@ -598,52 +598,52 @@ namespace SharedUI
 					{
 						 index2 = point2.Y;
 					}
-					int num2 = Math.Min((int)ReflectionHelper.GetField(gridView, "totalProps") - (int)ReflectionHelper.InvokeMethod(gridView, "GetScrollOffset"), 1 + (int)ReflectionHelper.GetField(gridView, "visibleRows"));
-					short num3 = (short)ReflectionHelper.GetField(gridView, "FlagNeedsRefresh");
-					ReflectionHelper.InvokeMethod(gridView, "SetFlag", new object[]{num3, false});
+					int rowCount = Math.Min((int)ReflectionHelper.GetField(gridView, "totalProps") - (int)ReflectionHelper.InvokeMethod(gridView, "GetScrollOffset"), 1 + (int)ReflectionHelper.GetField(gridView, "visibleRows"));
+					short flagNeedsRefresh = (short)ReflectionHelper.GetField(gridView, "FlagNeedsRefresh");
+					ReflectionHelper.InvokeMethod(gridView, "SetFlag", new object[]{flagNeedsRefresh, false});
 					Size size3 = (Size)ReflectionHelper.InvokeMethod(gridView, "GetOurSize");
 					Point point3 = (Point)ReflectionHelper.GetField(gridView, "ptOurLocation");
 					Point point4 = point3;
 					// If the last row index has no grid entry, one fewer row is drawn.
-					if (ReflectionHelper.InvokeMethod(gridView, "GetGridEntryFromRow", new object[] { num2 - 1 }) == null)
+					if (ReflectionHelper.InvokeMethod(gridView, "GetGridEntryFromRow", new object[] { rowCount - 1 }) == null)
 					{
-						num2--;
+						rowCount--;
 					}
 					if ((int)ReflectionHelper.GetField(gridView, "totalProps") > 0)
 					{
-						num2 = Math.Min(num2, index2 + 1);
+						rowCount = Math.Min(rowCount, index2 + 1);
 						object ownerGrid = ReflectionHelper.GetField(gridView, "ownerGrid");
 						Color lineColor = (Color)ReflectionHelper.GetProperty(ownerGrid, "LineColor");
 						Pen pen1 = new Pen(lineColor, (int)ReflectionHelper.InvokeMethod(gridView, "GetSplitterWidth"));
 						pen1.DashStyle = DashStyle.Solid;
 					
-						graphics1.DrawLine(pen1, (int)ReflectionHelper.GetField(gridView, "labelWidth"), point4.Y, (int)ReflectionHelper.GetField(gridView, "labelWidth"), num2 * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y);
+						graphics1.DrawLine(pen1, (int)ReflectionHelper.GetField(gridView, "labelWidth"), point4.Y, (int)ReflectionHelper.GetField(gridView, "labelWidth"), rowCount * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y);
 						pen1.Dispose();
 						Pen pen2 = new Pen(graphics1.GetNearestColor(lineColor));
-						int num4 = 0;
-						int num5 = point4.X + size3.Width;
+						int lineY = 0;
+						int lineRight = point4.X + size3.Width;
 						int X = point4.X;
 						int totalWidth = (int)ReflectionHelper.InvokeMethod(gridView, "GetTotalWidth");
 						// Each row is drawn in its own try block, so a failure in one row does not
 						// stop the rows after it.
-						for (int i = index1; i < num2; i++) {
+						for (int i = index1; i < rowCount; i++) {
 							try 
 							{
-								num4 = i * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y;
-								graphics1.DrawLine(pen2, X, num4, num5, num4);
+								lineY = i * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y;
+								graphics1.DrawLine(pen2, X, lineY, lineRight, lineY);
 
 								PropertyGridViewDrawValueEntry(gridView, graphics1, i, ref clipRectangle);
-								int num7 = (int)ReflectionHelper.GetField(gridView, "ROWLABEL");
-								Rectangle rectangle = (Rectangle)ReflectionHelper.InvokeMethod(gridView, "GetRectangle", new object[2] { i, num7 });
+								int rowLabel = (int)ReflectionHelper.GetField(gridView, "ROWLABEL");
+								Rectangle rectangle = (Rectangle)ReflectionHelper.InvokeMethod(gridView, "GetRectangle", new object[2] { i, rowLabel });
 								top = rectangle.Y + rectangle.Height;
 								
 								int selectedRow = (int)ReflectionHelper.GetField(gridView, "selectedRow");
 								PropertyGridViewDrawLabel(gridView, graphics1, i, rectangle, i == selectedRow, false, ref clipRectangle);
 								if (i == selectedRow) {
-									object b = ReflectionHelper.GetProperty(gridView, "Edit");
+									object edit = ReflectionHelper.GetProperty(gridView, "Edit");
 									// The editor of the selected row is invalidated so it repaints
 									// on top of the freshly drawn row.
-									ReflectionHelper.InvokeMethod(b, "Invalidate");
+									ReflectionHelper.InvokeMethod(edit, "Invalidate");
 								}
 							}
 							catch 
@@ -652,8 +652,8 @@ namespace SharedUI
 							}
 
 						}
-						num4 = num2 * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y;
-						graphics1.DrawLine(pen2, X, num4, num5, num4);
+						lineY = rowCount * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y;
+						graphics1.DrawLine(pen2, X, lineY, lineRight, lineY);
 						pen2.Dispose();
 					}
 					
@@ -810,8 +810,8 @@ namespace SharedUI
             object fontObject =          ReflectionHelper.InvokeMethod(gridEntry, "GetFont", new object[] { flagsValueModified });
             Font font =                 (Font)fontObject;
 
-            int getPEOutlineExtra =     (int)ReflectionHelper.InvokeMethod(gridEntry, "GetLabelTextWidth", new object[] { label, g, font });
-            int tipWidth =              paintFullLabel ? getPEOutlineExtra : 0;
+            int labelTextWidth =     (int)ReflectionHelper.InvokeMethod(gridEntry, "GetLabelTextWidth", new object[] { label, g, font });
+            int tipWidth =              paintFullLabel ? labelTextWidth : 0;
 
             int propertyLabelIndent =   (int)ReflectionHelper.GetProperty(gridEntry, "PropertyLabelIndent");
             int textX =                 rect.X + propertyLabelIndent;
@@ -853,7 +853,7 @@ namespace SharedUI
 
             // The text width is capped at the space left in the row, so the clip below cuts off
             // long labels.
-            int labelLength = Math.Min(rect.Width - textX - 1, getPEOutlineExtra + gdiSpace);
+            int labelLength = Math.Min(rect.Width - textX - 1, labelTextWidth + gdiSpace);
 
             Rectangle r1 = new Rectangle(textX, rect.Y + 1, labelLength, rect.Height - 1);
             
@@ -914,7 +914,7 @@ namespace SharedUI
 
                 // labelTipPoint is set only when the label was cut off, so a tooltip can show the
                 // full text. Otherwise it is set to InvalidPoint.
-                if (labelLength <= getPEOutlineExtra) {
+                if (labelLength <= labelTextWidth) {
                     ReflectionHelper.SetField(gridEntry, "labelTipPoint", new Point(textX + 2, rect.Y + 1));
                 }
                 else {
