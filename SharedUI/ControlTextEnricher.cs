@@ -584,7 +584,6 @@ namespace SharedUI
 				try 
 				{
 					Size size1 = (Size)ReflectionHelper.GetProperty(gridView, "Size");
-					Size size2 = size1;
 					
 					Point point1 = (Point)ReflectionHelper.InvokeMethod(gridView, "FindPosition", new object[]{clipRectangle.X, clipRectangle.Y});
 					Point point2 = (Point)ReflectionHelper.InvokeMethod(gridView, "FindPosition", new object[]{clipRectangle.X, clipRectangle.Y + clipRectangle.Height});
@@ -602,8 +601,7 @@ namespace SharedUI
 					short flagNeedsRefresh = (short)ReflectionHelper.GetField(gridView, "FlagNeedsRefresh");
 					ReflectionHelper.InvokeMethod(gridView, "SetFlag", new object[]{flagNeedsRefresh, false});
 					Size size3 = (Size)ReflectionHelper.InvokeMethod(gridView, "GetOurSize");
-					Point point3 = (Point)ReflectionHelper.GetField(gridView, "ptOurLocation");
-					Point point4 = point3;
+					Point location = (Point)ReflectionHelper.GetField(gridView, "ptOurLocation");
 					// If the last row index has no grid entry, one fewer row is drawn.
 					if (ReflectionHelper.InvokeMethod(gridView, "GetGridEntryFromRow", new object[] { rowCount - 1 }) == null)
 					{
@@ -617,19 +615,19 @@ namespace SharedUI
 						Pen pen1 = new Pen(lineColor, (int)ReflectionHelper.InvokeMethod(gridView, "GetSplitterWidth"));
 						pen1.DashStyle = DashStyle.Solid;
 					
-						graphics1.DrawLine(pen1, (int)ReflectionHelper.GetField(gridView, "labelWidth"), point4.Y, (int)ReflectionHelper.GetField(gridView, "labelWidth"), rowCount * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y);
+						graphics1.DrawLine(pen1, (int)ReflectionHelper.GetField(gridView, "labelWidth"), location.Y, (int)ReflectionHelper.GetField(gridView, "labelWidth"), rowCount * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + location.Y);
 						pen1.Dispose();
 						Pen pen2 = new Pen(graphics1.GetNearestColor(lineColor));
 						int lineY = 0;
-						int lineRight = point4.X + size3.Width;
-						int X = point4.X;
+						int lineRight = location.X + size3.Width;
+						int X = location.X;
 						int totalWidth = (int)ReflectionHelper.InvokeMethod(gridView, "GetTotalWidth");
 						// Each row is drawn in its own try block, so a failure in one row does not
 						// stop the rows after it.
 						for (int i = index1; i < rowCount; i++) {
 							try 
 							{
-								lineY = i * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y;
+								lineY = i * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + location.Y;
 								graphics1.DrawLine(pen2, X, lineY, lineRight, lineY);
 
 								PropertyGridViewDrawValueEntry(gridView, graphics1, i, ref clipRectangle);
@@ -652,7 +650,7 @@ namespace SharedUI
 							}
 
 						}
-						lineY = rowCount * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + point4.Y;
+						lineY = rowCount * ((int)ReflectionHelper.GetProperty(gridView, "RowHeight") + 1) + location.Y;
 						graphics1.DrawLine(pen2, X, lineY, lineRight, lineY);
 						pen2.Dispose();
 					}
@@ -807,8 +805,7 @@ namespace SharedUI
             const int flagsValueModified_ = 64;
             bool flagsValueModified =   !((value_ & flagsValueModified_) == 0);
 
-            object fontObject =          ReflectionHelper.InvokeMethod(gridEntry, "GetFont", new object[] { flagsValueModified });
-            Font font =                 (Font)fontObject;
+            Font font =                 (Font)ReflectionHelper.InvokeMethod(gridEntry, "GetFont", new object[] { flagsValueModified });
 
             int labelTextWidth =     (int)ReflectionHelper.InvokeMethod(gridEntry, "GetLabelTextWidth", new object[] { label, g, font });
             int tipWidth =              paintFullLabel ? labelTextWidth : 0;
@@ -816,7 +813,6 @@ namespace SharedUI
             int propertyLabelIndent =   (int)ReflectionHelper.GetProperty(gridEntry, "PropertyLabelIndent");
             int textX =                 rect.X + propertyLabelIndent;
             
-            Brush activeBackBr =        backBr;
             short gdiSpace =            (short)ReflectionHelper.GetField(host, "GDIPLUS_SPACE");
 
             // A full label that is too wide gets a background extended past the cell, plus a
@@ -824,7 +820,7 @@ namespace SharedUI
             if (paintFullLabel && tipWidth >= rect.Width - (textX + 2)) {
                 int TOOLTIPLEN = textX + tipWidth + gdiSpace;
 
-                g.FillRectangle(activeBackBr, iconSize - 1, rect.Y, TOOLTIPLEN - iconSize + 3, rect.Height);
+                g.FillRectangle(backBr, iconSize - 1, rect.Y, TOOLTIPLEN - iconSize + 3, rect.Height);
 
                 Color lineColor = (Color)ReflectionHelper.InvokeMethod(host, "GetLineColor");
                 Pen pen = new Pen(lineColor);
@@ -835,14 +831,13 @@ namespace SharedUI
                 rect.Width = TOOLTIPLEN - rect.X;
             }
             else {
-                g.FillRectangle(activeBackBr, rect.X, rect.Y, rect.Width, rect.Height);
+                g.FillRectangle(backBr, rect.X, rect.Y, rect.Width, rect.Height);
 
             }
 
             Brush lineBrush = (Brush)ReflectionHelper.InvokeMethod(host, "GetLineBrush", new object[] { g });
-            Brush xLineBrush = lineBrush;
 
-            g.FillRectangle(xLineBrush, rect.X, rect.Y, iconSize, rect.Height);
+            g.FillRectangle(lineBrush, rect.X, rect.Y, iconSize, rect.Height);
 
             // default white behind text
             if (selected) {
