@@ -876,16 +876,16 @@ namespace GradjevniDijelovi
 
             // Zone openings are appended after a blank spacer row and their own bold heading, but
             // only when the zone table has rows.
-            var zona = SelectedGradjevniDio.Zona.LightweightTable;
+            var zonaLightweightTable = SelectedGradjevniDio.Zona.LightweightTable;
 
-            if (zona != null && zona.Rows.Count > 0)
+            if (zonaLightweightTable != null && zonaLightweightTable.Rows.Count > 0)
             {
               dgvDifuzija.Rows.Add(razmaknica);
               string[] otvorZone = new string[] { "Otvori zone", "", "", "" };
               dgvDifuzija.Rows.Add(otvorZone);
               dgvDifuzija.Rows[dgvDifuzija.RowCount - 1].Cells[0].Style.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Bold);
               string[] zonaRedak = new string[4];
-              foreach (DataRow row in zona.Rows)
+              foreach (DataRow row in zonaLightweightTable.Rows)
               {
                 zonaRedak[0] = row["Otvor"].ToString();
                 zonaRedak[1] = row["fRsi"].ToString();
