@@ -753,15 +753,15 @@ namespace PropertyGridManager.Kontrole
         private void checkForBrowsableChildren(UcGridKolekcija kolekcijaPrikaz)
         {
             PropertyGridManager.Svojstva.KolekcijaSvojstava svojstvoItemUKolekciji = kolekcijaPrikaz.Svojstvo;
-            bool allChildrenAreHidden = false;
+            bool anyChildVisible = false;
             foreach (PropertyGridManager.Svojstva.AbstractSvojstvo svojstvo in svojstvoItemUKolekciji.ListaSvojstva)
             {
                 if (svojstvo.Atributi.Browsable == null || ((bool)svojstvo.Atributi.Browsable))
                 {
-                    allChildrenAreHidden = true;
+                    anyChildVisible = true;
                 }
             }
-            if (allChildrenAreHidden)
+            if (anyChildVisible)
             {
                 kolekcijaPrikaz.Visible = true;
                 kolekcijaPrikaz.Svojstvo.Atributi.Browsable = true;
