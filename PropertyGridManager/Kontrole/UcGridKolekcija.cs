@@ -334,17 +334,17 @@ namespace PropertyGridManager.Kontrole
                 TekstKolekcije = new System.Windows.Forms.TextBox();
                 TekstKolekcije.Text = value.ToString();
                 this.Controls.Add(TekstKolekcije);
-                int przaz = 0;
+                int prekoracenje = 0;
                 // The value column starts at X 145. A label reaching past it pushes the box right
-                // and narrows it by the same amount. Example: a label ending at 184 gives przaz
+                // and narrows it by the same amount. Example: a label ending at 184 gives prekoracenje
                 // 39, so the box sits at X 186 and is 111 wide.
                 if (Labela.Width + Labela.Location.X > 145)
                 {
-                    przaz = Labela.Width + Labela.Location.X - 145;
+                    prekoracenje = Labela.Width + Labela.Location.X - 145;
                 }
-                TekstKolekcije.Location = new Point(147 + przaz, 0);
-                TekstKolekcije.MinimumSize = new Size(150 - przaz, 4);
-                TekstKolekcije.Size = new Size(150 - przaz, 20);
+                TekstKolekcije.Location = new Point(147 + prekoracenje, 0);
+                TekstKolekcije.MinimumSize = new Size(150 - prekoracenje, 4);
+                TekstKolekcije.Size = new Size(150 - prekoracenje, 20);
                 TekstKolekcije.Enabled = false;
                 // Runs again so the new box also gets the tooltip.
                 SetUpTooltip();
@@ -502,9 +502,9 @@ namespace PropertyGridManager.Kontrole
                 ucGridKolekcija2.Naziv = itemUKolekcijiPretvoren.Naziv;
             }
             String nazivToIspis = UcGridAbstractKontrola.enrichAndRemoveHtmlTags(ucGridKolekcija2.Naziv);
-            Size sizState = TextRenderer.MeasureText(nazivToIspis, ucGridKolekcija2.Labela.Font);
+            Size nazivSize = TextRenderer.MeasureText(nazivToIspis, ucGridKolekcija2.Labela.Font);
             // The label width matches the name without HTML tags.
-            ucGridKolekcija2.Labela.Width = sizState.Width;
+            ucGridKolekcija2.Labela.Width = nazivSize.Width;
 
             
 
@@ -530,18 +530,18 @@ namespace PropertyGridManager.Kontrole
             kolekcijaPrikaz.Panel.Controls.Add(ucGridKolekcija2);
             //provjera polozaja
 
-            int przaz = 0;
+            int prekoracenje = 0;
             Point newEndPoint = new Point(endPoint.X, endPoint.Y);
             // createTextBoxValue is called for its side effect of adding the summary TextBox. It
             // must stay first in this condition, or the box is never created.
             if (ucGridKolekcija2.createTextBoxValue(valueKolekcije) || ucGridKolekcija2.ButtonDodatno != null)  //dodavanje textboxa za prikaz ako je moguce i ako je potrebno
             {
                 // This is the same overflow rule createTextBoxValue uses. Example: a label at X 24
-                // with width 160 ends at 184, so przaz is 39 and the right edge moves 39 left.
+                // with width 160 ends at 184, so prekoracenje is 39 and the right edge moves 39 left.
                 if (ucGridKolekcija2.Labela.Width + ucGridKolekcija2.Labela.Location.X > 145)
                 {
-                    przaz = ucGridKolekcija2.Labela.Width + ucGridKolekcija2.Labela.Location.X - 145;
-                    newEndPoint = new Point(newEndPoint.X - przaz, newEndPoint.Y);
+                    prekoracenje = ucGridKolekcija2.Labela.Width + ucGridKolekcija2.Labela.Location.X - 145;
+                    newEndPoint = new Point(newEndPoint.X - prekoracenje, newEndPoint.Y);
                 }
             }
             // The button is created after the TextBox so that SetKolekcijaButtonDodatnoWidth can
@@ -565,7 +565,7 @@ namespace PropertyGridManager.Kontrole
             {
                 int x = ucGridKolekcija2.ButtonDodatno.Location.X;
                 int y = ucGridKolekcija2.ButtonDodatno.Location.Y;
-                ucGridKolekcija2.ButtonDodatno.Location = new Point(x + przaz, y);
+                ucGridKolekcija2.ButtonDodatno.Location = new Point(x + prekoracenje, y);
             }
 
             return ucGridKolekcija2;
@@ -655,8 +655,8 @@ namespace PropertyGridManager.Kontrole
                         // button is placed 2 px right of the value control.
                         ucGridAbstractKontrola.KontrolaZaVrijednost.Width = parent.DjecaSirina - ucGridAbstractKontrola.ButtonDodatno.Width - 2;
                         Point kontrolaLocation = ucGridAbstractKontrola.KontrolaZaVrijednost.Location;
-                        Point x = new Point(kontrolaLocation.X + ucGridAbstractKontrola.KontrolaZaVrijednost.Width + 2, ucGridAbstractKontrola.ButtonDodatno.Location.Y);
-                        ucGridAbstractKontrola.ButtonDodatno.Location = x;
+                        Point buttonLocation = new Point(kontrolaLocation.X + ucGridAbstractKontrola.KontrolaZaVrijednost.Width + 2, ucGridAbstractKontrola.ButtonDodatno.Location.Y);
+                        ucGridAbstractKontrola.ButtonDodatno.Location = buttonLocation;
                     }
                 }
             }
@@ -799,8 +799,8 @@ namespace PropertyGridManager.Kontrole
             if (!(this.Parent is UcPropertyGrid))
             {
                 
-                FlowLayoutPanel temp = this.Parent as FlowLayoutPanel;
-                foreach (Control itemUcGrid in temp.Controls)
+                FlowLayoutPanel parentPanel = this.Parent as FlowLayoutPanel;
+                foreach (Control itemUcGrid in parentPanel.Controls)
                 {
                     if (itemUcGrid != this && itemUcGrid is UcGridKolekcija)
                     {
