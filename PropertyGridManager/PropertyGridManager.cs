@@ -95,11 +95,11 @@ namespace PropertyGridManager
 
         /// <summary>
         /// Fills collectionOfProperties with one entry per shown member and recurses into nested
-        /// objects. isPossibleInfinityLoop is a countdown of levels still allowed below a
+        /// objects. infinityLoopCountdown is a countdown of levels still allowed below a
         /// self-referencing pair: -1 means no limit is active, 0 stops recursion, and a positive
         /// value shrinks by one per level.
         /// </summary>
-        private void AnalizirajObjekt(object objectToAnalyze, Svojstva.KolekcijaSvojstava collectionOfProperties, int isPossibleInfinityLoop = -1)
+        private void AnalizirajObjekt(object objectToAnalyze, Svojstva.KolekcijaSvojstava collectionOfProperties, int infinityLoopCountdown = -1)
         {
             // Paired with the decrement at the end; every path must reach it or the depth limit
             // drifts for later builds.
@@ -180,12 +180,12 @@ namespace PropertyGridManager
                         {
                             // Only list-valued properties produce entries here; scalar properties
                             // of a described object are not shown.
-                            object obj = propertyInfo[i].GetValue(objectToAnalyze, null);
-                            if (obj is IList)
+                            object propertyValue = propertyInfo[i].GetValue(objectToAnalyze, null);
+                            if (propertyValue is IList)
                             {
-                                for (int z = 0; z < ((IList)obj).Count; z++)
+                                for (int z = 0; z < ((IList)propertyValue).Count; z++)
                                 {
-                                    object newObject = ((IList)obj)[z];
+                                    object newObject = ((IList)propertyValue)[z];
 
                                     if (newObject != null)
                                     {
@@ -228,7 +228,7 @@ namespace PropertyGridManager
 
                                     // The local copy keeps the caller's countdown unchanged for
                                     // the sibling properties in this same loop.
-                                    int isPossibleInfinityLoop2 = isPossibleInfinityLoop;
+                                    int countdown = infinityLoopCountdown;
                                     newProperty.Vrijednost = Basics.ReflectionHelper.GetProperty(
                                                         objectToAnalyze,
                                                         propertyInfo.Name,
@@ -242,9 +242,9 @@ namespace PropertyGridManager
                                     // skipped and the budget is spent. Otherwise, a Logika or
                                     // GridObject value that points back to this object's type sets
                                     // a budget of 2 more levels.
-                                    if (isPossibleInfinityLoop2 > 0)
+                                    if (countdown > 0)
                                     {
-                                        isPossibleInfinityLoop2--;
+                                        countdown--;
                                     }
                                     else if (newProperty.Vrijednost is Logika || newProperty.Vrijednost is GridObject)
                                     {
@@ -258,10 +258,10 @@ namespace PropertyGridManager
 
                                     // A countdown that has reached 0 adds the entry but does not
                                     // expand it.
-                                    if (isPossibleInfinityLoop2 != 0)
+                                    if (countdown != 0)
                                     {
-                                        if (isPossibleInfinityLoop2 > 0)
-                                            counter = isPossibleInfinityLoop2;
+                                        if (countdown > 0)
+                                            counter = countdown;
 
                                         if ((newProperty as Svojstva.KolekcijaSvojstava) != null)
                                         {
@@ -595,10 +595,10 @@ namespace PropertyGridManager
                 {
                     if (svojstvo.PropertyInfo != null)
                     {
-                        object temp = svojstvo.PropertyInfo.GetValue(svojstvo.ParentObject, null);
-                        if (temp != null)
+                        object currentValue = svojstvo.PropertyInfo.GetValue(svojstvo.ParentObject, null);
+                        if (currentValue != null)
                         {
-                            svojstvo.Vrijednost = temp;
+                            svojstvo.Vrijednost = currentValue;
                         }
 
                         svojstvo.ProvjeriReadOnlyBrowsable(svojstvo.ParentObject);
@@ -665,18 +665,18 @@ namespace PropertyGridManager
         {
             PropertyDescriptorCollection propertyDescriptorCollection = ((ICustomTypeDescriptor)objectToAnalyze).GetProperties();
 
-            GridSpecificCollection cl = (GridSpecificCollection)objectToAnalyze;
+            GridSpecificCollection gridCollection = (GridSpecificCollection)objectToAnalyze;
 
             for (int z = 0; z < propertyDescriptorCollection.Count; z++)
             {
-                ((Basics.Logika)cl[z]).EditAttribute("GridValue", "isReadOnly", propertyDescriptorCollection[z].IsReadOnly);
+                ((Basics.Logika)gridCollection[z]).EditAttribute("GridValue", "isReadOnly", propertyDescriptorCollection[z].IsReadOnly);
 
                 Svojstva.AbstractSvojstvo svojstvo = new Svojstva.StringSvojstvo();
                 svojstvo.Naziv = "GridValue";
                 svojstvo.Atributi.DispayName = propertyDescriptorCollection[z].DisplayName;
-                svojstvo.PropertyInfo = cl[z].GetType().GetProperty("GridValue");
+                svojstvo.PropertyInfo = gridCollection[z].GetType().GetProperty("GridValue");
                 svojstvo.PropertyDescriptor = propertyDescriptorCollection[z];
-                svojstvo.ParentObject = cl[z];
+                svojstvo.ParentObject = gridCollection[z];
 
                 svojstvo.Vrijednost = svojstvo.PropertyInfo.GetValue(svojstvo.ParentObject, null);
                 svojstvo.Atributi.ReadOnly = propertyDescriptorCollection[z].IsReadOnly;
@@ -697,9 +697,9 @@ namespace PropertyGridManager
             if (objectToAnalyze is Dictionary<int, double>)
             {
                 kolekcijaSvojstava.UiTypeEditorName = "";
-                Dictionary<int, double> testDictionary = (Dictionary<int, double>)objectToAnalyze;
-                double[] valuesCopied = new double[testDictionary.Values.Count];
-                testDictionary.Values.CopyTo(valuesCopied, 0);
+                Dictionary<int, double> dictionary = (Dictionary<int, double>)objectToAnalyze;
+                double[] valuesCopied = new double[dictionary.Values.Count];
+                dictionary.Values.CopyTo(valuesCopied, 0);
 
                 for (int z = 0; z < propertyDescriptorCollection.Count; z++)
                 {
