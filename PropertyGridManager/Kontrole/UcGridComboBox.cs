@@ -218,12 +218,12 @@ namespace PropertyGridManager.Kontrole
                 else
                 {
                     ProvjeriReadOnly();
-                    int cast;
+                    int kljuc;
                     // Keyed form needs a colon with an integer before it; e.g. "3: Red" shows
                     // "Red", while "a:b" is shown whole.
-                    var contains = kljucVrijednost.Length > 1 && int.TryParse(kljucVrijednost[0], out cast);
+                    var imaKljuc = kljucVrijednost.Length > 1 && int.TryParse(kljucVrijednost[0], out kljuc);
 
-                    if (contains)
+                    if (imaKljuc)
                     {
                         for (int i = 0; i < Svojstvo.PonudjeneVrijednosti.Count; i++)
                         {
