@@ -240,11 +240,11 @@ namespace SharedUI
         {
             if ((c == sender) && (c is System.Windows.Forms.TextBox))
             {
-                object box = LogicForm;
+                object logicObject = LogicForm;
                 string property = c.Tag.ToString();
 
-                PropertyInfo pif = box.GetType().GetProperty(property);
-                object oldValue = pif.GetValue(box, null);
+                PropertyInfo pif = logicObject.GetType().GetProperty(property);
+                object oldValue = pif.GetValue(logicObject, null);
                 object newValue = (c as System.Windows.Forms.TextBox).Text;
 
                 // Old and new values are compared as text, so the setter only runs when the text
@@ -253,12 +253,12 @@ namespace SharedUI
                 {
                     if (oldValue.ToString() != newValue.ToString())
                     {
-                        pif.SetValue(box, newValue, null);
+                        pif.SetValue(logicObject, newValue, null);
                     }
                 }
                 else if (oldValue != newValue)
                 {
-                    pif.SetValue(box, newValue, null);
+                    pif.SetValue(logicObject, newValue, null);
                 }
 
                 finished = true;
@@ -306,23 +306,23 @@ namespace SharedUI
             // "2". The checked state itself is not read.
             if(sender is System.Windows.Forms.CheckBox)
             {
-                object box = LogicForm;
+                object logicObject = LogicForm;
                 string[] boxProperty = (sender as System.Windows.Forms.CheckBox).Tag.ToString().Split('=');
 
-                PropertyInfo pif = box.GetType().GetProperty(boxProperty[0]);
-                object oldValue = pif.GetValue(box, null);
+                PropertyInfo pif = logicObject.GetType().GetProperty(boxProperty[0]);
+                object oldValue = pif.GetValue(logicObject, null);
                 object newValue = boxProperty[1];
 
                 if ((oldValue != null) && (newValue != null))
                 {
                     if (oldValue.ToString() != newValue.ToString())
                     {
-                        pif.SetValue(box, Convert.ToInt32(newValue), null);
+                        pif.SetValue(logicObject, Convert.ToInt32(newValue), null);
                     }
                 }
                 else if (oldValue != newValue)
                 {
-                    pif.SetValue(box, Convert.ToInt32(newValue), null);
+                    pif.SetValue(logicObject, Convert.ToInt32(newValue), null);
                 }
             }
 
