@@ -86,12 +86,12 @@ namespace GradjevniDijelovi
 
         private void kopirajItem_Click(object sender, EventArgs e)
         {
-            GradjevniDio NewGradDio = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedGradjevniDio;
-            if (NewGradDio == null)
+            GradjevniDio gradDio = uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.SelectedGradjevniDio;
+            if (gradDio == null)
             {
                 return;
             }
-            NewGradDio.KopirajGradjevniDio();
+            gradDio.KopirajGradjevniDio();
             // After copying, selection moves to the last entry of the element list.
             uiGradjevniDijelovi.Instance.FrmPopisGradjevnihDijelova.GradjevniDijeloviCollectionBindingSource.MoveLast();
         }
