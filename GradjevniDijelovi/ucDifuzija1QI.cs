@@ -206,11 +206,11 @@ namespace GradjevniDijelovi
         {
             cmbTipPovrsinskeVlaznosti.Items.Clear();
             // Null entries are skipped, and the item order follows the collection.
-            foreach (TipPovrsinskeVlaznosti temp in TipPovrsinskeVlaznostiCollection.Instance)
+            foreach (TipPovrsinskeVlaznosti tip in TipPovrsinskeVlaznostiCollection.Instance)
             {
-                if (temp != null)
+                if (tip != null)
                 {
-                    cmbTipPovrsinskeVlaznosti.Items.Add(new ComboBoxItem<Proracuni.GradjevniDijelovi.TipPovrsinskeVlaznosti>(temp.Tip, temp));
+                    cmbTipPovrsinskeVlaznosti.Items.Add(new ComboBoxItem<Proracuni.GradjevniDijelovi.TipPovrsinskeVlaznosti>(tip.Tip, tip));
                 }
             }
         }
