@@ -23,29 +23,29 @@ namespace BasicLibrary
             {
                 // Snapshot the current list. Combine below works on this copy, and the field is
                 // touched only by the atomic swap.
-                EventHandler handler = menuItemAdding;
-                EventHandler handler2;
+                EventHandler current = menuItemAdding;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        menuItemAdding, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        menuItemAdding, updated, expected);
+                } while (current != expected);
             }
             // Same retry loop for unsubscribe. Delegate.Remove returns null when the last handler
             // goes. Removing a handler that was never added leaves the list as it was.
             remove
             {
-                EventHandler handler = menuItemAdding;
-                EventHandler handler2;
+                EventHandler current = menuItemAdding;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        menuItemAdding, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        menuItemAdding, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -69,27 +69,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = menuItemRemoving;
-                EventHandler handler2;
+                EventHandler current = menuItemRemoving;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        menuItemRemoving, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        menuItemRemoving, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = menuItemRemoving;
-                EventHandler handler2;
+                EventHandler current = menuItemRemoving;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        menuItemRemoving, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        menuItemRemoving, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -112,27 +112,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = propertyGrid_itemSelected;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_itemSelected;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_itemSelected, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_itemSelected, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = propertyGrid_itemSelected;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_itemSelected;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_itemSelected, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_itemSelected, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -155,27 +155,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = frmMain_FormChangeRequested;
-                EventHandler handler2;
+                EventHandler current = frmMain_FormChangeRequested;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        frmMain_FormChangeRequested, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        frmMain_FormChangeRequested, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = frmMain_FormChangeRequested;
-                EventHandler handler2;
+                EventHandler current = frmMain_FormChangeRequested;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        frmMain_FormChangeRequested, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        frmMain_FormChangeRequested, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -199,27 +199,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = propertyGrid_ExpandObjectRequested;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_ExpandObjectRequested;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_ExpandObjectRequested, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_ExpandObjectRequested, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = propertyGrid_ExpandObjectRequested;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_ExpandObjectRequested;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_ExpandObjectRequested, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_ExpandObjectRequested, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -242,27 +242,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = propertyGrid_ExpandCategoryRequested;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_ExpandCategoryRequested;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_ExpandCategoryRequested, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_ExpandCategoryRequested, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = propertyGrid_ExpandCategoryRequested;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_ExpandCategoryRequested;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_ExpandCategoryRequested, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_ExpandCategoryRequested, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -282,27 +282,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = propertyGrid_RefreshPropertyGridObject;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_RefreshPropertyGridObject;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_RefreshPropertyGridObject, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_RefreshPropertyGridObject, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = propertyGrid_RefreshPropertyGridObject;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_RefreshPropertyGridObject;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_RefreshPropertyGridObject, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_RefreshPropertyGridObject, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -322,27 +322,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = help_ChangedString;
-                EventHandler handler2;
+                EventHandler current = help_ChangedString;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        help_ChangedString, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        help_ChangedString, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = help_ChangedString;
-                EventHandler handler2;
+                EventHandler current = help_ChangedString;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        help_ChangedString, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        help_ChangedString, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -362,27 +362,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = propertyGrid_AdjustControls;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_AdjustControls;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_AdjustControls, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_AdjustControls, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = propertyGrid_AdjustControls;
-                EventHandler handler2;
+                EventHandler current = propertyGrid_AdjustControls;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        propertyGrid_AdjustControls, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        propertyGrid_AdjustControls, updated, expected);
+                } while (current != expected);
             }
         }
 

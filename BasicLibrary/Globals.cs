@@ -79,27 +79,27 @@ namespace BasicLibrary
         {
             add
             {
-                EventHandler handler = _activeMenuStripChanged;
-                EventHandler handler2;
+                EventHandler current = _activeMenuStripChanged;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        _activeMenuStripChanged, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        _activeMenuStripChanged, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                EventHandler handler = _activeMenuStripChanged;
-                EventHandler handler2;
+                EventHandler current = _activeMenuStripChanged;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref
-                        _activeMenuStripChanged, handler3, handler2);
-                } while (handler != handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref
+                        _activeMenuStripChanged, updated, expected);
+                } while (current != expected);
             }
         }
 
