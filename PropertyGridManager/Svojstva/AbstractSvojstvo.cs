@@ -57,12 +57,12 @@ namespace PropertyGridManager.Svojstva
             get { return _naziv; }
             set
             {
-                string tempVrij=_naziv;
+                string stariNaziv=_naziv;
                 // As in Atributi, the first assignment from null raises no DisplayName_Changed.
                 if (_naziv != value)
                 {
                     _naziv = value;
-                    if(tempVrij!=null)
+                    if(stariNaziv!=null)
                         OnDisplayName_Changed(value, EventArgs.Empty);
                 }
             }
@@ -214,10 +214,10 @@ namespace PropertyGridManager.Svojstva
                         // ConverterTypeName must resolve through Type.GetType, which needs an
                         // assembly-qualified name for types outside the calling assembly or
                         // mscorlib.
-                        TypeConverter tc = (TypeConverter)Activator.CreateInstance(Type.GetType(this.Atributi.TypeConverterName));
-                        TypeDescriptionContext t = new TypeDescriptionContext();
-                        t.Instance= objectToAnalyze;
-                        this.PonudjeneVrijednosti = tc.GetStandardValues(t);
+                        TypeConverter converter = (TypeConverter)Activator.CreateInstance(Type.GetType(this.Atributi.TypeConverterName));
+                        TypeDescriptionContext context = new TypeDescriptionContext();
+                        context.Instance= objectToAnalyze;
+                        this.PonudjeneVrijednosti = converter.GetStandardValues(context);
                         typeConverterImplemented = true;
 
                     }
