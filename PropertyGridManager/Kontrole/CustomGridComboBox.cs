@@ -51,15 +51,15 @@ namespace PropertyGridManager.Kontrole
             if (e.Index >= 0)
             {
                 // Every item must be a ComboboxItem, or this cast throws.
-                ComboboxItem w = (ComboboxItem)Items[e.Index];
-                Color stringColor = w.ForeColor;
+                ComboboxItem item = (ComboboxItem)Items[e.Index];
+                Color stringColor = item.ForeColor;
 
                 Brush backgroundBrush = null;
                 if (this.DroppedDown)
                 {
                     // While the list is open, an item with White ForeColor gets no drawing at all
                     // from this method.
-                    if (w.ForeColor != Color.White)
+                    if (item.ForeColor != Color.White)
                     {
                         base.OnDrawItem(e);
                         if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
@@ -71,7 +71,7 @@ namespace PropertyGridManager.Kontrole
                             backgroundBrush = Brushes.White;
                         }
                         e.Graphics.FillRectangle(backgroundBrush, e.Bounds);
-                        TextRenderer.DrawText(e.Graphics, w.Text, Font, e.Bounds.Location, w.ForeColor);
+                        TextRenderer.DrawText(e.Graphics, item.Text, Font, e.Bounds.Location, item.ForeColor);
                         return;
                     }
                 }
@@ -96,7 +96,7 @@ namespace PropertyGridManager.Kontrole
                     }
 
                     e.Graphics.FillRectangle(backgroundBrush, e.Bounds);
-                    TextRenderer.DrawText(e.Graphics, w.Text, this.Font, e.Bounds.Location, stringColor);
+                    TextRenderer.DrawText(e.Graphics, item.Text, this.Font, e.Bounds.Location, stringColor);
                 }
             }
         }

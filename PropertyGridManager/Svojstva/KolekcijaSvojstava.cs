@@ -153,9 +153,9 @@ namespace PropertyGridManager.Svojstva
             {
                 if (att.GetType() == typeof(TypeConverterAttribute))
                 {
-                    TypeConverterAttribute v = att as TypeConverterAttribute;
+                    TypeConverterAttribute converterAttribute = att as TypeConverterAttribute;
                     //ovdje nek ostane Atributi jer sada pripadaju parentu od kojeg je klasa i izveden abstract
-                    this.Atributi.TypeConverterName = v.ConverterTypeName;
+                    this.Atributi.TypeConverterName = converterAttribute.ConverterTypeName;
                     TypeConverter converter = (TypeConverter)Activator.CreateInstance(Type.GetType(this.Atributi.TypeConverterName));
                     if (converter is System.ComponentModel.ExpandableObjectConverter)
                     {
