@@ -57,12 +57,12 @@ namespace Proracuni.ProjectNew
                     DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM VrsteProjekta");
                     while (dr.Read())
                     {
-                        VrstaProjekta vo = new VrstaProjekta(dr);
+                        VrstaProjekta vrstaProjekta = new VrstaProjekta(dr);
                         // Rows flagged as preliminary design are never put into the collection, so
                         // DohvatiIdejniProjekt on Instance always returns null.
-                        if (vo.ChkIdejni == false)
+                        if (vrstaProjekta.ChkIdejni == false)
                         {
-                            instance.Add(vo);
+                            instance.Add(vrstaProjekta);
                         }
                     }
                     // On a read error the partly filled collection stays stored and is not
