@@ -20,16 +20,16 @@ namespace SharedUI {
         /// <param name="maxValue">The maximum possible value in the grid.</param>
         public static void PaintDataGridView<T>(DataGridView dgv, T minValue, T maxValue) {
             foreach (DataGridViewRow row in dgv.Rows) {
-                foreach (DataGridViewCell dvgCell in row.Cells) {
+                foreach (DataGridViewCell dgvCell in row.Cells) {
                     // Empty cells are left unpainted; other values are converted to T, so a
                     // non-convertible value in any cell throws and stops the painting part way.
-                    if (dvgCell.Value == null || dvgCell.Value == DBNull.Value) {
+                    if (dgvCell.Value == null || dgvCell.Value == DBNull.Value) {
                         continue;
                     }
-                    T cellValue = (T)Convert.ChangeType(dvgCell.Value, typeof(T));
+                    T cellValue = (T)Convert.ChangeType(dgvCell.Value, typeof(T));
                     // Overwrites any earlier background, so calling the zebra striping after this
                     // replaces the value colors.
-                    dvgCell.Style.BackColor = ColorSpecifier.GetColor<T>(cellValue, minValue, maxValue);
+                    dgvCell.Style.BackColor = ColorSpecifier.GetColor<T>(cellValue, minValue, maxValue);
                 }
             }
         }
