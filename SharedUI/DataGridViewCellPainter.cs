@@ -153,25 +153,25 @@ namespace SharedUI {
             private static int GetColorIndex<T>(T value, T minValue, T maxValue) {
                 // Values go through ToString and decimal.Parse with the current culture, so T must
                 // print as a number that decimal can hold.
-                decimal doubleValue = decimal.Parse(value.ToString(), NumberStyles.Any);
-                decimal doubleMinValue = decimal.Parse(minValue.ToString(), NumberStyles.Any);
-                decimal doubleMaxValue = decimal.Parse(maxValue.ToString(), NumberStyles.Any);
+                decimal decimalValue = decimal.Parse(value.ToString(), NumberStyles.Any);
+                decimal decimalMinValue = decimal.Parse(minValue.ToString(), NumberStyles.Any);
+                decimal decimalMaxValue = decimal.Parse(maxValue.ToString(), NumberStyles.Any);
 
                 // Values at or below the minimum are clamped here, which also keeps negative
                 // offsets out of the division below.
-                if (doubleValue <= doubleMinValue) {
+                if (decimalValue <= decimalMinValue) {
                     return 0;
                 }
 
                 // Checked before the division, so a minimum equal to the maximum never reaches a
                 // zero categoryRange.
-                if (doubleValue >= doubleMaxValue) {
+                if (decimalValue >= decimalMaxValue) {
                     return NumberOfCategories - 1;
                 }
 
-                decimal range = doubleMaxValue - doubleMinValue;
+                decimal range = decimalMaxValue - decimalMinValue;
                 decimal categoryRange = range / NumberOfCategories;
-                decimal boundedValue = doubleValue - doubleMinValue;
+                decimal boundedValue = decimalValue - decimalMinValue;
                 // Example: min 0, max 100, value 37 gives categoryRange 10 and index 3; a value of
                 // 99.9 gives index 9.
                 int index = (int)(boundedValue / categoryRange); return index;
