@@ -174,7 +174,7 @@ namespace SharedUI {
                 decimal boundedValue = decimalValue - decimalMinValue;
                 // Example: min 0, max 100, value 37 gives categoryRange 10 and index 3; a value of
                 // 99.9 gives index 9.
-                int index = (int)(boundedValue / categoryRange); return index;
+                return (int)(boundedValue / categoryRange);
             }
             private static void InitializeColorArray() {
                 Categories[0] = Color.FromArgb(255, 255, 229);
