@@ -46,9 +46,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviPredaje
 		{
 		}
 
-        public VisinaProstora_Record this[int index]
+        public NadTemperatura_Record this[int index]
         {
-            get { return (base[index] as VisinaProstora_Record); }
+            get { return (base[index] as NadTemperatura_Record); }
         }
 
         public NadTemperatura_Record Find(object PrimaryKeyValue)
