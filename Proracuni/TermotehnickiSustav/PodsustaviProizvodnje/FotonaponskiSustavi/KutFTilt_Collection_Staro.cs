@@ -19,13 +19,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
             List.Clear();
         }
 
-        /// <summary>
-        /// The indexer casts to FaktorFTilt while the rows are KutFTilt_Staro, so it returns null
-        /// for those rows.
-        /// </summary>
-        public new FaktorFTilt this[int index]
+        public new KutFTilt_Staro this[int index]
         {
-            get { return base[index] as FaktorFTilt; }
+            get { return base[index] as KutFTilt_Staro; }
 
         }
 
