@@ -47,7 +47,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            this.Add(new TipOstakljenja());
+            new TipOstakljenja();
         }
 
         public override void Remove(object gd)
