@@ -71,7 +71,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            this.Add(new VrstaStakla());
+            new VrstaStakla();
         }
 
         public override void Remove(object gd)
