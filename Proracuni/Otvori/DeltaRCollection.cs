@@ -54,7 +54,7 @@ namespace Proracuni.Otvori
 
     public override void Add()
     {
-      Add(new DeltaR());
+      new DeltaR();
     }
 
     public override void Add(object o)

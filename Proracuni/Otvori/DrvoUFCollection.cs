@@ -54,7 +54,7 @@ namespace Proracuni.Otvori
 
     public override void Add()
     {
-      Add(new DrvoUF());
+      new DrvoUF();
     }
 
     public override void Add(object o)

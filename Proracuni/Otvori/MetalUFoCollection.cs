@@ -49,7 +49,7 @@ namespace Proracuni.Otvori
         //Add
 		public override void Add()
 		{
-			Add(new MetalUFo());
+			new MetalUFo();
 		}
 
         //Add

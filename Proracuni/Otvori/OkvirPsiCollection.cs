@@ -47,7 +47,7 @@ namespace Proracuni.Otvori
 	
 		public override void Add()
 		{
-			Add(new OkvirPsi());
+			new OkvirPsi();
 		}
 
         //Add

@@ -50,9 +50,8 @@ namespace Proracuni.Otvori
         }
         public override void Add()
         {
-            // The new object adds itself to the collection in its constructor, and it is then
-            // added here a second time.
-            Add(new OtvorPlosnaMasa());
+            // The new object adds itself to the collection in its constructor.
+            new OtvorPlosnaMasa();
         }
         public new OtvorPlosnaMasa this[int index]
         {

@@ -47,7 +47,7 @@ namespace Proracuni.Otvori
         }
         public override void Add()
         {
-            Add(new PartialShadingCorrFh());
+            new PartialShadingCorrFh();
         }
         public override void Remove(object gd)
         {

@@ -55,7 +55,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            Add(new PartialShadingCorrFo());
+            new PartialShadingCorrFo();
         }
 
         public override void Remove(object gd)

@@ -50,7 +50,7 @@ namespace Proracuni
 
             public override void Add()
             {
-                this.Add(new PredlozakTablicaOtvora());
+                new PredlozakTablicaOtvora();
             }
 
             public override void Remove(object gd)

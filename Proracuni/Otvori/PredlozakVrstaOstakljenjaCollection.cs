@@ -56,7 +56,7 @@ namespace Proracuni.Otvori
         public override void Add()
         {
             // Appends a new PredlozakVrstaOstakljenja created with the parameterless constructor.
-            Add(new PredlozakVrstaOstakljenja());
+            new PredlozakVrstaOstakljenja();
         }
 
         public override void Remove(object gd)

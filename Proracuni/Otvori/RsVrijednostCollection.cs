@@ -48,7 +48,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            this.Add(new RsVrijednost());
+            new RsVrijednost();
         }
 
         public override void Remove(object gd)

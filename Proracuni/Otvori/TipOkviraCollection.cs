@@ -47,7 +47,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            this.Add(new TipOkvira());
+            new TipOkvira();
         }
 
         public override void Remove(object gd)

@@ -73,7 +73,7 @@ namespace Proracuni.Otvori
         public override void Add()
         {
             // Appends a default TipOtvora that is not read from the database.
-            Add(new TipOtvora());
+            new TipOtvora();
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace Proracuni.Otvori
         public override void Add()
         {
 
-            Add(new UgGlazing());
+            new UgGlazing();
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Proracuni.Otvori
 
 		public override void Add()
 		{
-			this.Add(new UwVrijednostD());
+			new UwVrijednostD();
 		}
 
 		public override void Add(object o)

@@ -52,7 +52,7 @@ namespace Proracuni.Otvori
 
 		public override void Add()
 		{
-			this.Add(new UwVrijednostP());
+			new UwVrijednostP();
 		}
 
 		public override void Add(object o)

@@ -53,7 +53,7 @@ namespace Proracuni.Otvori
 
 		public override void Add()
 		{
-			this.Add(new VrstaNaprave());
+			new VrstaNaprave();
 		}
 	
 		public override void Remove(object gd)

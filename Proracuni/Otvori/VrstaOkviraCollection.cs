@@ -51,7 +51,7 @@ namespace Proracuni.Otvori
 
 		public override void Add()
 		{
-			this.Add(new VrstaOkvira());
+			new VrstaOkvira();
 		}
 
 		public override void Remove(object gd)

@@ -69,7 +69,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            this.Add(new VrstaPlina());
+            new VrstaPlina();
         }
 
         public override void Remove(object gd)

@@ -68,7 +68,7 @@ namespace Proracuni.Otvori
 
         public override void Add()
         {
-            this.Add(new VrstaProzora());
+            new VrstaProzora();
         }
 
         public override void Remove(object gd)
