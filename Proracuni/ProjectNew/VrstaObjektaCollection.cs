@@ -97,9 +97,8 @@ namespace Proracuni.ProjectNew
         //*********************************************************
         public override void Add()
         {
-            // The new object adds itself to Instance in its constructor and is then added here
-            // again, so the collection holds it twice.
-            base.Add(new VrstaObjekta());
+            // The new object adds itself to Instance in its constructor.
+            new VrstaObjekta();
         }
         //*********************************************************
         //*

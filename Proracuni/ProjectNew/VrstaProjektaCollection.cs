@@ -101,9 +101,8 @@ namespace Proracuni.ProjectNew
         //*********************************************************
         public override void Add()
         {
-            // The new object adds itself to Instance in its constructor and is added again here,
-            // so it appears twice.
-            base.Add(new VrstaProjekta());
+            // The new object adds itself to Instance in its constructor.
+            new VrstaProjekta();
         }
         //*********************************************************
         //*

@@ -76,6 +76,17 @@ namespace ProjectNewTests
         }
 
         [Fact]
+        public void VrsteProjektaIObjekta_Dodaj_NovaVrstaJednomUPopisu()
+        {
+            foreach (Collection vrste in new Collection[] { VrstaProjektaCollection.Instance, VrstaObjektaCollection.Instance })
+            {
+                int broj = vrste.Count;
+                vrste.Add();
+                Assert.Equal(broj + 1, vrste.Count);
+            }
+        }
+
+        [Fact]
         public void KlimatskiPodaci_OdabraniGrad_MjesecniPodaciIAktivniGrad()
         {
             frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;
