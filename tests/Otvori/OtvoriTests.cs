@@ -236,6 +236,19 @@ namespace OtvoriTests
         }
 
         [Fact]
+        public void Katalozi_Dodaj_NoviZapisJednomUPopisu()
+        {
+            foreach (Collection katalog in new Collection[] { PartialShadingCorrFfCollection.Instance, TipOstakljenjaCollection.Instance, VrstaStaklaCollection.Instance, MetalUFoCollection.Instance })
+            {
+                int broj = katalog.Count;
+                katalog.Add();
+                int dodano = katalog.Count - broj;
+                katalog.Remove(katalog[katalog.Count - 1]);
+                Assert.Equal(1, dodano);
+            }
+        }
+
+        [Fact]
         public void ZastitaOdSunca_Prostorija_GtotFIZadovoljava()
         {
             frmProstorija frm = uiZastitaOdSuncevogZracenja.Instance.FrmProstorija;
