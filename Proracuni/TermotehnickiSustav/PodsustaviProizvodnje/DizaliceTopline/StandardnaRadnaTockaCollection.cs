@@ -219,8 +219,9 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         /// </summary>
         public string[] GetIdentifiedNaziveByVrsta( int idVrstaDT, bool unos )
         {
-            // Each entry reads "Id : name". unos picks Naziv_unos (the W50 label); otherwise
-            // Naziv_racunanje (the W35 label) is used. Returns an empty array when no row has this
+            // Each entry reads "Id : name". unos picks Naziv_unos (the W35 label of HRN EN 14511,
+            // as the constructor takes the names in the other order); otherwise Naziv_racunanje (the W50
+            // label) is used. Returns an empty array when no row has this
             // type.
             List<string> naziviStandTocaka = new List<string>();
             string naziv = "";
