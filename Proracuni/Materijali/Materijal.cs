@@ -1689,48 +1689,53 @@ namespace Proracuni.Materijali
 
         public static void UveziMaterijaleIzProjekata(List<FileInfo> projekti, List<Materijal> selektiraniPostojeciMaterijali)
         {
-            // Maps a material id found in the projects to the id it will have after the import, in
-            // the form old id -> new id.
-            Dictionary<int, int> mapiranjeId = new Dictionary<int, int>();
+            // Maps, for each project, a material id found in it to the id it will have after the
+            // import, in the form old id -> new id. Each project is read on its own, since two
+            // projects can hold different materials under the same id.
+            Dictionary<FileInfo, Dictionary<int, int>> mapiranjeId = new Dictionary<FileInfo, Dictionary<int, int>>();
+            // Materials this import inserts, so that the same material met again in a later
+            // project takes the id it got the first time instead of being inserted once more.
+            List<Materijal> uvezeniMaterijali = new List<Materijal>();
 
-            List<Materijal> materijaliUProjektu = DohvatiKoristeneMaterijale(projekti);
-            
-            foreach (Materijal materijal in materijaliUProjektu)
+            foreach (FileInfo projekt in projekti)
             {
-                //provjeri postojanje i dohvati IDeve materijala u postojecoj bazi
-                //ImaPostojeci -> dohvati id nadjenog
-                //NemaPostojeci -> generiraj novi -> UPIS
-                Materijal zamjenskiMaterijal = DohvatiZamjenskiMaterijal(materijal, selektiraniPostojeciMaterijali);
-                // If a matching existing material has a different id, layers are pointed at that
-                // id instead of inserting a duplicate. Equal ids need no mapping.
-                if (zamjenskiMaterijal != null)
+                mapiranjeId[projekt] = new Dictionary<int, int>();
+                List<Materijal> materijaliUProjektu = DohvatiKoristeneMaterijale(new List<FileInfo> { projekt });
+            
+                foreach (Materijal materijal in materijaliUProjektu)
                 {
-                    int idUpdate = zamjenskiMaterijal.Id;
-                    if (materijal.Id != idUpdate)
+                    //provjeri postojanje i dohvati IDeve materijala u postojecoj bazi
+                    //ImaPostojeci -> dohvati id nadjenog
+                    //NemaPostojeci -> generiraj novi -> UPIS
+                    Materijal zamjenskiMaterijal = DohvatiZamjenskiMaterijal(materijal, selektiraniPostojeciMaterijali) ?? DohvatiZamjenskiMaterijal(materijal, uvezeniMaterijali);
+                    // If a matching existing material has a different id, layers are pointed at that
+                    // id instead of inserting a duplicate. Equal ids need no mapping.
+                    if (zamjenskiMaterijal != null)
                     {
-                        // Dictionary.Add throws if the same old id is added twice.
-                        // DohvatiKoristeneMaterijale uses UNION, which removes only fully
-                        // identical rows, so one id could appear twice if its rows differ between
-                        // projects.
-                        mapiranjeId.Add(materijal.Id, idUpdate);
+                        int idUpdate = zamjenskiMaterijal.Id;
+                        if (materijal.Id != idUpdate)
+                        {
+                            mapiranjeId[projekt].Add(materijal.Id, idUpdate);
+                        }
                     }
-                }
-                else
-                {
-                    int oldId = materijal.Id;
-                    // A material with no match gets a fresh user id, taken from the template
-                    // database's maximum, so it does not collide with materials already in the
-                    // template.
-                    materijal.Id = materijal.GetNextId(true, ManageDB.TemplateDB);
-                    int newId = materijal.Id;
-
-                    // The row is inserted into every database, including the template, before any
-                    // layer is remapped to it.
-                    ManageDB.ExecuteNonQueryOnAllDatabases(ManageDB.CreateSQLInsert(materijal), true, true);
-
-                    if (oldId != newId)
+                    else
                     {
-                        mapiranjeId.Add(oldId, newId);
+                        int oldId = materijal.Id;
+                        // A material with no match gets a fresh user id, taken from the template
+                        // database's maximum, so it does not collide with materials already in the
+                        // template.
+                        materijal.Id = materijal.GetNextId(true, ManageDB.TemplateDB);
+                        int newId = materijal.Id;
+
+                        // The row is inserted into every database, including the template, before any
+                        // layer is remapped to it.
+                        ManageDB.ExecuteNonQueryOnAllDatabases(ManageDB.CreateSQLInsert(materijal), true, true);
+                        uvezeniMaterijali.Add(materijal);
+
+                        if (oldId != newId)
+                        {
+                            mapiranjeId[projekt].Add(oldId, newId);
+                        }
                     }
                 }
             }
@@ -1740,7 +1745,7 @@ namespace Proracuni.Materijali
             {
                 ManageDB.AuxiliaryDB = new AccessDB(info.FullName);
 
-                foreach (KeyValuePair<int,int> kvp in mapiranjeId)
+                foreach (KeyValuePair<int,int> kvp in mapiranjeId[info])
                 {
                     // Remaps layer rows in each project to the new material ids. Setting
                     // UvozPromijenjen = 1 and matching only rows where it is still 0 stops a row

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -559,6 +561,43 @@ namespace GradjevniDijeloviTests
                 Assert.Equal(Png(gd.LogProracunDifuzije.Drawing_Slojevi2D(graf.Width, graf.Height, 7)), Png(graf.Image));
                 Assert.NotEqual(Png(gd.LogProracunDifuzije.Drawing_Slojevi2D(graf.Width, graf.Height, 1)), Png(graf.Image));
             });
+        }
+
+        [Fact]
+        public void UvozMaterijala_DvaProjektaSRazlicitimMaterijalomIstogIda()
+        {
+            // Two projects made elsewhere, each with its own user material under the same id, used
+            // by a layer: after the import each layer still names its own material.
+            int id = Settings.Instance.MinKorisnickiMaterijalId + 5;
+            string[] nazivi = { "Uvoz A", "Uvoz B" };
+            List<FileInfo> projekti = nazivi.Select(naziv =>
+            {
+                string datoteka = Path.Combine(Path.GetTempPath(), "ec-" + Guid.NewGuid().ToString("N") + ".ecp");
+                File.Copy(ManageDB.TemplateDB.DataBasePath, datoteka);
+                AccessDB db = new AccessDB(datoteka);
+                ManageDB.ExecuteNonQuery("INSERT INTO Materijali (Id, RedniBroj, NazivMaterijala, Lambda) VALUES (" + id + ", " + id + ", '" + naziv + "', 0.04)", db, true);
+                ManageDB.ExecuteNonQuery("INSERT INTO Slojevi (Id, IdMaterijali) VALUES (1, " + id + ")", db, true);
+                db.CloseConn();
+                return new FileInfo(datoteka);
+            }).ToList();
+            AccessDB projekt = ManageDB.AccessDB;
+            try
+            {
+                Materijal.UveziMaterijaleIzProjekata(projekti, new List<Materijal>());
+                for (int i = 0; i < projekti.Count; i++)
+                {
+                    AccessDB db = new AccessDB(projekti[i].FullName);
+                    object idMaterijala = ManageDB.GetScalar("SELECT IdMaterijali FROM Slojevi WHERE Id = 1", db);
+                    db.CloseConn();
+                    Assert.Equal(nazivi[i], ManageDB.GetScalar("SELECT NazivMaterijala FROM Materijali WHERE Id = " + idMaterijala, ManageDB.TemplateDB));
+                }
+            }
+            finally
+            {
+                ManageDB.AccessDB = projekt;
+                ManageDB.ExecuteNonQuery("DELETE FROM Materijali WHERE Id >= " + Settings.Instance.MinKorisnickiMaterijalId, ManageDB.TemplateDB, true);
+                projekti.ForEach(p => File.Delete(p.FullName));
+            }
         }
     }
 }
