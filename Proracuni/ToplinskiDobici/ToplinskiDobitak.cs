@@ -118,8 +118,8 @@ namespace Proracuni.ToplinskiDobici
         public ToplinskiDobitak(Zona zona)
         {
             // SetupFields runs before the insert so that CreateSQLInsert writes the defaults. The
-            // new id is read right after the insert. The zone must be set before
-            // InitializeErrorList, because the TD-01 message uses the zone name.
+            // new id is read right after the insert. The zone is set before InitializeErrorList,
+            // because the TD-01 message uses the zone name.
             SetupFields();
 
             _zona = zona;
@@ -2087,10 +2087,10 @@ namespace Proracuni.ToplinskiDobici
             // errors.
             this.ErrorList.AddError("TD-01",
                                     "Toplinski dobici preko staklenika nisu ispravno definirani!",
-                                    "Toplinski dobici - " + this.Zona.NazivZone,
+                                    "Toplinski dobici - " + this.strZona,
                                     this,
                                     CustomErrorType.Error,
-                                    this.Zona.NazivZone, false);
+                                    this.strZona, false);
         }
 
         /// <summary>

@@ -62,6 +62,28 @@ namespace Tests.ToplinskiDobici
         }
 
         [Fact]
+        public void LoadedByAnIdWithNoRow_TheGainAndThePartitionWallAreMadeWithoutAZone()
+        {
+            ToplinskiDobitak td = new ToplinskiDobitak(-1);
+            td.UnsubscribeEvents();
+            td.LogProracunStaklenici.UnSubscribeEvents();
+            Assert.Equal("", td.ErrorList.GetError("TD-01").NazivZone);
+
+            // With no zone open, a partition wall takes no zone either.
+            SharedGlobals.Instance.ActiveZona = null;
+            try
+            {
+                PregradniZidGradjevniDio zid = new PregradniZidGradjevniDio(-1);
+                zid.UnsubscribeEvents();
+                Assert.Null(zid.Zona);
+            }
+            finally
+            {
+                SharedGlobals.Instance.ActiveZona = _p.Zona;
+            }
+        }
+
+        [Fact]
         public void UnutarnjiDobici_TechnicalRule_FormShowsFiIntAndMonthlyQint()
         {
             Td.StrInterniTipProracuna = "Proračun unutarnjih dobitaka prema tehničkom propisu";

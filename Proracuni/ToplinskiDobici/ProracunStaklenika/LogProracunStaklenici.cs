@@ -78,7 +78,8 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
             PregradniZidGradjevniDioCollection.Instance.CollectionChanged += PregradniZidCollection_CollectionChanged;
             OtvorCollection.Instance.DobitakPrekoStaklenikaChange += DobitakPrekoStaklenikaChange;
             OtvorCollection.Instance.CollectionChanged += DobitakPrekoStaklenikaChange;
-            ToplinskiDobitak.PostavkeZone.BtrChanged += PostavkeZone_BtrChanged;
+            if (ToplinskiDobitak.PostavkeZone != null)
+                ToplinskiDobitak.PostavkeZone.BtrChanged += PostavkeZone_BtrChanged;
         }
 
         /// <summary>
@@ -93,7 +94,8 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
             PregradniZidGradjevniDioCollection.Instance.CollectionChanged -= PregradniZidCollection_CollectionChanged;
             OtvorCollection.Instance.DobitakPrekoStaklenikaChange -= DobitakPrekoStaklenikaChange;
             OtvorCollection.Instance.CollectionChanged -= DobitakPrekoStaklenikaChange;
-            ToplinskiDobitak.PostavkeZone.BtrChanged -= PostavkeZone_BtrChanged;
+            if (ToplinskiDobitak.PostavkeZone != null)
+                ToplinskiDobitak.PostavkeZone.BtrChanged -= PostavkeZone_BtrChanged;
         }
 
         #endregion

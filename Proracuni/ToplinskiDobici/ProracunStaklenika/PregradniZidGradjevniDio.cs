@@ -1171,7 +1171,7 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
 
         /// <summary>
         /// PZGD-01 is active when no building part is linked, and PZGD-02 when Ap is 0. Every
-        /// error's source and zone name are refreshed on each call, so Zona must be set here too.
+        /// error's source and zone name are refreshed on each call; with no zone the name is empty.
         /// </summary>
         public override void CheckObjectValidity()
         {
@@ -1196,13 +1196,13 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
                     ce.ErrorSource = "";
                 }
 
-                ce.NazivZone = this.Zona.NazivZone;
+                ce.NazivZone = this.strZona;
             }
         }
 
         /// <summary>
-        /// This reads ChkApsorpcijskaPovrsina and Zona.NazivZone, so it must run after SetupFields
-        /// or FillObject, and a zone must be set. Both kinds of wall use the same codes, PZGD-01
+        /// This reads ChkApsorpcijskaPovrsina and the zone name (empty with no zone), so it must run
+        /// after SetupFields or FillObject. Both kinds of wall use the same codes, PZGD-01
         /// and PZGD-02, with different wording.
         /// </summary>
         protected override void InitializeErrorList()
@@ -1212,18 +1212,18 @@ namespace Proracuni.ToplinskiDobici.ProracunStaklenika
             if (this.ChkApsorpcijskaPovrsina)
             {//aps povrsina
                 base.ErrorList.AddError("PZGD-01", "Apsorpcijska površini nije definiran građevni dio!",
-                    "", this, CustomErrorType.Error, Zona.NazivZone,false);
+                    "", this, CustomErrorType.Error, strZona,false);
 
                 base.ErrorList.AddError("PZGD-02", "Površina građevnog dijela Ap nije definirana!",
-                    "", this, CustomErrorType.Error, Zona.NazivZone,false);
+                    "", this, CustomErrorType.Error, strZona,false);
             }
             else
             { //pregradni zid
                 base.ErrorList.AddError("PZGD-01", "Pregradnom zidu nije definiran građevni dio!",
-                    "", this, CustomErrorType.Error, Zona.NazivZone,false);
+                    "", this, CustomErrorType.Error, strZona,false);
 
                 base.ErrorList.AddError("PZGD-02", "Površina građevnog dijela Ap nije definirana!",
-                    "", this, CustomErrorType.Error, Zona.NazivZone,false);
+                    "", this, CustomErrorType.Error, strZona,false);
             }
         }
 
