@@ -107,6 +107,24 @@ namespace Tests.ToplinskiGubici
         }
 
         [Fact]
+        public void MadeForAVentilationThatHasThemAlready_InfiltrationAirAndMechanicalVentilationTakeTheStoredRows()
+        {
+            Ventilacija v = VentilacijaCollection.Instance.GetObjectByZone(_p.Zona);
+
+            Infiltracija infiltracija = new Infiltracija(v);
+            infiltracija.UnsubscribeEvents();
+            Assert.Equal(v.Infiltracija.Id, infiltracija.Id);
+
+            Prozracivanje prozracivanje = new Prozracivanje(v);
+            prozracivanje.UnsubscribeEvents();
+            Assert.Equal(v.Prozracivanje.Id, prozracivanje.Id);
+
+            MehanickaVentilacija mv = new MehanickaVentilacija(v);
+            mv.UnsubscribeEvents();
+            Assert.Equal(v.MehanickaVentilacija.Id, mv.Id);
+        }
+
+        [Fact]
         public void MehanickaVentilacija_HeatRecoveryLowersTheVentilationLosses()
         {
             Zona zona = _p.Zona;

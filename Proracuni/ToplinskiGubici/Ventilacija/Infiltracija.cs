@@ -32,17 +32,18 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             _ventilacija = ventilacija;
 
-            // A row is inserted only when this ventilation has no infiltration yet. Otherwise no
-            // insert runs, and the next line reads the last inserted id, which may belong to
-            // another row.
+            // A row is inserted only when this ventilation has no infiltration yet. Otherwise
+            // the Id is the one of the infiltration already stored for it.
             if (InfiltracijaCollection.Instance.ProvjeriPostojanjeInfiltracije(ventilacija) == false)
             {
                 string sql = ManageDB.CreateSQLInsert(this);
                 ManageDB.ExecuteNonQuery(sql);
-            }
 
-            // This must follow the insert so that the Id matches the row just written.
-            _id = ManageDB.GetLastInsertedId();
+                // This must follow the insert so that the Id matches the row just written.
+                _id = ManageDB.GetLastInsertedId();
+            }
+            else
+                _id = InfiltracijaCollection.Instance.GetInfiltracija(ventilacija).Id;
 
             SubscribeEvents();
 

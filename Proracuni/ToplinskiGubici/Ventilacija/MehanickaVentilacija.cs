@@ -102,16 +102,15 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             _ventilacija = ventilacija;
 
             // The row is inserted only when the collection does not already hold mechanical
-            // ventilation for this Ventilacija.
+            // ventilation for this Ventilacija; otherwise the Id is the one already stored for it.
             if (!MehanickaVentilacijaCollection.Instance.ProvjeriPostojanjeMehaničkeVentilacije(ventilacija))
             {
                 String sql = ManageDB.CreateSQLInsert(this);
                 ManageDB.ExecuteNonQuery(sql);
+                _id = ManageDB.GetLastInsertedId();
             }
-
-            // The Id is taken from the database's last insert even when no insert ran on the line
-            // above.
-            _id = ManageDB.GetLastInsertedId();
+            else
+                _id = MehanickaVentilacijaCollection.Instance.GetMehanickaVentilacija(ventilacija).Id;
 
             // Events are wired before the error list is built and checked, because the check reads
             // the lazily built calculation objects.

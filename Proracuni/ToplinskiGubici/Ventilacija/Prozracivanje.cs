@@ -47,8 +47,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
       #region Konstruktori i destruktori
 
       /// <summary>
-      /// Inserts a row only when this ventilation has none yet. The Id is then read as the last
-      /// inserted id even when no insert ran.
+      /// Inserts a row only when this ventilation has none yet; otherwise the Id is the one
+      /// already stored for it.
       /// </summary>
       public Prozracivanje(Ventilacija ventilacija)
       {
@@ -59,9 +59,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
          {
             string sqlInsert = ManageDB.CreateSQLInsert(this);
             ManageDB.ExecuteNonQuery(sqlInsert);
+            // Must run after the insert, while the new row is the last inserted one.
+            this._id = ManageDB.GetLastInsertedId(); //ono sta je u bazi mora se vratiti u listek
          }
-         // Must run after the insert, while the new row is the last inserted one.
-         this._id = ManageDB.GetLastInsertedId(); //ono sta je u bazi mora se vratiti u listek
+         else
+            this._id = ProzracivanjeCollection.Instance.GetProzracivanje(ventilacija).Id;
 
          this.SubscribeEvents();
          this.InitializeErrorList();
