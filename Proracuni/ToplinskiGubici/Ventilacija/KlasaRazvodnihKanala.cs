@@ -31,7 +31,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         #region Constructors
 
         /// <summary>
-        /// Constructor for KlasaRazvodnihKanala class, Add new element to table V2_RegulacijeProtokaZraka
+        /// Constructor for KlasaRazvodnihKanala class, Add new element to table V2_KlaseRazvodnihKanala
         /// </summary>
         public KlasaRazvodnihKanala()
         {
