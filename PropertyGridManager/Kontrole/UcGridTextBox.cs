@@ -159,7 +159,16 @@ namespace PropertyGridManager.Kontrole
             if (!this.TextBoxPodaci.ReadOnly)
             {
                 // The getter parses twice here, once for the write and once for the comparison.
-                Svojstvo.PropertyInfo.SetValue(Svojstvo.ParentObject, this.TextBoxPravaVrijednost);
+                try
+                {
+                    Svojstvo.PropertyInfo.SetValue(Svojstvo.ParentObject, this.TextBoxPravaVrijednost);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    // Unparsable or out-of-range text is not stored; the box shows the stored value again.
+                    this.TextBoxPravaVrijednost = Svojstvo.Vrijednost;
+                    return;
+                }
                 Svojstvo.Vrijednost = Svojstvo.PropertyInfo.GetValue(Svojstvo.ParentObject, null);
                 // Boxed values compare by reference, so this is true even when equal and the text
                 // is always rewritten from the stored value, showing how the setter normalised it.

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Basics;
 using ProjectNew;
@@ -95,6 +97,24 @@ namespace PropertyGridManagerTests
             Assert.True(dogadjaji > 1);
             Assert.Equal(1, osvjezavanja);
             Assert.Equal(_projekt.Zona.strObujamGrijanogZraka, v.Vrijednost);
+        }
+
+        [Fact]
+        public void BrojcanoPolje_NeispravanTekst_OstajeSpremljenaVrijednost()
+        {
+            // The zone's Ti is a number field; text that doesn't parse is not stored and, on
+            // leaving the box, the stored value shows again.
+            using (ProzorGrida zona = new ProzorGrida(_projekt.Zona))
+            {
+                Func<Control, IEnumerable<Control>> sve = null;
+                sve = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(sve(k)));
+                UcGridTextBox ti = sve(zona.Grid).OfType<UcGridTextBox>().Single(t => t.Svojstvo.ParentObject == _projekt.Zona && t.Svojstvo.Naziv == "Ti");
+                float prije = _projekt.Zona.Ti;
+                ti.TextBoxPodaci.Text = "dvadeset";
+                typeof(UcGridTextBox).GetMethod("TextBoxPodaci_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ti, new object[] { ti.TextBoxPodaci, EventArgs.Empty });
+                Assert.Equal(prije, _projekt.Zona.Ti);
+                Assert.Equal(prije.ToString(), ti.TextBoxPodaci.Text);
+            }
         }
 
         public void Dispose()
