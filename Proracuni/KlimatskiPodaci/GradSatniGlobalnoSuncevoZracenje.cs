@@ -1219,12 +1219,12 @@ namespace Proracuni.KlimatskiPodaci
                     break;
             }
 
-            // Only Jedinica.kWh triggers a conversion, and it goes through
-            // SharedGlobals.ConvertFrom_Wh_To_MJ. Every other unit returns the stored value
+            // Only Jedinica.kWh triggers a conversion, from the stored MJ through
+            // SharedGlobals.ConvertFrom_MJ_To_kWh. Every other unit returns the stored value
             // unchanged.
             if (mjernaJedinica == Jedinica.kWh)
             {
-                s_s_k = (float)SharedGlobals.ConvertFrom_Wh_To_MJ(s_s_k);
+                s_s_k = SharedGlobals.ConvertFrom_MJ_To_kWh(s_s_k);
             }
 
             return s_s_k;

@@ -57,6 +57,15 @@ namespace Tests.KlimatskiPodaci
         }
 
         [Fact]
+        public void SatnoZracenje_UKWhIzMJ()
+        {
+            // January's south wall at noon: the stored MJ/m² asked for in kWh is 1/3.6 of it.
+            Grad zagreb = logNewProject.Instance.Grad;
+            GradSatniGlobalnoSuncevoZracenje satni = zagreb.SuncevoZracenjeSatni.Find(zagreb.Id, 1, 90, "S");
+            Assert.Equal(satni.Dohvati_S_s_k(12, Jedinica.MJ_m2) / 3.6, satni.Dohvati_S_s_k(12, Jedinica.kWh), 4);
+        }
+
+        [Fact]
         public void OsnovniPodaci_GodinaPokazujeTlakPareUPa()
         {
             frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;
