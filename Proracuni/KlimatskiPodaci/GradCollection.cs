@@ -46,7 +46,7 @@ namespace Proracuni.KlimatskiPodaci
             Instance = null;
         }
 
-        public override void Add() { Add(new Grad(false)); }
+        public override void Add() { new Grad(false); }
 
         public Grad this[int index]
         {

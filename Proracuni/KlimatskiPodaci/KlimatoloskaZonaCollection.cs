@@ -20,7 +20,7 @@ namespace Proracuni.KlimatskiPodaci
 
         public override void Add()
         {
-            Add(new KlimatoloskaZona());
+            new KlimatoloskaZona();
         }
 
         #region Constructors

@@ -66,6 +66,25 @@ namespace Tests.KlimatskiPodaci
         }
 
         [Fact]
+        public void KlimatoloskaZona_DodajUPopisJednom()
+        {
+            KlimatoloskaZonaCollection zone = KlimatoloskaZonaCollection.Instance;
+            int prije = zone.Count;
+            zone.Add();
+            KlimatoloskaZona nova = zone[zone.Count - 1];
+            try
+            {
+                Assert.Equal(prije + 1, zone.Count);
+            }
+            finally
+            {
+                // The row goes, and the list is read again from the table.
+                nova.Dispose(nova);
+                zone.Dispose();
+            }
+        }
+
+        [Fact]
         public void OsnovniPodaci_GodinaPokazujeTlakPareUPa()
         {
             frmKlimatskiPodaci frm = uiNewProject.Instance.FrmKlimatskiPodaci;
