@@ -69,18 +69,12 @@ namespace Tests.ToplinskiDobici
             td.LogProracunStaklenici.UnSubscribeEvents();
             Assert.Equal("", td.ErrorList.GetError("TD-01").NazivZone);
 
-            // With no zone open, a partition wall takes no zone either.
-            SharedGlobals.Instance.ActiveZona = null;
-            try
-            {
-                PregradniZidGradjevniDio zid = new PregradniZidGradjevniDio(-1);
-                zid.UnsubscribeEvents();
-                Assert.Null(zid.Zona);
-            }
-            finally
-            {
-                SharedGlobals.Instance.ActiveZona = _p.Zona;
-            }
+            // A partition wall whose zone is gone checks itself with an empty zone name too.
+            PregradniZidGradjevniDio zid = new PregradniZidGradjevniDio(-1);
+            zid.UnsubscribeEvents();
+            zid.Zona = null;
+            zid.CheckObjectValidity();
+            Assert.Equal("", zid.ErrorList.GetError("PZGD-01").NazivZone);
         }
 
         [Fact]
