@@ -1101,10 +1101,9 @@ namespace DataBase
             if (projects.Count > 0)
             {
                 int index = 0;
-                // The first project is opened as main and becomes the current AccessDB. The others
-                // are attached as t0, t1 and so on, in list order.
+                // The first project is opened as main on AuxiliaryDB; the current AccessDB stays the
+                // open project. The others are attached as t0, t1 and so on, in list order.
                 AuxiliaryDB = new AccessDB(projects[0].FullName);
-                AccessDB = AuxiliaryDB;
 
                 foreach (var project in projects)
                 {
@@ -1139,8 +1138,7 @@ namespace DataBase
                 }
             }
 
-            // Only the auxiliary connection is closed and cleared. AccessDB still holds the
-            // reference it was given in AttachAllDatabases.
+            // Only the auxiliary connection is closed and cleared.
             AuxiliaryDB.CloseConn();
             AuxiliaryDB = null;
         }

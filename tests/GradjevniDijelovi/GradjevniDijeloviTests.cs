@@ -584,6 +584,7 @@ namespace GradjevniDijeloviTests
             try
             {
                 Materijal.UveziMaterijaleIzProjekata(projekti, new List<Materijal>());
+                Assert.Same(projekt, ManageDB.AccessDB);
                 for (int i = 0; i < projekti.Count; i++)
                 {
                     AccessDB db = new AccessDB(projekti[i].FullName);
