@@ -220,9 +220,8 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.DizaliceTopline
         public string[] GetIdentifiedNaziveByVrsta( int idVrstaDT, bool unos )
         {
             // Each entry reads "Id : name". unos picks Naziv_unos (the W35 label of HRN EN 14511,
-            // as the constructor takes the names in the other order); otherwise Naziv_racunanje (the W50
-            // label) is used. Returns an empty array when no row has this
-            // type.
+            // as the constructor takes the names in the other order); otherwise Naziv_racunanje
+            // (the W50 label) is used. Returns an empty array when no row has this type.
             List<string> naziviStandTocaka = new List<string>();
             string naziv = "";
             foreach (StandardnaRadnaTockaRecord record in this)
