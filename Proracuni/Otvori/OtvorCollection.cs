@@ -316,8 +316,8 @@ namespace Proracuni.Otvori {
         }
 
         /// <summary>
-        /// This selects openings of zone z that have a nonzero count on the orientation, as tested
-        /// by PostojiStranaSvijeta.
+        /// This selects openings of zone z that belong to the element and have a nonzero count on
+        /// the orientation, as tested by PostojiStranaSvijeta.
         /// </summary>
         public List<Otvor> GetOtvorListByGradjevniDio(GradjevniDijelovi.GradjevniDio gradjevniDio, Orijentacija orijentacija, Zona z)
         {
@@ -325,7 +325,7 @@ namespace Proracuni.Otvori {
           int count = 0;
           foreach (Otvor item in Instance)
           {
-            if ( PostojiStranaSvijeta(item, orijentacija) && item.Zona == z )
+            if ( PostojiStranaSvijeta(item, orijentacija) && item.Zona == z && item.GradjevniDio == gradjevniDio )
             {
               ret.Add(item);              
             }

@@ -7,6 +7,7 @@ using DataBase;
 using DataBase.Shared;
 using Otvori;
 using Proracuni;
+using Proracuni.GradjevniDijelovi;
 using Proracuni.KlimatskiPodaci;
 using Proracuni.Otvori;
 using Proracuni.ZastitaOdSuncevogZracenja;
@@ -246,6 +247,22 @@ namespace OtvoriTests
                 katalog.Remove(katalog[katalog.Count - 1]);
                 Assert.Equal(1, dodano);
             }
+        }
+
+        [Fact]
+        public void OtvoriGradjevnogDijela_NaJugu_SamoNjegovi()
+        {
+            Otvor[] otvori = new Otvor[2];
+            for (int i = 0; i < otvori.Length; i++)
+            {
+                GradjevniDio zid = new GradjevniDio();
+                GradjevniDioCollection.Instance.Add(zid);
+                otvori[i] = new DeklariraniOtvor();
+                OtvorCollection.Instance.Add(otvori[i]);
+                otvori[i].GradjevniDio = zid;
+                otvori[i].BrJ = 1;
+            }
+            Assert.Equal(new[] { otvori[0] }, OtvorCollection.Instance.GetOtvorListByGradjevniDio(otvori[0].GradjevniDio, OrijentacijaCollection.Instance.Find(4), _projekt.Zona));
         }
 
         [Fact]
