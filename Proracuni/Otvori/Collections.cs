@@ -52,7 +52,7 @@ namespace Proracuni.Otvori
 
     public override void Add()
     {
-      this.Add(new PredlozakOkvira());
+      new PredlozakOkvira();
     }
     public override void Remove(object gd)
     {

@@ -239,7 +239,8 @@ namespace OtvoriTests
         [Fact]
         public void Katalozi_Dodaj_NoviZapisJednomUPopisu()
         {
-            foreach (Collection katalog in new Collection[] { PartialShadingCorrFfCollection.Instance, TipOstakljenjaCollection.Instance, VrstaStaklaCollection.Instance, MetalUFoCollection.Instance })
+            foreach (Collection katalog in new Collection[] { PartialShadingCorrFfCollection.Instance, TipOstakljenjaCollection.Instance, VrstaStaklaCollection.Instance, MetalUFoCollection.Instance,
+                OkvirPsiCollection.Instance, PartialShadingCorrFoCollection.Instance, TipOtvoraCollection.Instance, UwVrijednostDCollection.Instance, UwVrijednostPCollection.Instance, DeltaRCollection.Instance })
             {
                 int broj = katalog.Count;
                 katalog.Add();
