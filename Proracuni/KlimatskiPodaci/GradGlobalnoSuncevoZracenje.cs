@@ -1404,8 +1404,8 @@ namespace Proracuni.KlimatskiPodaci
         /// <summary>
         /// Static, so it is shared by every instance: while any loading constructor runs, setters
         /// on all instances skip the template write and SetKorisnickaPromjena. It is reset to true
-        /// at the end of each loading constructor. An exception in between leaves it false for all
-        /// later edits.
+        /// at the end of each loading constructor; the reader constructor resets it in a finally,
+        /// so a row whose column does not parse does not leave it false for all later edits.
         /// </summary>
         private static bool _updateTemplate = true;
 
@@ -1442,19 +1442,25 @@ namespace Proracuni.KlimatskiPodaci
         {
             _updateTemplate = false;
             SetupFields();
-            if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Template)
+            try
             {
-                // LoadData assigns through the private setters. Each field that differs from its
-                // current value (all start at 0) is written back to the working database with one
-                // UPDATE per field. The template write is skipped only because _updateTemplate is
-                // false here.
-                LoadData(dr);
+                if (SharedGlobals.Instance.ApplicationState == SharedGlobals.AppState.Template)
+                {
+                    // LoadData assigns through the private setters. Each field that differs from its
+                    // current value (all start at 0) is written back to the working database with one
+                    // UPDATE per field. The template write is skipped only because _updateTemplate is
+                    // false here.
+                    LoadData(dr);
+                }
+                else
+                {
+                    FillObject(dr);
+                }
             }
-            else
+            finally
             {
-                FillObject(dr);
+                _updateTemplate = true;
             }
-            _updateTemplate = true;
         }
 
         /// <summary>

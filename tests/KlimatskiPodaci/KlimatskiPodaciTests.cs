@@ -1,7 +1,9 @@
 using System;
+using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using Basics;
+using DataBase;
 using KlimatskiPodaci;
 using ProjectNew;
 using Proracuni;
@@ -63,6 +65,37 @@ namespace Tests.KlimatskiPodaci
             Grad zagreb = logNewProject.Instance.Grad;
             GradSatniGlobalnoSuncevoZracenje satni = zagreb.SuncevoZracenjeSatni.Find(zagreb.Id, 1, 90, "S");
             Assert.Equal(satni.Dohvati_S_s_k(12, Jedinica.MJ_m2) / 3.6, satni.Dohvati_S_s_k(12, Jedinica.kWh), 4);
+        }
+
+        [Fact]
+        public void SuncevoZracenje_RedSeNeUcitaUPredlosku_IzmjenePoslijeIduIUPredlozak()
+        {
+            Grad zagreb = logNewProject.Instance.Grad;
+            GradGlobalnoSuncevoZracenje sijecanj = zagreb.SuncevoZracenje[0];
+            float s0 = sijecanj.S_0;
+            bool promjena = ManageDB.GetKorisnickaPromjena();
+            string kljuc = " FROM GradoviGlobalnoSuncevoZracenje WHERE IdGradovi = " + zagreb.Id + " AND IdMjeseci = " + sijecanj.IdMjeseci;
+            // In template mode a row whose S_0 is not a number fails to load.
+            SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Template;
+            try
+            {
+                using (DbDataReader dr = ManageDB.GetDataReader("SELECT IdGradovi, IdMjeseci, 'x' AS S_0" + kljuc))
+                {
+                    dr.Read();
+                    Assert.Throws<FormatException>(() => new GradGlobalnoSuncevoZracenje(dr));
+                }
+            }
+            finally
+            {
+                SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.Empty;
+            }
+
+            // A later edit of January's S_0 is still written to the template too.
+            sijecanj.strS_0 = (s0 + 1).ToString("R");
+            object uPredlosku = ManageDB.GetScalar("SELECT S_0" + kljuc, ManageDB.TemplateDB);
+            sijecanj.strS_0 = s0.ToString("R");
+            ManageDB.SetKorisnickaPromjena(promjena);
+            Assert.Equal(s0 + 1, Convert.ToDouble(uPredlosku), 2);
         }
 
         [Fact]
