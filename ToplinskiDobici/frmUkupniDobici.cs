@@ -165,7 +165,8 @@ namespace ToplinskiDobici
             // rebuild their grids.
             if (CommonFormElementsAbstract.CurrentForm == this)
             {
-                SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
+                if (SelectedDobitak != null)
+                    SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
                 this.Properties = SelectedDobitak;
                 this.FillDataGrid();
             }
@@ -180,7 +181,8 @@ namespace ToplinskiDobici
         {
             BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
 
-            SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
+            if (SelectedDobitak != null)
+                SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
             this.Properties = SelectedDobitak;
             this.FillDataGrid();
         }
@@ -191,7 +193,8 @@ namespace ToplinskiDobici
             if (this.Visible == true)
             {
                 BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
-                SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
+                if (SelectedDobitak != null)
+                    SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
                 this.Properties = SelectedDobitak;
                 this.FillDataGrid();
             }
@@ -203,7 +206,8 @@ namespace ToplinskiDobici
         void FrmUkupniDobici_FormSelected(object sender, EventArgs e)
         {
             BasicLibrary.Events.OnPropertyGrid_ExpandCategoryRequested("06. Ukupni toplinski dobici", null);
-            SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
+            if (SelectedDobitak != null)
+                SelectedDobitak.RefreshPropertiesReadOnlyAttribute();
             this.Properties = SelectedDobitak;
             this.FillDataGrid();
         }

@@ -140,6 +140,32 @@ namespace Tests.ToplinskiDobici
         }
 
         [Fact]
+        public void UkupniDobici_ActiveZoneWithoutAGainRecord_TheFormStaysEmpty()
+        {
+            var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmUkupniDobici;
+            Form prije = SharedUI.CommonFormElementsAbstract.CurrentForm;
+            FieldInfo aktivna = typeof(SharedGlobals).GetField("_activeZona", BindingFlags.Instance | BindingFlags.NonPublic);
+            // The zone read again from its row is another object, so no gain record matches it.
+            Zona bezDobitka = new Zona(_p.Zona.Id);
+            bezDobitka.UnsubscribeEvents();
+            SharedUI.CommonFormElementsAbstract.CurrentForm = forma;
+            // Made active without raising the change, so that only this form's handlers run.
+            aktivna.SetValue(SharedGlobals.Instance, bezDobitka);
+            try
+            {
+                Pozovi(forma, "Events_ActiveZonaChanged");
+                Pozovi(forma, "FrmUkupniDobici_FormSelected");
+                Assert.Empty(Polje<DataGridView>(forma, "dgvUkupniDobici").Rows);
+                Assert.Null(forma.Properties);
+            }
+            finally
+            {
+                aktivna.SetValue(SharedGlobals.Instance, _p.Zona);
+                SharedUI.CommonFormElementsAbstract.CurrentForm = prije;
+            }
+        }
+
+        [Fact]
         public void OstaliDobici_MonthlyEntriesCountInTheTotalGains()
         {
             var forma = global::ToplinskiDobici.uiToplinskiDobici.Instance.FrmOstaliDobici;
