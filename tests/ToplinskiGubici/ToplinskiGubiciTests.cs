@@ -199,6 +199,20 @@ namespace Tests.ToplinskiGubici
         }
 
         [Fact]
+        public void MehanickaVentilacija_Scheme9_TheFullPassKeepsTheHeatersLoadOfADryWinterHour()
+        {
+            SaShemom(9, (v, mv) =>
+            {
+                // A dry January morning: the full pass keeps the two heaters' load and the heating
+                // need of the heating path, not the cooling path's values for the same hour.
+                ShemaProracun9 s = (ShemaProracun9)mv.ShemaProracun;
+                Assert.True(s.X_e_Satni[0][8] <= s.X_mech_sup_C);
+                Assert.Equal(Math.Max(0, s.Q_heater1_Satni[0][8] + s.Q_heater2_Satni[0][8]), s.Q_heater_Satni[0][8], 3);
+                Assert.Equal(s.Ro_a * s.V_mech_sup_H * (s.H_heater1_out_Satni[0][8] - s.H_heater1_in_Satni[0][8] + s.H_heater2_out_Satni[0][8] - s.H_heater2_in_Satni[0][8] - s.Delta_h_opt_H_Satni[0][8]) / 3600f, s.Q_H_Ve_mech_Satni[0][8], 3);
+            });
+        }
+
+        [Fact]
         public void MehanickaVentilacija_Scheme10_TheCoilDriesHumidAirNoFurtherThanSaturation()
         {
             SaShemom(10, (v, mv) =>

@@ -344,11 +344,6 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
             this.Azuriraj_Q_heater1_Satni();
             this.Azuriraj_Q_heater2_Satni();
-            // Q_heater_Satni is filled here from the heating path. AzurirajProracun_Shema9 may
-            // overwrite it later in hours where the cooling path needs heating or reheating, so
-            // the final value depends on that later call.
-            this.Azuriraj_Q_heater_Satni();
-            this.Azuriraj_Q_H_Ve_mech_Satni();
             this.Azuriraj_Theta_mech_sup_H_Satni();
             this.Azuriraj_H_rek_out_C_Satni();
             this.Azuriraj_H_cool_in_Satni();
@@ -366,6 +361,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // it reads all three for every hour.
             this.Azuriraj_N();
             this.AzurirajProracun_Shema9();
+            // Q_heater_Satni and Q_H_Ve_mech_Satni are the heating path's, filled after
+            // AzurirajProracun_Shema9, whose cooling paths write them too, so that the heating
+            // results of this pass are not replaced by cooling-path values.
+            this.Azuriraj_Q_heater_Satni();
+            this.Azuriraj_Q_H_Ve_mech_Satni();
             this.Azuriraj_H_Ve_mech_Satni();            
         }
 
