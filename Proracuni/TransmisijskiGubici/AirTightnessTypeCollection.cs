@@ -52,7 +52,7 @@ namespace Proracuni.TransmisijskiGubici
 
         override public void Add()
         {
-            Add(new AirTightnessType());
+            new AirTightnessType();
         }
 
         public new AirTightnessType this[int index]
