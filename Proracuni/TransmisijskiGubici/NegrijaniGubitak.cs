@@ -544,17 +544,17 @@ namespace Proracuni.TransmisijskiGubici
                            errorText: "Građevni dijelovi koji odvajaju grijani prostor od negrijanog prostora nisu definirani!",
                            errorSource: "Gubitak preko negrijane prostorije #" + Id,
                            sourceObject: this,
-                           errorType: CustomErrorType.Error, zona: TransmisijskiGubitak.Zona.NazivZone);
+                           errorType: CustomErrorType.Error, zona: TransmisijskiGubitak?.Zona.NazivZone);
             ErrorList.AddError(errorCode: "NP-02",
                             errorText: "Građevni dijelovi koji odvajaju negrijani prostor od vanjskog prostora nisu definirani!",
                             errorSource: "Gubitak preko negrijane prostorije #" + Id,
                             sourceObject: this,
-                            errorType: CustomErrorType.Error, zona: TransmisijskiGubitak.Zona.NazivZone);
+                            errorType: CustomErrorType.Error, zona: TransmisijskiGubitak?.Zona.NazivZone);
             ErrorList.AddError(errorCode: "NP-03",
                             errorText: "Obujam zraka u negrijanom prostoru (V) nije definiran!",
                             errorSource: "Gubitak preko negrijane prostorije #" + Id,
                             sourceObject: this,
-                            errorType: CustomErrorType.Error, zona: TransmisijskiGubitak.Zona.NazivZone);
+                            errorType: CustomErrorType.Error, zona: TransmisijskiGubitak?.Zona.NazivZone);
         }
 
         /// <summary>
