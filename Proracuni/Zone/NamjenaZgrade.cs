@@ -22,8 +22,7 @@ namespace Proracuni.Zone
         public const string catNamjenaZgradeDesc = "Prikazuje osnovne podatke o namjeni zgrade";
 
         /// <summary>
-        /// Inserts a new row first to obtain its Id, then adds the object to VrijemeRadaCollection,
-        /// not NamjenaZgradeCollection.
+        /// Inserts a new row first to obtain its Id, then adds the object to NamjenaZgradeCollection.
         /// </summary>
         public NamjenaZgrade()
         {
@@ -32,7 +31,7 @@ namespace Proracuni.Zone
             ManageDB.ExecuteNonQuery(SQL);
             _id = ManageDB.GetLastInsertedId();
 
-            VrijemeRadaCollection.Instance.Add(this);
+            NamjenaZgradeCollection.Instance.Add(this);
         }
         public NamjenaZgrade(int Id)
         {
@@ -288,9 +287,8 @@ namespace Proracuni.Zone
 
         public override void Add()
         {
-            // NamjenaZgrade registers itself in VrijemeRadaCollection from its constructor, so
-            // only this call adds it here.
-            this.Add(new NamjenaZgrade());
+            // NamjenaZgrade adds itself to this collection from its constructor.
+            new NamjenaZgrade();
         }
 
         public NamjenaZgrade this[int index]
