@@ -336,9 +336,9 @@ namespace Proracuni.GraniceIzmedjuZona
         {
             //lista susjednih zona
             float dobitak = 0;
-            // Boundaries come from the active zone, not from z. z only decides which side's
+            // As in the monthly gain, the boundaries are z's, and z decides which side's
             // temperature counts as Ti1 in OdrediQl.
-            List<GranicaIzmedjuZona> gList = Instance.GetSusjedneZone(Basics.SharedGlobals.Instance.ActiveZona as Zona);
+            List<GranicaIzmedjuZona> gList = Instance.GetSusjedneZone(z);
             //za svaku susjednu zonu
             foreach (GranicaIzmedjuZona g in gList)
             {
@@ -353,9 +353,8 @@ namespace Proracuni.GraniceIzmedjuZona
         public float OdrediGubitkeKrozGranice(Zona z)
         {
             float gubitak = 0;
-            // As in the yearly gain, the boundary list comes from the active zone and z only sets
-            // the sign of each term.
-            List<GranicaIzmedjuZona> gList = Instance.GetSusjedneZone(Basics.SharedGlobals.Instance.ActiveZona as Zona);
+            // As in the yearly gain, the boundary list is z's and z sets the sign of each term.
+            List<GranicaIzmedjuZona> gList = Instance.GetSusjedneZone(z);
             //za svaku susjednu zonu
             foreach (GranicaIzmedjuZona g in gList)
             {
