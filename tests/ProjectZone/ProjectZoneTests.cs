@@ -54,6 +54,27 @@ namespace Tests.ProjectZone
         }
 
         [Fact]
+        public void NamjenaZgrade_DodajUSvojPopisJednom()
+        {
+            int prije = NamjenaZgradeCollection.Instance.Count;
+            int vremenaRada = VrijemeRadaCollection.Instance.Count;
+            NamjenaZgradeCollection.Instance.Add();
+            NamjenaZgrade nova = NamjenaZgradeCollection.Instance[NamjenaZgradeCollection.Instance.Count - 1];
+            try
+            {
+                Assert.Equal(prije + 1, NamjenaZgradeCollection.Instance.Count);
+                Assert.Equal(vremenaRada, VrijemeRadaCollection.Instance.Count);
+            }
+            finally
+            {
+                // The row goes, and both lists are read again from their tables.
+                nova.Dispose(nova);
+                NamjenaZgradeCollection.Instance.Dispose();
+                VrijemeRadaCollection.Instance.Dispose();
+            }
+        }
+
+        [Fact]
         public void Etaze_PonovoZaZonuSManjeEtaza_IBrisanjeNoveEtaze()
         {
             ZonaCollection.Instance.Add();

@@ -108,6 +108,36 @@ namespace Tests.TransmisijskiGubici
         }
 
         [Fact]
+        public void UnheatedSpace_LoadedByAnIdWithNoRowKeepsItsDefaults()
+        {
+            NegrijaniGubitak ng = new NegrijaniGubitak(-1);
+            ng.UnsubscribeEvents();
+            Assert.Null(ng.TransmisijskiGubitak);
+            Assert.NotNull(ng.ErrorList.GetError("NP-01"));
+        }
+
+        [Fact]
+        public void AirTightnessType_AddListsTheNewTypeOnce()
+        {
+            // The collection is the program's own (internal); it is reached through its Instance.
+            Collection tipovi = (Collection)typeof(AirTightnessType).Assembly.GetType("Proracuni.TransmisijskiGubici.AirTightnessTypeCollection")
+                .GetProperty("Instance").GetValue(null);
+            int prije = tipovi.Count;
+            tipovi.Add();
+            AirTightnessType novi = (AirTightnessType)tipovi[tipovi.Count - 1];
+            try
+            {
+                Assert.Equal(prije + 1, tipovi.Count);
+            }
+            finally
+            {
+                // The row goes, and the list is read again from the table.
+                novi.Dispose(novi);
+                tipovi.Dispose();
+            }
+        }
+
+        [Fact]
         public void Ground_ChangingTheLossTypeReplacesTheLossAndKeepsItsData()
         {
             GubitakTloGenericCollection.Instance.Add();
