@@ -117,6 +117,22 @@ namespace Tests.SustavRasvjete
         }
 
         [Fact]
+        public void Fotonaponski_EnteredK_pkStaysWithItsSystem()
+        {
+            // One system's K_pk changes neither a new system's K_pk nor the one a type choice gives.
+            VrstaPVModula mono = VrstaPVModula_Collection.Instance.Find(1);
+            VrstaPVModula poli = VrstaPVModula_Collection.Instance.Find(2);
+            FotonaponskiSustav prvi = FotonaponskiSustav_Collection.Instance.AddFotonaponski(_p.Zona);
+            prvi.strK_pk = "0.17";
+
+            FotonaponskiSustav drugi = FotonaponskiSustav_Collection.Instance.AddFotonaponski(_p.Zona);
+            Assert.Equal(0.15f, drugi.K_pk);
+            prvi.strVrstaPVModula = poli.Id + ":" + poli.Naziv;
+            prvi.strVrstaPVModula = mono.Id + ":" + mono.Naziv;
+            Assert.Equal(0.15f, prvi.K_pk);
+        }
+
+        [Fact]
         public void ReopenedLighting_KeepsTheControlChosenForComputedF_D()
         {
             // With presence detection and F_D computed the user picks manual control; read back as

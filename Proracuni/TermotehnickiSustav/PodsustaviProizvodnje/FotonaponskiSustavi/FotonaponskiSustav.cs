@@ -530,9 +530,6 @@ namespace Proracuni.TermotehnickiSustav.PodsustaviProizvodnje.FotonaponskiSustav
                 if (_K_pk != value)
                 {
                     _K_pk = value;
-                    // The new K_pk is also written onto the shared VrstaPVModula object. Every
-                    // system that uses the same module type therefore sees this coefficient.
-                    this.VrstaPVModula.K_pk = _K_pk;
                     OnProracunChange();
                     string sqlInsert = ManageDB.CreateSQLUpdate(this, "K_pk");
                     ManageDB.ExecuteNonQuery(sqlInsert);
