@@ -166,7 +166,7 @@ namespace TermotehnickiSustav {
             this.dgvPodsustaviRazvoda.RowTemplate.Height = 18;
             this.dgvPodsustaviRazvoda.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgvPodsustaviRazvoda.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvPodsustaviRazvoda.Size = new System.Drawing.Size(912, 510);
+            this.dgvPodsustaviRazvoda.Size = new System.Drawing.Size(912, 485);
             this.dgvPodsustaviRazvoda.TabIndex = 126;
             // 
             // Id
