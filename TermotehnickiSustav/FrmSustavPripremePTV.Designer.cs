@@ -360,10 +360,10 @@ namespace TermotehnickiSustav
             this.Controls.Add(this.splitContainer1);
             this.Name = "FrmSustavPripremePTV";
             this.Text = "Sustavi pripreme PTV";
+            this.Controls.SetChildIndex(this.splitContainer1, 0);
             this.Controls.SetChildIndex(this.btnPrevious, 0);
             this.Controls.SetChildIndex(this.btnNext, 0);
             this.Controls.SetChildIndex(this.btnFinish, 0);
-            this.Controls.SetChildIndex(this.splitContainer1, 0);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);
