@@ -149,8 +149,8 @@ namespace PropertyGridManager.Kontrole
 
             set
             {
-                // A null value would throw here.
-                this.TextBoxVrijednost = value.ToString();
+                // A null value shows as empty text.
+                this.TextBoxVrijednost = Convert.ToString(value);
             }
         }
 
@@ -259,8 +259,8 @@ namespace PropertyGridManager.Kontrole
         {
             // Starts out of the tab order; the enabled and visible handlers set it afterwards.
             this.TextBoxPodaci.TabStop = false;
-            // A null bound value throws here.
-            this.TextBoxPodaci.Text = this.Svojstvo.Vrijednost.ToString();
+            // A null bound value shows as empty text.
+            this.TextBoxPodaci.Text = Convert.ToString(this.Svojstvo.Vrijednost);
             this.TextBoxPodaci.Leave += new System.EventHandler(this.TextBoxPodaci_Leave);
             this.TextBoxPodaci.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxPodaci_KeyDown);
             this.TextBoxPodaci.EnabledChanged += this.TextBoxPodaci_EnabledChanged;
@@ -278,7 +278,7 @@ namespace PropertyGridManager.Kontrole
 
         private void Svojstvo_Vrijednost_Changed(Object sender, EventArgs e)
         {
-            this.TextBoxVrijednost = this.Svojstvo.Vrijednost.ToString();
+            this.TextBoxVrijednost = Convert.ToString(this.Svojstvo.Vrijednost);
         }
 
         private void Atributi_ReadOnly_Changed(object sender, EventArgs e)
@@ -309,7 +309,15 @@ namespace PropertyGridManager.Kontrole
             uiEditor = (UITypeEditor)Activator.CreateInstance(Type.GetType(this.Svojstvo.UiTypeEditorName));
             var context = new TypeDescriptionContext();
             context.Instance = Svojstvo.ParentObject;
-            uiEditor.EditValue(context, null, this.TextBoxVrijednost);
+            // The context is also the service provider. As in a property grid, an editor that
+            // returns another object has edited the value, which is shown and saved.
+            object vrijednost = this.TextBoxVrijednost;
+            object novaVrijednost = uiEditor.EditValue(context, context, vrijednost);
+            if (novaVrijednost != vrijednost)
+            {
+                this.TextBoxPravaVrijednost = novaVrijednost;
+                SpremiPodatke();
+            }
         }
 
         private void Button_dodatno_Multiline(object sender, EventArgs e)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing.Design;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -114,6 +116,66 @@ namespace PropertyGridManagerTests
                 typeof(UcGridTextBox).GetMethod("TextBoxPodaci_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ti, new object[] { ti.TextBoxPodaci, EventArgs.Empty });
                 Assert.Equal(prije, _projekt.Zona.Ti);
                 Assert.Equal(prije.ToString(), ti.TextBoxPodaci.Text);
+            }
+        }
+
+        /// <summary>A labelled value with a text editor and a note that may be unset.</summary>
+        public class Oznaka
+        {
+            [Editor(typeof(VelikaSlova), typeof(UITypeEditor))]
+            public string Tekst { get; set; } = "zid";
+            public string Napomena { get; set; }
+        }
+
+        /// <summary>Returns the text in capitals, as a new value.</summary>
+        public class VelikaSlova : UITypeEditor
+        {
+            public static IServiceProvider Provider;
+            public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+            {
+                Provider = provider;
+                return ((string)value).ToUpper();
+            }
+        }
+
+        private static UcGridTextBox Polje(ProzorGrida prozor, object objekt, string naziv)
+        {
+            Func<Control, IEnumerable<Control>> sve = null;
+            sve = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(sve(k)));
+            return sve(prozor.Grid).OfType<UcGridTextBox>().Single(t => t.Svojstvo.ParentObject == objekt && t.Svojstvo.Naziv == naziv);
+        }
+
+        [Fact]
+        public void TekstualnoPolje_UrednikovaVrijednostSeSprema()
+        {
+            // The "…" button gives the editor a provider; the value it returns is shown and stored.
+            Oznaka oznaka = new Oznaka();
+            using (ProzorGrida prozor = new ProzorGrida(oznaka))
+            {
+                UcGridTextBox tekst = Polje(prozor, oznaka, "Tekst");
+                tekst.ButtonDodatno.PerformClick();
+                Assert.NotNull(VelikaSlova.Provider);
+                Assert.Equal("ZID", oznaka.Tekst);
+                Assert.Equal("ZID", tekst.TextBoxPodaci.Text);
+            }
+        }
+
+        [Fact]
+        public void TekstualnoPolje_BezVrijednosti_PrazanTekst()
+        {
+            // A note that is unset shows as empty text, whether unset when its row loads or
+            // cleared while shown.
+            Oznaka oznaka = new Oznaka();
+            StringSvojstvo svojstvo = new StringSvojstvo { Naziv = "Napomena", ParentObject = oznaka, PropertyInfo = typeof(Oznaka).GetProperty("Napomena") };
+            using (Form prozor = new Form())
+            {
+                UcGridTextBox napomena = new UcGridTextBox(svojstvo, 0);
+                prozor.Controls.Add(napomena);
+                prozor.Show();
+                Assert.Equal("", napomena.TextBoxPodaci.Text);
+                svojstvo.Vrijednost = "sjever";
+                svojstvo.Vrijednost = null;
+                Assert.Equal("", napomena.TextBoxPodaci.Text);
             }
         }
 
