@@ -329,7 +329,8 @@ namespace Basics
 
         /// <summary>
         /// Changes the BrowsableAttribute instance the descriptor holds rather than replacing it,
-        /// so the grid reads the new value on its next refresh.
+        /// so the grid reads the new value on its next refresh. A property that declares none is
+        /// left as it is.
         /// </summary>
         public static void MakePropertyBrowsable(object selectedObject, string propertyName, bool browsableFlag)
         {
@@ -351,7 +352,10 @@ namespace Basics
                 //We make browsable atribute matter.
                 info = attributesType.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance)
                     ?? attributesType.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
-                info.SetValue(attribute, browsableFlag);
+                // The default instance is shared by every property that declares none, so changing
+                // it would show or hide all of them.
+                if (attribute != BrowsableAttribute.Default)
+                    info.SetValue(attribute, browsableFlag);
             }
         }
 

@@ -179,6 +179,22 @@ namespace PropertyGridManagerTests
             }
         }
 
+        [Fact]
+        public void SkrivanjeSvojstvaBezBrowsable_DrugaSvojstvaOstajuVidljiva()
+        {
+            // Hiding a note that declares no Browsable leaves the air handling unit's P_mh, which
+            // declares none either, shown.
+            Logika.MakePropertyBrowsable(new Oznaka(), "Napomena", false);
+            try
+            {
+                Assert.True(TypeDescriptor.GetProperties(typeof(Proracuni.TermotehnickiSustav.GViK.PodsustaviPredaje.Klimakomora))["P_mh"].IsBrowsable);
+            }
+            finally
+            {
+                Logika.MakePropertyBrowsable(new Oznaka(), "Napomena", true);
+            }
+        }
+
         public void Dispose()
         {
             _prozor.Dispose();
