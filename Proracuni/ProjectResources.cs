@@ -135,6 +135,7 @@ namespace Proracuni
             // While loading, the setters' writes to the database are skipped (ManageDB).
             SharedGlobals.AppState stanje = SharedGlobals.Instance.ApplicationState;
             SharedGlobals.Instance.ApplicationState = SharedGlobals.AppState.ProjectIsLoading;
+            bool ucitano = true;
             try
             {
                 //progress bar
@@ -543,7 +544,8 @@ namespace Proracuni
             }
             catch
             {
-                // NOP
+                // A load that stopped partway leaves the project marked as not loaded.
+                ucitano = false;
             }
             SharedGlobals.Instance.ApplicationState = stanje;
 
@@ -552,8 +554,9 @@ namespace Proracuni
             //----------------------------------------------
             SharedEvents.OnProgressDialogPerformStep(100);
             // This line is reached whether or not loading threw, because the catch above ends
-            // without rethrowing. The dialog always gets 100 and the flag always ends as true.
-            SharedGlobals.Instance.ProjektUspjesnoUcitan = true;
+            // without rethrowing. The dialog always gets 100; the flag ends as true only when
+            // nothing threw.
+            SharedGlobals.Instance.ProjektUspjesnoUcitan = ucitano;
             Application.DoEvents();
         }
 

@@ -233,4 +233,35 @@ namespace ProjectNewTests
             }
         }
     }
+
+    /// <summary>
+    /// A project loaded as frmMain loads it, from a database of its own.
+    /// </summary>
+    public class UcitavanjeProjektaTests : IDisposable
+    {
+        private readonly ProjektFixture _projekt = ProjektFixture.SamoBaza();
+
+        public void Dispose()
+        {
+            _projekt.Dispose();
+        }
+
+        [Fact]
+        public void ProjektBezTabliceCertifikata_NijeUspjesnoUcitan()
+        {
+            // A project file without its certificates' table stops the load near its end; the
+            // same project with the table loads.
+            ManageDB.ExecuteNonQuery("UPDATE Projekt SET IdVrsteProjekta = 3, IdVrsteObjekta = 1, IdGradovi = (SELECT MIN(Id) FROM Gradovi), Datum = '2026-01-01', DatumIzmjene = '2026-01-01'");
+            ManageDB.ExecuteNonQuery("ALTER TABLE V3_Certifikati RENAME TO V3_CertifikatiStari");
+            ProjectResources.InitializeData();
+            Assert.False(SharedGlobals.Instance.ProjektUspjesnoUcitan);
+
+            string baza = ManageDB.DataBasePath;
+            ProjectResources.Destroy();
+            ManageDB.DataBasePath = baza;
+            ManageDB.ExecuteNonQuery("ALTER TABLE V3_CertifikatiStari RENAME TO V3_Certifikati");
+            ProjectResources.InitializeData();
+            Assert.True(SharedGlobals.Instance.ProjektUspjesnoUcitan);
+        }
+    }
 }
