@@ -199,17 +199,24 @@ namespace Tests.ToplinskiGubici
         }
 
         [Fact]
-        public void MehanickaVentilacija_Scheme9_TheFullPassKeepsTheHeatersLoadOfADryWinterHour()
+        public void MehanickaVentilacija_TheFullPassKeepsTheHeatingPathsLoadsOfADryWinterHour()
         {
-            SaShemom(9, (v, mv) =>
+            foreach (int shema in new[] { 5, 9, 10, 11, 12 })
             {
-                // A dry January morning: the full pass keeps the two heaters' load and the heating
-                // need of the heating path, not the cooling path's values for the same hour.
-                ShemaProracun9 s = (ShemaProracun9)mv.ShemaProracun;
-                Assert.True(s.X_e_Satni[0][8] <= s.X_mech_sup_C);
-                Assert.Equal(Math.Max(0, s.Q_heater1_Satni[0][8] + s.Q_heater2_Satni[0][8]), s.Q_heater_Satni[0][8], 3);
-                Assert.Equal(s.Ro_a * s.V_mech_sup_H * (s.H_heater1_out_Satni[0][8] - s.H_heater1_in_Satni[0][8] + s.H_heater2_out_Satni[0][8] - s.H_heater2_in_Satni[0][8] - s.Delta_h_opt_H_Satni[0][8]) / 3600f, s.Q_H_Ve_mech_Satni[0][8], 3);
-            });
+                SaShemom(shema, (v, mv) =>
+                {
+                    // A dry January morning: the full pass keeps the heaters' load, the steam and
+                    // the heating need that the hourly heating pass finds for it, not the cooling
+                    // path's values for the same hour.
+                    ShemaProracunGeneric s = mv.ShemaProracun;
+                    float qHeater = s.Q_heater_Satni[0][8], qSteam = s.Q_steam_Satni[0][8];
+                    double qHVe = s.Q_H_Ve_mech_Satni[0][8];
+                    mv.AzurirajProracun(0, 8, s.PotrebnaEnergija.SatniProracun.ProracunskiSati[0][8].Q_H_nd, 0f, true);
+                    Assert.Equal(s.Q_heater_Satni[0][8], qHeater, 3);
+                    Assert.Equal(s.Q_steam_Satni[0][8], qSteam, 3);
+                    Assert.Equal(s.Q_H_Ve_mech_Satni[0][8], qHVe, 3);
+                });
+            }
         }
 
         [Fact]

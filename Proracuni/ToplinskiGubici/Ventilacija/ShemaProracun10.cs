@@ -298,9 +298,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             Azuriraj_Delta_h_opt_H_Satni();             // \Delta.h_opt,H,i (statički proračun - oba smjera)
             Azuriraj_H_mech_sup_H_Satni();              // h_mech, sup ili h_mech,sup,H             
             Azuriraj_H_heater_out_Satni();              // h_heater,out
-            Azuriraj_Q_heater_Satni();                  // Q_heater,i
 
-            Azuriraj_Q_H_Ve_mech_Satni();               // Q_H,Ve,mech,i
             Azuriraj_Theta_mech_sup_H_Satni();          // Theta_mech_sup_H       (!=infiltracija) 
 
             Azuriraj_H_rek_out_C_Satni();               // h_rek,out,C
@@ -316,6 +314,11 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             // Branch values need M, H_need and H_rek_out_C, so this call must come after those
             // update steps.
             AzurirajProracun_Shema10();
+            // Q_heater_Satni and Q_H_Ve_mech_Satni are the heating path's, filled after
+            // AzurirajProracun_Shema10, whose cooling branches write them too, so that the heating
+            // results of this pass are not replaced by cooling-branch values.
+            Azuriraj_Q_heater_Satni();                  // Q_heater,i
+            Azuriraj_Q_H_Ve_mech_Satni();               // Q_H,Ve,mech,i
             Azuriraj_H_Ve_mech_Satni();
         }
 

@@ -494,10 +494,6 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
 			Azuriraj_Q_heater2_Satni();
 
-			Azuriraj_Q_heater_Satni();
-
-			Azuriraj_Q_H_Ve_mech_Satni();
-
 			Azuriraj_Theta_mech_sup_H_Satni();
 
 			Azuriraj_H_reg_out_C_Satni();
@@ -521,6 +517,13 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 			Azuriraj_Theta_mech_sup_C_Satni();
 
 			AzurirajProracun_Shema11();
+
+			// Q_heater_Satni and Q_H_Ve_mech_Satni are the heating path's, filled after
+			// AzurirajProracun_Shema11, whose cooling branches write them too, so that the heating
+			// results of this pass are not replaced by cooling-branch values.
+			Azuriraj_Q_heater_Satni();
+
+			Azuriraj_Q_H_Ve_mech_Satni();
 		}
 
 
@@ -825,8 +828,8 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
 
 		/// <summary>
 		/// Recomputes the cooling-side results for all 12 x 24 hours from arrays filled earlier in
-		/// AzurirajProracun. It must run last, after M, H_need, H_s_min, X_s_min and Delta_h_opt_C
-		/// exist.
+		/// AzurirajProracun. It must run after M, H_need, H_s_min, X_s_min and Delta_h_opt_C exist,
+		/// and before the heating path's Q_heater and Q_H_Ve_mech, which it writes too.
 		/// </summary>
 		private void AzurirajProracun_Shema11()
 		{
@@ -839,8 +842,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                     bool radiMehanickaVentilacija = this.Zona.KoristiSeMehanickaVentilacija(sat);                    
 
 					// Repeats the decision of Provjeri_X_reg_out_X_mech_sup inline. It runs over
-					// every hour, so both the heating and the cooling results of any heating hour
-					// are replaced by cooling-scheme values.
+					// every hour; AzurirajProracun fills the heating results afterwards.
 					if (X_reg_out_C_Satni[mjesec][sat] <= X_mech_sup_C)
 					{
                         N = Izracunaj_N(Theta_w);

@@ -329,14 +329,9 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
            
                 Azuriraj_H_reg_out_H_Satni();
                 Azuriraj_X_reg_out_H_Satni();
-                Azuriraj_Delta_hsteam_Satni();
                 Azuriraj_H_pom_H();
                 Azuriraj_Delta_h_opt_H_Satni();
                 Azuriraj_H_mech_sup_H_Satni();
-                Azuriraj_H_heater_out_Satni();
-                Azuriraj_Q_heater_Satni();
-                Azuriraj_Q_steam_Satni();
-                Azuriraj_Q_H_Ve_mech_Satni();
                 Azuriraj_Theta_mech_sup_H_Satni();
                 Azuriraj_H_reg_out_C_Satni();
                 Azuriraj_X_reg_out_C_Satni();
@@ -350,11 +345,15 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
                 Azuriraj_Theta_mech_sup_C_Satni();
 
                 // This pass needs every hourly array filled by the steps above it: X_reg_out_C,
-                // H_need, M, H_s_min and X_s_min. It must run last. It also overwrites
-                // Delta_h_steam_Satni, Q_steam_Satni, Q_heater_Satni and Q_H_Ve_mech_Satni for
-                // every hour, so after the full update those entries hold the cooling-branch
-                // values, not the heating ones computed earlier.
+                // H_need, M, H_s_min and X_s_min. It also writes Delta_h_steam_Satni,
+                // Q_steam_Satni, Q_heater_Satni and Q_H_Ve_mech_Satni for every hour, so the
+                // heating path fills them after it, and those entries keep the heating values.
                 AzurirajProracun_Shema12();
+                Azuriraj_Delta_hsteam_Satni();
+                Azuriraj_H_heater_out_Satni();
+                Azuriraj_Q_heater_Satni();
+                Azuriraj_Q_steam_Satni();
+                Azuriraj_Q_H_Ve_mech_Satni();
         }
         /// <summary>
         /// Hourly update for one hour. Heating fills the heating arrays and resets every cooling

@@ -357,9 +357,9 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         /// <summary>
         /// Full-year recalculation. The order matters: each step reads tables filled by earlier
         /// steps. Heating runs first (X_max → P_d_max → Theta_s_max → H_max → heater enthalpies →
-        /// Q). Then the cooling constants (P_s → X_s_min → H_s_min) must exist before M_Satni, and
-        /// N must exist before the Shema5 branch logic. Unlike the per-hour overload, this fills
-        /// heating and cooling tables for every hour, without a mode switch.
+        /// each heater's Q). Then the cooling constants (P_s → X_s_min → H_s_min) must exist
+        /// before M_Satni, and N must exist before the Shema5 branch logic. Unlike the per-hour
+        /// overload, this fills heating and cooling tables for every hour, without a mode switch.
         /// </summary>
         public override void AzurirajProracun()
         {
@@ -377,8 +377,6 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             Azuriraj_H_heater2_out_Satni();
             Azuriraj_Q_heater1_Satni();
             Azuriraj_Q_heater2_Satni();
-            Azuriraj_Q_heater_Satni();
-            Azuriraj_Q_H_Ve_mech_Satni();
             Azuriraj_Theta_mech_sup_H_Satni();
             Azuriraj_H_cool_in_Satni();
             Azuriraj_P_s_theta_rv();
@@ -390,10 +388,12 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
             Azuriraj_H_need_Satni();
             Azuriraj_Theta_mech_sup_C_Satni();
             Azuriraj_N();
-            // Overwrites Q_heater_Satni and Q_H_Ve_mech_Satni computed above for hours where the
-            // cooling branch assigns them. The heating values survive only where no cooling branch
-            // writes them.
             AzurirajProracun_Shema5_Satni();
+            // Q_heater_Satni and Q_H_Ve_mech_Satni are the heating path's, filled after
+            // AzurirajProracun_Shema5_Satni, whose cooling branches write them too, so that the
+            // heating results of this pass are not replaced by cooling-branch values.
+            Azuriraj_Q_heater_Satni();
+            Azuriraj_Q_H_Ve_mech_Satni();
             Azuriraj_H_Ve_mech_Satni();
 
         }
