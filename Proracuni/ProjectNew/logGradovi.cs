@@ -46,8 +46,8 @@ namespace Proracuni.ProjectNew
         }
 
         /// <summary>
-        /// strGrad has no setter, so although ReadOnly is false the grid has nothing to write the
-        /// chosen city back through.
+        /// The city chosen in the drop-down ("Id: NazivGrada") becomes the project's city through
+        /// the same event as "Postavi aktivni grad".
         /// </summary>
         [Category(logGradovi.category), DefaultValue(""), DisplayName("Naziv grada")]
         [TypeConverter(typeof(cmbGradovi))]
@@ -62,6 +62,10 @@ namespace Proracuni.ProjectNew
                     return (SharedGlobals.Instance.ActiveGrad as Grad).NazivGrada;
                 else
                     return "";
+            }
+            set
+            {
+                SharedEvents.OnActiveGradChanged(GradCollection.Instance.Find(int.Parse(value.Substring(0, value.IndexOf(":")))));
             }
         }
 

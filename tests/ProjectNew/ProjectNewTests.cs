@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -114,6 +115,18 @@ namespace ProjectNewTests
             Assert.Equal(ReferentnaKlimatskaZona.Kontinentalna, GradCollection.Instance.OdrediReferentnuKlimatskuZonu(osijek));
             Assert.Equal(ReferentnaKlimatskaZona.Primorska, GradCollection.Instance.OdrediReferentnuKlimatskuZonu(GradPoNazivu("Split-Marjan")));
             Assert.Same(GradPoNazivu("Zagreb-Grič"), GradCollection.Instance.OdrediGradReferentneZone(osijek));
+        }
+
+        [Fact]
+        public void PodaciOGradovima_NazivGradaIzPadajucegPopisa_GradProjekta()
+        {
+            // The "Naziv grada" row of the project's property grid: a city other than the project's.
+            PropertyDescriptor nazivGrada = TypeDescriptor.GetProperties(logGradovi.Instance)["strGrad"];
+            string odabrani = nazivGrada.Converter.GetStandardValues().Cast<string>().First(s => !s.EndsWith(": " + logNewProject.Instance.Grad.NazivGrada));
+            nazivGrada.SetValue(logGradovi.Instance, odabrani);
+            Assert.Equal(odabrani, logNewProject.Instance.Grad.Id + ": " + logNewProject.Instance.Grad.NazivGrada);
+            Assert.Same(logNewProject.Instance.Grad, SharedGlobals.Instance.ActiveGrad);
+            Assert.Equal(logNewProject.Instance.Grad.Id, Convert.ToInt32(ManageDB.GetScalar("SELECT IdGradovi FROM Projekt")));
         }
 
         [Fact]
