@@ -1562,13 +1562,11 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				// The TryParse result is ignored. Unparseable, empty or null text becomes 0, which
-				// is then saved like any other value. Parsing follows the current culture, so
-				// "2,5" and "2.5" may read differently.
-				float.TryParse(value, out val);
+				// Unparseable, empty or null text leaves the value as it was. Parsing follows the
+				// current culture, so "2,5" and "2.5" may read differently.
 				// Assigning through the property, not the field, keeps the database writes and the
 				// change notification.
-				Theta_mm_1 = val;
+				if (float.TryParse(value, out val)) Theta_mm_1 = val;
 			}
 		}
 
@@ -1579,8 +1577,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_2 = val;
+				if (float.TryParse(value, out val)) Theta_mm_2 = val;
 			}
 		}
 
@@ -1591,8 +1588,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_3 = val;
+				if (float.TryParse(value, out val)) Theta_mm_3 = val;
 			}
 		}
 
@@ -1603,8 +1599,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_4 = val;
+				if (float.TryParse(value, out val)) Theta_mm_4 = val;
 			}
 		}
 
@@ -1615,8 +1610,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_5 = val;
+				if (float.TryParse(value, out val)) Theta_mm_5 = val;
 			}
 		}
 
@@ -1627,8 +1621,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_6 = val;
+				if (float.TryParse(value, out val)) Theta_mm_6 = val;
 			}
 		}
 
@@ -1639,8 +1632,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_7 = val;
+				if (float.TryParse(value, out val)) Theta_mm_7 = val;
 			}
 		}
 
@@ -1651,8 +1643,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_8 = val;
+				if (float.TryParse(value, out val)) Theta_mm_8 = val;
 			}
 		}
 
@@ -1663,8 +1654,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_9 = val;
+				if (float.TryParse(value, out val)) Theta_mm_9 = val;
 			}
 		}
 
@@ -1675,8 +1665,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_10 = val;
+				if (float.TryParse(value, out val)) Theta_mm_10 = val;
 			}
 		}
 
@@ -1687,8 +1676,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_11 = val;
+				if (float.TryParse(value, out val)) Theta_mm_11 = val;
 			}
 		}
 
@@ -1699,8 +1687,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_12 = val;
+				if (float.TryParse(value, out val)) Theta_mm_12 = val;
 			}
 		}
 
@@ -1711,8 +1698,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_mm_God = val;
+				if (float.TryParse(value, out val)) Theta_mm_God = val;
 			}
 		}
 
@@ -1723,8 +1709,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_1 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_1 = val;
 			}
 		}
 
@@ -1735,8 +1720,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_2 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_2 = val;
 			}
 		}
 
@@ -1747,8 +1731,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_3 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_3 = val;
 			}
 		}
 
@@ -1759,8 +1742,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_4 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_4 = val;
 			}
 		}
 
@@ -1771,8 +1753,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_5 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_5 = val;
 			}
 		}
 
@@ -1783,8 +1764,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_6 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_6 = val;
 			}
 		}
 
@@ -1795,8 +1775,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_7 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_7 = val;
 			}
 		}
 
@@ -1807,8 +1786,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_8 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_8 = val;
 			}
 		}
 
@@ -1819,8 +1797,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_9 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_9 = val;
 			}
 		}
 
@@ -1831,8 +1808,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_10 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_10 = val;
 			}
 		}
 
@@ -1843,8 +1819,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_11 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_11 = val;
 			}
 		}
 
@@ -1855,8 +1830,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_12 = val;
+				if (float.TryParse(value, out val)) Theta_sdm_12 = val;
 			}
 		}
 
@@ -1867,8 +1841,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_sdm_God = val;
+				if (float.TryParse(value, out val)) Theta_sdm_God = val;
 			}
 		}
 
@@ -1879,8 +1852,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_1 = val;
+				if (float.TryParse(value, out val)) Theta_min_1 = val;
 			}
 		}
 
@@ -1891,8 +1863,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_2 = val;
+				if (float.TryParse(value, out val)) Theta_min_2 = val;
 			}
 		}
 
@@ -1903,8 +1874,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_3 = val;
+				if (float.TryParse(value, out val)) Theta_min_3 = val;
 			}
 		}
 
@@ -1915,8 +1885,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_4 = val;
+				if (float.TryParse(value, out val)) Theta_min_4 = val;
 			}
 		}
 
@@ -1927,8 +1896,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_5 = val;
+				if (float.TryParse(value, out val)) Theta_min_5 = val;
 			}
 		}
 
@@ -1939,8 +1907,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_6 = val;
+				if (float.TryParse(value, out val)) Theta_min_6 = val;
 			}
 		}
 
@@ -1951,8 +1918,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_7 = val;
+				if (float.TryParse(value, out val)) Theta_min_7 = val;
 			}
 		}
 
@@ -1963,8 +1929,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_8 = val;
+				if (float.TryParse(value, out val)) Theta_min_8 = val;
 			}
 		}
 
@@ -1975,8 +1940,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_9 = val;
+				if (float.TryParse(value, out val)) Theta_min_9 = val;
 			}
 		}
 
@@ -1987,8 +1951,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_10 = val;
+				if (float.TryParse(value, out val)) Theta_min_10 = val;
 			}
 		}
 
@@ -1999,8 +1962,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_11 = val;
+				if (float.TryParse(value, out val)) Theta_min_11 = val;
 			}
 		}
 
@@ -2011,8 +1973,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_12 = val;
+				if (float.TryParse(value, out val)) Theta_min_12 = val;
 			}
 		}
 
@@ -2023,8 +1984,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_min_God = val;
+				if (float.TryParse(value, out val)) Theta_min_God = val;
 			}
 		}
 
@@ -2035,8 +1995,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_1 = val;
+				if (float.TryParse(value, out val)) Theta_max_1 = val;
 			}
 		}
 
@@ -2047,8 +2006,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_2 = val;
+				if (float.TryParse(value, out val)) Theta_max_2 = val;
 			}
 		}
 
@@ -2059,8 +2017,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_3 = val;
+				if (float.TryParse(value, out val)) Theta_max_3 = val;
 			}
 		}
 
@@ -2071,8 +2028,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_4 = val;
+				if (float.TryParse(value, out val)) Theta_max_4 = val;
 			}
 		}
 
@@ -2083,8 +2039,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_5 = val;
+				if (float.TryParse(value, out val)) Theta_max_5 = val;
 			}
 		}
 
@@ -2095,8 +2050,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_6 = val;
+				if (float.TryParse(value, out val)) Theta_max_6 = val;
 			}
 		}
 
@@ -2107,8 +2061,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_7 = val;
+				if (float.TryParse(value, out val)) Theta_max_7 = val;
 			}
 		}
 
@@ -2119,8 +2072,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_8 = val;
+				if (float.TryParse(value, out val)) Theta_max_8 = val;
 			}
 		}
 
@@ -2131,8 +2083,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_9 = val;
+				if (float.TryParse(value, out val)) Theta_max_9 = val;
 			}
 		}
 
@@ -2143,8 +2094,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_10 = val;
+				if (float.TryParse(value, out val)) Theta_max_10 = val;
 			}
 		}
 
@@ -2155,8 +2105,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_11 = val;
+				if (float.TryParse(value, out val)) Theta_max_11 = val;
 			}
 		}
 
@@ -2167,8 +2116,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_12 = val;
+				if (float.TryParse(value, out val)) Theta_max_12 = val;
 			}
 		}
 
@@ -2179,8 +2127,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				Theta_max_God = val;
+				if (float.TryParse(value, out val)) Theta_max_God = val;
 			}
 		}
 
@@ -2191,8 +2138,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_1 = val;
+				if (float.TryParse(value, out val)) V_mm_1 = val;
 			}
 		}
 
@@ -2203,8 +2149,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_2 = val;
+				if (float.TryParse(value, out val)) V_mm_2 = val;
 			}
 		}
 
@@ -2215,8 +2160,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_3 = val;
+				if (float.TryParse(value, out val)) V_mm_3 = val;
 			}
 		}
 
@@ -2227,8 +2171,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_4 = val;
+				if (float.TryParse(value, out val)) V_mm_4 = val;
 			}
 		}
 
@@ -2239,8 +2182,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_5 = val;
+				if (float.TryParse(value, out val)) V_mm_5 = val;
 			}
 		}
 
@@ -2251,8 +2193,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_6 = val;
+				if (float.TryParse(value, out val)) V_mm_6 = val;
 			}
 		}
 
@@ -2263,8 +2204,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_7 = val;
+				if (float.TryParse(value, out val)) V_mm_7 = val;
 			}
 		}
 
@@ -2275,8 +2215,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_8 = val;
+				if (float.TryParse(value, out val)) V_mm_8 = val;
 			}
 		}
 
@@ -2287,8 +2226,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_9 = val;
+				if (float.TryParse(value, out val)) V_mm_9 = val;
 			}
 		}
 
@@ -2299,8 +2237,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_10 = val;
+				if (float.TryParse(value, out val)) V_mm_10 = val;
 			}
 		}
 
@@ -2311,8 +2248,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_11 = val;
+				if (float.TryParse(value, out val)) V_mm_11 = val;
 			}
 		}
 
@@ -2323,8 +2259,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_12 = val;
+				if (float.TryParse(value, out val)) V_mm_12 = val;
 			}
 		}
 
@@ -2335,8 +2270,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float val;
-				float.TryParse(value, out val);
-				V_mm_God = val;
+				if (float.TryParse(value, out val)) V_mm_God = val;
 			}
 		}
 

@@ -99,6 +99,26 @@ namespace Tests.KlimatskiPodaci
         }
 
         [Fact]
+        public void TekstKojiNijeBroj_OstavljaVrijednost()
+        {
+            Grad zagreb = logNewProject.Instance.Grad;
+            GradOsnovniPodaci osnovni = zagreb.OsnovniPodaci;
+            GradOstaleTemperature ostale = zagreb.OstaleTemperature;
+            GradSatniRelativnaVlaznost satna = zagreb.RelativneVlaznostiSatni[0];
+            float[] prije = { osnovni.Theta_mm_1, ostale.Theta_P1_1, satna.Phi_0 };
+            bool promjena = ManageDB.GetKorisnickaPromjena();
+            osnovni.strTheta_mm_1 = "abc";
+            ostale.strTheta_P1_1 = "";
+            satna.strPhi_0 = "8O";
+            float[] poslije = { osnovni.Theta_mm_1, ostale.Theta_P1_1, satna.Phi_0 };
+            osnovni.strTheta_mm_1 = prije[0].ToString("R");
+            ostale.strTheta_P1_1 = prije[1].ToString("R");
+            satna.strPhi_0 = prije[2].ToString("R");
+            ManageDB.SetKorisnickaPromjena(promjena);
+            Assert.Equal(prije, poslije);
+        }
+
+        [Fact]
         public void KlimatoloskaZona_DodajUPopisJednom()
         {
             KlimatoloskaZonaCollection zone = KlimatoloskaZonaCollection.Instance;
