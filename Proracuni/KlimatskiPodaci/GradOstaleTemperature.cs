@@ -458,9 +458,8 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_1;
-				// A value that fails to parse becomes 0 and is stored as 0, not rejected.
-				float.TryParse(value, out _theta_p1_1);
-				Theta_P1_1 = _theta_p1_1;
+				// A value that fails to parse leaves the temperature as it was.
+				if (float.TryParse(value, out _theta_p1_1)) Theta_P1_1 = _theta_p1_1;
 			}
 		}
 		[Browsable(false)]
@@ -470,8 +469,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_2;
-				float.TryParse(value, out _theta_p1_2);
-				Theta_P1_2 = _theta_p1_2;
+				if (float.TryParse(value, out _theta_p1_2)) Theta_P1_2 = _theta_p1_2;
 			}
 		}
 		[Browsable(false)]
@@ -481,8 +479,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_3;
-				float.TryParse(value, out _theta_p1_3);
-				Theta_P1_3 = _theta_p1_3;
+				if (float.TryParse(value, out _theta_p1_3)) Theta_P1_3 = _theta_p1_3;
 			}
 		}
 		[Browsable(false)]
@@ -492,8 +489,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_4;
-				float.TryParse(value, out _theta_p1_4);
-				Theta_P1_4 = _theta_p1_4;
+				if (float.TryParse(value, out _theta_p1_4)) Theta_P1_4 = _theta_p1_4;
 			}
 		}
 		[Browsable(false)]
@@ -503,8 +499,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_5;
-				float.TryParse(value, out _theta_p1_5);
-				Theta_P1_5 = _theta_p1_5;
+				if (float.TryParse(value, out _theta_p1_5)) Theta_P1_5 = _theta_p1_5;
 			}
 		}
 		[Browsable(false)]
@@ -514,8 +509,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_6;
-				float.TryParse(value, out _theta_p1_6);
-				Theta_P1_6 = _theta_p1_6;
+				if (float.TryParse(value, out _theta_p1_6)) Theta_P1_6 = _theta_p1_6;
 			}
 		}
 		[Browsable(false)]
@@ -525,8 +519,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_7;
-				float.TryParse(value, out _theta_p1_7);
-				Theta_P1_7 = _theta_p1_7;
+				if (float.TryParse(value, out _theta_p1_7)) Theta_P1_7 = _theta_p1_7;
 			}
 		}
 		[Browsable(false)]
@@ -536,8 +529,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_8;
-				float.TryParse(value, out _theta_p1_8);
-				Theta_P1_8 = _theta_p1_8;
+				if (float.TryParse(value, out _theta_p1_8)) Theta_P1_8 = _theta_p1_8;
 			}
 		}
 		[Browsable(false)]
@@ -547,8 +539,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_9;
-				float.TryParse(value, out _theta_p1_9);
-				Theta_P1_9 = _theta_p1_9;
+				if (float.TryParse(value, out _theta_p1_9)) Theta_P1_9 = _theta_p1_9;
 			}
 		}
 		[Browsable(false)]
@@ -558,8 +549,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_10;
-				float.TryParse(value, out _theta_p1_10);
-				Theta_P1_10 = _theta_p1_10;
+				if (float.TryParse(value, out _theta_p1_10)) Theta_P1_10 = _theta_p1_10;
 			}
 		}
 		[Browsable(false)]
@@ -569,8 +559,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_11;
-				float.TryParse(value, out _theta_p1_11);
-				Theta_P1_11 = _theta_p1_11;
+				if (float.TryParse(value, out _theta_p1_11)) Theta_P1_11 = _theta_p1_11;
 			}
 		}
 		[Browsable(false)]
@@ -580,8 +569,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_12;
-				float.TryParse(value, out _theta_p1_12);
-				Theta_P1_12 = _theta_p1_12;
+				if (float.TryParse(value, out _theta_p1_12)) Theta_P1_12 = _theta_p1_12;
 			}
 		}
 		[Browsable(false)]
@@ -591,8 +579,7 @@ namespace Proracuni.KlimatskiPodaci
 			set
 			{
 				float _theta_p1_God;
-				float.TryParse(value, out _theta_p1_God);
-				Theta_P1_God = _theta_p1_God;
+				if (float.TryParse(value, out _theta_p1_God)) Theta_P1_God = _theta_p1_God;
 			}
 		}
 		#endregion
