@@ -747,53 +747,53 @@ namespace Proracuni.KlimatskiPodaci
         /// database the same way.
         /// </summary>
         [Browsable(false)]
-        public string strPhi_0 { get { return String.Format("{0:0}", phi_0); } set { float res = 0; float.TryParse(value, out res); Phi_0 = res; } }
+        public string strPhi_0 { get { return String.Format("{0:0}", phi_0); } set { float res = 0; if (float.TryParse(value, out res)) Phi_0 = res; } }
         [Browsable(false)]
-        public string strPhi_1 { get { return String.Format("{0:0}", phi_1); } set { float res = 0; float.TryParse(value, out res); Phi_1 = res; } }
+        public string strPhi_1 { get { return String.Format("{0:0}", phi_1); } set { float res = 0; if (float.TryParse(value, out res)) Phi_1 = res; } }
         [Browsable(false)]
-        public string strPhi_2 { get { return String.Format("{0:0}", phi_2); } set { float res = 0; float.TryParse(value, out res); Phi_2 = res; } }
+        public string strPhi_2 { get { return String.Format("{0:0}", phi_2); } set { float res = 0; if (float.TryParse(value, out res)) Phi_2 = res; } }
         [Browsable(false)]
-        public string strPhi_3 { get { return String.Format("{0:0}", phi_3); } set { float res = 0; float.TryParse(value, out res); Phi_3 = res; } }
+        public string strPhi_3 { get { return String.Format("{0:0}", phi_3); } set { float res = 0; if (float.TryParse(value, out res)) Phi_3 = res; } }
         [Browsable(false)]
-        public string strPhi_4 { get { return String.Format("{0:0}", phi_4); } set { float res = 0; float.TryParse(value, out res); Phi_4 = res; } }
+        public string strPhi_4 { get { return String.Format("{0:0}", phi_4); } set { float res = 0; if (float.TryParse(value, out res)) Phi_4 = res; } }
         [Browsable(false)]
-        public string strPhi_5 { get { return String.Format("{0:0}", phi_5); } set { float res = 0; float.TryParse(value, out res); Phi_5 = res; } }
+        public string strPhi_5 { get { return String.Format("{0:0}", phi_5); } set { float res = 0; if (float.TryParse(value, out res)) Phi_5 = res; } }
         [Browsable(false)]
-        public string strPhi_6 { get { return String.Format("{0:0}", phi_6); } set { float res = 0; float.TryParse(value, out res); Phi_6 = res; } }
+        public string strPhi_6 { get { return String.Format("{0:0}", phi_6); } set { float res = 0; if (float.TryParse(value, out res)) Phi_6 = res; } }
         [Browsable(false)]
-        public string strPhi_7 { get { return String.Format("{0:0}", phi_7); } set { float res = 0; float.TryParse(value, out res); Phi_7 = res; } }
+        public string strPhi_7 { get { return String.Format("{0:0}", phi_7); } set { float res = 0; if (float.TryParse(value, out res)) Phi_7 = res; } }
         [Browsable(false)]
-        public string strPhi_8 { get { return String.Format("{0:0}", phi_8); } set { float res = 0; float.TryParse(value, out res); Phi_8 = res; } }
+        public string strPhi_8 { get { return String.Format("{0:0}", phi_8); } set { float res = 0; if (float.TryParse(value, out res)) Phi_8 = res; } }
         [Browsable(false)]
-        public string strPhi_9 { get { return String.Format("{0:0}", phi_9); } set { float res = 0; float.TryParse(value, out res); Phi_9 = res; } }
+        public string strPhi_9 { get { return String.Format("{0:0}", phi_9); } set { float res = 0; if (float.TryParse(value, out res)) Phi_9 = res; } }
         [Browsable(false)]
-        public string strPhi_10 { get { return String.Format("{0:0}", phi_10); } set { float res = 0; float.TryParse(value, out res); Phi_10 = res; } }
+        public string strPhi_10 { get { return String.Format("{0:0}", phi_10); } set { float res = 0; if (float.TryParse(value, out res)) Phi_10 = res; } }
         [Browsable(false)]
-        public string strPhi_11 { get { return String.Format("{0:0}", phi_11); } set { float res = 0; float.TryParse(value, out res); Phi_11 = res; } }
+        public string strPhi_11 { get { return String.Format("{0:0}", phi_11); } set { float res = 0; if (float.TryParse(value, out res)) Phi_11 = res; } }
         [Browsable(false)]
-        public string strPhi_12 { get { return String.Format("{0:0}", phi_12); } set { float res = 0; float.TryParse(value, out res); Phi_12 = res; } }
+        public string strPhi_12 { get { return String.Format("{0:0}", phi_12); } set { float res = 0; if (float.TryParse(value, out res)) Phi_12 = res; } }
         [Browsable(false)]
-        public string strPhi_13 { get { return String.Format("{0:0}", phi_13); } set { float res = 0; float.TryParse(value, out res); Phi_13 = res; } }
+        public string strPhi_13 { get { return String.Format("{0:0}", phi_13); } set { float res = 0; if (float.TryParse(value, out res)) Phi_13 = res; } }
         [Browsable(false)]
-        public string strPhi_14 { get { return String.Format("{0:0}", phi_14); } set { float res = 0; float.TryParse(value, out res); Phi_14 = res; } }
+        public string strPhi_14 { get { return String.Format("{0:0}", phi_14); } set { float res = 0; if (float.TryParse(value, out res)) Phi_14 = res; } }
         [Browsable(false)]
-        public string strPhi_15 { get { return String.Format("{0:0}", phi_15); } set { float res = 0; float.TryParse(value, out res); Phi_15 = res; } }
+        public string strPhi_15 { get { return String.Format("{0:0}", phi_15); } set { float res = 0; if (float.TryParse(value, out res)) Phi_15 = res; } }
         [Browsable(false)]
-        public string strPhi_16 { get { return String.Format("{0:0}", phi_16); } set { float res = 0; float.TryParse(value, out res); Phi_16 = res; } }
+        public string strPhi_16 { get { return String.Format("{0:0}", phi_16); } set { float res = 0; if (float.TryParse(value, out res)) Phi_16 = res; } }
         [Browsable(false)]
-        public string strPhi_17 { get { return String.Format("{0:0}", phi_17); } set { float res = 0; float.TryParse(value, out res); Phi_17 = res; } }
+        public string strPhi_17 { get { return String.Format("{0:0}", phi_17); } set { float res = 0; if (float.TryParse(value, out res)) Phi_17 = res; } }
         [Browsable(false)]
-        public string strPhi_18 { get { return String.Format("{0:0}", phi_18); } set { float res = 0; float.TryParse(value, out res); Phi_18 = res; } }
+        public string strPhi_18 { get { return String.Format("{0:0}", phi_18); } set { float res = 0; if (float.TryParse(value, out res)) Phi_18 = res; } }
         [Browsable(false)]
-        public string strPhi_19 { get { return String.Format("{0:0}", phi_19); } set { float res = 0; float.TryParse(value, out res); Phi_19 = res; } }
+        public string strPhi_19 { get { return String.Format("{0:0}", phi_19); } set { float res = 0; if (float.TryParse(value, out res)) Phi_19 = res; } }
         [Browsable(false)]
-        public string strPhi_20 { get { return String.Format("{0:0}", phi_20); } set { float res = 0; float.TryParse(value, out res); Phi_20 = res; } }
+        public string strPhi_20 { get { return String.Format("{0:0}", phi_20); } set { float res = 0; if (float.TryParse(value, out res)) Phi_20 = res; } }
         [Browsable(false)]
-        public string strPhi_21 { get { return String.Format("{0:0}", phi_21); } set { float res = 0; float.TryParse(value, out res); Phi_21 = res; } }
+        public string strPhi_21 { get { return String.Format("{0:0}", phi_21); } set { float res = 0; if (float.TryParse(value, out res)) Phi_21 = res; } }
         [Browsable(false)]
-        public string strPhi_22 { get { return String.Format("{0:0}", phi_22); } set { float res = 0; float.TryParse(value, out res); Phi_22 = res; } }
+        public string strPhi_22 { get { return String.Format("{0:0}", phi_22); } set { float res = 0; if (float.TryParse(value, out res)) Phi_22 = res; } }
         [Browsable(false)]
-        public string strPhi_23 { get { return String.Format("{0:0}", phi_23); } set { float res = 0; float.TryParse(value, out res); Phi_23 = res; } }
+        public string strPhi_23 { get { return String.Format("{0:0}", phi_23); } set { float res = 0; if (float.TryParse(value, out res)) Phi_23 = res; } }
         #endregion
 
         #region Data variable declarations
