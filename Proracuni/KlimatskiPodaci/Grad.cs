@@ -419,12 +419,11 @@ namespace Proracuni.KlimatskiPodaci
             {
                 return String.Format("{0:0.00}", h);
             }
-            // Text that does not parse is stored as 0 instead of throwing.
+            // Text that does not parse leaves the value as it was instead of throwing.
             set
             {
                 float val = 0;
-                float.TryParse(value, out val);
-                H = val;
+                if (float.TryParse(value, out val)) H = val;
             }
         }
 
@@ -441,8 +440,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float val = 0;
-                float.TryParse(value, out val);
-                Fi = val;
+                if (float.TryParse(value, out val)) Fi = val;
             }
         }
 
@@ -459,8 +457,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float val = 0;
-                float.TryParse(value, out val);
-                Lambda = val;
+                if (float.TryParse(value, out val)) Lambda = val;
             }
         }
 

@@ -206,21 +206,20 @@ namespace Proracuni.KlimatskiPodaci
             // Shows one decimal place, so 2345.67 displays as "2345.7". The separator follows the
             // current culture.
             get { return string.Format("{0:0.0}", m10); }
-            // If the text does not parse, tmp is 0, so the figure is set to 0 rather than left as
-            // it was. For example, "abc" writes 0 to the database.
-            set { float.TryParse(value, out float tmp); M10 = tmp; }
+            // If the text does not parse, the figure is left as it was; "abc" writes nothing.
+            set { if (float.TryParse(value, out float tmp)) M10 = tmp; }
         }
         [Browsable(false)]
         public string strM12
         {
             get { return string.Format("{0:0.0}", m12); }
-            set { float.TryParse(value, out float tmp); M12 = tmp; }
+            set { if (float.TryParse(value, out float tmp)) M12 = tmp; }
         }
         [Browsable(false)]
         public string strM15
         {
             get { return string.Format("{0:0.0}", m15); }
-            set { float.TryParse(value, out float tmp); M15 = tmp; }
+            set { if (float.TryParse(value, out float tmp)) M15 = tmp; }
         }
 
         private void SetupFields()

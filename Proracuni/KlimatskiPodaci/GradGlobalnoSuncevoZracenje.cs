@@ -946,8 +946,7 @@ namespace Proracuni.KlimatskiPodaci
 
         /// <summary>
         /// The text accessors show figures rounded to whole units, so 123.6 displays as "124".
-        /// Setting text that TryParse rejects, such as "" or "abc", stores 0, which goes through
-        /// the setter and is written to the database.
+        /// Setting text that TryParse rejects, such as "" or "abc", leaves the figure as it was.
         /// </summary>
         [Browsable(false)]
         public string strS_0
@@ -956,10 +955,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                // The return value is ignored. A failed parse gives tmp = 0, and that 0 is still
-                // assigned below.
-                float.TryParse(value, out tmp);
-                S_0 = tmp;
+                if (float.TryParse(value, out tmp)) S_0 = tmp;
             }
         }
 
@@ -970,8 +966,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_0 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_0 = tmp;
             }
         }
 
@@ -982,8 +977,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_0 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_0 = tmp;
             }
         }
 
@@ -994,8 +988,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_0 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_0 = tmp;
             }
         }
 
@@ -1006,8 +999,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_0 = tmp;
+                if (float.TryParse(value, out tmp)) N_0 = tmp;
             }
         }
         [Browsable(false)]
@@ -1017,8 +1009,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                S_15 = tmp;
+                if (float.TryParse(value, out tmp)) S_15 = tmp;
             }
         }
 
@@ -1029,8 +1020,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_15 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_15 = tmp;
             }
         }
 
@@ -1041,8 +1031,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_15 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_15 = tmp;
             }
         }
 
@@ -1053,8 +1042,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_15 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_15 = tmp;
             }
         }
 
@@ -1065,8 +1053,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_15 = tmp;
+                if (float.TryParse(value, out tmp)) N_15 = tmp;
             }
         }
         [Browsable(false)]
@@ -1076,8 +1063,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                S_30 = tmp;
+                if (float.TryParse(value, out tmp)) S_30 = tmp;
             }
         }
 
@@ -1088,8 +1074,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_30 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_30 = tmp;
             }
         }
 
@@ -1100,8 +1085,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_30 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_30 = tmp;
             }
         }
 
@@ -1112,8 +1096,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_30 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_30 = tmp;
             }
         }
 
@@ -1124,8 +1107,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_30 = tmp;
+                if (float.TryParse(value, out tmp)) N_30 = tmp;
             }
         }
         [Browsable(false)]
@@ -1135,8 +1117,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                S_45 = tmp;
+                if (float.TryParse(value, out tmp)) S_45 = tmp;
             }
         }
 
@@ -1147,8 +1128,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_45 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_45 = tmp;
             }
         }
 
@@ -1159,8 +1139,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_45 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_45 = tmp;
             }
         }
 
@@ -1171,8 +1150,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_45 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_45 = tmp;
             }
         }
 
@@ -1183,8 +1161,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_45 = tmp;
+                if (float.TryParse(value, out tmp)) N_45 = tmp;
             }
         }
         [Browsable(false)]
@@ -1194,8 +1171,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                S_60 = tmp;
+                if (float.TryParse(value, out tmp)) S_60 = tmp;
             }
         }
 
@@ -1206,8 +1182,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_60 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_60 = tmp;
             }
         }
 
@@ -1218,8 +1193,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_60 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_60 = tmp;
             }
         }
 
@@ -1230,8 +1204,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_60 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_60 = tmp;
             }
         }
 
@@ -1242,8 +1215,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_60 = tmp;
+                if (float.TryParse(value, out tmp)) N_60 = tmp;
             }
         }
         [Browsable(false)]
@@ -1253,8 +1225,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                S_75 = tmp;
+                if (float.TryParse(value, out tmp)) S_75 = tmp;
             }
         }
 
@@ -1265,8 +1236,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_75 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_75 = tmp;
             }
         }
 
@@ -1277,8 +1247,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_75 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_75 = tmp;
             }
         }
 
@@ -1289,8 +1258,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_75 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_75 = tmp;
             }
         }
 
@@ -1301,8 +1269,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_75 = tmp;
+                if (float.TryParse(value, out tmp)) N_75 = tmp;
             }
         }
         [Browsable(false)]
@@ -1312,8 +1279,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                S_90 = tmp;
+                if (float.TryParse(value, out tmp)) S_90 = tmp;
             }
         }
 
@@ -1324,8 +1290,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                SE_SW_90 = tmp;
+                if (float.TryParse(value, out tmp)) SE_SW_90 = tmp;
             }
         }
 
@@ -1336,8 +1301,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                E_W_90 = tmp;
+                if (float.TryParse(value, out tmp)) E_W_90 = tmp;
             }
         }
 
@@ -1348,8 +1312,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                NE_NW_90 = tmp;
+                if (float.TryParse(value, out tmp)) NE_NW_90 = tmp;
             }
         }
 
@@ -1360,8 +1323,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float tmp;
-                float.TryParse(value, out tmp);
-                N_90 = tmp;
+                if (float.TryParse(value, out tmp)) N_90 = tmp;
             }
         }
 

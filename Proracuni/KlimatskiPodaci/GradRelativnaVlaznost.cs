@@ -176,34 +176,34 @@ namespace Proracuni.KlimatskiPodaci
 
         /// <summary>
         /// Text is shown rounded to whole numbers, e.g. 72.6 appears as "73". Text that fails to
-        /// parse is stored as 0 and saved to the database.
+        /// parse leaves the value as it was.
         /// </summary>
         [Browsable(false)]
-        public string strFi_mm_1 { get { return String.Format("{0:0}", fi_mm_1); } set { float temp; float.TryParse(value, out temp); Fi_mm_1 = temp; } }
+        public string strFi_mm_1 { get { return String.Format("{0:0}", fi_mm_1); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_1 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_2 { get { return String.Format("{0:0}", fi_mm_2); } set { float temp; float.TryParse(value, out temp); Fi_mm_2 = temp; } }
+        public string strFi_mm_2 { get { return String.Format("{0:0}", fi_mm_2); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_2 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_3 { get { return String.Format("{0:0}", fi_mm_3); } set { float temp; float.TryParse(value, out temp); Fi_mm_3 = temp; } }
+        public string strFi_mm_3 { get { return String.Format("{0:0}", fi_mm_3); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_3 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_4 { get { return String.Format("{0:0}", fi_mm_4); } set { float temp; float.TryParse(value, out temp); Fi_mm_4 = temp; } }
+        public string strFi_mm_4 { get { return String.Format("{0:0}", fi_mm_4); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_4 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_5 { get { return String.Format("{0:0}", fi_mm_5); } set { float temp; float.TryParse(value, out temp); Fi_mm_5 = temp; } }
+        public string strFi_mm_5 { get { return String.Format("{0:0}", fi_mm_5); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_5 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_6 { get { return String.Format("{0:0}", fi_mm_6); } set { float temp; float.TryParse(value, out temp); Fi_mm_6 = temp; } }
+        public string strFi_mm_6 { get { return String.Format("{0:0}", fi_mm_6); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_6 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_7 { get { return String.Format("{0:0}", fi_mm_7); } set { float temp; float.TryParse(value, out temp); Fi_mm_7 = temp; } }
+        public string strFi_mm_7 { get { return String.Format("{0:0}", fi_mm_7); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_7 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_8 { get { return String.Format("{0:0}", fi_mm_8); } set { float temp; float.TryParse(value, out temp); Fi_mm_8 = temp; } }
+        public string strFi_mm_8 { get { return String.Format("{0:0}", fi_mm_8); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_8 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_9 { get { return String.Format("{0:0}", fi_mm_9); } set { float temp; float.TryParse(value, out temp); Fi_mm_9 = temp; } }
+        public string strFi_mm_9 { get { return String.Format("{0:0}", fi_mm_9); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_9 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_10 { get { return String.Format("{0:0}", fi_mm_10); } set { float temp; float.TryParse(value, out temp); Fi_mm_10 = temp; } }
+        public string strFi_mm_10 { get { return String.Format("{0:0}", fi_mm_10); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_10 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_11 { get { return String.Format("{0:0}", fi_mm_11); } set { float temp; float.TryParse(value, out temp); Fi_mm_11 = temp; } }
+        public string strFi_mm_11 { get { return String.Format("{0:0}", fi_mm_11); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_11 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_12 { get { return String.Format("{0:0}", fi_mm_12); } set { float temp; float.TryParse(value, out temp); Fi_mm_12 = temp; } }
+        public string strFi_mm_12 { get { return String.Format("{0:0}", fi_mm_12); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_12 = temp; } }
         [Browsable(false)]
-        public string strFi_mm_God { get { return String.Format("{0:0}", fi_mm_God); } set { float temp; float.TryParse(value, out temp); Fi_mm_God = temp; } }
+        public string strFi_mm_God { get { return String.Format("{0:0}", fi_mm_God); } set { float temp; if (float.TryParse(value, out temp)) Fi_mm_God = temp; } }
 
         /////////////////////////////////////////////////////
         [Browsable(false), SlobodnostojeceVisible(false), EnergetskiCertifikatVisible(false), GlavniProjektVisible(false), IdejniProjektVisible(false), StambeneNestambeneVisible(false)]

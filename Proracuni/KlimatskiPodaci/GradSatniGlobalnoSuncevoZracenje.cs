@@ -835,13 +835,11 @@ namespace Proracuni.KlimatskiPodaci
         [Browsable(false)]
         public string strH_0
         {
-            // If the text cannot be parsed, TryParse leaves 0, so unreadable input stores 0 and
-            // persists it like any other value.
+            // Text that cannot be parsed leaves the value as it was.
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_0 = parsed;
+                if (float.TryParse(value, out parsed)) H_0 = parsed;
             }
             // The value is shown with one decimal, rounded, using the current culture's separator.
             // For example, 123.46 displays as "123.5" and 0 displays as "0.0".
@@ -854,8 +852,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_1 = parsed;
+                if (float.TryParse(value, out parsed)) H_1 = parsed;
             }
             get { return string.Format("{0:0.0}", h_1); }
         }
@@ -866,8 +863,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_2 = parsed;
+                if (float.TryParse(value, out parsed)) H_2 = parsed;
             }
             get { return string.Format("{0:0.0}", h_2); }
         }
@@ -878,8 +874,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_3 = parsed;
+                if (float.TryParse(value, out parsed)) H_3 = parsed;
             }
             get { return string.Format("{0:0.0}", h_3); }
         }
@@ -890,8 +885,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_4 = parsed;
+                if (float.TryParse(value, out parsed)) H_4 = parsed;
             }
             get { return string.Format("{0:0.0}", h_4); }
         }
@@ -902,8 +896,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_5 = parsed;
+                if (float.TryParse(value, out parsed)) H_5 = parsed;
             }
             get { return string.Format("{0:0.0}", h_5); }
         }
@@ -914,8 +907,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_6 = parsed;
+                if (float.TryParse(value, out parsed)) H_6 = parsed;
             }
             get { return string.Format("{0:0.0}", h_6); }
         }
@@ -926,8 +918,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_7 = parsed;
+                if (float.TryParse(value, out parsed)) H_7 = parsed;
             }
             get { return string.Format("{0:0.0}", h_7); }
         }
@@ -938,8 +929,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_8 = parsed;
+                if (float.TryParse(value, out parsed)) H_8 = parsed;
             }
             get { return string.Format("{0:0.0}", h_8); }
         }
@@ -950,8 +940,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_9 = parsed;
+                if (float.TryParse(value, out parsed)) H_9 = parsed;
             }
             get { return string.Format("{0:0.0}", h_9); }
         }
@@ -962,8 +951,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_10 = parsed;
+                if (float.TryParse(value, out parsed)) H_10 = parsed;
             }
             get { return string.Format("{0:0.0}", h_10); }
         }
@@ -974,8 +962,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_11 = parsed;
+                if (float.TryParse(value, out parsed)) H_11 = parsed;
             }
             get { return string.Format("{0:0.0}", h_11); }
         }
@@ -986,8 +973,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_12 = parsed;
+                if (float.TryParse(value, out parsed)) H_12 = parsed;
             }
             get { return string.Format("{0:0.0}", h_12); }
         }
@@ -998,8 +984,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_13 = parsed;
+                if (float.TryParse(value, out parsed)) H_13 = parsed;
             }
             get { return string.Format("{0:0.0}", h_13); }
         }
@@ -1010,8 +995,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_14 = parsed;
+                if (float.TryParse(value, out parsed)) H_14 = parsed;
             }
             get { return string.Format("{0:0.0}", h_14); }
         }
@@ -1022,8 +1006,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_15 = parsed;
+                if (float.TryParse(value, out parsed)) H_15 = parsed;
             }
             get { return string.Format("{0:0.0}", h_15); }
         }
@@ -1034,8 +1017,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_16 = parsed;
+                if (float.TryParse(value, out parsed)) H_16 = parsed;
             }
             get { return string.Format("{0:0.0}", h_16); }
         }
@@ -1046,8 +1028,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_17 = parsed;
+                if (float.TryParse(value, out parsed)) H_17 = parsed;
             }
             get { return string.Format("{0:0.0}", h_17); }
         }
@@ -1058,8 +1039,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_18 = parsed;
+                if (float.TryParse(value, out parsed)) H_18 = parsed;
             }
             get { return string.Format("{0:0.0}", h_18); }
         }
@@ -1070,8 +1050,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_19 = parsed;
+                if (float.TryParse(value, out parsed)) H_19 = parsed;
             }
             get { return string.Format("{0:0.0}", h_19); }
         }
@@ -1082,8 +1061,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_20 = parsed;
+                if (float.TryParse(value, out parsed)) H_20 = parsed;
             }
             get { return string.Format("{0:0.0}", h_20); }
         }
@@ -1094,8 +1072,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_21 = parsed;
+                if (float.TryParse(value, out parsed)) H_21 = parsed;
             }
             get { return string.Format("{0:0.0}", h_21); }
         }
@@ -1106,8 +1083,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_22 = parsed;
+                if (float.TryParse(value, out parsed)) H_22 = parsed;
             }
             get { return string.Format("{0:0.0}", h_22); }
         }
@@ -1118,8 +1094,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                H_23 = parsed;
+                if (float.TryParse(value, out parsed)) H_23 = parsed;
             }
             get { return string.Format("{0:0.0}", h_23); }
         }

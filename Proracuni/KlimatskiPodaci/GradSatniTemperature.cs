@@ -843,10 +843,8 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                // When the text cannot be parsed, TryParse leaves 0 in the out value. Text that
-                // cannot be parsed therefore stores 0 in the database.
-                float.TryParse(value, out parsed);
-                Theta_0 = parsed;
+                // Text that cannot be parsed leaves the temperature as it was.
+                if (float.TryParse(value, out parsed)) Theta_0 = parsed;
             }
         }
 
@@ -858,8 +856,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_1 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_1 = parsed;
             }
         }
 
@@ -871,8 +868,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_2 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_2 = parsed;
             }
         }
 
@@ -884,8 +880,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_3 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_3 = parsed;
             }
         }
 
@@ -897,8 +892,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_4 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_4 = parsed;
             }
         }
 
@@ -910,8 +904,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_5 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_5 = parsed;
             }
         }
 
@@ -923,8 +916,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_6 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_6 = parsed;
             }
         }
 
@@ -936,8 +928,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_7 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_7 = parsed;
             }
         }
 
@@ -949,8 +940,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_8 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_8 = parsed;
             }
         }
 
@@ -962,8 +952,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_9 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_9 = parsed;
             }
         }
 
@@ -975,8 +964,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_10 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_10 = parsed;
             }
         }
 
@@ -988,8 +976,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_11 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_11 = parsed;
             }
         }
 
@@ -1001,8 +988,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_12 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_12 = parsed;
             }
         }
 
@@ -1014,8 +1000,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_13 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_13 = parsed;
             }
         }
 
@@ -1027,8 +1012,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_14 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_14 = parsed;
             }
         }
 
@@ -1040,8 +1024,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_15 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_15 = parsed;
             }
         }
 
@@ -1053,8 +1036,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_16 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_16 = parsed;
             }
         }
 
@@ -1066,8 +1048,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_17 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_17 = parsed;
             }
         }
 
@@ -1079,8 +1060,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_18 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_18 = parsed;
             }
         }
 
@@ -1092,8 +1072,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_19 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_19 = parsed;
             }
         }
 
@@ -1105,8 +1084,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_20 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_20 = parsed;
             }
         }
 
@@ -1118,8 +1096,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_21 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_21 = parsed;
             }
         }
 
@@ -1131,8 +1108,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_22 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_22 = parsed;
             }
         }
 
@@ -1144,8 +1120,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float parsed;
-                float.TryParse(value, out parsed);
-                Theta_23 = parsed;
+                if (float.TryParse(value, out parsed)) Theta_23 = parsed;
             }
         }
         #endregion

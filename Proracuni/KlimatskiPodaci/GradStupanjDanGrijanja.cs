@@ -186,12 +186,11 @@ namespace Proracuni.KlimatskiPodaci
                 return string.Format("{0:0.0}", m12);
             }
 
-            // Text that fails to parse becomes 0, and that 0 is saved like any other value.
+            // Text that fails to parse leaves the value as it was.
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                M12 = temp;
+                if (float.TryParse(value, out temp)) M12 = temp;
             }
         }
         #endregion properties

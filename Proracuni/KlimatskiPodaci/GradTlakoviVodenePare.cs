@@ -474,13 +474,11 @@ namespace Proracuni.KlimatskiPodaci
                 return string.Format("{0:0}", p_mm_1);
             }
 
-            // Input that cannot be parsed becomes 0, and that 0 is written through P_mm_1 to both
-            // databases.
+            // Input that cannot be parsed leaves P_mm_1 as it was.
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_1 = temp;
+                if (float.TryParse(value, out temp)) P_mm_1 = temp;
             }
         }
 
@@ -498,8 +496,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_2 = temp;
+                if (float.TryParse(value, out temp)) P_mm_2 = temp;
             }
         }
 
@@ -517,8 +514,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_3 = temp;
+                if (float.TryParse(value, out temp)) P_mm_3 = temp;
             }
         }
 
@@ -536,8 +532,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_4 = temp;
+                if (float.TryParse(value, out temp)) P_mm_4 = temp;
             }
         }
 
@@ -555,8 +550,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_5 = temp;
+                if (float.TryParse(value, out temp)) P_mm_5 = temp;
             }
         }
 
@@ -574,8 +568,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_6 = temp;
+                if (float.TryParse(value, out temp)) P_mm_6 = temp;
             }
         }
 
@@ -593,8 +586,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_7 = temp;
+                if (float.TryParse(value, out temp)) P_mm_7 = temp;
             }
         }
 
@@ -612,8 +604,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_8 = temp;
+                if (float.TryParse(value, out temp)) P_mm_8 = temp;
             }
         }
 
@@ -631,8 +622,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_9 = temp;
+                if (float.TryParse(value, out temp)) P_mm_9 = temp;
             }
         }
 
@@ -650,8 +640,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_10 = temp;
+                if (float.TryParse(value, out temp)) P_mm_10 = temp;
             }
         }
 
@@ -669,8 +658,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_11 = temp;
+                if (float.TryParse(value, out temp)) P_mm_11 = temp;
             }
         }
 
@@ -688,8 +676,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_12 = temp;
+                if (float.TryParse(value, out temp)) P_mm_12 = temp;
             }
         }
 
@@ -707,8 +694,7 @@ namespace Proracuni.KlimatskiPodaci
             set
             {
                 float temp;
-                float.TryParse(value, out temp);
-                P_mm_God = temp;
+                if (float.TryParse(value, out temp)) P_mm_God = temp;
             }
         }
         #endregion properties
