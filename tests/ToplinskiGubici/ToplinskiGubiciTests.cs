@@ -125,6 +125,20 @@ namespace Tests.ToplinskiGubici
         }
 
         [Fact]
+        public void AirAndMechanicalVentilation_LoadedByAnIdWithNoRowKeepTheirDefaults()
+        {
+            Prozracivanje prozracivanje = new Prozracivanje(-1);
+            prozracivanje.UnsubscribeEvents();
+            Assert.Null(prozracivanje.Ventilacija);
+            Assert.NotNull(prozracivanje.ErrorList.GetError("PROZ_01"));
+
+            MehanickaVentilacija mv = new MehanickaVentilacija(-1);
+            mv.UnsubscribeEvents();
+            Assert.Null(mv.Ventilacija);
+            Assert.NotNull(mv.ErrorList.GetError("MEHV_01"));
+        }
+
+        [Fact]
         public void MehanickaVentilacija_HeatRecoveryLowersTheVentilationLosses()
         {
             Zona zona = _p.Zona;

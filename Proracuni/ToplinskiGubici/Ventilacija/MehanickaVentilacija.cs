@@ -2427,25 +2427,25 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
         {
             base.InitializeErrorList();
             // All codes are registered inactive. CheckObjectValidity switches them on and off.
-            // This needs Ventilacija.Zona to be set.
+            // One loaded by an Id with no row has no Ventilacija, so its errors name no zone.
             ErrorList.AddError("MEHV_01", "U proračunu min. protoka zraka nije definirana projektna vrijednost razlike temperatura (Δθ des,H)!",
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_02", "U proračunu min. protoka zraka nije definirano najveće toplinsko opterećenje (Φ max,H)!",
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_03", "U proračunu min. protoka zraka nije definiran nazivni projektni volumni protok vanjskog zraka (V mech,des,H)!",
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_04", "Mehaničkoj ventilaciji nije definiran faktor povrata topline (η hru)!", 
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_05", "Mehaničkoj ventilaciji nije definirana površina kanala smještenih unutar zone (A indoorduct)!", 
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_06", "Mehaničkoj ventilaciji nije definiran udio toplinskog opterećenja (Kv)!", 
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_07", "Mehaničkoj ventilaciji nije definirana nazivna snaga ogrjevnih izmjenjivača GViK sustava, (Φ H,em)!", 
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_08", "Mehaničkoj ventilaciji nije definirana ukupna nazivna snaga svih sustava grijanja u promatranoj zoni (Φ H,em,tot)!", 
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
             ErrorList.AddError("MEHV_09", "Površina kanala smještenih unutar zone A indoorduct je veća od površine kanala A duct", 
-                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija.Zona.NazivZone, false);
+                "Mehanička ventilacija", this, CustomErrorType.Warning, this.Ventilacija?.Zona.NazivZone, false);
         }
 
         public override void  CheckObjectValidity()

@@ -1531,7 +1531,7 @@ namespace Proracuni.ToplinskiGubici.Ventilacija
          
          // PROZ_01 describes the 0.5 h-1 minimum total exchange that Izracunaj_N_win_H_Satni
          // applies to hours without mechanical ventilation.
-         base.ErrorList.AddError("PROZ_01", "Zbroj izmjena zraka infiltracijom i prozračivanjem mora biti veći od 0.5 [h-1], n inf + n win = max [n inf + n win; 0.5] [h-1]!", "Prozračivanje", this, CustomErrorType.Error, this.Ventilacija.Zona.NazivZone, false);
+         base.ErrorList.AddError("PROZ_01", "Zbroj izmjena zraka infiltracijom i prozračivanjem mora biti veći od 0.5 [h-1], n inf + n win = max [n inf + n win; 0.5] [h-1]!", "Prozračivanje", this, CustomErrorType.Error, this.Ventilacija?.Zona.NazivZone, false);
 
       }
 
