@@ -25,6 +25,7 @@ CREATE TABLE IF NOT EXISTS V3_LENI (
     P_n REAL,
     Izracun_F_C INTEGER,
     IdCTE INTEGER,
+    MF REAL,
     Izracun_F_O INTEGER,
     Izracun_F_D INTEGER,
     IdF_D_S_Faktor INTEGER,

@@ -1018,16 +1018,18 @@ namespace Proracuni.SustaviRasvjete
         }
 
         [Browsable(false)]
+        [DataBase(true)]
         public double MF
         {
             get { return _MF; }
             set
             {
                 // Values above 1 are ignored silently, but the change and recalculation events
-                // still fire. MF is not persisted, because it has no DataBase attribute.
+                // and the update still run.
                 if (_MF != value) if (value <= 1) _MF = value;
                 OnProracunChange();
                 OnPropertyValueChanged();
+                DataBase.ManageDB.ExecuteNonQuery(DataBase.ManageDB.CreateSQLUpdate(this, "MF"));
             }
         }
 
@@ -1916,6 +1918,7 @@ namespace Proracuni.SustaviRasvjete
             _nacinRadaRegulacije = NacinRadaRegulacije_Collection.Instance.GetDefault();
             _detekcijaPrisutnostiOdsutnosti = DetekcijaPrisutnostiOdsutnosti_Collection.Instance.GetDefault();
             _F_D_S = F_D_S_Faktor_Collection.Instance.GetDefault();
+            _MF = 1;
             KorisnickiUnos_t_e_Bool = true;
             KorisnickiUnos_P_n_Bool = false;
             KorisnickiUnos_t_D_Bool = false;

@@ -152,5 +152,25 @@ namespace Tests.SustavRasvjete
             Assert.Equal((int)KontrolaRadaRasvjete_Collection.Enums.Manual, ucitan.KontrolaRadaRasvjete.Id);
             Assert.Equal((int)KontrolaRadaRasvjete_Collection.Enums.Manual, Convert.ToInt32(ManageDB.GetScalar("SELECT IdKontrolaRadaRasvjete FROM V3_LENI WHERE Id = " + leni.Id)));
         }
+
+        [Fact]
+        public void ReopenedLighting_KeepsTheMaintenanceFactorOfComputedF_C()
+        {
+            // MF starts at 1, so a computed F_C is (1 + 1) / 2; an entered MF 0.8 gives 0.9 and is
+            // still there when the lighting is read back as a project is opened.
+            LENI leni = RasvjetaCollection.Instance.AddRasvjeta(_p.Zona).LENI;
+            leni.Izracun_F_C_Bool = true;
+            Assert.Equal(1, leni.F_C, 3);
+            leni.strMF = "0.8";
+
+            LENI ucitan;
+            using (DbDataReader dr = ManageDB.GetDataReader("SELECT * FROM V3_LENI WHERE Id = " + leni.Id))
+            {
+                dr.Read();
+                ucitan = new LENI(dr);
+            }
+            ucitan.AzurirajProracun();
+            Assert.Equal(0.9, ucitan.F_C, 3);
+        }
     }
 }
