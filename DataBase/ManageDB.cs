@@ -1456,10 +1456,10 @@ namespace DataBase
 
                                 if (value != null)
                                 {
-                                    // Unlike CreateSQLUpdate, values here are written with
-                                    // ToString() in the current culture, without the invariant
-                                    // number or date formatting.
-                                    Properties += "'" + AddEscapeCharacters(value.ToString()) + "', ";
+                                    if (value.GetType() == typeof(float) || value.GetType() == typeof(double))
+                                        Properties += "'" + AddEscapeCharacters(string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0:0.00############}", value)) + "', ";
+                                    else
+                                        Properties += "'" + AddEscapeCharacters(value.ToString()) + "', ";
                                 }
                                 else
                                 {

@@ -1,8 +1,11 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Basics;
 using DataBase;
 using DataBase.Shared;
+using Proracuni.GradjevniDijelovi;
 using Tests.Shared;
 using Xunit;
 
@@ -34,6 +37,29 @@ namespace DataBaseTests
 
             Assert.Equal(10, id);
             Assert.Equal("Horizontalno", new Orijentacija(id).Naziv);
+        }
+
+        [Fact]
+        public void TemplateDiffusionRowKeepsItsNumbersUnderACommaCulture()
+        {
+            // CreateSQLUpdates writes every column of a user building-part template's diffusion
+            // settings (N, G) as a Croatian system (comma decimal separator) formats them.
+            ManageDB.ExecuteNonQuery("INSERT INTO PredlozakGradjevniDijelovi (Id, Naziv) VALUES (10000, 'Zid')");
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("hr-HR");
+            try
+            {
+                PredlozakLogProracunDifuzije difuzija = new PredlozakGradjevniDio(10000).PredlozakLogProracunDifuzije;
+                difuzija.N = 0.75f;
+                Assert.Equal(1, ManageDB.ExecuteNonQuery(ManageDB.CreateSQLUpdates(difuzija)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+
+            Assert.Equal(0.75, ManageDB.GetScalar("SELECT N FROM PredlozakGradjevniDijelovi WHERE Id = 10000"));
+            Assert.Equal(0.75f, new PredlozakGradjevniDio(10000).PredlozakLogProracunDifuzije.N);
         }
 
         [Fact]
