@@ -805,9 +805,11 @@ namespace DataBase
 
 
 
-            // false leaves out the first column, so the destination assigns new layer Ids. Parent
-            // references come from the copied columns.
-            columnsNames = GetCommonColumns(SourceDB, DestinationDB, "PredlozakSlojevi", false);
+            // true keeps the first column, so the layers keep their source Ids (the destination's
+            // rows of these templates were deleted above) and the heterogeneous layers and sloped
+            // insulations copied below still point at them. Parent references come from the
+            // copied columns.
+            columnsNames = GetCommonColumns(SourceDB, DestinationDB, "PredlozakSlojevi", true);
             columnsNamesString = GetCommonColumnsNamesString(columnsNames);
             string InsertQuery1 = "INSERT INTO destDB.PredlozakSlojevi ("
                                 + columnsNamesString + ") SELECT "

@@ -109,6 +109,33 @@ namespace DataBaseTests
         }
 
         [Fact]
+        public void CopiedUserTemplateKeepsItsLayersChildren()
+        {
+            // A user building-part template with one layer, and the layer's heterogeneous part and
+            // sloped insulation, is copied into a fresh copy of the template database.
+            ManageDB.ExecuteNonQuery("INSERT INTO PredlozakGradjevniDijelovi (Id, Naziv) VALUES (10000, 'Krov')");
+            ManageDB.ExecuteNonQuery("INSERT INTO PredlozakSlojevi (Id, IdPredlozakGradjevniDijelovi, Debljina) VALUES (10000, 10000, 0.2)");
+            ManageDB.ExecuteNonQuery("INSERT INTO PredlozakHeterogeniSlojevi (Id, IdPredlozakSlojevi, Udio) VALUES (10000, 10000, 0.1)");
+            ManageDB.ExecuteNonQuery("INSERT INTO PredlozakKoseIzolacije (Id, IdPredlozakSlojevi, Debljina1) VALUES (10000, 10000, 0.05)");
+            string odrediste = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N") + ".ecp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Template", "project.ecp"), odrediste);
+            AccessDB baza = new AccessDB(odrediste);
+            try
+            {
+                ManageDB.CopyUserPredlosci(ManageDB.AccessDB, baza);
+
+                string sloj = "SELECT s.Debljina FROM {0} d JOIN PredlozakSlojevi s ON s.Id = d.IdPredlozakSlojevi WHERE s.IdPredlozakGradjevniDijelovi = 10000";
+                Assert.Equal(0.2, ManageDB.GetScalar(string.Format(sloj, "PredlozakHeterogeniSlojevi"), baza));
+                Assert.Equal(0.2, ManageDB.GetScalar(string.Format(sloj, "PredlozakKoseIzolacije"), baza));
+            }
+            finally
+            {
+                baza.CloseConn();
+                File.Delete(odrediste);
+            }
+        }
+
+        [Fact]
         public void FileWithoutEnvironmentHasVersionZero()
         {
             string empty = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N") + ".ecp");
