@@ -1240,14 +1240,14 @@ namespace Proracuni.ToplinskiDobici
             {
                 return this._ostaliProstori;
             }
-            // Mirror of InterniKorisnost. This share is DataBase(false), so after a reload it is
-            // rebuilt from the stored living-room share.
+            // Mirror of InterniKorisnost. This share is DataBase(false): it is stored, and after a
+            // reload rebuilt, through the living-room share, whose setter also recalculates.
             set
             {
                 if (this._ostaliProstori != value)
                 {
                     this._ostaliProstori = value;
-                    this._interniKorisnost = 100 - value;
+                    this.InterniKorisnost = 100 - value;
                 }
             }
         }

@@ -118,6 +118,25 @@ namespace Tests.ToplinskiDobici
         }
 
         [Fact]
+        public void UnutarnjiDobici_AnnexG_TheOtherRoomsShareIsStoredAndRecalculated()
+        {
+            Td.InterniTipProracuna = 3;
+            Td.TipAnnex = 1;
+            Td.TipObjekta = 1;
+            Td.strOstaleProstorije = "70";
+            try
+            {
+                Assert.Equal((0.3 * 9 + 0.7 * 3) * _p.Zona.PlostinaKorisnePovrsine, Td.Fi_int, 1);
+                Assert.Equal(30.0, Convert.ToDouble(ManageDB.GetScalar("SELECT InterniKorisnost FROM ToplinskiDobici WHERE Id = " + Td.Id)), 3);
+            }
+            finally
+            {
+                Td.InterniKorisnost = 40;
+                Td.InterniTipProracuna = 1;
+            }
+        }
+
+        [Fact]
         public void UkupniDobici_FormListsTheMonthsAndTheYear()
         {
             Td.InterniTipProracuna = 2;
