@@ -2178,6 +2178,7 @@ namespace Proracuni.ToplinskiDobici
         {
             DataTable dtMjesec = LogProracunStaklenici.RezultatiProracuna;
             this._mjeseci = new DobitakMjesecniKoeficijentiCollection();
+            this._mjeseci.KoeficijentChanged += new EventHandler(_mjeseci_KoeficijentChanged);
 
             if (dtMjesec != null)
                 for (int i = 1; i <= 12; i++)

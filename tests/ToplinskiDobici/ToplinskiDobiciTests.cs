@@ -200,6 +200,25 @@ namespace Tests.ToplinskiDobici
         }
 
         [Fact]
+        public void OstaliDobici_InANewZoneAMonthlyEntryAloneRecalculatesTheGains()
+        {
+            ZonaCollection.Instance.Add();
+            Zona druga = ZonaCollection.Instance[ZonaCollection.Instance.Count - 1];
+            ToplinskiDobitak drugi = ToplinskiDobitakCollection.Instance.GetObjectByZone(druga);
+            SharedGlobals.Instance.ActiveZona = druga;
+            try
+            {
+                drugi.Mjeseci[0].strQsz = "36";
+                double bez = drugi.Q_sol_Satni_Mjesecni[0] + drugi.QIntMjesecni[0];
+                Assert.Equal(bez + SharedGlobals.ConvertFrom_MJ_To_kWh(36f), drugi.DobitakMjesecni[0], 2);
+            }
+            finally
+            {
+                SharedGlobals.Instance.ActiveZona = _p.Zona;
+            }
+        }
+
+        [Fact]
         public void Staklenici_AddAndDeleteAPartitionWall_AndTheQssColumnLocksWhenCalculated()
         {
             var ui = global::ToplinskiDobici.uiToplinskiDobici.Instance;
